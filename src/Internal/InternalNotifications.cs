@@ -1,0 +1,165 @@
+namespace PlayerIOClient.Internal {
+    using System;
+    using System.Collections.Generic;
+    /// <summary>
+    /// Caches this user's notification endpoints and tags the cache with a server version string.
+    /// Every mutating call sends that version, and the cache is rebuilt from the version and
+    /// endpoints in the reply.
+    /// </summary>
+    internal class InternalNotifications : Notifications {
+        private identifier105 channel;
+        private string version;
+        private InternalNotificationEndpoint[] myEndpoints;
+        public InternalNotifications(identifier105 channel) {
+            this.channel = channel;
+        }
+        public override NotificationEndpoint[] MyEndpoints {
+            get {
+                // The array stays null until a refresh or a mutating call gets a reply with a new
+                // version, so reading it before then throws NotificationsNotLoaded.
+                if (this.myEndpoints == null) {
+                    throw new PlayerIOError(ErrorCode.NotificationsNotLoaded, "Cannot access notification endpoints before refresh is called. Please call client.Notifications.Refresh() first");
+                }
+                return this.myEndpoints;
+            }
+        }
+        public override void Refresh(Callback successCallback, Callback<PlayerIOError> errorCallback) {
+            this.channel.NotificationsRefresh(this.version, delegate(identifier105.identifier394 output) {
+                this.refreshed(output.identifier395, output.identifier396);
+                if ((object)successCallback != null) {
+                    successCallback();
+                }
+
+            }, errorCallback);
+        }
+        private void refreshed(string version, List<identifier105.identifier397> endpoints) {
+            // The array is rebuilt only when the version changes. If the reply carries the cached
+            // version, the existing endpoint objects are kept. A null endpoint list becomes an
+            // empty array.
+            if (this.version != version) {
+                this.version = version;
+                this.myEndpoints = (endpoints ?? new List<identifier105.identifier397>()).ConvertAll<InternalNotificationEndpoint>(ep => new InternalNotificationEndpoint(ep)).ToArray();
+            }
+        }
+        public override void RegisterEndpoint(string endpointType, string identifier, Dictionary<string, string> configuration, bool enabled, Callback successCallback, Callback<PlayerIOError> errorCallback) {
+            // Skips the server call when an endpoint with this type and identifier already has the
+            // same enabled flag and an equal configuration. The success callback then runs at
+            // once. Before the first load, get returns null, so the request is always sent.
+            NotificationEndpoint element = this.get(endpointType, identifier);
+            if (((element == null) || (element.Enabled != enabled)) || !this.areEqual(element.Configuration, configuration)) {
+                this.channel.NotificationsRegisterEndpoints(this.version, new List<identifier105.identifier397>(new identifier105.identifier397[] { new identifier105.identifier397 { identifier398 = endpointType, identifier399 = identifier, identifier400 = identifier29.Convert(configuration), identifier401 = enabled } }), delegate(identifier105.identifier406 output) {
+                    this.refreshed(output.identifier407, output.identifier408);
+                    if ((object)successCallback != null) {
+                        successCallback();
+                    }
+
+                }, errorCallback);
+                return;
+            }
+            if ((object)successCallback != null) {
+                successCallback();
+            }
+
+        }
+        public override void Send(Notification[] notifications, Callback successCallback, Callback<PlayerIOError> errorCallback) {
+            List<identifier105.identifier412> notifications2 = this.convert(notifications);
+            // A null or empty array sends nothing and reports success straight away. Sending does
+            // not touch the cached version or endpoints.
+            if (notifications2.Count > 0) {
+                this.channel.NotificationsSend(notifications2, successCallback, errorCallback);
+                return;
+            }
+            if ((object)successCallback != null) {
+                successCallback();
+            }
+
+        }
+        private List<identifier105.identifier412> convert(Notification[] notifications) {
+            List<identifier105.identifier412> list = new List<identifier105.identifier412>();
+            if (notifications != null) {
+                foreach (Notification notification in notifications) {
+                    list.Add(new identifier105.identifier412 { identifier413 = notification.RecipientUserId, identifier414 = notification.EndpointType, identifier416 = identifier29.GetObjectProperties(notification.Data) });
+                }
+            }
+            return list;
+        }
+        public override void ToggleEndpoints(NotificationEndpoint[] endpoints, bool enable, Callback successCallback, Callback<PlayerIOError> errorCallback) {
+            List<identifier105.identifier423> list = this.convert(endpoints);
+            // A null or empty endpoint list reports success without a request.
+            if (list.Count > 0) {
+                this.channel.NotificationsToggleEndpoints(this.version, list, enable, delegate(identifier105.identifier426 output) {
+                    this.refreshed(output.identifier427, output.identifier428);
+                    if ((object)successCallback != null) {
+                        successCallback();
+                    }
+
+                }, errorCallback);
+                return;
+            }
+            if ((object)successCallback != null) {
+                successCallback();
+            }
+
+        }
+        public override void DeleteEndpoints(NotificationEndpoint[] endpoints, Callback successCallback, Callback<PlayerIOError> errorCallback) {
+            List<identifier105.identifier423> list = this.convert(endpoints);
+            // A null or empty endpoint list reports success without a request.
+            if (list.Count > 0) {
+                this.channel.NotificationsDeleteEndpoints(this.version, list, delegate(identifier105.identifier433 output) {
+                    this.refreshed(output.identifier434, output.identifier435);
+                    if ((object)successCallback != null) {
+                        successCallback();
+                    }
+
+                }, errorCallback);
+                return;
+            }
+            if ((object)successCallback != null) {
+                successCallback();
+            }
+
+        }
+        private NotificationEndpoint get(string endpointType, string identifier) {
+            if (this.myEndpoints != null) {
+                // Both type and identifier must match exactly, and the first match wins.
+                return Array.Find<InternalNotificationEndpoint>(this.myEndpoints, e => ((e.Type == endpointType) && (e.Identifier == identifier)));
+            }
+            return null;
+        }
+        private List<identifier105.identifier423> convert(NotificationEndpoint[] endpoints) {
+            List<identifier105.identifier423> list = new List<identifier105.identifier423>();
+            if (endpoints != null) {
+                foreach (NotificationEndpoint endpoint in endpoints) {
+                    // Only type and identifier are sent. The Enabled and Configuration values of
+                    // the passed endpoints are ignored.
+                    list.Add(new identifier105.identifier423 { identifier424 = endpoint.Type, identifier425 = endpoint.Identifier });
+                }
+            }
+            return list;
+        }
+        /// <summary>
+        /// Null counts as empty, so null and {} are equal. Key order is irrelevant and values must
+        /// match exactly: {a:1,b:2} equals {b:2,a:1}, but {a:1} differs from {a:"1 "}.
+        /// </summary>
+        private bool areEqual(Dictionary<string, string> a, Dictionary<string, string> b) {
+            if ((object)a == null) {
+                a = new Dictionary<string, string>();
+            }
+
+            if ((object)b == null) {
+                b = new Dictionary<string, string>();
+            }
+
+            if (a.Count != b.Count) {
+                return false;
+            }
+            foreach (KeyValuePair<string, string> pair in a) {
+                string str;
+                if (!b.TryGetValue(pair.Key, out str) || (pair.Value != str)) {
+                    return false;
+                }
+            }
+            return true;
+        }
+    }
+}

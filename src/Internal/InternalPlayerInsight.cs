@@ -1,0 +1,79 @@
+namespace PlayerIOClient.Internal {
+    using System.Collections.Generic;
+    /// <summary>
+    /// Holds the last state snapshot from the server. Refresh and SetSegments replace it on
+    /// success, while the Track calls leave it untouched.
+    /// </summary>
+    internal class InternalPlayerInsight : PlayerInsight {
+        internal identifier105 Channel;
+        private identifier105.identifier126 state;
+        public InternalPlayerInsight(identifier105 channel, identifier105.identifier126 state) {
+            this.Channel = channel;
+            this.state = state;
+        }
+        /// <summary>
+        /// Null stays null rather than becoming an empty list. Otherwise the array is copied into a
+        /// new list.
+        /// </summary>
+        internal static List<string> GetSegments(string[] playerInsightSegments) {
+            if (playerInsightSegments != null) {
+                return new List<string>(playerInsightSegments);
+            }
+            return null;
+        }
+
+        public override int PlayersOnline {
+            get {
+                // -1 marks a connection without read rights, so it throws AccessDenied instead of
+                // returning the sentinel.
+                if (this.state.identifier127 == -1) {
+                    throw new PlayerIOError(ErrorCode.AccessDenied, "The current connection does not have the rights required to read the playersonline variable.");
+                }
+                return this.state.identifier127;
+            }
+        }
+        public override string GetSegment(string segmentGroup) {
+            // Linear scan where the first group with an exact name match wins. Returns null when
+            // there is no segment list or no match.
+            if (this.state.identifier128 != null) {
+                foreach (identifier105.identifier116 identifier in this.state.identifier128) {
+                    if (identifier.identifier117 == segmentGroup) {
+                        return identifier.identifier118;
+                    }
+                }
+            }
+            return null;
+        }
+        public override void Refresh(Callback successCallback, Callback<PlayerIOError> errorCallback) {
+            // State is replaced before the success callback, so the callback sees the new values.
+            // On error the old state is kept.
+            this.Channel.PlayerInsightRefresh(delegate(identifier105.identifier126 state) {
+                this.state = state;
+                if ((object)successCallback != null) {
+                    successCallback();
+                }
+
+            }, errorCallback);
+        }
+        public override void SetSegments(string[] playerInsightSegments, Callback successCallback, Callback<PlayerIOError> errorCallback) {
+            this.Channel.PlayerInsightSetSegments(GetSegments(playerInsightSegments), delegate(identifier105.identifier126 state) {
+                this.state = state;
+                if ((object)successCallback != null) {
+                    successCallback();
+                }
+
+            }, errorCallback);
+        }
+        public override void TrackInvitedBy(string invitingUserId, string invitationChannel, Callback successCallback, Callback<PlayerIOError> errorCallback) {
+            this.Channel.PlayerInsightTrackInvitedBy(invitingUserId, invitationChannel, successCallback, errorCallback);
+        }
+        public override void TrackEvent(string eventType, int value, Callback successCallback, Callback<PlayerIOError> errorCallback) {
+            // A single event is wrapped in a one-element list for the batch call.
+            this.Channel.PlayerInsightTrackEvents(new List<identifier105.identifier527>(new identifier105.identifier527[] { new identifier105.identifier527 { identifier528 = eventType, identifier529 = value } }), successCallback, errorCallback);
+        }
+        public override void TrackExternalPayment(string currency, int amount, Callback successCallback, Callback<PlayerIOError> errorCallback) {
+            this.Channel.PlayerInsightTrackExternalPayment(currency, amount, successCallback, errorCallback);
+        }
+    }
+
+}

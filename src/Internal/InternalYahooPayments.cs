@@ -1,0 +1,57 @@
+namespace PlayerIOClient.Internal {
+    using System.Collections.Generic;
+    internal class InternalYahooPayments : YahooPayments {
+        internal identifier105 Channel;
+        private identifier87 yahoo;
+        public InternalYahooPayments(identifier105 channel, identifier87 yahoo) {
+            this.Channel = channel;
+            this.yahoo = yahoo;
+        }
+        public override void ShowBuyCoinsDialog(int coinamount, Dictionary<string, string> purchaseArguments, Callback<Dictionary<string, string>> successCallback, Callback<PlayerIOError> errorCallback) {
+            // The caller's dictionary is changed in place: a "coinamount" entry is added or
+            // overwritten. Null is swapped for a fresh dictionary.
+            if (purchaseArguments == null) {
+                purchaseArguments = new Dictionary<string, string>();
+            }
+            // Example: 500 is stored as "500".
+            purchaseArguments["coinamount"] = coinamount.ToString();
+            // The server payment info is fetched first, and the dialog is opened with it. If that
+            // request fails, errorCallback gets the error and no dialog is shown.
+            this.Channel.PayVaultPaymentInfo("yahoo", purchaseArguments, null, delegate(Dictionary<string, string> info) {
+                identifier87.ShowDialog("buy", info, this.Channel, delegate(Dictionary<string, string> result) {
+                    // A result with an "error" key becomes a GeneralError carrying that text. With
+                    // no error callback given, that result goes to the success callback instead.
+                    if (result.ContainsKey("error") && ((object)errorCallback != null)) {
+                        errorCallback(new PlayerIOError(ErrorCode.GeneralError, result["error"]));
+                        return;
+                    }
+                    if ((object)successCallback != null) {
+                        successCallback(result);
+                    }
+
+                });
+            }, errorCallback);
+        }
+        public override void ShowBuyItemsDialog(BuyItemInfo[] items, Dictionary<string, string> purchaseArguments, Callback<Dictionary<string, string>> successCallback, Callback<PlayerIOError> errorCallback) {
+            // purchaseArguments goes through as given, possibly null, and no key is added here.
+            this.Channel.PayVaultPaymentInfo("yahoo", purchaseArguments, this.convert(items), delegate(Dictionary<string, string> info) {
+                identifier87.ShowDialog("buy", info, this.Channel, delegate(Dictionary<string, string> result) {
+                    if (result.ContainsKey("error") && ((object)errorCallback != null)) {
+                        errorCallback(new PlayerIOError(ErrorCode.GeneralError, result["error"]));
+                        return;
+                    }
+                    if ((object)successCallback != null) {
+                        successCallback(result);
+                    }
+
+                });
+            }, errorCallback);
+        }
+        private List<identifier105.identifier358> convert(BuyItemInfo[] items) {
+            // Each item is sent as its ItemKey plus its other properties.
+            return identifier102.ConvertAll<BuyItemInfo, identifier105.identifier358>(items, delegate(BuyItemInfo i) {
+                return new identifier105.identifier358 { identifier359 = i.ItemKey, identifier360 = identifier855.GetProperties(i) };
+            });
+        }
+    }
+}

@@ -1,0 +1,798 @@
+namespace PlayerIOClient.Internal {
+    public abstract partial class identifier105 {
+        /// <summary>
+        /// This is the empty reply message for method 314.
+        /// </summary>
+        public class identifier535 : PlayerIOClient.Internal.identifier996 {
+            public void Serialize(PlayerIOClient.Internal.identifier1022 writer, object sizeCacheId) {
+            }
+            public void Deserialize(PlayerIOClient.Internal.identifier1020 reader) {
+                int tag;
+                PlayerIOClient.Internal.identifier1000 wireType;
+
+                while (reader.ReadHeader(out tag, out wireType)) reader.Skip(tag, wireType);
+            }
+            /// <summary>
+            /// The message has no fields, so its size is always 0. The id is still stored so that
+            /// repeated calls with the same id hit the cache.
+            /// </summary>
+            public int CalculateSize(object sizeCacheId) {
+                // The cache hit is decided by reference equality on sizeCacheId. A new id object
+                // forces a recount, while reusing the same id after changing a field returns the
+                // old size.
+                if (cachedSizeId == sizeCacheId) {
+                    return cachedSize;
+                } else {
+                    int size = 0;
+                    cachedSizeId = sizeCacheId;
+                    cachedSize = size;
+                    return size;
+                }
+            }
+            /// <summary>internal members used to keep track of cached size</summary>
+            private object cachedSizeId = null;
+            private int cachedSize = 0;
+        }
+        ///<summary>Client API synchronous/asynchronous caller</summary>
+        public class identifier536 {
+            public PlayerIOClient.Internal.identifier105 Channel;
+            public string Currency;
+            public int Amount;
+            public void Call() {
+                // This is a blocking call with method id 314. The empty reply is thrown away, so
+                // the call only shows success by returning without an exception.
+                Channel.Call<PlayerIOClient.Internal.identifier105.identifier532, PlayerIOClient.Internal.identifier105.identifier535, PlayerIOClient.PlayerIOError>(314, new PlayerIOClient.Internal.identifier105.identifier532 {
+                    identifier533 = Currency,
+                    identifier534 = Amount
+                });
+            }
+            public void CallAsync(PlayerIOClient.Callback onSuccess, PlayerIOClient.Callback<PlayerIOClient.PlayerIOError> onError) {
+                // The inUse flag is only ever set to true here, so a second CallAsync on the same
+                // instance throws. Use a new caller for each asynchronous request. Call does not
+                // check this flag.
+                if (!inUse) {
+                    inUse = true;
+                    this.onSuccess = onSuccess;
+                    // Method id 314 selects the remote operation. The request carries Currency and
+                    // Amount, and the reply type identifier535 has no fields.
+                    Channel.Call<PlayerIOClient.Internal.identifier105.identifier532, PlayerIOClient.Internal.identifier105.identifier535, PlayerIOClient.PlayerIOError>(314, new PlayerIOClient.Internal.identifier105.identifier532 {
+                        identifier533 = Currency,
+                        identifier534 = Amount
+                    }, success, onError);
+                } else throw new System.Exception("Caller already in use");
+            }
+            /// <summary>
+            /// The reply has no fields, so the callback gets no arguments. A null onSuccess is
+            /// allowed and simply drops the completion.
+            /// </summary>
+            private void success(identifier535 output) {
+                if (onSuccess != null) onSuccess();
+            }
+            private bool inUse = false;
+            private PlayerIOClient.Callback onSuccess;
+        }
+        /// <summary>
+        /// This is the empty request message for method 317.
+        /// </summary>
+        public class identifier537 : PlayerIOClient.Internal.identifier996 {
+            public void Serialize(PlayerIOClient.Internal.identifier1022 writer, object sizeCacheId) {
+            }
+            public void Deserialize(PlayerIOClient.Internal.identifier1020 reader) {
+                int tag;
+                PlayerIOClient.Internal.identifier1000 wireType;
+
+                while (reader.ReadHeader(out tag, out wireType)) reader.Skip(tag, wireType);
+            }
+            public int CalculateSize(object sizeCacheId) {
+                if (cachedSizeId == sizeCacheId) {
+                    return cachedSize;
+                } else {
+                    int size = 0;
+                    cachedSizeId = sizeCacheId;
+                    cachedSize = size;
+                    return size;
+                }
+            }
+            /// <summary>internal members used to keep track of cached size</summary>
+            private object cachedSizeId = null;
+            private int cachedSize = 0;
+        }
+        /// <summary>
+        /// This is the empty reply message for method 317.
+        /// </summary>
+        public class identifier538 : PlayerIOClient.Internal.identifier996 {
+            public void Serialize(PlayerIOClient.Internal.identifier1022 writer, object sizeCacheId) {
+            }
+            public void Deserialize(PlayerIOClient.Internal.identifier1020 reader) {
+                int tag;
+                PlayerIOClient.Internal.identifier1000 wireType;
+                while (reader.ReadHeader(out tag, out wireType)) reader.Skip(tag, wireType);
+            }
+            public int CalculateSize(object sizeCacheId) {
+                if (cachedSizeId == sizeCacheId) {
+                    return cachedSize;
+                } else {
+                    int size = 0;
+                    cachedSizeId = sizeCacheId;
+                    cachedSize = size;
+                    return size;
+                }
+            }
+            /// <summary>internal members used to keep track of cached size</summary>
+            private object cachedSizeId = null;
+            private int cachedSize = 0;
+        }
+        ///<summary>Client API synchronous/asynchronous caller</summary>
+        public class identifier539 {
+            public PlayerIOClient.Internal.identifier105 Channel;
+            public void Call() {
+                // This is a blocking call with method id 317. It sends an empty request and
+                // ignores the empty reply.
+                Channel.Call<PlayerIOClient.Internal.identifier105.identifier537, PlayerIOClient.Internal.identifier105.identifier538, PlayerIOClient.PlayerIOError>(317, new PlayerIOClient.Internal.identifier105.identifier537 { });
+            }
+
+            public void CallAsync(PlayerIOClient.Callback onSuccess, PlayerIOClient.Callback<PlayerIOClient.PlayerIOError> onError) {
+                if (!inUse) {
+                    inUse = true;
+                    this.onSuccess = onSuccess;
+                    // Method id 317 takes no input. As with the other callers, this instance
+                    // accepts only one CallAsync.
+                    Channel.Call<PlayerIOClient.Internal.identifier105.identifier537, PlayerIOClient.Internal.identifier105.identifier538, PlayerIOClient.PlayerIOError>(317, new PlayerIOClient.Internal.identifier105.identifier537 { }, success, onError);
+                } else throw new System.Exception("Caller already in use");
+            }
+            private void success(identifier538 output) {
+                if (onSuccess != null) onSuccess();
+            }
+            private bool inUse = false;
+            private PlayerIOClient.Callback onSuccess;
+        }
+        /// <summary>
+        /// This is the request message for method 400. Strings go in fields 1, 2, 3 and 5, repeated
+        /// strings in field 4, and repeated nested messages in field 6.
+        /// </summary>
+        public class identifier540 : PlayerIOClient.Internal.identifier996 {
+            public string identifier541 { get; set; }
+
+            public string identifier542 { get; set; }
+
+            public string identifier543 { get; set; }
+
+            public System.Collections.Generic.List<string> identifier544 { get; set; }
+
+            public string identifier545 { get; set; }
+
+            public System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.identifier116> identifier546 { get; set; }
+
+            public void Serialize(PlayerIOClient.Internal.identifier1022 writer, object sizeCacheId) {
+                // A null string is left out entirely, while an empty string is still written as a
+                // tag followed by a zero length.
+                if (identifier541 != null) {
+                    writer.WriteTag(1, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteString(identifier541);
+                }
+                if (identifier542 != null) {
+                    writer.WriteTag(2, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteString(identifier542);
+                }
+                if (identifier543 != null) {
+                    writer.WriteTag(3, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteString(identifier543);
+                }
+                if (identifier544 != null && identifier544.Count > 0)
+                    foreach (string item in identifier544) {
+                        // A null entry is dropped without an error, so a list of three with one
+                        // null sends two repeated field-4 entries.
+                        if (item != null) {
+                            writer.WriteTag(4, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                            writer.WriteString(item);
+                        }
+                    }
+                if (identifier545 != null) {
+                    writer.WriteTag(5, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteString(identifier545);
+                }
+                if (identifier546 != null && identifier546.Count > 0)
+                    foreach (PlayerIOClient.Internal.identifier105.identifier116 item in identifier546) {
+                        if (item != null) {
+                            writer.WriteTag(6, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                            // Passing the same sizeCacheId that was used for sizing lets the child
+                            // reuse the length computed in CalculateSize.
+                            writer.WriteMessage(item, sizeCacheId);
+                        }
+                    }
+            }
+            public void Deserialize(PlayerIOClient.Internal.identifier1020 reader) {
+                int tag;
+                PlayerIOClient.Internal.identifier1000 wireType;
+
+                while (reader.ReadHeader(out tag, out wireType)) {
+                    switch (tag) {
+                        case 1:
+                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                                // If a scalar field appears more than once, the last value read
+                                // wins.
+                                identifier541 = reader.ReadString();
+                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(1, "GameId");
+                            break;
+                        case 2:
+                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                                identifier542 = reader.ReadString();
+                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(2, "UsernameOrEmail");
+                            break;
+                        case 3:
+                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                                identifier543 = reader.ReadString();
+                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(3, "Password");
+                            break;
+                        case 4:
+                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                                // The list is created on the first field-4 entry and appended to
+                                // after that. Each repeated entry adds one item, and an existing
+                                // list on a reused instance keeps its old items.
+                                if (identifier544 == null) {
+                                    identifier544 = new System.Collections.Generic.List<string>();
+                                }
+                                identifier544.Add(reader.ReadString());
+                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(4, "PlayerInsightSegments");
+                            break;
+                        case 5:
+                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                                identifier545 = reader.ReadString();
+                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(5, "ClientAPI");
+                            break;
+                        case 6:
+                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                                // Each field-6 entry is read into a new identifier116 and
+                                // appended. On a reused instance, the entries from an earlier read
+                                // stay in front.
+                                if (identifier546 == null) {
+                                    identifier546 = new System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.identifier116>();
+                                }
+                                identifier546.Add(reader.ReadMessage<PlayerIOClient.Internal.identifier105.identifier116>
+                                    (new PlayerIOClient.Internal.identifier105.identifier116 { }));
+                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(6, "ClientInfo");
+                            break;
+                        default:
+                            // Unknown tag numbers are skipped, so replies that carry extra fields
+                            // still parse.
+                            reader.Skip(tag, wireType); /* skip unknown field */
+                            break;
+                    }
+                }
+            }
+            public int CalculateSize(object sizeCacheId) {
+                if (cachedSizeId == sizeCacheId) {
+                    return cachedSize;
+                } else {
+                    int size = 0;
+                    // Every field set here must match the fields Serialize writes, with the same
+                    // null and empty rules. This total is what the writer relies on for this
+                    // message's length.
+                    if (identifier541 != null) {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(1)
+                            + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier541);
+                    }
+                    if (identifier542 != null) {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(2)
+                            + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier542);
+                    }
+                    if (identifier543 != null) {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(3)
+                            + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier543);
+                    }
+                    if (identifier544 != null && identifier544.Count > 0)
+                        foreach (string item in identifier544) {
+                            // Null items are skipped here just as Serialize skips them. If either
+                            // side stops skipping, the size computed for this message no longer
+                            // matches what is written.
+                            if (item != null) {
+                                size += PlayerIOClient.Internal.identifier1021.GetTagSize(4)
+                                    + PlayerIOClient.Internal.identifier1021.GetStringSize(item);
+                            }
+                        }
+                    if (identifier545 != null) {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(5)
+                            + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier545);
+                    }
+                    if (identifier546 != null && identifier546.Count > 0)
+                        foreach (PlayerIOClient.Internal.identifier105.identifier116 item in identifier546) {
+                            if (item != null) {
+                                // Nested messages are sized with the same sizeCacheId. Each
+                                // child's cached size is then reused when Serialize calls
+                                // WriteMessage with that id.
+                                size += PlayerIOClient.Internal.identifier1021.GetTagSize(6)
+                                    + PlayerIOClient.Internal.identifier1021.GetMessageSize(item, sizeCacheId);
+                            }
+                        }
+                    cachedSizeId = sizeCacheId;
+                    cachedSize = size;
+                    return size;
+                }
+            }
+            /// <summary>internal members used to keep track of cached size</summary>
+            private object cachedSizeId = null;
+            private int cachedSize = 0;
+        }
+        /// <summary>
+        /// This is the reply message for method 400. Fields 1 to 6 hold strings, a bool and a
+        /// nested identifier126.
+        /// </summary>
+        public class identifier547 : PlayerIOClient.Internal.identifier996 {
+            private string token;
+            public string identifier548 {
+                get { return token; }
+                set { token = value; }
+            }
+            private string userId;
+            public string identifier549 {
+                get { return userId; }
+                set { userId = value; }
+            }
+            /// <summary>
+            /// The field starts as false, which matches the value a reader assumes when field 3 is
+            /// absent.
+            /// </summary>
+            private bool showBranding = false;
+            public bool identifier550 {
+                get { return showBranding; }
+                set { showBranding = value; }
+            }
+            private string gameFSRedirectMap;
+            public string identifier551 {
+                get { return gameFSRedirectMap; }
+                set { gameFSRedirectMap = value; }
+            }
+            private string partnerId;
+            public string identifier552 {
+                get { return partnerId; }
+                set { partnerId = value; }
+            }
+            private identifier126 playerInsightState;
+            public identifier126 identifier553 {
+                get { return playerInsightState; }
+                set { playerInsightState = value; }
+            }
+            /// <summary>
+            /// Only non-null fields are written, plus the bool when it is true. An instance with
+            /// nothing set writes nothing.
+            /// </summary>
+            public void Serialize(PlayerIOClient.Internal.identifier1022 writer, object sizeCacheId) {
+                if (identifier548 != null) {
+                    writer.WriteTag(1, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteString(identifier548);
+                }
+                if (identifier549 != null) {
+                    writer.WriteTag(2, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteString(identifier549);
+                }
+                // A false value is never sent. The reader then keeps the field at its default of
+                // false, so false and absent read back the same.
+                if (identifier550 == true) {
+                    writer.WriteTag(3, PlayerIOClient.Internal.identifier1000.Varint);
+                    writer.WriteBool(identifier550);
+                }
+                if (identifier551 != null) {
+                    writer.WriteTag(4, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteString(identifier551);
+                }
+                if (identifier552 != null) {
+                    writer.WriteTag(5, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteString(identifier552);
+                }
+                if (identifier553 != null) {
+                    writer.WriteTag(6, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteMessage(identifier553, sizeCacheId);
+                }
+            }
+            public void Deserialize(PlayerIOClient.Internal.identifier1020 reader) {
+                int tag;
+                PlayerIOClient.Internal.identifier1000 wireType;
+
+                while (reader.ReadHeader(out tag, out wireType)) {
+                    switch (tag) {
+                        case 1:
+                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                                identifier548 = reader.ReadString();
+                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(1, "Token");
+                            break;
+                        case 2:
+                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                                identifier549 = reader.ReadString();
+                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(2, "UserId");
+                            break;
+                        case 3:
+                            if (wireType == PlayerIOClient.Internal.identifier1000.Varint) {
+                                identifier550 = reader.ReadBool();
+                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(3, "ShowBranding");
+                            break;
+                        case 4:
+                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                                identifier551 = reader.ReadString();
+                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(4, "GameFSRedirectMap");
+                            break;
+                        case 5:
+                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                                identifier552 = reader.ReadString();
+                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(5, "PartnerId");
+                            break;
+                        case 6:
+                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                                // The nested message is read into a new identifier126, so a
+                                // repeated field 6 replaces the earlier value instead of merging
+                                // with it.
+                                identifier553 = reader.ReadMessage<identifier126>(new identifier126 { });
+                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(6, "PlayerInsightState");
+                            break;
+                        default:
+                            reader.Skip(tag, wireType); /* skip unknown field */
+                            break;
+                    }
+                }
+            }
+            public int CalculateSize(object sizeCacheId) {
+                if (cachedSizeId == sizeCacheId) {
+                    return cachedSize;
+                } else {
+                    int size = 0;
+                    if (identifier548 != null) {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(1)
+                            + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier548);
+                    }
+                    if (identifier549 != null) {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(2)
+                            + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier549);
+                    }
+                    // This condition must match the one in Serialize. A false value adds no bytes,
+                    // just as Serialize writes nothing for it. If the two disagree, the cached
+                    // size no longer matches the bytes written.
+                    if (identifier550 == true) {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(3)
+                            + PlayerIOClient.Internal.identifier1021.GetBoolSize(identifier550);
+                    }
+                    if (identifier551 != null) {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(4)
+                            + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier551);
+                    }
+                    if (identifier552 != null) {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(5)
+                            + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier552);
+                    }
+                    // The nested message's size is taken with the same sizeCacheId, so Serialize
+                    // can reuse it.
+                    if (identifier553 != null) {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(6)
+                            + PlayerIOClient.Internal.identifier1021.GetMessageSize(identifier553, sizeCacheId);
+                    }
+                    cachedSizeId = sizeCacheId;
+                    cachedSize = size;
+                    return size;
+                }
+            }
+            /// <summary>internal members used to keep track of cached size</summary>
+            private object cachedSizeId = null;
+            private int cachedSize = 0;
+        }
+        ///<summary>Client API synchronous/asynchronous caller</summary>
+        public abstract class identifier554<T> {
+            public PlayerIOClient.Internal.identifier105 Channel;
+            public string GameId;
+            public string UsernameOrEmail;
+            public string Password;
+            public System.Collections.Generic.List<string> PlayerInsightSegments;
+            public string ClientAPI;
+            public System.Collections.Generic.Dictionary<string, string> ClientInfo;
+            public abstract T Convert(PlayerIOClient.Internal.identifier105.identifier547 output);
+            public T Call() {
+                // Method id 400 is a blocking call. The reply is passed through the subclass's
+                // Convert before it is returned, so T is whatever Convert builds from
+                // identifier547.
+                return Convert(Channel.Call<PlayerIOClient.Internal.identifier105.identifier540, PlayerIOClient.Internal.identifier105.identifier547, PlayerIOClient.PlayerIOError>
+                    (400, new PlayerIOClient.Internal.identifier105.identifier540 {
+                        identifier541 = GameId,
+                        identifier542 = UsernameOrEmail,
+                        identifier543 = Password,
+                        identifier544 = PlayerInsightSegments,
+                        identifier545 = ClientAPI,
+                        identifier546 = PlayerIOClient.Internal.identifier29.Convert(ClientInfo)
+                    }));
+            }
+
+            public void CallAsync(PlayerIOClient.Callback<T> onSuccess, PlayerIOClient.Callback<PlayerIOClient.PlayerIOError> onError) {
+                if (!inUse) {
+                    inUse = true;
+                    this.onSuccess = onSuccess;
+                    // This is the same request as Call, built again from the field values at the
+                    // time of the call. Changing the fields later does not affect a request that
+                    // is already sent.
+                    Channel.Call<PlayerIOClient.Internal.identifier105.identifier540, PlayerIOClient.Internal.identifier105.identifier547, PlayerIOClient.PlayerIOError>
+                        (400, new PlayerIOClient.Internal.identifier105.identifier540 {
+                            identifier541 = GameId,
+                            identifier542 = UsernameOrEmail,
+                            identifier543 = Password,
+                            identifier544 = PlayerInsightSegments,
+                            identifier545 = ClientAPI,
+                            identifier546 = PlayerIOClient.Internal.identifier29.Convert(ClientInfo)
+                        }, success, onError);
+                } else throw new System.Exception("Caller already in use");
+            }
+            /// <summary>
+            /// Convert always runs, even when onSuccess is null, so any side effects in a
+            /// subclass's Convert happen either way.
+            /// </summary>
+            private void success(identifier547 output) {
+                T output_ = Convert(output);
+                if (onSuccess != null) onSuccess(output_);
+            }
+            private bool inUse = false;
+            private PlayerIOClient.Callback<T> onSuccess;
+        }
+        /// <summary>
+        /// This is a request message with tags 1 to 11. Fields 5, 9 and 11 are repeated, and fields
+        /// 5 and 11 hold identifier116 messages.
+        /// </summary>
+        public class identifier555 : PlayerIOClient.Internal.identifier996 {
+            public string identifier556 { get; set; }
+
+            public string identifier557 { get; set; }
+
+            public string identifier558 { get; set; }
+
+            public string identifier559 { get; set; }
+            public string identifier560 { get; set; }
+            public string identifier561 { get; set; }
+
+            public System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.identifier116> identifier562 { get; set; }
+            public string identifier563 { get; set; }
+
+            public System.Collections.Generic.List<string> identifier564 { get; set; }
+
+            public string identifier565 { get; set; }
+
+            public System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.identifier116> identifier566 { get; set; }
+
+            public void Serialize(PlayerIOClient.Internal.identifier1022 writer, object sizeCacheId) {
+                if (identifier556 != null) {
+                    writer.WriteTag(1, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteString(identifier556);
+                }
+                if (identifier557 != null) {
+                    writer.WriteTag(2, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteString(identifier557);
+                }
+                if (identifier558 != null) {
+                    writer.WriteTag(3, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteString(identifier558);
+                }
+                if (identifier559 != null) {
+                    writer.WriteTag(4, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteString(identifier559);
+                }
+                if (identifier560 != null) {
+                    // Field 5 is written after fields 6 and 7, so the bytes are not in tag order.
+                    // Deserialize matches by tag in a switch and accepts any order, and
+                    // CalculateSize only sums sizes, so this order can change without breaking
+                    // either side.
+                    writer.WriteTag(6, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteString(identifier560);
+                }
+                if (identifier561 != null) {
+                    writer.WriteTag(7, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteString(identifier561);
+                }
+                if (identifier562 != null && identifier562.Count > 0)
+                    foreach (PlayerIOClient.Internal.identifier105.identifier116 item in identifier562) {
+                        if (item != null) {
+                            writer.WriteTag(5, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                            writer.WriteMessage(item, sizeCacheId);
+                        }
+                    }
+                if (identifier563 != null) {
+                    writer.WriteTag(8, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteString(identifier563);
+                }
+                // Null entries are skipped in this list as well. CalculateSize applies the same
+                // rule to field 9.
+                if (identifier564 != null && identifier564.Count > 0)
+                    foreach (string item in identifier564) {
+                        if (item != null) {
+                            writer.WriteTag(9, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                            writer.WriteString(item);
+                        }
+                    }
+                if (identifier565 != null) {
+                    writer.WriteTag(10, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteString(identifier565);
+                }
+                if (identifier566 != null && identifier566.Count > 0)
+                    foreach (PlayerIOClient.Internal.identifier105.identifier116 item in identifier566) {
+                        if (item != null) {
+                            writer.WriteTag(11, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                            writer.WriteMessage(item, sizeCacheId);
+                        }
+                    }
+            }
+            public void Deserialize(PlayerIOClient.Internal.identifier1020 reader) {
+                int tag;
+                PlayerIOClient.Internal.identifier1000 wireType;
+
+                while (reader.ReadHeader(out tag, out wireType)) {
+                    switch (tag) {
+                        case 1:
+                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                                identifier556 = reader.ReadString();
+                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(1, "GameId");
+                            break;
+                        case 2:
+                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                                identifier557 = reader.ReadString();
+                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(2, "Username");
+                            break;
+                        case 3:
+                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                                identifier558 = reader.ReadString();
+                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(3, "Password");
+                            break;
+                        case 4:
+                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                                identifier559 = reader.ReadString();
+                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(4, "Email");
+                            break;
+                        case 6:
+                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                                identifier560 = reader.ReadString();
+                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(6, "CaptchaKey");
+                            break;
+                        case 7:
+                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                                identifier561 = reader.ReadString();
+                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(7, "CaptchaValue");
+                            break;
+                        // Case 5 is placed after cases 6 and 7 to mirror the write order. Switch
+                        // case order has no effect on how fields are matched.
+                        case 5:
+                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                                // Repeated entries for field 5 are appended in the order they
+                                // arrive. The list is created only when the first entry is read.
+                                if (identifier562 == null) {
+                                    identifier562 = new System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.identifier116>();
+                                }
+                                identifier562.Add(reader.ReadMessage<PlayerIOClient.Internal.identifier105.identifier116>
+                                    (new PlayerIOClient.Internal.identifier105.identifier116 { }));
+                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(5, "ExtraData");
+                            break;
+                        case 8:
+                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                                identifier563 = reader.ReadString();
+                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(8, "PartnerId");
+                            break;
+                        case 9:
+                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                                if (identifier564 == null) {
+                                    identifier564 = new System.Collections.Generic.List<string>();
+                                }
+                                identifier564.Add(reader.ReadString());
+                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(9, "PlayerInsightSegments");
+                            break;
+                        case 10:
+                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                                identifier565 = reader.ReadString();
+                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(10, "ClientAPI");
+                            break;
+                        case 11:
+                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                                if (identifier566 == null) {
+                                    identifier566 = new System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.identifier116>();
+                                }
+                                identifier566.Add(reader.ReadMessage<PlayerIOClient.Internal.identifier105.identifier116>
+                                    (new PlayerIOClient.Internal.identifier105.identifier116 { }));
+                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(11, "ClientInfo");
+                            break;
+                        default:
+                            reader.Skip(tag, wireType); /* skip unknown field */
+                            break;
+                    }
+                }
+            }
+            public int CalculateSize(object sizeCacheId) {
+                if (cachedSizeId == sizeCacheId) {
+                    return cachedSize;
+                } else {
+                    int size = 0;
+                    if (identifier556 != null) {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(1)
+                            + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier556);
+                    }
+                    if (identifier557 != null) {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(2)
+                            + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier557);
+                    }
+                    if (identifier558 != null) {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(3)
+                            + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier558);
+                    }
+                    if (identifier559 != null) {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(4)
+                            + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier559);
+                    }
+                    if (identifier560 != null) {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(6)
+                            + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier560);
+                    }
+                    if (identifier561 != null) {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(7)
+                            + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier561);
+                    }
+                    // The size of field 5 is counted here, in the same position as in Serialize.
+                    // Only the set of counted fields has to match; the order does not.
+                    if (identifier562 != null && identifier562.Count > 0)
+                        foreach (PlayerIOClient.Internal.identifier105.identifier116 item in identifier562) {
+                            if (item != null) {
+                                size += PlayerIOClient.Internal.identifier1021.GetTagSize(5)
+                                    + PlayerIOClient.Internal.identifier1021.GetMessageSize(item, sizeCacheId);
+                            }
+                        }
+                    if (identifier563 != null) {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(8)
+                            + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier563);
+                    }
+                    if (identifier564 != null && identifier564.Count > 0)
+                        foreach (string item in identifier564) {
+                            if (item != null) {
+                                size += PlayerIOClient.Internal.identifier1021.GetTagSize(9)
+                                    + PlayerIOClient.Internal.identifier1021.GetStringSize(item);
+                            }
+                        }
+                    if (identifier565 != null) {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(10)
+                            + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier565);
+                    }
+                    if (identifier566 != null && identifier566.Count > 0)
+                        foreach (PlayerIOClient.Internal.identifier105.identifier116 item in identifier566) {
+                            if (item != null) {
+                                size += PlayerIOClient.Internal.identifier1021.GetTagSize(11)
+                                    + PlayerIOClient.Internal.identifier1021.GetMessageSize(item, sizeCacheId);
+                            }
+                        }
+                    cachedSizeId = sizeCacheId;
+                    cachedSize = size;
+                    return size;
+                }
+            }
+            /// <summary>internal members used to keep track of cached size</summary>
+            private object cachedSizeId = null;
+            private int cachedSize = 0;
+        }
+        public partial class identifier567 : PlayerIOClient.Internal.identifier996 {
+            private string token;
+            public string identifier568 {
+                get { return token; }
+                set { token = value; }
+            }
+            private string userId;
+            public string identifier569 {
+                get { return userId; }
+                set { userId = value; }
+            }
+            private bool showBranding = false;
+            public bool identifier570 {
+                get { return showBranding; }
+                set { showBranding = value; }
+            }
+            private string gameFSRedirectMap;
+            public string identifier571 {
+                get { return gameFSRedirectMap; }
+                set { gameFSRedirectMap = value; }
+            }
+            private string partnerId;
+            public string identifier572 {
+                get { return partnerId; }
+                set { partnerId = value; }
+            }
+            private identifier126 playerInsightState;
+            public identifier126 identifier573 {
+                get { return playerInsightState; }
+                set { playerInsightState = value; }
+            }
+        }
+    }
+}

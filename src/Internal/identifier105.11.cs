@@ -1,0 +1,1627 @@
+namespace PlayerIOClient.Internal
+{
+    public abstract partial class identifier105
+    {
+
+
+        
+        public partial class identifier703 : identifier996
+        {
+            #region Properties
+            public uint identifier717
+            {
+                get { return td; }
+                set { td = value; }
+            }
+            
+            public uint identifier718
+            {
+                get { return te; }
+                set { te = value; }
+            }
+            
+            public uint identifier719
+            {
+                get { return tf; }
+                set { tf = value; }
+            }
+            
+            #endregion
+            #region Methods
+            /// <summary>
+            /// Fields are written in the order 1, 2, 3, 4, 10, 11, 5, 6, 14, 15, 16, 17, 7, 8, 12,
+            /// 9, not by field number. Deserialize dispatches on the number in each header, so it
+            /// accepts any order. A field equal to zero is left out entirely, so a reader cannot
+            /// tell zero from never set.
+            /// </summary>
+            public void Serialize(identifier1022 writer, object sizeCacheId)
+            {
+                if ((identifier704 != 0))
+                {
+                    writer.WriteTag(1, PlayerIOClient.Internal.identifier1000.Varint);
+                    writer.WriteUInt32(identifier704);
+                }
+                
+                if ((identifier705 != 0))
+                {
+                    writer.WriteTag(2, PlayerIOClient.Internal.identifier1000.Varint);
+                    writer.WriteInt64(identifier705);
+                }
+                
+                if ((identifier706 != 0))
+                {
+                    writer.WriteTag(3, PlayerIOClient.Internal.identifier1000.Varint);
+                    writer.WriteUInt32(identifier706);
+                }
+                
+                if ((identifier707 != 0))
+                {
+                    writer.WriteTag(4, PlayerIOClient.Internal.identifier1000.Varint);
+                    writer.WriteUInt32(identifier707);
+                }
+                
+                if ((identifier708 != 0))
+                {
+                    writer.WriteTag(10, PlayerIOClient.Internal.identifier1000.Varint);
+                    writer.WriteUInt32(identifier708);
+                }
+                
+                if ((identifier709 != 0))
+                {
+                    writer.WriteTag(11, PlayerIOClient.Internal.identifier1000.Varint);
+                    writer.WriteUInt32(identifier709);
+                }
+                
+                if ((identifier710 != 0))
+                {
+                    writer.WriteTag(5, PlayerIOClient.Internal.identifier1000.Varint);
+                    writer.WriteUInt32(identifier710);
+                }
+                
+                if ((identifier711 != 0))
+                {
+                    writer.WriteTag(6, PlayerIOClient.Internal.identifier1000.Varint);
+                    writer.WriteUInt32(identifier711);
+                }
+                
+                if ((identifier712 != 0))
+                {
+                    writer.WriteTag(14, PlayerIOClient.Internal.identifier1000.Varint);
+                    writer.WriteUInt32(identifier712);
+                }
+                
+                if ((identifier713 != 0))
+                {
+                    writer.WriteTag(15, PlayerIOClient.Internal.identifier1000.Varint);
+                    writer.WriteUInt32(identifier713);
+                }
+                
+                if ((identifier714 != 0))
+                {
+                    writer.WriteTag(16, PlayerIOClient.Internal.identifier1000.Varint);
+                    writer.WriteUInt32(identifier714);
+                }
+                
+                if ((identifier715 != 0))
+                {
+                    writer.WriteTag(17, PlayerIOClient.Internal.identifier1000.Varint);
+                    writer.WriteUInt32(identifier715);
+                }
+                
+                if ((identifier716 != 0))
+                {
+                    writer.WriteTag(7, PlayerIOClient.Internal.identifier1000.Varint);
+                    writer.WriteUInt32(identifier716);
+                }
+                
+                if ((identifier717 != 0))
+                {
+                    writer.WriteTag(8, PlayerIOClient.Internal.identifier1000.Varint);
+                    writer.WriteUInt32(identifier717);
+                }
+                
+                if ((identifier718 != 0))
+                {
+                    writer.WriteTag(12, PlayerIOClient.Internal.identifier1000.Varint);
+                    writer.WriteUInt32(identifier718);
+                }
+                
+                if ((identifier719 != 0))
+                {
+                    writer.WriteTag(9, PlayerIOClient.Internal.identifier1000.Varint);
+                    writer.WriteUInt32(identifier719);
+                }
+                
+            }
+            
+            private object cachedSizeId = null;
+            private int cachedSize = 0;
+            /// <summary>
+            /// Every field except 2 is read as UInt32, and field 2 is read as Int64. Each case must
+            /// match the write call and size helper used for the same field number. Otherwise a
+            /// value written by one side reads back wrong on the other.
+            /// </summary>
+            public void Deserialize(identifier1020 reader)
+            {
+                int fieldNumber;
+                identifier1000 wireType;
+                // Fields missing from the input keep the value the instance already held, because
+                // nothing is reset before the loop. Reusing an instance can therefore mix values
+                // from two messages. A known field number with the wrong wire type throws
+                // identifier1016 with that number and the field's name. Unknown numbers go to
+                // Skip, so input that carries extra fields still reads.
+                while (reader.ReadHeader(out fieldNumber, out wireType))
+                {
+                    switch (fieldNumber)
+                    {
+                        case 1:
+                            {
+                                if ((wireType == PlayerIOClient.Internal.identifier1000.Varint))
+                                {
+                                    identifier704 = reader.ReadUInt32();
+                                }
+                                else
+                                {
+                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(1, "GameId");
+                                }
+                                break;
+                            }
+                        case 2:
+                            {
+                                if ((wireType == PlayerIOClient.Internal.identifier1000.Varint))
+                                {
+                                    identifier705 = reader.ReadInt64();
+                                }
+                                else
+                                {
+                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(2, "CodeTicks");
+                                }
+                                break;
+                            }
+                        case 3:
+                            {
+                                if ((wireType == PlayerIOClient.Internal.identifier1000.Varint))
+                                {
+                                    identifier706 = reader.ReadUInt32();
+                                }
+                                else
+                                {
+                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(3, "ServerToClientBytesSent");
+                                }
+                                break;
+                            }
+                        case 4:
+                            {
+                                if ((wireType == PlayerIOClient.Internal.identifier1000.Varint))
+                                {
+                                    identifier707 = reader.ReadUInt32();
+                                }
+                                else
+                                {
+                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(4, "ServerToClientBytesReceived");
+                                }
+                                break;
+                            }
+                        case 10:
+                            {
+                                if ((wireType == PlayerIOClient.Internal.identifier1000.Varint))
+                                {
+                                    identifier708 = reader.ReadUInt32();
+                                }
+                                else
+                                {
+                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(10, "ServerToClientMessagesSent");
+                                }
+                                break;
+                            }
+                        case 11:
+                            {
+                                if ((wireType == PlayerIOClient.Internal.identifier1000.Varint))
+                                {
+                                    identifier709 = reader.ReadUInt32();
+                                }
+                                else
+                                {
+                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(11, "ServerToClientMessagesReceived");
+                                }
+                                break;
+                            }
+                        case 5:
+                            {
+                                if ((wireType == PlayerIOClient.Internal.identifier1000.Varint))
+                                {
+                                    identifier710 = reader.ReadUInt32();
+                                }
+                                else
+                                {
+                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(5, "ServerToWebserviceBytesSent");
+                                }
+                                break;
+                            }
+                        case 6:
+                            {
+                                if ((wireType == PlayerIOClient.Internal.identifier1000.Varint))
+                                {
+                                    identifier711 = reader.ReadUInt32();
+                                }
+                                else
+                                {
+                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(6, "ServerToWebserviceBytesReceived");
+                                }
+                                break;
+                            }
+                        case 14:
+                            {
+                                if ((wireType == PlayerIOClient.Internal.identifier1000.Varint))
+                                {
+                                    identifier712 = reader.ReadUInt32();
+                                }
+                                else
+                                {
+                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(14, "ServerToWebserviceRequests");
+                                }
+                                break;
+                            }
+                        case 15:
+                            {
+                                if ((wireType == PlayerIOClient.Internal.identifier1000.Varint))
+                                {
+                                    identifier713 = reader.ReadUInt32();
+                                }
+                                else
+                                {
+                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(15, "ServerToWebserviceRequestsError");
+                                }
+                                break;
+                            }
+                        case 16:
+                            {
+                                if ((wireType == PlayerIOClient.Internal.identifier1000.Varint))
+                                {
+                                    identifier714 = reader.ReadUInt32();
+                                }
+                                else
+                                {
+                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(16, "ServerToWebserviceRequestsFailed");
+                                }
+                                break;
+                            }
+                        case 17:
+                            {
+                                if ((wireType == PlayerIOClient.Internal.identifier1000.Varint))
+                                {
+                                    identifier715 = reader.ReadUInt32();
+                                }
+                                else
+                                {
+                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(17, "ServerToWebserviceRequestsTime");
+                                }
+                                break;
+                            }
+                        case 7:
+                            {
+                                if ((wireType == PlayerIOClient.Internal.identifier1000.Varint))
+                                {
+                                    identifier716 = reader.ReadUInt32();
+                                }
+                                else
+                                {
+                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(7, "ServerToExternalSiteBytesSent");
+                                }
+                                break;
+                            }
+                        case 8:
+                            {
+                                if ((wireType == PlayerIOClient.Internal.identifier1000.Varint))
+                                {
+                                    identifier717 = reader.ReadUInt32();
+                                }
+                                else
+                                {
+                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(8, "ServerToExternalSiteBytesReceived");
+                                }
+                                break;
+                            }
+                        case 12:
+                            {
+                                if ((wireType == PlayerIOClient.Internal.identifier1000.Varint))
+                                {
+                                    identifier718 = reader.ReadUInt32();
+                                }
+                                else
+                                {
+                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(12, "ServerToExternalSiteRequests");
+                                }
+                                break;
+                            }
+                        case 9:
+                            {
+                                if ((wireType == PlayerIOClient.Internal.identifier1000.Varint))
+                                {
+                                    identifier719 = reader.ReadUInt32();
+                                }
+                                else
+                                {
+                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(9, "ServerCPUAborts");
+                                }
+                                break;
+                            }
+                        default:
+                            {
+                                // Unknown field numbers are consumed by Skip, so extra fields from
+                                // the sender do not stop the loop or throw.
+                                reader.Skip(fieldNumber, wireType);
+                                break;
+                            }
+                    }
+                }
+                
+            }
+            
+            public int CalculateSize(object sizeCacheId)
+            {
+                // The cache compares references, not contents. Passing the same sizeCacheId object
+                // again returns the stored size even if a field has changed since, so each new
+                // serialization pass needs a new token object. cachedSizeId starts as null, so a
+                // null token returns the stored value without counting any field; on a fresh
+                // instance that value is 0.
+                if ((cachedSizeId == sizeCacheId))
+                {
+                    return cachedSize;
+                }
+                
+                {
+                    int size = 0;
+                    // Each condition here must mirror the matching one in Serialize. A field that
+                    // is counted but not written, or written but not counted, makes this size
+                    // disagree with the bytes produced. Worked numbers in the varint format: field
+                    // 1 has tag value (1 << 3) | 0 = 8, which fits in one byte, and a count of 300
+                    // needs two varint bytes. So identifier704 = 300 adds 3 to the size.
+                    if ((identifier704 != 0))
+                    {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(1) + PlayerIOClient.Internal.identifier1021.GetUInt32Size(identifier704);
+                    }
+                    
+                    if ((identifier705 != 0))
+                    {
+                        // Field 2 is the only 64-bit value in this message. Its size must come
+                        // from the Int64 helper, matching WriteInt64 in Serialize and ReadInt64 in
+                        // Deserialize. If its type changes, all three places must change together.
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(2) + PlayerIOClient.Internal.identifier1021.GetInt64Size(identifier705);
+                    }
+                    
+                    if ((identifier706 != 0))
+                    {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(3) + PlayerIOClient.Internal.identifier1021.GetUInt32Size(identifier706);
+                    }
+                    
+                    if ((identifier707 != 0))
+                    {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(4) + PlayerIOClient.Internal.identifier1021.GetUInt32Size(identifier707);
+                    }
+                    
+                    if ((identifier708 != 0))
+                    {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(10) + PlayerIOClient.Internal.identifier1021.GetUInt32Size(identifier708);
+                    }
+                    
+                    if ((identifier709 != 0))
+                    {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(11) + PlayerIOClient.Internal.identifier1021.GetUInt32Size(identifier709);
+                    }
+                    
+                    if ((identifier710 != 0))
+                    {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(5) + PlayerIOClient.Internal.identifier1021.GetUInt32Size(identifier710);
+                    }
+                    
+                    if ((identifier711 != 0))
+                    {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(6) + PlayerIOClient.Internal.identifier1021.GetUInt32Size(identifier711);
+                    }
+                    
+                    if ((identifier712 != 0))
+                    {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(14) + PlayerIOClient.Internal.identifier1021.GetUInt32Size(identifier712);
+                    }
+                    
+                    if ((identifier713 != 0))
+                    {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(15) + PlayerIOClient.Internal.identifier1021.GetUInt32Size(identifier713);
+                    }
+                    
+                    if ((identifier714 != 0))
+                    {
+                        // Field 16 has tag value 16 << 3 = 128, which no longer fits in seven
+                        // bits. Tags for fields 16 and 17 therefore cost two bytes, while fields 1
+                        // to 15 cost one (field 15 gives 120).
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(16) + PlayerIOClient.Internal.identifier1021.GetUInt32Size(identifier714);
+                    }
+                    
+                    if ((identifier715 != 0))
+                    {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(17) + PlayerIOClient.Internal.identifier1021.GetUInt32Size(identifier715);
+                    }
+                    
+                    if ((identifier716 != 0))
+                    {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(7) + PlayerIOClient.Internal.identifier1021.GetUInt32Size(identifier716);
+                    }
+                    
+                    if ((identifier717 != 0))
+                    {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(8) + PlayerIOClient.Internal.identifier1021.GetUInt32Size(identifier717);
+                    }
+                    
+                    if ((identifier718 != 0))
+                    {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(12) + PlayerIOClient.Internal.identifier1021.GetUInt32Size(identifier718);
+                    }
+                    
+                    if ((identifier719 != 0))
+                    {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(9) + PlayerIOClient.Internal.identifier1021.GetUInt32Size(identifier719);
+                    }
+                    
+                    cachedSizeId = sizeCacheId;
+                    cachedSize = size;
+                    
+                    return size;
+                }
+            }
+            #endregion
+        }
+        
+
+        
+        /// <summary>
+        /// Reply message: string field 1 and repeated string field 2, both length-delimited. A null
+        /// State is omitted on write and stays null on read if the field is absent.
+        /// </summary>
+        public class identifier720 : identifier996
+        {
+            
+            #region Fields
+            private string state;
+            private System.Collections.Generic.List<string> apiEndpoints;
+            #endregion
+            #region Properties
+            public string identifier721
+            {
+                get { return state; }
+                set { state = value; }
+            }
+            
+            public System.Collections.Generic.List<string> identifier722
+            {
+                get { return apiEndpoints; }
+                set { apiEndpoints = value; }
+            }
+            
+            #endregion
+            #region Methods
+            public void Serialize(identifier1022 writer, object sizeCacheId)
+            {
+                // A null State writes nothing. Any non-null string is written with its tag and
+                // length prefix.
+                if ((identifier721 != null))
+                {
+                    writer.WriteTag(1, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteString(identifier721);
+                }
+                
+                if (((identifier722 != null) 
+                            && (identifier722.Count > 0)))
+                {
+                    // Each non-null element is written as its own tag-2 entry. Null elements are
+                    // dropped, so the reader receives a shorter list. An empty list writes nothing
+                    // at all, and Deserialize then leaves identifier722 null rather than creating
+                    // an empty list.
+                    foreach (string element in identifier722)
+                    {
+                        if ((element != null))
+                        {
+                            writer.WriteTag(2, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                            writer.WriteString(element);
+                        }
+                    }
+                }
+                
+            }
+            
+            private object cachedSizeId = null;
+            private int cachedSize = 0;
+            public void Deserialize(identifier1020 reader)
+            {
+                int fieldNumber;
+                identifier1000 wireType;
+                // Field 1 overwrites, and field 2 appends. If field 1 appears twice, the last
+                // value read wins.
+                while (reader.ReadHeader(out fieldNumber, out wireType))
+                {
+                    switch (fieldNumber)
+                    {
+                        case 1:
+                            {
+                                if ((wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited))
+                                {
+                                    identifier721 = reader.ReadString();
+                                }
+                                else
+                                {
+                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(1, "State");
+                                }
+                                break;
+                            }
+                        case 2:
+                            {
+                                if ((wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited))
+                                {
+                                    // The list is created only when the first element arrives, so
+                                    // repeated entries are appended in wire order. Reading into an
+                                    // instance that already holds a list adds to that list rather
+                                    // than replacing it.
+                                    if ((identifier722 == null))
+                                    {
+                                        identifier722 = new System.Collections.Generic.List<string>();
+                                    }
+                                    
+                                    identifier722.Add(reader.ReadString());
+                                }
+                                else
+                                {
+                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(2, "APIEndpoints");
+                                }
+                                
+                                break;
+                            }
+                        default:
+                            {
+                                reader.Skip(fieldNumber, wireType);
+                                break;
+                            }
+                    }
+                }
+                
+            }
+            
+            public int CalculateSize(object sizeCacheId)
+            {
+                // Same reference-based cache as the other messages: reusing a token after changing
+                // State or the list returns a stale size.
+                if ((cachedSizeId == sizeCacheId))
+                {
+                    return cachedSize;
+                }
+                
+                {
+                    int size = 0;
+                    if ((identifier721 != null))
+                    {
+                        // One tag byte for field 1 plus the length-delimited string size. A null
+                        // State contributes nothing, matching Serialize.
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(1) + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier721);
+                    }
+                    
+                    if (((identifier722 != null) 
+                                && (identifier722.Count > 0)))
+                    {
+                        foreach (string element in identifier722)
+                        {
+                            if ((element != null))
+                            {
+                                // This counts exactly the elements Serialize writes: the non-null
+                                // ones, each with its own tag. Worked example in the
+                                // length-delimited format: three 5-character ASCII strings come to
+                                // 3 × (1 tag + 1 length + 5) = 21 bytes.
+                                size += (PlayerIOClient.Internal.identifier1021.GetTagSize(2) + PlayerIOClient.Internal.identifier1021.GetStringSize(element));
+                            }
+                        }
+                    }
+                    
+                    cachedSizeId = sizeCacheId;
+                    cachedSize = size;
+                    
+                    return size;
+                }
+            }
+            #endregion
+            
+        }
+
+        /// <summary>
+        /// Typed caller. A subclass supplies Convert to turn the identifier720 reply into T.
+        /// Channel and the parameter fields must be set before Call or CallAsync. Channel is
+        /// dereferenced without a check, so a null Channel throws NullReferenceException.
+        /// </summary>
+        public abstract class identifier723<T>
+        {
+            public identifier105 Channel;
+
+            #region Parameters
+            public string ServerId;
+            public int AppDomains;
+            public int ServerTypes;
+
+            public int MachineCPU;
+            public int ProcessCPU;
+            public int MemoryUsage;
+
+            public int AvaliableMemory;
+            public int FreeMemory;
+
+            /// <summary>
+            /// Passed to the request by reference, not copied. See the note in CallAsync.
+            /// </summary>
+            public System.Collections.Generic.List<identifier105.identifier697> RunningRooms;
+
+            public System.Collections.Generic.List<identifier105.identifier703> UsedResources;
+
+            public uint APIRequests;
+            public uint APIRequestsError;
+            public uint APIRequestsFailed;
+            public uint APIRequestsExecuting;
+            public uint APIRequestsQueued;
+            public uint APIRequestsTime;
+
+            public long ServerUnixTimeUtc;
+            #endregion
+
+            public abstract T Convert(identifier105.identifier720 output);
+
+            public T Call()
+            {
+                // A fresh request is built from the public fields on every call. Convert runs on
+                // the reply in the calling thread. Call and CallAsync must use the same number,
+                // 510, and the same request and reply types. Otherwise the blocking and
+                // asynchronous paths send different requests.
+                return Convert(Channel.Call<identifier105.identifier679, identifier105.identifier720, PlayerIOError>(510,
+                    new identifier105.identifier679
+                    {
+                        identifier680 = ServerId,
+                        identifier681 = AppDomains,
+                        identifier682 = ServerTypes,
+                        identifier683 = MachineCPU,
+                        identifier684 = ProcessCPU,
+                        identifier685 = MemoryUsage,
+                        identifier686 = AvaliableMemory,
+                        identifier687 = FreeMemory,
+                        identifier688 = RunningRooms,
+                        identifier689 = UsedResources,
+                        identifier690 = APIRequests,
+                        identifier691 = APIRequestsError,
+                        identifier692 = APIRequestsFailed,
+                        identifier693 = APIRequestsExecuting,
+                        identifier694 = APIRequestsQueued,
+                        identifier695 = APIRequestsTime,
+                        identifier696 = ServerUnixTimeUtc,
+                    }));
+            }
+            
+            private Callback<T> onSuccess;
+            /// <summary>
+            /// Nothing in this class sets inUse back to false, not even success. Each instance
+            /// therefore accepts exactly one CallAsync, and every later one throws. Call never
+            /// reads or sets this flag, so it can run on the same instance at any time.
+            /// </summary>
+            private bool inUse = false;
+            public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
+            {
+                if (!inUse)
+                {
+                    // The flag is set before the channel call. If Channel.Call throws, the
+                    // instance stays marked as in use and cannot be retried through CallAsync.
+                    inUse = true;
+                    this.onSuccess = onSuccess;
+                    // The scalar parameters are copied into the request at this moment.
+                    // RunningRooms and UsedResources are List references shared with this caller,
+                    // though. Changing those lists after this call, but before the channel
+                    // serializes the request, can change what is sent.
+                    Channel.Call<identifier105.identifier679, identifier105.identifier720, PlayerIOError>(510, new identifier105.identifier679()
+                    {
+                        identifier680 = ServerId,
+                        identifier681 = AppDomains,
+                        identifier682 = ServerTypes,
+                        identifier683 = MachineCPU,
+                        identifier684 = ProcessCPU,
+                        identifier685 = MemoryUsage,
+                        identifier686 = AvaliableMemory,
+                        identifier687 = FreeMemory,
+                        identifier688 = RunningRooms,
+                        identifier689 = UsedResources,
+                        identifier690 = APIRequests,
+                        identifier691 = APIRequestsError,
+                        identifier692 = APIRequestsFailed,
+                        identifier693 = APIRequestsExecuting,
+                        identifier694 = APIRequestsQueued,
+                        identifier695 = APIRequestsTime,
+                        identifier696 = ServerUnixTimeUtc,
+                    }, new Callback<identifier105.identifier720>(success), onError);
+                }
+                else
+                    throw new System.Exception("Caller already in use");
+            }
+            /// <summary>
+            /// Convert runs even when no success callback was given. Any exception it throws still
+            /// surfaces here, and a converted result is simply discarded. Errors reach onError
+            /// directly from the channel and never pass through Convert.
+            /// </summary>
+            private void success(identifier105.identifier720 output)
+            {
+                T realOutput = Convert(output);
+                if (this.onSuccess != null)
+                    this.onSuccess(realOutput);
+            }
+        }        
+        
+
+        
+        /// <summary>
+        /// Request message with three length-delimited string fields, numbered 1 to 3. Each null
+        /// string is left out of the output, and the reader keeps its earlier value for any field
+        /// that is absent.
+        /// </summary>
+        public class identifier724 : identifier996
+        {
+            
+            #region Fields
+            private string clusterAccessKey;
+            private string gameCodeId;
+            private string machineId;
+            #endregion
+            #region Properties
+            public string identifier725
+            {
+                get { return clusterAccessKey; }
+                set { clusterAccessKey = value; }
+            }
+            
+            public string identifier726
+            {
+                get { return gameCodeId; }
+                set { gameCodeId = value; }
+            }
+            
+            public string identifier727
+            {
+                get { return machineId; }
+                set { machineId = value; }
+            }
+            
+            #endregion
+            #region Methods
+            public void Serialize(identifier1022 writer, object sizeCacheId)
+            {
+                // Each string is written only when non-null. The order 1, 2, 3 here must match the
+                // null checks in CalculateSize so that both produce the same byte count.
+                if ((identifier725 != null))
+                {
+                    writer.WriteTag(1, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteString(identifier725);
+                }
+                
+                if ((identifier726 != null))
+                {
+                    writer.WriteTag(2, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteString(identifier726);
+                }
+                
+                if ((identifier727 != null))
+                {
+                    writer.WriteTag(3, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteString(identifier727);
+                }
+                
+            }
+            
+            private object cachedSizeId = null;
+            private int cachedSize = 0;
+            public void Deserialize(identifier1020 reader)
+            {
+                int fieldNumber;
+                identifier1000 wireType;
+                while (reader.ReadHeader(out fieldNumber, out wireType))
+                {
+                    switch (fieldNumber)
+                    {
+                        case 1:
+                            {
+                                if ((wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited))
+                                {
+                                    identifier725 = reader.ReadString();
+                                }
+                                else
+                                {
+                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(1, "ClusterAccessKey");
+                                }
+                                break;
+                            }
+                        case 2:
+                            {
+                                if ((wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited))
+                                {
+                                    identifier726 = reader.ReadString();
+                                }
+                                else
+                                {
+                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(2, "GameCodeId");
+                                }
+                                break;
+                            }
+                        case 3:
+                            {
+                                if ((wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited))
+                                {
+                                    identifier727 = reader.ReadString();
+                                }
+                                else
+                                {
+                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(3, "MachineId");
+                                }
+                                break;
+                            }
+                        default:
+                            {
+                                reader.Skip(fieldNumber, wireType);
+                                break;
+                            }
+                    }
+                }
+                
+            }
+            
+            public int CalculateSize(object sizeCacheId)
+            {
+                // Reference-equality cache. A changed field is only recounted when the caller
+                // passes a different token object.
+                if ((cachedSizeId == sizeCacheId))
+                {
+                    return cachedSize;
+                }
+                
+                {
+                    int size = 0;
+                    // These conditions mirror Serialize one for one. Each field present adds one
+                    // tag byte plus the length-delimited string size.
+                    if ((identifier725 != null))
+                    {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(1) + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier725);
+                    }
+                    
+                    if ((identifier726 != null))
+                    {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(2) + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier726);
+                    }
+                    
+                    if ((identifier727 != null))
+                    {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(3) + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier727);
+                    }
+                    
+                    cachedSizeId = sizeCacheId;
+                    cachedSize = size;
+                    
+                    return size;
+                }
+            }
+            #endregion
+            
+        }
+        
+
+        
+        /// <summary>
+        /// Reply message holding only repeated string field 1. An empty list and a null list encode
+        /// the same way, as zero bytes.
+        /// </summary>
+        public class identifier728 : identifier996
+        {
+            
+            #region Fields
+            private System.Collections.Generic.List<string> fileUrls;
+            #endregion
+            #region Properties
+            public System.Collections.Generic.List<string> identifier729
+            {
+                get { return fileUrls; }
+                set { fileUrls = value; }
+            }
+            
+            #endregion
+            #region Methods
+            public void Serialize(identifier1022 writer, object sizeCacheId)
+            {
+                if (((identifier729 != null) 
+                            && (identifier729.Count > 0)))
+                {
+                    // Null URLs are skipped, and an empty or null list writes zero bytes. The
+                    // reader then sees identifier729 as null.
+                    foreach (string element in identifier729)
+                    {
+                        if ((element != null))
+                        {
+                            writer.WriteTag(1, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                            writer.WriteString(element);
+                        }
+                    }
+                }
+                
+            }
+            
+            private object cachedSizeId = null;
+            private int cachedSize = 0;
+            public void Deserialize(identifier1020 reader)
+            {
+                int fieldNumber;
+                identifier1000 wireType;
+                while (reader.ReadHeader(out fieldNumber, out wireType))
+                {
+                    switch (fieldNumber)
+                    {
+                        case 1:
+                            {
+                                if ((wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited))
+                                {
+                                    // Same lazy creation as in the reply with APIEndpoints. If
+                                    // field 1 never appears, identifier729 stays null. Repeated
+                                    // entries append, and an existing list is extended, not
+                                    // replaced.
+                                    if ((identifier729 == null))
+                                    {
+                                        identifier729 = new System.Collections.Generic.List<string>();
+                                    }
+                                    
+                                    identifier729.Add(reader.ReadString());
+                                }
+                                else
+                                {
+                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(1, "FileUrls");
+                                }
+                                
+                                break;
+                            }
+                        default:
+                            {
+                                reader.Skip(fieldNumber, wireType);
+                                break;
+                            }
+                    }
+                }
+                
+            }
+            
+            public int CalculateSize(object sizeCacheId)
+            {
+                // Reference-equality cache. Adding URLs and reusing the same token returns the old
+                // size.
+                if ((cachedSizeId == sizeCacheId))
+                {
+                    return cachedSize;
+                }
+                
+                {
+                    int size = 0;
+                    if (((identifier729 != null) 
+                                && (identifier729.Count > 0)))
+                    {
+                        foreach (string element in identifier729)
+                        {
+                            if ((element != null))
+                            {
+                                // Kept in step with Serialize: only non-null elements are counted,
+                                // and each one carries its own one-byte tag for field 1.
+                                size += (PlayerIOClient.Internal.identifier1021.GetTagSize(1) + PlayerIOClient.Internal.identifier1021.GetStringSize(element));
+                            }
+                        }
+                    }
+                    
+                    cachedSizeId = sizeCacheId;
+                    cachedSize = size;
+                    
+                    return size;
+                }
+            }
+            #endregion
+            
+        }
+
+        /// <summary>
+        /// Typed caller for the identifier724 request and the identifier728 reply. It follows the
+        /// same rules as the other callers: Channel must be set, and CallAsync may be used only
+        /// once per instance.
+        /// </summary>
+        public abstract class identifier730<T>
+        {
+            public identifier105 Channel;
+
+            #region Parameters
+            public string ClusterAccessKey;
+            public string GameCodeId;
+            public string MachineId;
+            #endregion
+
+            public abstract T Convert(identifier105.identifier728 output);
+
+            public T Call()
+            {
+                // The three string parameters are copied when the request is built. A null
+                // parameter leaves its field out of the request, because identifier724.Serialize
+                // writes only non-null strings.
+                return Convert(Channel.Call<identifier105.identifier724, identifier105.identifier728, PlayerIOError>(513,
+                    new identifier105.identifier724
+                    {
+                        identifier725 = ClusterAccessKey,
+                        identifier726 = GameCodeId,
+                        identifier727 = MachineId,
+                    }));
+            }
+            private Callback<T> onSuccess;
+            private bool inUse = false;
+            public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
+            {
+                if (!inUse)
+                {
+                    // Set before the channel call, so a throw from Channel.Call leaves this
+                    // instance unusable for CallAsync.
+                    inUse = true;
+                    this.onSuccess = onSuccess;
+                    Channel.Call<identifier105.identifier724, identifier105.identifier728, PlayerIOError>(513, new identifier105.identifier724()
+                    {
+                        identifier725 = ClusterAccessKey,
+                        identifier726 = GameCodeId,
+                        identifier727 = MachineId,
+                    }, new Callback<identifier105.identifier728>(success), onError);
+                }
+                else
+                    throw new System.Exception("Caller already in use");
+            }
+            /// <summary>
+            /// Convert runs whether or not onSuccess was supplied. onSuccess is never replaced
+            /// after the first CallAsync, because inUse blocks any second call.
+            /// </summary>
+            private void success(identifier105.identifier728 output)
+            {
+                T realOutput = Convert(output);
+                if (this.onSuccess != null)
+                    this.onSuccess(realOutput);
+            }
+        }        
+        
+
+        
+        /// <summary>
+        /// Request message with string fields 1 and 2. A null value is omitted, so the reader
+        /// cannot tell it from a field that was never set.
+        /// </summary>
+        public class identifier731 : identifier996
+        {
+            
+            #region Fields
+            private string username;
+            private string password;
+            #endregion
+            #region Properties
+            public string identifier732
+            {
+                get { return username; }
+                set { username = value; }
+            }
+            
+            public string identifier733
+            {
+                get { return password; }
+                set { password = value; }
+            }
+            
+            #endregion
+            #region Methods
+            /// <summary>
+            /// Writes fields 1 and 2 only when non-null. CalculateSize must apply the same two
+            /// checks.
+            /// </summary>
+            public void Serialize(identifier1022 writer, object sizeCacheId)
+            {
+                if ((identifier732 != null))
+                {
+                    writer.WriteTag(1, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteString(identifier732);
+                }
+                
+                if ((identifier733 != null))
+                {
+                    writer.WriteTag(2, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteString(identifier733);
+                }
+                
+            }
+            
+            private object cachedSizeId = null;
+            private int cachedSize = 0;
+            public void Deserialize(identifier1020 reader)
+            {
+                int fieldNumber;
+                identifier1000 wireType;
+                while (reader.ReadHeader(out fieldNumber, out wireType))
+                {
+                    switch (fieldNumber)
+                    {
+                        case 1:
+                            {
+                                if ((wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited))
+                                {
+                                    identifier732 = reader.ReadString();
+                                }
+                                else
+                                {
+                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(1, "Username");
+                                }
+                                break;
+                            }
+                        case 2:
+                            {
+                                if ((wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited))
+                                {
+                                    identifier733 = reader.ReadString();
+                                }
+                                else
+                                {
+                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(2, "Password");
+                                }
+                                break;
+                            }
+                        default:
+                            {
+                                reader.Skip(fieldNumber, wireType);
+                                break;
+                            }
+                    }
+                }
+                
+            }
+            
+            public int CalculateSize(object sizeCacheId)
+            {
+                // Reference-equality cache, as in the other messages. Pass a new token after
+                // changing either field.
+                if ((cachedSizeId == sizeCacheId))
+                {
+                    return cachedSize;
+                }
+                
+                {
+                    int size = 0;
+                    if ((identifier732 != null))
+                    {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(1) + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier732);
+                    }
+                    
+                    if ((identifier733 != null))
+                    {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(2) + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier733);
+                    }
+                    
+                    cachedSizeId = sizeCacheId;
+                    cachedSize = size;
+                    
+                    return size;
+                }
+            }
+            #endregion
+            
+        }
+        
+
+        
+        /// <summary>
+        /// Reply message with string fields 1 and 2, each length-delimited. Missing fields keep the
+        /// value the instance already held.
+        /// </summary>
+        public class identifier734 : identifier996
+        {
+            
+            #region Fields
+            private string clusterAccessKey;
+            private string username;
+            #endregion
+            #region Properties
+            public string identifier735
+            {
+                get { return clusterAccessKey; }
+                set { clusterAccessKey = value; }
+            }
+            
+            public string identifier736
+            {
+                get { return username; }
+                set { username = value; }
+            }
+            
+            #endregion
+            #region Methods
+            /// <summary>
+            /// Null fields write nothing. The checks here must stay in step with CalculateSize.
+            /// </summary>
+            public void Serialize(identifier1022 writer, object sizeCacheId)
+            {
+                if ((identifier735 != null))
+                {
+                    writer.WriteTag(1, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteString(identifier735);
+                }
+                
+                if ((identifier736 != null))
+                {
+                    writer.WriteTag(2, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteString(identifier736);
+                }
+                
+            }
+            
+            private object cachedSizeId = null;
+            private int cachedSize = 0;
+            /// <summary>
+            /// Field 1 or 2 with any wire type other than length-delimited throws identifier1016
+            /// naming that field. Other field numbers are skipped.
+            /// </summary>
+            public void Deserialize(identifier1020 reader)
+            {
+                int fieldNumber;
+                identifier1000 wireType;
+                while (reader.ReadHeader(out fieldNumber, out wireType))
+                {
+                    switch (fieldNumber)
+                    {
+                        case 1:
+                            {
+                                if ((wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited))
+                                {
+                                    identifier735 = reader.ReadString();
+                                }
+                                else
+                                {
+                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(1, "ClusterAccessKey");
+                                }
+                                break;
+                            }
+                        case 2:
+                            {
+                                if ((wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited))
+                                {
+                                    identifier736 = reader.ReadString();
+                                }
+                                else
+                                {
+                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(2, "Username");
+                                }
+                                break;
+                            }
+                        default:
+                            {
+                                reader.Skip(fieldNumber, wireType);
+                                break;
+                            }
+                    }
+                }
+                
+            }
+            
+            public int CalculateSize(object sizeCacheId)
+            {
+                // Reference-equality cache. Changing either field requires a new token to get a
+                // recounted size.
+                if ((cachedSizeId == sizeCacheId))
+                {
+                    return cachedSize;
+                }
+                
+                {
+                    int size = 0;
+                    if ((identifier735 != null))
+                    {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(1) + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier735);
+                    }
+                    
+                    if ((identifier736 != null))
+                    {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(2) + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier736);
+                    }
+                    
+                    cachedSizeId = sizeCacheId;
+                    cachedSize = size;
+                    
+                    return size;
+                }
+            }
+            #endregion
+            
+        }
+
+        /// <summary>
+        /// Typed caller that sends the identifier731 request and converts the identifier734 reply.
+        /// Same single-use rule for CallAsync as the other callers.
+        /// </summary>
+        public abstract class identifier737<T>
+        {
+            public identifier105 Channel;
+
+            #region Parameters
+            public string Username;
+            public string Password;
+            #endregion
+
+            public abstract T Convert(identifier105.identifier734 output);
+
+            public T Call()
+            {
+                // Username and Password are copied into a new request on each call. A null value
+                // is omitted from the request rather than sent as an empty field.
+                return Convert(Channel.Call<identifier105.identifier731, identifier105.identifier734, PlayerIOError>(524,
+                    new identifier105.identifier731
+                    {
+                        identifier732 = Username,
+                        identifier733 = Password,
+                    }));
+            }
+            private Callback<T> onSuccess;
+            private bool inUse = false;
+            public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
+            {
+                if (!inUse)
+                {
+                    // Set before the channel call. A throw from Channel.Call leaves this instance
+                    // marked as in use.
+                    inUse = true;
+                    this.onSuccess = onSuccess;
+                    Channel.Call<identifier105.identifier731, identifier105.identifier734, PlayerIOError>(524, new identifier105.identifier731()
+                    {
+                        identifier732 = Username,
+                        identifier733 = Password,
+                    }, new Callback<identifier105.identifier734>(success), onError);
+                }
+                else
+                    throw new System.Exception("Caller already in use");
+            }
+            private void success(identifier105.identifier734 output)
+            {
+                T realOutput = Convert(output);
+                if (this.onSuccess != null)
+                    this.onSuccess(realOutput);
+            }
+        }        
+        
+
+        
+        /// <summary>
+        /// Request message with no fields. It always serializes to nothing and ignores every field
+        /// it reads.
+        /// </summary>
+        public class identifier738 : identifier996
+        {
+            
+            #region Methods
+            /// <summary>
+            /// Writes nothing. An instance of this message always encodes to zero bytes, which
+            /// matches CalculateSize.
+            /// </summary>
+            public void Serialize(identifier1022 writer, object sizeCacheId)
+            {
+            }
+            
+            private object cachedSizeId = null;
+            private int cachedSize = 0;
+            /// <summary>
+            /// This message declares no fields, so every header read is skipped. The loop still
+            /// consumes the whole input rather than stopping at the first unknown field.
+            /// </summary>
+            public void Deserialize(identifier1020 reader)
+            {
+                int fieldNumber;
+                identifier1000 wireType;
+                while (reader.ReadHeader(out fieldNumber, out wireType))
+                {
+                    reader.Skip(fieldNumber, wireType);
+                }
+                
+            }
+            
+            /// <summary>
+            /// The size is always 0, because Serialize writes nothing. The token is still recorded
+            /// so the cache follows the same rule as the other messages.
+            /// </summary>
+            public int CalculateSize(object sizeCacheId)
+            {
+                if ((cachedSizeId == sizeCacheId))
+                {
+                    return cachedSize;
+                }
+                
+                {
+                    int size = 0;
+                    cachedSizeId = sizeCacheId;
+                    cachedSize = size;
+                    
+                    return size;
+                }
+            }
+            #endregion
+        }
+
+        
+        /// <summary>
+        /// Reply message with a single string field 1. A null value is omitted on write and remains
+        /// null after reading input that lacks field 1.
+        /// </summary>
+        public class identifier739 : identifier996
+        {
+            
+            #region Fields
+            private string message;
+            #endregion
+            #region Properties
+            public string identifier740
+            {
+                get { return message; }
+                set { message = value; }
+            }
+            
+            #endregion
+            #region Methods
+            public void Serialize(identifier1022 writer, object sizeCacheId)
+            {
+                if ((identifier740 != null))
+                {
+                    writer.WriteTag(1, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteString(identifier740);
+                }
+                
+            }
+            
+            private object cachedSizeId = null;
+            private int cachedSize = 0;
+            /// <summary>
+            /// A field 1 that is not length-delimited throws identifier1016 with the name
+            /// "Message". Every other field number is skipped.
+            /// </summary>
+            public void Deserialize(identifier1020 reader)
+            {
+                int fieldNumber;
+                identifier1000 wireType;
+                while (reader.ReadHeader(out fieldNumber, out wireType))
+                {
+                    switch (fieldNumber)
+                    {
+                        case 1:
+                            {
+                                if ((wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited))
+                                {
+                                    identifier740 = reader.ReadString();
+                                }
+                                else
+                                {
+                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(1, "Message");
+                                }
+                                break;
+                            }
+                        default:
+                            {
+                                reader.Skip(fieldNumber, wireType);
+                                break;
+                            }
+                    }
+                }
+                
+            }
+            
+            public int CalculateSize(object sizeCacheId)
+            {
+                // Reference-equality cache. A changed message value is only recounted under a new
+                // token.
+                if ((cachedSizeId == sizeCacheId))
+                {
+                    return cachedSize;
+                }
+                
+                {
+                    int size = 0;
+                    // One tag byte plus the length-delimited string, only when non-null. This
+                    // matches the check in Serialize.
+                    if ((identifier740 != null))
+                    {
+                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(1) + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier740);
+                    }
+                    
+                    cachedSizeId = sizeCacheId;
+                    cachedSize = size;
+                    
+                    return size;
+                }
+            }
+            #endregion
+            
+        }
+
+        /// <summary>
+        /// Typed caller for a request with no parameters. Only Channel must be set before calling.
+        /// </summary>
+        public abstract class identifier741<T>
+        {
+            public identifier105 Channel;
+
+            #region Parameters
+            #endregion
+
+            public abstract T Convert(identifier105.identifier739 output);
+
+            public T Call()
+            {
+                // The request body is empty, so the number 533 is the only part of this call that
+                // varies. It must stay the same in CallAsync.
+                return Convert(Channel.Call<identifier105.identifier738, identifier105.identifier739, PlayerIOError>(533,
+                    new identifier105.identifier738
+                    {
+                    }));
+            }
+            private Callback<T> onSuccess;
+            private bool inUse = false;
+            public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
+            {
+                if (!inUse)
+                {
+                    // Set before the channel call. A throw from Channel.Call leaves this instance
+                    // marked as in use.
+                    inUse = true;
+                    this.onSuccess = onSuccess;
+                    Channel.Call<identifier105.identifier738, identifier105.identifier739, PlayerIOError>(533, new identifier105.identifier738()
+                    {
+                    }, new Callback<identifier105.identifier739>(success), onError);
+                }
+                else
+                    throw new System.Exception("Caller already in use");
+            }
+            /// <summary>
+            /// Convert runs even if no success callback was given. A null onSuccess only discards
+            /// the converted result.
+            /// </summary>
+            private void success(identifier105.identifier739 output)
+            {
+                T realOutput = Convert(output);
+                if (this.onSuccess != null)
+                    this.onSuccess(realOutput);
+            }
+        }        
+        
+
+        
+        public partial class identifier742 : identifier996
+        {
+            
+            #region Fields
+            private string text;
+            #endregion
+            #region Properties
+            public string identifier743
+            {
+                get { return text; }
+                set { text = value; }
+            }
+            
+            #endregion
+            #region Methods
+            /// <summary>
+            /// A null text writes nothing, so the whole message is then zero bytes. Otherwise field
+            /// 1 goes out as a length-delimited string.
+            /// </summary>
+            public void Serialize(identifier1022 writer, object sizeCacheId)
+            {
+                if ((identifier743 != null))
+                {
+                    writer.WriteTag(1, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteString(identifier743);
+                }
+                
+            }
+            #endregion
+        }
+    }
+	
+}

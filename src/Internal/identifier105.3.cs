@@ -1,0 +1,1015 @@
+using System.Collections.Generic;
+using PlayerIOClient.Internal;
+using PlayerIOClient;
+
+namespace PlayerIOClient.Internal
+{
+    public abstract partial class identifier105
+    {
+        public class identifier231 : identifier996
+        {
+            private identifier105.identifier254 valueType;
+            private string stringValue;
+            private int intValue;
+            private uint uintValue;
+            private long longValue;
+            private bool boolValue;
+            private float floatValue;
+            private double doubleValue;
+            private byte[] byteArrayValue;
+            private long dateTimeValue;
+            private List<identifier105.identifier244> arrayProperties;
+            private List<identifier105.identifier228> objectProperties;
+
+            public identifier105.identifier254 identifier232 { get { return valueType; } set { valueType = value; } }
+            public string identifier233 { get { return stringValue; } set { stringValue = value; } }
+            public int identifier234 { get { return intValue; } set { intValue = value; } }
+            public uint identifier235 { get { return uintValue; } set { uintValue = value; } }
+            public long identifier236 { get { return longValue; } set { longValue = value; } }
+            public bool identifier237 { get { return boolValue; } set { boolValue = value; } }
+            public float identifier238 { get { return floatValue; } set { floatValue = value; } }
+            public double identifier239 { get { return doubleValue; } set { doubleValue = value; } }
+            public byte[] identifier240 { get { return byteArrayValue; } set { byteArrayValue = value; } }
+            public long identifier241 { get { return dateTimeValue; } set { dateTimeValue = value; } }
+            public List<identifier105.identifier244> identifier242 { get { return arrayProperties; } set { arrayProperties = value; } }
+            public List<identifier105.identifier228> identifier243 { get { return objectProperties; } set { objectProperties = value; } }
+
+            public void Serialize( identifier1022 writer, object sizeCacheId )
+            {
+                // The value type is sent only when it differs from String, so String acts as the
+                // default: a reader that sees no field 1 keeps whatever the type's default is, and
+                // this writer relies on that matching String.
+                if( identifier232 != identifier105.identifier254.String )
+                {
+                    writer.WriteTag( 1, identifier1000.Varint );
+                    writer.WriteInt32( (int)identifier232 );
+                }
+                if( identifier233 != null )
+                {
+                    writer.WriteTag( 2, identifier1000.LengthDelimited );
+                    writer.WriteString( identifier233 );
+                }
+                // Zero values are never written, so after a round trip a zero int reads back as
+                // the default rather than as an explicitly set value; the same holds for every
+                // numeric and bool field below.
+                if( identifier234 != 0 )
+                {
+                    writer.WriteTag( 3, identifier1000.Varint );
+                    writer.WriteInt32( identifier234 );
+                }
+                if( identifier235 != 0 )
+                {
+                    writer.WriteTag( 4, identifier1000.Varint );
+                    writer.WriteUInt32( identifier235 );
+                }
+                if( identifier236 != 0 )
+                {
+                    writer.WriteTag( 5, identifier1000.Varint );
+                    writer.WriteInt64( identifier236 );
+                }
+                if( identifier237 != false )
+                {
+                    writer.WriteTag( 6, identifier1000.Varint );
+                    writer.WriteBool( identifier237 );
+                }
+                // Comparing with 0f means negative zero is also skipped, since -0f == 0f; it reads
+                // back as positive zero. NaN is not equal to zero, so it is written.
+                if( identifier238 != 0f )
+                {
+                    writer.WriteTag( 7, identifier1000.Fixed32 );
+                    writer.WriteFloat( identifier238 );
+                }
+                if( identifier239 != 0D )
+                {
+                    writer.WriteTag( 8, identifier1000.Fixed64 );
+                    writer.WriteDouble( identifier239 );
+                }
+                // A null array is omitted, but an empty non-null array is written with zero length
+                // and reads back as an empty array, not null.
+                if( identifier240 != null )
+                {
+                    writer.WriteTag( 9, identifier1000.LengthDelimited );
+                    writer.WriteBytes( identifier240 );
+                }
+                if( identifier241 != 0 )
+                {
+                    writer.WriteTag( 10, identifier1000.Varint );
+                    writer.WriteInt64( identifier241 );
+                }
+                // Each non-null element becomes its own field 11 entry; null elements are dropped
+                // silently, so a list of three with one null goes out as two entries and comes
+                // back with two.
+                if( identifier242 != null && identifier242.Count > 0 )
+                {
+                    foreach( identifier105.identifier244 arrayProperty in identifier242 )
+                    {
+                        if( arrayProperty != null )
+                        {
+                            writer.WriteTag( 11, identifier1000.LengthDelimited );
+                            // The same sizeCacheId is passed down so nested messages reuse the
+                            // sizes measured by CalculateSize for this id; Serialize and
+                            // CalculateSize must agree on which fields and elements are emitted or
+                            // length prefixes will be wrong.
+                            writer.WriteMessage(arrayProperty, sizeCacheId );
+                        }
+                    }
+                }
+                if( identifier243 != null && identifier243.Count > 0 )
+                {
+                    foreach( identifier105.identifier228 objectProperty in identifier243 )
+                    {
+                        if( objectProperty != null )
+                        {
+                            writer.WriteTag( 12, identifier1000.LengthDelimited );
+                            writer.WriteMessage( objectProperty, sizeCacheId );
+                        }
+                    }
+                }
+            }
+
+            /// <summary>
+            /// Reads fields until the reader reports no more headers. A known field number carrying
+            /// the wrong wire type throws rather than being skipped, while unknown field numbers
+            /// are skipped so newer senders stay readable.
+            /// </summary>
+            public void Deserialize( identifier1020 reader )
+            {
+                int fieldNumber;
+                identifier1000 tag;
+                while( reader.ReadHeader( out fieldNumber, out tag ) )
+                {
+                    switch( fieldNumber )
+                    {
+                        case 1:
+                            if( tag == identifier1000.Varint )
+                            {
+                                // The integer is cast to the enum without range checking, so an
+                                // unknown value from the wire is kept as an undefined enum value.
+                                identifier232 = (identifier105.identifier254)reader.ReadInt32();
+                            }
+                            else
+                            {
+                                throw new identifier1015.identifier1016( 1, "ValueType" );
+                            }
+                            break;
+                        case 2:
+                            if( tag == identifier1000.LengthDelimited )
+                            {
+                                identifier233 = reader.ReadString();
+                            }
+                            else
+                            {
+                                throw new identifier1015.identifier1016( 2, "String" );
+                            }
+                            break;
+                        case 3:
+                            if( tag == identifier1000.Varint )
+                            {
+                                identifier234 = reader.ReadInt32();
+                            }
+                            else
+                            {
+                                throw new identifier1015.identifier1016( 3, "Int" );
+                            }
+                            break;
+                        case 4:
+                            if( tag == identifier1000.Varint )
+                            {
+                                identifier235 = reader.ReadUInt32();
+                            }
+                            else
+                            {
+                                throw new identifier1015.identifier1016( 4, "UInt" );
+                            }
+                            break;
+                        case 5:
+                            if( tag == identifier1000.Varint )
+                            {
+                                identifier236 = reader.ReadInt64();
+                            }
+                            else
+                            {
+                                throw new identifier1015.identifier1016( 5, "Long" );
+                            }
+                            break;
+                        case 6:
+                            if( tag == identifier1000.Varint )
+                            {
+                                identifier237 = reader.ReadBool();
+                            }
+                            else
+                            {
+                                throw new identifier1015.identifier1016( 6, "Bool" );
+                            }
+                            break;
+                        case 7:
+                            if( tag == identifier1000.Fixed32 )
+                            {
+                                identifier238 = reader.ReadFloat();
+                            }
+                            else
+                            {
+                                throw new identifier1015.identifier1016( 7, "Float" );
+                            }
+                            break;
+                        case 8:
+                            if( tag == identifier1000.Fixed64 )
+                            {
+                                identifier239 = reader.ReadDouble();
+                            }
+                            else
+                            {
+                                throw new identifier1015.identifier1016( 8, "Double" );
+                            }
+                            break;
+                        case 9:
+                            if( tag == identifier1000.LengthDelimited )
+                            {
+                                identifier240 = reader.ReadBytes();
+                            }
+                            else
+                            {
+                                throw new identifier1015.identifier1016( 9, "ByteArray" );
+                            }
+                            break;
+                        case 10:
+                            if( tag == identifier1000.Varint )
+                            {
+                                identifier241 = reader.ReadInt64();
+                            }
+                            else
+                            {
+                                throw new identifier1015.identifier1016( 10, "DateTime" );
+                            }
+                            break;
+                        case 11:
+                            if( tag == identifier1000.LengthDelimited )
+                            {
+                                // Repeated fields append, so the list grows across entries; the
+                                // list is created lazily and stays null when no entry arrives,
+                                // which differs from an empty list.
+                                if( identifier242 == null ) identifier242 = new List<identifier105.identifier244>();
+                                identifier242.Add( reader.ReadMessage( new identifier105.identifier244() ) );
+                            }
+                            else
+                            {
+                                throw new identifier1015.identifier1016( 11, "ArrayProperties" );
+                            }
+                            break;
+                        case 12:
+                            if( tag == identifier1000.LengthDelimited )
+                            {
+                                if( identifier243 == null ) identifier243 = new List<identifier105.identifier228>();
+                                identifier243.Add( reader.ReadMessage( new identifier105.identifier228() ) );
+                            }
+                            else
+                            {
+                                throw new identifier1015.identifier1016( 12, "ObjectProperties" );
+                            }
+                            break;
+                        default:
+                            reader.Skip( fieldNumber, tag );
+                            break;
+                    }
+                }
+            }
+
+            private object cachedSizeId = null;
+            private int cachedSize = 0;
+            /// <summary>
+            /// Must count exactly the tags and values Serialize writes, with the same skip rules
+            /// for defaults and nulls, because this size is used as the length prefix of the
+            /// enclosing message.
+            /// </summary>
+            public int CalculateSize( object sizeCacheId )
+            {
+                // The size is cached per sizeCacheId object, compared by reference; a new id
+                // forces recomputation, and changing any field while reusing the same id returns a
+                // stale size that no longer matches what Serialize writes.
+                if( cachedSizeId == sizeCacheId ) return cachedSize;
+                int size = 0;
+                if( identifier232 != identifier105.identifier254.String )
+                {
+                    size += identifier1021.GetTagSize( 1 ) + identifier1021.GetInt32Size( (int)identifier232 );
+                }
+                if( identifier233 != null )
+                {
+                    size += identifier1021.GetTagSize( 2 ) + identifier1021.GetStringSize( identifier233 );
+                }
+                if( identifier234 != 0 )
+                {
+                    size += identifier1021.GetTagSize( 3 ) + identifier1021.GetInt32Size( identifier234 );
+                }
+                if( identifier235 != 0 )
+                {
+                    size += identifier1021.GetTagSize( 4 ) + identifier1021.GetUInt32Size( identifier235 );
+                }
+                if( identifier236 != 0 )
+                {
+                    size += identifier1021.GetTagSize( 5 ) + identifier1021.GetInt64Size( identifier236 );
+                }
+                if( identifier237 != false )
+                {
+                    size += identifier1021.GetTagSize( 6 ) + identifier1021.GetBoolSize( identifier237 );
+                }
+                if( identifier238 != 0f )
+                {
+                    size += identifier1021.GetTagSize( 7 ) + identifier1021.GetFloatSize( identifier238 );
+                }
+                if( identifier239 != 0D )
+                {
+                    size += identifier1021.GetTagSize( 8 ) + identifier1021.GetDoubleSize( identifier239 );
+                }
+                if( identifier240 != null )
+                {
+                    size += identifier1021.GetTagSize( 9 ) + identifier1021.GetBytesSize( identifier240 );
+                }
+                if( identifier241 != 0 )
+                {
+                    size += identifier1021.GetTagSize( 10 ) + identifier1021.GetInt64Size( identifier241 );
+                }
+                if( identifier242 != null && identifier242.Count > 0 )
+                {
+                    foreach( identifier105.identifier244 arrayProperty in identifier242 )
+                    {
+                        if( arrayProperty != null )
+                        {
+                            size += identifier1021.GetTagSize( 11 ) + identifier1021.GetMessageSize( arrayProperty, sizeCacheId );
+                        }
+                    }
+                }
+                if( identifier243 != null && identifier243.Count > 0 )
+                {
+                    foreach( identifier105.identifier228 objectProperty in identifier243 )
+                    {
+                        if( objectProperty != null )
+                        {
+                            size += identifier1021.GetTagSize( 12 ) + identifier1021.GetMessageSize( objectProperty, sizeCacheId );
+                        }
+                    }
+                }
+                // The id is stored only after the full sum is known, so an exception in a nested
+                // size call leaves the previous cache untouched.
+                cachedSizeId = sizeCacheId;
+                cachedSize = size;
+                return size;
+            }
+        }
+        /// <summary>
+        /// Array entry: an index paired with a nested value. Index 0 is not written and reads back
+        /// as 0, so an entry at index 0 carries only its value on the wire.
+        /// </summary>
+        public class identifier244 : identifier996
+        {
+            private int index;
+            private identifier105.identifier231 value;
+
+            public int identifier245 { get { return index; } set { index = value; } }
+            public identifier105.identifier231 identifier246 { get { return this.value; } set { this.value = value; } }
+
+            public void Serialize( identifier1022 writer, object sizeCacheId )
+            {
+                if( identifier245 != 0 )
+                {
+                    writer.WriteTag( 1, identifier1000.Varint );
+                    writer.WriteInt32( identifier245 );
+                }
+                if( identifier246 != null )
+                {
+                    writer.WriteTag( 2, identifier1000.LengthDelimited );
+                    writer.WriteMessage( identifier246, sizeCacheId );
+                }
+            }
+
+            public void Deserialize( identifier1020 reader )
+            {
+                int fieldNumber;
+                identifier1000 tag;
+                while( reader.ReadHeader( out fieldNumber, out tag ) )
+                {
+                    switch( fieldNumber )
+                    {
+                        case 1:
+                            if( tag == identifier1000.Varint )
+                            {
+                                identifier245 = reader.ReadInt32();
+                            }
+                            else
+                            {
+                                throw new identifier1015.identifier1016( 1, "Index" );
+                            }
+                            break;
+                        case 2:
+                            if( tag == identifier1000.LengthDelimited )
+                            {
+                                // A repeated field 2 replaces the earlier value rather than
+                                // merging with it.
+                                identifier246 = reader.ReadMessage( new identifier105.identifier231() );
+                            }
+                            else
+                            {
+                                throw new identifier1015.identifier1016( 2, "Value" );
+                            }
+                            break;
+                        default:
+                            reader.Skip( fieldNumber, tag );
+                            break;
+                    }
+                }
+            }
+
+            private object cachedSizeId = null;
+            private int cachedSize = 0;
+            public int CalculateSize( object sizeCacheId )
+            {
+                // Same per-id cache as the value message; the nested value's size is cached under
+                // the same id.
+                if( cachedSizeId == sizeCacheId ) return cachedSize;
+                int size = 0;
+                if( identifier245 != 0 )
+                {
+                    size += identifier1021.GetTagSize( 1 ) + identifier1021.GetInt32Size( identifier245 );
+                }
+                if( identifier246 != null )
+                {
+                    size += identifier1021.GetTagSize( 2 ) + identifier1021.GetMessageSize( identifier246, sizeCacheId );
+                }
+                cachedSizeId = sizeCacheId;
+                cachedSize = size;
+                return size;
+            }
+        }
+        /// <summary>
+        /// List of stored objects, each written as a separate field 1 entry with nulls dropped.
+        /// </summary>
+        public class identifier247 : identifier996
+        {
+            private List<identifier105.identifier249> objects;
+
+            public List<identifier105.identifier249> identifier248 { get { return objects; } set { objects = value; } }
+
+            public void Serialize( identifier1022 writer, object sizeCacheId )
+            {
+                if( identifier248 != null && identifier248.Count > 0 )
+                {
+                    foreach( identifier105.identifier249 entry in identifier248 )
+                    {
+                        if( entry != null )
+                        {
+                            writer.WriteTag( 1, identifier1000.LengthDelimited );
+                            writer.WriteMessage( entry, sizeCacheId );
+                        }
+                    }
+                }
+            }
+
+            public void Deserialize( identifier1020 reader )
+            {
+                int fieldNumber;
+                identifier1000 tag;
+                while( reader.ReadHeader( out fieldNumber, out tag ) )
+                {
+                    // Only field 1 is known here; any other field number is skipped whatever its
+                    // wire type.
+                    var field = fieldNumber;
+                    if( field == 1 )
+                    {
+                        if( tag == identifier1000.LengthDelimited )
+                        {
+                            if( identifier248 == null ) identifier248 = new List<identifier105.identifier249>();
+                            identifier248.Add( reader.ReadMessage( new identifier105.identifier249() ) );
+                        }
+                        else
+                        {
+                            throw new identifier1015.identifier1016( 1, "Objects" );
+                        }
+                    }
+                    else
+                    {
+                        reader.Skip( fieldNumber, tag );
+                    }
+                }
+            }
+
+            private object cachedSizeId = null;
+            private int cachedSize = 0;
+            public int CalculateSize( object sizeCacheId )
+            {
+                if( cachedSizeId == sizeCacheId ) return cachedSize;
+                int size = 0;
+                if( identifier248 != null && identifier248.Count > 0 )
+                {
+                    foreach( identifier105.identifier249 entry in identifier248 )
+                    {
+                        if( entry != null )
+                        {
+                            size += identifier1021.GetTagSize( 1 ) + identifier1021.GetMessageSize( entry, sizeCacheId );
+                        }
+                    }
+                }
+                cachedSizeId = sizeCacheId;
+                cachedSize = size;
+                return size;
+            }
+        }
+        /// <summary>
+        /// Stored object with key, version, properties and creator. Creator 0 is not written, so a
+        /// creator of 0 cannot be told apart from an absent one after a round trip.
+        /// </summary>
+        public class identifier249 : identifier996
+        {
+            private string key;
+            private string version;
+            private List<identifier105.identifier228> properties;
+            private uint creator;
+
+            public string identifier250 { get { return key; } set { key = value; } }
+            public string identifier251 { get { return version; } set { version = value; } }
+            public List<identifier105.identifier228> identifier252 { get { return properties; } set { properties = value; } }
+            public uint identifier253 { get { return creator; } set { creator = value; } }
+
+            public void Serialize( identifier1022 writer, object sizeCacheId )
+            {
+                if( identifier250 != null )
+                {
+                    writer.WriteTag( 1, identifier1000.LengthDelimited );
+                    writer.WriteString( identifier250 );
+                }
+                if( identifier251 != null )
+                {
+                    writer.WriteTag( 2, identifier1000.LengthDelimited );
+                    writer.WriteString( identifier251 );
+                }
+                // Properties keep their list order on the wire, and Deserialize appends in arrival
+                // order, so order survives a round trip.
+                if( identifier252 != null && identifier252.Count > 0 )
+                {
+                    foreach( identifier105.identifier228 property in identifier252 )
+                    {
+                        if( property != null )
+                        {
+                            writer.WriteTag( 3, identifier1000.LengthDelimited );
+                            writer.WriteMessage(property, sizeCacheId );
+                        }
+                    }
+                }
+                if( identifier253 != 0 )
+                {
+                    writer.WriteTag( 4, identifier1000.Varint );
+                    writer.WriteUInt32( identifier253 );
+                }
+            }
+
+            public void Deserialize( identifier1020 reader )
+            {
+                int fieldNumber;
+                identifier1000 tag;
+                while( reader.ReadHeader( out fieldNumber, out tag ) )
+                {
+                    switch( fieldNumber )
+                    {
+                        case 1:
+                            if( tag == identifier1000.LengthDelimited )
+                            {
+                                identifier250 = reader.ReadString();
+                            }
+                            else
+                            {
+                                throw new identifier1015.identifier1016( 1, "Key" );
+                            }
+                            break;
+                        case 2:
+                            if( tag == identifier1000.LengthDelimited )
+                            {
+                                identifier251 = reader.ReadString();
+                            }
+                            else
+                            {
+                                throw new identifier1015.identifier1016( 2, "Version" );
+                            }
+                            break;
+                        case 3:
+                            if( tag == identifier1000.LengthDelimited )
+                            {
+                                if( identifier252 == null ) identifier252 = new List<identifier105.identifier228>();
+                                identifier252.Add( reader.ReadMessage( new identifier105.identifier228() ) );
+                            }
+                            else
+                            {
+                                throw new identifier1015.identifier1016( 3, "Properties" );
+                            }
+                            break;
+                        case 4:
+                            if( tag == identifier1000.Varint )
+                            {
+                                identifier253 = reader.ReadUInt32();
+                            }
+                            else
+                            {
+                                throw new identifier1015.identifier1016( 4, "Creator" );
+                            }
+                            break;
+                        default:
+                            reader.Skip( fieldNumber, tag );
+                            break;
+                    }
+                }
+            }
+
+            private object cachedSizeId = null;
+            private int cachedSize = 0;
+            public int CalculateSize( object sizeCacheId )
+            {
+                if( cachedSizeId == sizeCacheId ) return cachedSize;
+                int size = 0;
+                if( identifier250 != null )
+                {
+                    size += identifier1021.GetTagSize( 1 ) + identifier1021.GetStringSize( identifier250 );
+                }
+                if( identifier251 != null )
+                {
+                    size += identifier1021.GetTagSize( 2 ) + identifier1021.GetStringSize( identifier251 );
+                }
+                if( identifier252 != null && identifier252.Count > 0 )
+                {
+                    foreach( identifier105.identifier228 property in identifier252 )
+                    {
+                        if( property != null )
+                        {
+                            size += identifier1021.GetTagSize( 3 ) + identifier1021.GetMessageSize( property, sizeCacheId );
+                        }
+                    }
+                }
+                if( identifier253 != 0 )
+                {
+                    size += identifier1021.GetTagSize( 4 ) + identifier1021.GetUInt32Size( identifier253 );
+                }
+                cachedSizeId = sizeCacheId;
+                cachedSize = size;
+                return size;
+            }
+        }
+        /// <summary>
+        /// Base for a caller of request 82. Subclasses supply Convert to turn the response into T;
+        /// Channel must be set before either call.
+        /// </summary>
+        public abstract class identifier255<T>
+        {
+            public identifier105 Channel;
+            private Callback<T> onSuccess;
+            public List<identifier105.identifier224> Objects;
+            public bool LoadExisting;
+            public abstract T Convert( identifier105.identifier247 output );
+
+            /// <summary>
+            /// Blocking form: Convert runs on the response before returning; an error from the
+            /// channel call propagates to the caller.
+            /// </summary>
+            public T Call()
+            {
+                return Convert(Channel.Call<identifier105.identifier221, identifier105.identifier247, PlayerIOError>( 82, new identifier105.identifier221
+                {
+                    identifier222 = Objects,
+                    identifier223 = LoadExisting
+                } ) );
+            }
+
+            /// <summary>
+            /// One asynchronous call per instance: inUse is set before sending and is never
+            /// cleared, so a second CallAsync on the same instance always throws, even after the
+            /// first completes.
+            /// </summary>
+            public void CallAsync( Callback<T> onSuccess, Callback<PlayerIOError> onError )
+            {
+                if( !inUse )
+                {
+                    inUse = true;
+                    // The success callback is stored on the instance because the channel calls
+                    // back into success, which needs it to deliver the converted result.
+                    this.onSuccess = onSuccess;
+                    Channel.Call<identifier105.identifier221, identifier105.identifier247, PlayerIOError>( 82, new identifier105.identifier221
+                    {
+                        identifier222 = Objects,
+                        identifier223 = LoadExisting
+                    }, success, onError );
+                }
+                else
+                {
+                    throw new System.Exception( "Caller already in use" );
+                }
+            }
+
+            /// <summary>
+            /// Convert runs before onSuccess; if Convert throws, onSuccess is never called. A null
+            /// onSuccess still runs Convert and discards the result.
+            /// </summary>
+            private void success( identifier105.identifier247 output )
+            {
+                var result = Convert( output );
+                if( onSuccess != null ) onSuccess( result );
+            }
+
+            private bool inUse = false;
+        }
+        /// <summary>
+        /// Request listing object ids to look up; each non-null id becomes a separate field 1
+        /// entry.
+        /// </summary>
+        public class identifier256 : identifier996
+        {
+            private List<identifier105.identifier258> objectIds;
+
+            public List<identifier105.identifier258> identifier257 { get { return objectIds; } set { objectIds = value; } }
+
+            public void Serialize( identifier1022 writer, object sizeCacheId )
+            {
+                if( identifier257 != null && identifier257.Count > 0 )
+                {
+                    foreach( identifier105.identifier258 objectId in identifier257 )
+                    {
+                        if( objectId != null )
+                        {
+                            writer.WriteTag( 1, identifier1000.LengthDelimited );
+                            writer.WriteMessage( objectId, sizeCacheId );
+                        }
+                    }
+                }
+            }
+
+            public void Deserialize( identifier1020 reader )
+            {
+                int fieldNumber;
+                identifier1000 tag;
+                while( reader.ReadHeader( out fieldNumber, out tag ) )
+                {
+                    var field = fieldNumber;
+                    if( field == 1 )
+                    {
+                        if( tag == identifier1000.LengthDelimited )
+                        {
+                            if( identifier257 == null ) identifier257 = new List<identifier105.identifier258>();
+                            identifier257.Add( reader.ReadMessage( new identifier105.identifier258() ) );
+                        }
+                        else
+                        {
+                            throw new identifier1015.identifier1016( 1, "ObjectIds" );
+                        }
+                    }
+                    else
+                    {
+                        reader.Skip( fieldNumber, tag );
+                    }
+                }
+            }
+
+            private object cachedSizeId = null;
+            private int cachedSize = 0;
+            public int CalculateSize( object sizeCacheId )
+            {
+                if( cachedSizeId == sizeCacheId ) return cachedSize;
+                int size = 0;
+                if( identifier257 != null && identifier257.Count > 0 )
+                {
+                    foreach( identifier105.identifier258 objectId in identifier257 )
+                    {
+                        if( objectId != null )
+                        {
+                            size += identifier1021.GetTagSize( 1 ) + identifier1021.GetMessageSize( objectId, sizeCacheId );
+                        }
+                    }
+                }
+                cachedSizeId = sizeCacheId;
+                cachedSize = size;
+                return size;
+            }
+        }
+        /// <summary>
+        /// Object id made of a table name and a list of keys. Null keys are dropped when writing,
+        /// so the key count on the receiving side can be smaller than the local list.
+        /// </summary>
+        public class identifier258 : identifier996
+        {
+            private string table;
+            private List<string> keys;
+
+            public string identifier259 { get { return table; } set { table = value; } }
+            public List<string> identifier260 { get { return keys; } set { keys = value; } }
+
+            public void Serialize( identifier1022 writer, object sizeCacheId )
+            {
+                if( identifier259 != null )
+                {
+                    writer.WriteTag( 1, identifier1000.LengthDelimited );
+                    writer.WriteString( identifier259 );
+                }
+                if( identifier260 != null && identifier260.Count > 0 )
+                {
+                    foreach( string key in identifier260 )
+                    {
+                        if( key != null )
+                        {
+                            writer.WriteTag( 2, identifier1000.LengthDelimited );
+                            writer.WriteString( key );
+                        }
+                    }
+                }
+            }
+
+            public void Deserialize( identifier1020 reader )
+            {
+                int fieldNumber;
+                identifier1000 tag;
+                while( reader.ReadHeader( out fieldNumber, out tag ) )
+                {
+                    switch( fieldNumber )
+                    {
+                        case 1:
+                            if( tag == identifier1000.LengthDelimited )
+                            {
+                                identifier259 = reader.ReadString();
+                            }
+                            else
+                            {
+                                throw new identifier1015.identifier1016( 1, "Table" );
+                            }
+                            break;
+                        case 2:
+                            if( tag == identifier1000.LengthDelimited )
+                            {
+                                // Each field 2 entry adds one key in arrival order; the list stays
+                                // null when none arrive.
+                                if( identifier260 == null ) identifier260 = new List<string>();
+                                identifier260.Add( reader.ReadString() );
+                            }
+                            else
+                            {
+                                throw new identifier1015.identifier1016( 2, "Keys" );
+                            }
+                            break;
+                        default:
+                            reader.Skip( fieldNumber, tag );
+                            break;
+                    }
+                }
+            }
+
+            private object cachedSizeId = null;
+            private int cachedSize = 0;
+            public int CalculateSize( object sizeCacheId )
+            {
+                if( cachedSizeId == sizeCacheId ) return cachedSize;
+                int size = 0;
+                if( identifier259 != null )
+                {
+                    size += identifier1021.GetTagSize( 1 ) + identifier1021.GetStringSize( identifier259 );
+                }
+                if( identifier260 != null && identifier260.Count > 0 )
+                {
+                    foreach( string key in identifier260 )
+                    {
+                        if( key != null )
+                        {
+                            size += identifier1021.GetTagSize( 2 ) + identifier1021.GetStringSize( key );
+                        }
+                    }
+                }
+                cachedSizeId = sizeCacheId;
+                cachedSize = size;
+                return size;
+            }
+        }
+        /// <summary>
+        /// Response holding the looked-up stored objects as repeated field 1 entries.
+        /// </summary>
+        public class identifier261 : identifier996
+        {
+            private List<identifier105.identifier249> objects;
+
+            public List<identifier105.identifier249> identifier262 { get { return objects; } set { objects = value; } }
+
+            public void Serialize( identifier1022 writer, object sizeCacheId )
+            {
+                if( identifier262 != null && identifier262.Count > 0 )
+                {
+                    foreach( identifier105.identifier249 entry in identifier262 )
+                    {
+                        if( entry != null )
+                        {
+                            writer.WriteTag( 1, identifier1000.LengthDelimited );
+                            writer.WriteMessage( entry, sizeCacheId );
+                        }
+                    }
+                }
+            }
+
+            public void Deserialize( identifier1020 reader )
+            {
+                int fieldNumber;
+                identifier1000 tag;
+                while( reader.ReadHeader( out fieldNumber, out tag ) )
+                {
+                    var field = fieldNumber;
+                    if( field == 1 )
+                    {
+                        if( tag == identifier1000.LengthDelimited )
+                        {
+                            if( identifier262 == null ) identifier262 = new List<identifier105.identifier249>();
+                            identifier262.Add( reader.ReadMessage( new identifier105.identifier249() ) );
+                        }
+                        else
+                        {
+                            throw new identifier1015.identifier1016( 1, "Objects" );
+                        }
+                    }
+                    else
+                    {
+                        reader.Skip( fieldNumber, tag );
+                    }
+                }
+            }
+
+            private object cachedSizeId = null;
+            private int cachedSize = 0;
+            public int CalculateSize( object sizeCacheId )
+            {
+                if( cachedSizeId == sizeCacheId ) return cachedSize;
+                int size = 0;
+                if( identifier262 != null && identifier262.Count > 0 )
+                {
+                    foreach( identifier105.identifier249 entry in identifier262 )
+                    {
+                        if( entry != null )
+                        {
+                            size += identifier1021.GetTagSize( 1 ) + identifier1021.GetMessageSize( entry, sizeCacheId );
+                        }
+                    }
+                }
+                cachedSizeId = sizeCacheId;
+                cachedSize = size;
+                return size;
+            }
+        }
+        /// <summary>
+        /// Base for a caller of request 85, built the same way as the request 82 caller: Convert
+        /// maps the response to T and CallAsync may run only once per instance.
+        /// </summary>
+        public abstract class identifier263<T>
+        {
+            public identifier105 Channel;
+            private Callback<T> onSuccess;
+            public List<identifier105.identifier258> ObjectIds;
+            public abstract T Convert( identifier105.identifier261 output );
+
+            public T Call()
+            {
+                // ObjectIds is passed by reference into the request, so changing the list before
+                // the request is written changes what is sent.
+                return Convert(Channel.Call<identifier105.identifier256, identifier105.identifier261, PlayerIOError>( 85, new identifier105.identifier256
+                {
+                    identifier257 = ObjectIds
+                } ) );
+            }
+
+            public void CallAsync( Callback<T> onSuccess, Callback<PlayerIOError> onError )
+            {
+                if( !inUse )
+                {
+                    // inUse is set first and never reset, so the instance cannot be reused for
+                    // another asynchronous call.
+                    inUse = true;
+                    this.onSuccess = onSuccess;
+                    Channel.Call<identifier105.identifier256, identifier105.identifier261, PlayerIOError>( 85, new identifier105.identifier256
+                    {
+                        identifier257 = ObjectIds
+                    }, success, onError );
+                }
+                else
+                {
+                    throw new System.Exception( "Caller already in use" );
+                }
+            }
+
+            /// <summary>
+            /// Convert runs before the callback; a null onSuccess means the converted result is
+            /// discarded.
+            /// </summary>
+            private void success( identifier105.identifier261 output )
+            {
+                var result = Convert( output );
+                if( onSuccess != null ) onSuccess( result );
+            }
+
+            private bool inUse = false;
+        }
+        public partial class identifier264 : identifier996
+        {
+            private identifier105.identifier276 item;
+            private List<identifier105.identifier268> entries;
+            private bool flag;
+
+            public identifier105.identifier276 identifier265 { get { return item; } set { item = value; } }
+            public List<identifier105.identifier268> identifier266 { get { return entries; } set { entries = value; } }
+            public bool identifier267 { get { return flag; } set { flag = value; } }
+        }
+    }
+}

@@ -1,0 +1,1108 @@
+using System;
+using System.Collections.Generic;
+using PlayerIOClient;
+
+namespace PlayerIOClient.Internal {
+	public abstract partial class identifier105 {
+		public partial class identifier462: global::PlayerIOClient.Internal.identifier996 {
+			
+			/// <summary>
+			/// Reads until the header reader reports no more fields. Both "continue" and "break" go
+			/// on to the next header, because "break" only leaves the switch.
+			/// </summary>
+			public void Deserialize(global::PlayerIOClient.Internal.identifier1020 reader) {
+				int fieldNumber;
+				global::PlayerIOClient.Internal.identifier1000 fieldWireType;
+				
+				while (reader.ReadHeader(out fieldNumber, out fieldWireType)) {
+					switch (fieldNumber) {
+						case 1:
+							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+								this.identifier463 = reader.ReadString();
+							} else {
+								// A known field number arriving with the wrong wire type is
+								// treated as malformed input and aborts the whole read, rather
+								// than being skipped.
+								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(1 /* LastVersion */, "LastVersion");
+							}
+							continue;
+						default:
+							// Unknown field numbers are skipped, not rejected, so newer responses
+							// with extra fields still parse.
+							reader.Skip(fieldNumber, fieldWireType);
+							break;
+					}
+				}
+			}
+			
+			private object cachedSizeId = null;
+			private int cachedSize = 0;
+			
+			/// <summary>
+			/// The cached size is reused whenever the same cache object is passed again, compared
+			/// by reference. Changing a field and then sizing with the same cache object returns
+			/// the old, stale size, so a fresh object is needed after any edit.
+			/// </summary>
+			public int CalculateSize(object sizeCacheId) {
+				if (cachedSizeId == sizeCacheId)
+					return cachedSize;
+				int size = 0;
+				if (identifier463 != null) {
+					// Field numbers 1 to 15 take a one-byte tag on the protobuf wire. Field 1
+					// holding the string "abc" therefore costs 1 byte of tag plus the string's own
+					// encoded size.
+					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(1 /* LastVersion */);
+					size += global::PlayerIOClient.Internal.identifier1021.GetStringSize(identifier463);
+				}
+				// The cache is written only after a full computation. This keeps it from holding a
+				// partial sum.
+				cachedSizeId = sizeCacheId;
+				cachedSize = size;
+				return size;
+			}
+		}
+		
+		/// <summary>
+		/// This is the response to the request built from LastVersion. It carries an optional
+		/// version string and a list of achievement messages.
+		/// </summary>
+		public class identifier464: global::PlayerIOClient.Internal.identifier996 {
+			
+			private string version;
+			public string identifier465 {
+				get { return this.version; }
+				set { this.version = value; }
+			}
+			
+			private global::System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.identifier467> achievements;
+			public global::System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.identifier467> identifier466 {
+				get { return this.achievements; }
+				set { this.achievements = value; }
+			}
+			
+			/// <summary>
+			/// A null string is left out of the output entirely. A reader then sees it as null,
+			/// while an empty string is still sent.
+			/// </summary>
+			public void Serialize(global::PlayerIOClient.Internal.identifier1022 writer, object sizeCacheId) {
+				if (identifier465 != null) {
+					writer.WriteTag(1 /* Version */, global::PlayerIOClient.Internal.identifier1000.LengthDelimited);
+					writer.WriteString(identifier465);
+				}
+				// An empty list writes nothing, just as a null list does. After a round trip
+				// through Deserialize the list comes back null, not empty.
+				if (identifier466 != null && identifier466.Count > 0) {
+					foreach (var identifier467xx in identifier466) {
+						// Null entries are dropped silently. The count read back can therefore be
+						// smaller than the count written.
+						if (identifier467xx != null) {
+							writer.WriteTag(2 /* Achievements */, global::PlayerIOClient.Internal.identifier1000.LengthDelimited);
+							// The same cache object is passed down so that nested message sizes
+							// computed in CalculateSize are reused here. Serialize must be called
+							// with the object that was used for sizing.
+							writer.WriteMessage(identifier467xx, sizeCacheId);
+						}
+					}
+				}
+			}
+			
+			public void Deserialize(global::PlayerIOClient.Internal.identifier1020 reader) {
+				int fieldNumber;
+				global::PlayerIOClient.Internal.identifier1000 fieldWireType;
+				
+				while (reader.ReadHeader(out fieldNumber, out fieldWireType)) {
+					switch (fieldNumber) {
+						case 1:
+							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+								this.identifier465 = reader.ReadString();
+							} else {
+								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(1 /* Version */, "Version");
+							}
+							break;
+						case 2:
+							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+								// The list is created lazily on the first element and then
+								// appended to. Deserializing into an object that already holds
+								// entries adds to them instead of replacing them.
+								if (this.identifier466 == null) this.identifier466 = new global::System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.identifier467>();
+								this.identifier466.Add(reader.ReadMessage<global::PlayerIOClient.Internal.identifier105.identifier467>(new global::PlayerIOClient.Internal.identifier105.identifier467()));
+							} else {
+								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(2 /* Achievements */, "Achievements");
+							}
+							break;
+						default:
+							reader.Skip(fieldNumber, fieldWireType);
+							break;
+					}
+				}
+			}
+			
+			private object cachedSizeId = null;
+			private int cachedSize = 0;
+			
+			/// <summary>
+			/// This must add up exactly the fields Serialize writes, under the same null, empty and
+			/// zero checks. Otherwise the length prefix that is written for this message will not
+			/// match its bytes.
+			/// </summary>
+			public int CalculateSize(object sizeCacheId) {
+				if (cachedSizeId == sizeCacheId)
+					return cachedSize;
+				int size = 0;
+				if (identifier465 != null) {
+					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(1 /* Version */);
+					size += global::PlayerIOClient.Internal.identifier1021.GetStringSize(identifier465);
+				}
+				if (identifier466 != null && identifier466.Count > 0) {
+					foreach (var identifier467xx in identifier466) {
+						if (identifier467xx != null) {
+							size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(2 /* Achievements */);
+							// The nested size is cached under the same cache object, so the later
+							// Serialize call can reuse it.
+							size += global::PlayerIOClient.Internal.identifier1021.GetMessageSize(identifier467xx, sizeCacheId);
+						}
+					}
+				}
+				cachedSizeId = sizeCacheId;
+				cachedSize = size;
+				return size;
+			}
+		}
+		
+		/// <summary>
+		/// A single achievement entry. It is shared by the list response, the per-user list and the
+		/// two progress-change responses.
+		/// </summary>
+		public class identifier467: global::PlayerIOClient.Internal.identifier996 {
+			
+			private string identifier;
+			public string identifier468 {
+				get { return this.identifier; }
+				set { this.identifier = value; }
+			}
+			
+			private string title;
+			public string identifier469 {
+				get { return this.title; }
+				set { this.title = value; }
+			}
+			
+			private string description;
+			public string identifier470 {
+				get { return this.description; }
+				set { this.description = value; }
+			}
+			
+			private string imageUrl;
+			public string identifier471 {
+				get { return this.imageUrl; }
+				set { this.imageUrl = value; }
+			}
+			
+			private uint progressGoal;
+			public uint identifier472 {
+				get { return this.progressGoal; }
+				set { this.progressGoal = value; }
+			}
+			
+			private uint progress;
+			public uint identifier473 {
+				get { return this.progress; }
+				set { this.progress = value; }
+			}
+			
+			private long lastUpdated;
+			public long identifier474 {
+				get { return this.lastUpdated; }
+				set { this.lastUpdated = value; }
+			}
+			
+			public void Serialize(global::PlayerIOClient.Internal.identifier1022 writer, object sizeCacheId) {
+				if (identifier468 != null) {
+					writer.WriteTag(1 /* Identifier */, global::PlayerIOClient.Internal.identifier1000.LengthDelimited);
+					writer.WriteString(identifier468);
+				}
+				if (identifier469 != null) {
+					writer.WriteTag(2 /* Title */, global::PlayerIOClient.Internal.identifier1000.LengthDelimited);
+					writer.WriteString(identifier469);
+				}
+				if (identifier470 != null) {
+					writer.WriteTag(3 /* Description */, global::PlayerIOClient.Internal.identifier1000.LengthDelimited);
+					writer.WriteString(identifier470);
+				}
+				if (identifier471 != null) {
+					writer.WriteTag(4 /* ImageUrl */, global::PlayerIOClient.Internal.identifier1000.LengthDelimited);
+					writer.WriteString(identifier471);
+				}
+				// Zero values are not written, following protobuf's default-value rule. A goal,
+				// progress or timestamp of 0 reads back as 0 only because the field starts out at
+				// 0.
+				if (identifier472 != 0) {
+					writer.WriteTag(5 /* ProgressGoal */, global::PlayerIOClient.Internal.identifier1000.Varint);
+					// The unsigned varint takes 7 bits per byte. For example, a goal of 300 is
+					// encoded in 2 bytes, and values up to 127 fit in 1 byte.
+					writer.WriteUInt32(identifier472);
+				}
+				if (identifier473 != 0) {
+					writer.WriteTag(6 /* Progress */, global::PlayerIOClient.Internal.identifier1000.Varint);
+					writer.WriteUInt32(identifier473);
+				}
+				if (identifier474 != 0) {
+					writer.WriteTag(7 /* LastUpdated */, global::PlayerIOClient.Internal.identifier1000.Varint);
+					// The value is written as a plain int64 varint, not zigzag encoded. Any
+					// negative value would always take 10 bytes.
+					writer.WriteInt64(identifier474);
+				}
+			}
+			
+			public void Deserialize(global::PlayerIOClient.Internal.identifier1020 reader) {
+				int fieldNumber;
+				global::PlayerIOClient.Internal.identifier1000 fieldWireType;
+				
+				while (reader.ReadHeader(out fieldNumber, out fieldWireType)) {
+					switch (fieldNumber) {
+						case 1:
+							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+								this.identifier468 = reader.ReadString();
+							} else {
+								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(1 /* Identifier */, "Identifier");
+							}
+							break;
+						case 2:
+							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+								this.identifier469 = reader.ReadString();
+							} else {
+								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(2 /* Title */, "Title");
+							}
+							break;
+						case 3:
+							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+								this.identifier470 = reader.ReadString();
+							} else {
+								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(3 /* Description */, "Description");
+							}
+							break;
+						case 4:
+							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+								this.identifier471 = reader.ReadString();
+							} else {
+								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(4 /* ImageUrl */, "ImageUrl");
+							}
+							break;
+						case 5:
+							// Every integer field here must arrive as a varint. Any other wire
+							// type for fields 5 to 7 throws.
+							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.Varint) {
+								this.identifier472 = reader.ReadUInt32();
+							} else {
+								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(5 /* ProgressGoal */, "ProgressGoal");
+							}
+							break;
+						case 6:
+							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.Varint) {
+								this.identifier473 = reader.ReadUInt32();
+							} else {
+								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(6 /* Progress */, "Progress");
+							}
+							break;
+						case 7:
+							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.Varint) {
+								this.identifier474 = reader.ReadInt64();
+							} else {
+								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(7 /* LastUpdated */, "LastUpdated");
+							}
+							break;
+						default:
+							reader.Skip(fieldNumber, fieldWireType);
+							break;
+					}
+				}
+			}
+			
+			private object cachedSizeId = null;
+			private int cachedSize = 0;
+			
+			public int CalculateSize(object sizeCacheId) {
+				if (cachedSizeId == sizeCacheId)
+					return cachedSize;
+				int size = 0;
+				if (identifier468 != null) {
+					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(1 /* Identifier */);
+					size += global::PlayerIOClient.Internal.identifier1021.GetStringSize(identifier468);
+				}
+				if (identifier469 != null) {
+					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(2 /* Title */);
+					size += global::PlayerIOClient.Internal.identifier1021.GetStringSize(identifier469);
+				}
+				if (identifier470 != null) {
+					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(3 /* Description */);
+					size += global::PlayerIOClient.Internal.identifier1021.GetStringSize(identifier470);
+				}
+				if (identifier471 != null) {
+					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(4 /* ImageUrl */);
+					size += global::PlayerIOClient.Internal.identifier1021.GetStringSize(identifier471);
+				}
+				if (identifier472 != 0) {
+					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(5 /* ProgressGoal */);
+					size += global::PlayerIOClient.Internal.identifier1021.GetUInt32Size(identifier472);
+				}
+				if (identifier473 != 0) {
+					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(6 /* Progress */);
+					size += global::PlayerIOClient.Internal.identifier1021.GetUInt32Size(identifier473);
+				}
+				if (identifier474 != 0) {
+					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(7 /* LastUpdated */);
+					size += global::PlayerIOClient.Internal.identifier1021.GetInt64Size(identifier474);
+				}
+				cachedSizeId = sizeCacheId;
+				cachedSize = size;
+				return size;
+			}
+		}
+		
+		/// <summary>
+		/// This is a caller for the version-based list request. Subclasses decide, through Convert,
+		/// what the raw response becomes.
+		/// </summary>
+		public abstract class identifier475<T> {
+			
+			public global::PlayerIOClient.Internal.identifier105 Channel;
+			
+			private Callback<T> onSuccess;
+			
+			private bool inUse = false;
+			
+			
+			public string LastVersion;
+			
+			/// <summary>
+			/// This blocking form does not check or set inUse, so it can run even while an async
+			/// call on the same instance is pending.
+			/// </summary>
+			public T Call() {
+				return Convert(Channel.Call<global::PlayerIOClient.Internal.identifier105.identifier462, global::PlayerIOClient.Internal.identifier105.identifier464, global::PlayerIOClient.PlayerIOError>(271, new global::PlayerIOClient.Internal.identifier105.identifier462 {
+					
+					// The request copies LastVersion at the moment of the call. Changing it
+					// afterwards does not affect a request already sent.
+					identifier463 = LastVersion
+					
+				}));
+			}
+			
+			/// <summary>
+			/// One instance allows only one CallAsync. A second call on the same instance throws,
+			/// because inUse is set here before the channel call is made.
+			/// </summary>
+			public void CallAsync(Callback<T> onSuccess, Callback<global::PlayerIOClient.PlayerIOError> onError) {
+				if (!inUse) {
+					inUse = true;
+					// onSuccess is stored on the instance rather than passed along. The private
+					// success handler reads it back when the response arrives.
+					this.onSuccess = onSuccess;
+					Channel.Call<global::PlayerIOClient.Internal.identifier105.identifier462, global::PlayerIOClient.Internal.identifier105.identifier464, global::PlayerIOClient.PlayerIOError>(271, new global::PlayerIOClient.Internal.identifier105.identifier462 {
+						
+						identifier463 = LastVersion
+						
+					}, success, onError);
+				} else {
+					// This is thrown synchronously to the caller, not reported through onError.
+					throw new global::System.Exception("Caller already in use");
+				}
+			}
+			
+			/// <summary>
+			/// Convert always runs, even when no success callback was given. An exception thrown by
+			/// Convert propagates out of this handler and is not routed to onError.
+			/// </summary>
+			private void success(global::PlayerIOClient.Internal.identifier105.identifier464 output) {
+				T converted = Convert(output);
+				if (onSuccess != null) {
+					onSuccess(converted);
+				}
+			}
+			
+			public abstract T Convert(global::PlayerIOClient.Internal.identifier105.identifier464 output);
+		}
+		
+		/// <summary>
+		/// This request asks for the achievements of the listed users.
+		/// </summary>
+		public class identifier476: global::PlayerIOClient.Internal.identifier996 {
+			
+			private global::System.Collections.Generic.List<string> userIds;
+			public global::System.Collections.Generic.List<string> identifier477 {
+				get { return this.userIds; }
+				set { this.userIds = value; }
+			}
+			
+			public void Serialize(global::PlayerIOClient.Internal.identifier1022 writer, object sizeCacheId) {
+				if (identifier477 != null && identifier477.Count > 0) {
+					foreach (var identifier477xx in identifier477) {
+						// A null user id is skipped, so it never reaches the server, and it does
+						// not count toward the size either.
+						if (identifier477xx != null) {
+							writer.WriteTag(1 /* UserIds */, global::PlayerIOClient.Internal.identifier1000.LengthDelimited);
+							writer.WriteString(identifier477xx);
+						}
+					}
+				}
+			}
+			
+			public void Deserialize(global::PlayerIOClient.Internal.identifier1020 reader) {
+				int fieldNumber;
+				global::PlayerIOClient.Internal.identifier1000 fieldWireType;
+				
+				while (reader.ReadHeader(out fieldNumber, out fieldWireType)) {
+					switch (fieldNumber) {
+						case 1:
+							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+								if (this.identifier477 == null) this.identifier477 = new global::System.Collections.Generic.List<string>();
+								this.identifier477.Add(reader.ReadString());
+							} else {
+								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(1 /* UserIds */, "UserIds");
+							}
+							// Each field-1 entry adds one user id. Repeated tags accumulate in
+							// arrival order.
+							continue;
+						default:
+							reader.Skip(fieldNumber, fieldWireType);
+							break;
+					}
+				}
+			}
+			
+			private object cachedSizeId = null;
+			private int cachedSize = 0;
+			
+			public int CalculateSize(object sizeCacheId) {
+				if (cachedSizeId == sizeCacheId)
+					return cachedSize;
+				int size = 0;
+				if (identifier477 != null && identifier477.Count > 0) {
+					foreach (var identifier477xx in identifier477) {
+						if (identifier477xx != null) {
+							size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(1 /* UserIds */);
+							size += global::PlayerIOClient.Internal.identifier1021.GetStringSize(identifier477xx);
+						}
+					}
+				}
+				cachedSizeId = sizeCacheId;
+				cachedSize = size;
+				return size;
+			}
+		}
+		
+		/// <summary>
+		/// This is the response for a user-id request, with one entry per user.
+		/// </summary>
+		public class identifier478: global::PlayerIOClient.Internal.identifier996 {
+			
+			private global::System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.identifier480> userAchievements;
+			public global::System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.identifier480> identifier479 {
+				get { return this.userAchievements; }
+				set { this.userAchievements = value; }
+			}
+			
+			public void Serialize(global::PlayerIOClient.Internal.identifier1022 writer, object sizeCacheId) {
+				if (identifier479 != null && identifier479.Count > 0) {
+					foreach (var identifier480xx in identifier479) {
+						if (identifier480xx != null) {
+							writer.WriteTag(1 /* UserAchievements */, global::PlayerIOClient.Internal.identifier1000.LengthDelimited);
+							writer.WriteMessage(identifier480xx, sizeCacheId);
+						}
+					}
+				}
+			}
+			
+			public void Deserialize(global::PlayerIOClient.Internal.identifier1020 reader) {
+				int fieldNumber;
+				global::PlayerIOClient.Internal.identifier1000 fieldWireType;
+				
+				while (reader.ReadHeader(out fieldNumber, out fieldWireType)) {
+					switch (fieldNumber) {
+						case 1:
+							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+								if (this.identifier479 == null) this.identifier479 = new global::System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.identifier480>();
+								this.identifier479.Add(reader.ReadMessage<global::PlayerIOClient.Internal.identifier105.identifier480>(new global::PlayerIOClient.Internal.identifier105.identifier480()));
+							} else {
+								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(1 /* UserAchievements */, "UserAchievements");
+							}
+							continue;
+						default:
+							reader.Skip(fieldNumber, fieldWireType);
+							break;
+					}
+				}
+			}
+			
+			private object cachedSizeId = null;
+			private int cachedSize = 0;
+			
+			public int CalculateSize(object sizeCacheId) {
+				if (cachedSizeId == sizeCacheId)
+					return cachedSize;
+				int size = 0;
+				if (identifier479 != null && identifier479.Count > 0) {
+					foreach (var identifier480xx in identifier479) {
+						if (identifier480xx != null) {
+							size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(1 /* UserAchievements */);
+							size += global::PlayerIOClient.Internal.identifier1021.GetMessageSize(identifier480xx, sizeCacheId);
+						}
+					}
+				}
+				cachedSizeId = sizeCacheId;
+				cachedSize = size;
+				return size;
+			}
+		}
+		
+		/// <summary>
+		/// This pairs a user id with that user's achievement list, using the same entry type as the
+		/// plain list response.
+		/// </summary>
+		public class identifier480: global::PlayerIOClient.Internal.identifier996 {
+			
+			private string userId;
+			public string identifier481 {
+				get { return this.userId; }
+				set { this.userId = value; }
+			}
+			
+			private global::System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.identifier467> achievements;
+			public global::System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.identifier467> identifier482 {
+				get { return this.achievements; }
+				set { this.achievements = value; }
+			}
+			
+			public void Serialize(global::PlayerIOClient.Internal.identifier1022 writer, object sizeCacheId) {
+				if (identifier481 != null) {
+					writer.WriteTag(1 /* UserId */, global::PlayerIOClient.Internal.identifier1000.LengthDelimited);
+					writer.WriteString(identifier481);
+				}
+				if (identifier482 != null && identifier482.Count > 0) {
+					foreach (var identifier467xx in identifier482) {
+						if (identifier467xx != null) {
+							writer.WriteTag(2 /* Achievements */, global::PlayerIOClient.Internal.identifier1000.LengthDelimited);
+							writer.WriteMessage(identifier467xx, sizeCacheId);
+						}
+					}
+				}
+			}
+			
+			public void Deserialize(global::PlayerIOClient.Internal.identifier1020 reader) {
+				int fieldNumber;
+				global::PlayerIOClient.Internal.identifier1000 fieldWireType;
+				
+				while (reader.ReadHeader(out fieldNumber, out fieldWireType)) {
+					switch (fieldNumber) {
+						case 1:
+							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+								this.identifier481 = reader.ReadString();
+							} else {
+								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(1 /* UserId */, "UserId");
+							}
+							break;
+						case 2:
+							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+								if (this.identifier482 == null) this.identifier482 = new global::System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.identifier467>();
+								this.identifier482.Add(reader.ReadMessage<global::PlayerIOClient.Internal.identifier105.identifier467>(new global::PlayerIOClient.Internal.identifier105.identifier467()));
+							} else {
+								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(2 /* Achievements */, "Achievements");
+							}
+							break;
+						default:
+							reader.Skip(fieldNumber, fieldWireType);
+							break;
+					}
+				}
+			}
+			
+			private object cachedSizeId = null;
+			private int cachedSize = 0;
+			
+			public int CalculateSize(object sizeCacheId) {
+				if (cachedSizeId == sizeCacheId)
+					return cachedSize;
+				int size = 0;
+				if (identifier481 != null) {
+					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(1 /* UserId */);
+					size += global::PlayerIOClient.Internal.identifier1021.GetStringSize(identifier481);
+				}
+				if (identifier482 != null && identifier482.Count > 0) {
+					foreach (var identifier467xx in identifier482) {
+						if (identifier467xx != null) {
+							size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(2 /* Achievements */);
+							size += global::PlayerIOClient.Internal.identifier1021.GetMessageSize(identifier467xx, sizeCacheId);
+						}
+					}
+				}
+				cachedSizeId = sizeCacheId;
+				cachedSize = size;
+				return size;
+			}
+		}
+		
+		/// <summary>
+		/// This caller sends the UserIds list as it stands at call time. A null list or an empty
+		/// list both go out with no ids.
+		/// </summary>
+		public abstract class identifier483<T> {
+			
+			public global::PlayerIOClient.Internal.identifier105 Channel;
+			
+			private Callback<T> onSuccess;
+			
+			private bool inUse = false;
+			
+			
+			public global::System.Collections.Generic.List<string> UserIds;
+			
+			public T Call() {
+				return Convert(Channel.Call<global::PlayerIOClient.Internal.identifier105.identifier476, global::PlayerIOClient.Internal.identifier105.identifier478, global::PlayerIOClient.PlayerIOError>(274, new global::PlayerIOClient.Internal.identifier105.identifier476 {
+					
+					// The list is passed by reference, not copied. Editing UserIds after a
+					// blocking call starts could change what gets serialized.
+					identifier477 = UserIds
+					
+				}));
+			}
+			
+			public void CallAsync(Callback<T> onSuccess, Callback<global::PlayerIOClient.PlayerIOError> onError) {
+				if (!inUse) {
+					inUse = true;
+					this.onSuccess = onSuccess;
+					Channel.Call<global::PlayerIOClient.Internal.identifier105.identifier476, global::PlayerIOClient.Internal.identifier105.identifier478, global::PlayerIOClient.PlayerIOError>(274, new global::PlayerIOClient.Internal.identifier105.identifier476 {
+						
+						identifier477 = UserIds
+						
+					}, success, onError);
+				} else {
+					throw new global::System.Exception("Caller already in use");
+				}
+			}
+			
+			private void success(global::PlayerIOClient.Internal.identifier105.identifier478 output) {
+				T converted = Convert(output);
+				if (onSuccess != null) {
+					onSuccess(converted);
+				}
+			}
+			
+			public abstract T Convert(global::PlayerIOClient.Internal.identifier105.identifier478 output);
+		}
+		
+		/// <summary>
+		/// This request carries an achievement id and an absolute progress value.
+		/// </summary>
+		public class identifier484: global::PlayerIOClient.Internal.identifier996 {
+			
+			private string achievementId;
+			public string identifier485 {
+				get { return this.achievementId; }
+				set { this.achievementId = value; }
+			}
+			
+			private int progress;
+			public int identifier486 {
+				get { return this.progress; }
+				set { this.progress = value; }
+			}
+			
+			public void Serialize(global::PlayerIOClient.Internal.identifier1022 writer, object sizeCacheId) {
+				if (identifier485 != null) {
+					writer.WriteTag(1 /* AchievementId */, global::PlayerIOClient.Internal.identifier1000.LengthDelimited);
+					writer.WriteString(identifier485);
+				}
+				// A progress of 0 is not sent, so the receiver sees it only as the default 0.
+				if (identifier486 != 0) {
+					writer.WriteTag(2 /* Progress */, global::PlayerIOClient.Internal.identifier1000.Varint);
+					// The value is sent as an int32 varint without zigzag encoding. A negative
+					// progress always takes 10 bytes, so GetInt32Size below must match this.
+					writer.WriteInt32(identifier486);
+				}
+			}
+			
+			public void Deserialize(global::PlayerIOClient.Internal.identifier1020 reader) {
+				int fieldNumber;
+				global::PlayerIOClient.Internal.identifier1000 fieldWireType;
+				
+				while (reader.ReadHeader(out fieldNumber, out fieldWireType)) {
+					switch (fieldNumber) {
+						case 1:
+							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+								this.identifier485 = reader.ReadString();
+							} else {
+								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(1 /* AchievementId */, "AchievementId");
+							}
+							break;
+						case 2:
+							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.Varint) {
+								this.identifier486 = reader.ReadInt32();
+							} else {
+								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(2 /* Progress */, "Progress");
+							}
+							break;
+						default:
+							reader.Skip(fieldNumber, fieldWireType);
+							break;
+					}
+				}
+			}
+			
+			private object cachedSizeId = null;
+			private int cachedSize = 0;
+			
+			public int CalculateSize(object sizeCacheId) {
+				if (cachedSizeId == sizeCacheId)
+					return cachedSize;
+				int size = 0;
+				if (identifier485 != null) {
+					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(1 /* AchievementId */);
+					size += global::PlayerIOClient.Internal.identifier1021.GetStringSize(identifier485);
+				}
+				if (identifier486 != 0) {
+					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(2 /* Progress */);
+					size += global::PlayerIOClient.Internal.identifier1021.GetInt32Size(identifier486);
+				}
+				cachedSizeId = sizeCacheId;
+				cachedSize = size;
+				return size;
+			}
+		}
+		
+		/// <summary>
+		/// This response holds the updated achievement and a flag. The flag is written only when
+		/// true.
+		/// </summary>
+		public class identifier487: global::PlayerIOClient.Internal.identifier996 {
+			
+			private global::PlayerIOClient.Internal.identifier105.identifier467 achievement;
+			public global::PlayerIOClient.Internal.identifier105.identifier467 identifier488 {
+				get { return this.achievement; }
+				set { this.achievement = value; }
+			}
+			
+			private bool completedNow;
+			public bool identifier489 {
+				get { return this.completedNow; }
+				set { this.completedNow = value; }
+			}
+			
+			public void Serialize(global::PlayerIOClient.Internal.identifier1022 writer, object sizeCacheId) {
+				if (identifier488 != null) {
+					writer.WriteTag(1 /* Achievement */, global::PlayerIOClient.Internal.identifier1000.LengthDelimited);
+					writer.WriteMessage(identifier488, sizeCacheId);
+				}
+				// When false, the field is omitted, and a reader relies on the bool's default
+				// value.
+				if (identifier489 != false) {
+					writer.WriteTag(2 /* CompletedNow */, global::PlayerIOClient.Internal.identifier1000.Varint);
+					writer.WriteBool(identifier489);
+				}
+			}
+			
+			public void Deserialize(global::PlayerIOClient.Internal.identifier1020 reader) {
+				int fieldNumber;
+				global::PlayerIOClient.Internal.identifier1000 fieldWireType;
+				
+				while (reader.ReadHeader(out fieldNumber, out fieldWireType)) {
+					switch (fieldNumber) {
+						case 1:
+							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+								this.identifier488 = reader.ReadMessage<global::PlayerIOClient.Internal.identifier105.identifier467>(new global::PlayerIOClient.Internal.identifier105.identifier467());
+							} else {
+								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(1 /* Achievement */, "Achievement");
+							}
+							break;
+						case 2:
+							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.Varint) {
+								this.identifier489 = reader.ReadBool();
+							} else {
+								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(2 /* CompletedNow */, "CompletedNow");
+							}
+							break;
+						default:
+							reader.Skip(fieldNumber, fieldWireType);
+							break;
+					}
+				}
+			}
+			
+			private object cachedSizeId = null;
+			private int cachedSize = 0;
+			
+			public int CalculateSize(object sizeCacheId) {
+				if (cachedSizeId == sizeCacheId)
+					return cachedSize;
+				int size = 0;
+				if (identifier488 != null) {
+					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(1 /* Achievement */);
+					size += global::PlayerIOClient.Internal.identifier1021.GetMessageSize(identifier488, sizeCacheId);
+				}
+				if (identifier489 != false) {
+					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(2 /* CompletedNow */);
+					size += global::PlayerIOClient.Internal.identifier1021.GetBoolSize(identifier489);
+				}
+				cachedSizeId = sizeCacheId;
+				cachedSize = size;
+				return size;
+			}
+		}
+		
+		/// <summary>
+		/// This caller sets progress to an absolute value. AchievementId and Progress are copied
+		/// into the request when the call is made.
+		/// </summary>
+		public abstract class identifier490<T> {
+			
+			public global::PlayerIOClient.Internal.identifier105 Channel;
+			
+			private Callback<T> onSuccess;
+			
+			private bool inUse = false;
+			
+			
+			public string AchievementId;
+			public int Progress;
+			
+			public T Call() {
+				return Convert(Channel.Call<global::PlayerIOClient.Internal.identifier105.identifier484, global::PlayerIOClient.Internal.identifier105.identifier487, global::PlayerIOClient.PlayerIOError>(277, new global::PlayerIOClient.Internal.identifier105.identifier484 {
+					
+					identifier485 = AchievementId,
+					identifier486 = Progress
+					
+				}));
+			}
+			
+			public void CallAsync(Callback<T> onSuccess, Callback<global::PlayerIOClient.PlayerIOError> onError) {
+				if (!inUse) {
+					inUse = true;
+					this.onSuccess = onSuccess;
+					Channel.Call<global::PlayerIOClient.Internal.identifier105.identifier484, global::PlayerIOClient.Internal.identifier105.identifier487, global::PlayerIOClient.PlayerIOError>(277, new global::PlayerIOClient.Internal.identifier105.identifier484 {
+						
+						identifier485 = AchievementId,
+						identifier486 = Progress
+						
+					}, success, onError);
+				} else {
+					throw new global::System.Exception("Caller already in use");
+				}
+			}
+			
+			private void success(global::PlayerIOClient.Internal.identifier105.identifier487 output) {
+				T converted = Convert(output);
+				if (onSuccess != null) {
+					onSuccess(converted);
+				}
+			}
+			
+			public abstract T Convert(global::PlayerIOClient.Internal.identifier105.identifier487 output);
+		}
+		
+		/// <summary>
+		/// This request carries an achievement id and a signed change to add to its progress. A
+		/// delta of 0 is not sent.
+		/// </summary>
+		public class identifier491: global::PlayerIOClient.Internal.identifier996 {
+			
+			private string achievementId;
+			public string identifier492 {
+				get { return this.achievementId; }
+				set { this.achievementId = value; }
+			}
+			
+			private int progressDelta;
+			public int identifier493 {
+				get { return this.progressDelta; }
+				set { this.progressDelta = value; }
+			}
+			
+			public void Serialize(global::PlayerIOClient.Internal.identifier1022 writer, object sizeCacheId) {
+				if (identifier492 != null) {
+					writer.WriteTag(1 /* AchievementId */, global::PlayerIOClient.Internal.identifier1000.LengthDelimited);
+					writer.WriteString(identifier492);
+				}
+				if (identifier493 != 0) {
+					writer.WriteTag(2 /* ProgressDelta */, global::PlayerIOClient.Internal.identifier1000.Varint);
+					// A negative delta is a plain int32 varint of 10 bytes. For example, -1 costs
+					// 1 byte of tag plus 10 bytes of value.
+					writer.WriteInt32(identifier493);
+				}
+			}
+			
+			public void Deserialize(global::PlayerIOClient.Internal.identifier1020 reader) {
+				int fieldNumber;
+				global::PlayerIOClient.Internal.identifier1000 fieldWireType;
+				
+				while (reader.ReadHeader(out fieldNumber, out fieldWireType)) {
+					switch (fieldNumber) {
+						case 1:
+							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+								this.identifier492 = reader.ReadString();
+							} else {
+								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(1 /* AchievementId */, "AchievementId");
+							}
+							break;
+						case 2:
+							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.Varint) {
+								this.identifier493 = reader.ReadInt32();
+							} else {
+								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(2 /* ProgressDelta */, "ProgressDelta");
+							}
+							break;
+						default:
+							reader.Skip(fieldNumber, fieldWireType);
+							break;
+					}
+				}
+			}
+			
+			private object cachedSizeId = null;
+			private int cachedSize = 0;
+			
+			public int CalculateSize(object sizeCacheId) {
+				if (cachedSizeId == sizeCacheId)
+					return cachedSize;
+				int size = 0;
+				if (identifier492 != null) {
+					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(1 /* AchievementId */);
+					size += global::PlayerIOClient.Internal.identifier1021.GetStringSize(identifier492);
+				}
+				if (identifier493 != 0) {
+					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(2 /* ProgressDelta */);
+					size += global::PlayerIOClient.Internal.identifier1021.GetInt32Size(identifier493);
+				}
+				cachedSizeId = sizeCacheId;
+				cachedSize = size;
+				return size;
+			}
+		}
+		
+		/// <summary>
+		/// This response has the same shape as the set-progress response, but it is a distinct type
+		/// bound to the add-progress call.
+		/// </summary>
+		public class identifier494: global::PlayerIOClient.Internal.identifier996 {
+			
+			private global::PlayerIOClient.Internal.identifier105.identifier467 achievement;
+			public global::PlayerIOClient.Internal.identifier105.identifier467 identifier495 {
+				get { return this.achievement; }
+				set { this.achievement = value; }
+			}
+			
+			private bool completedNow;
+			public bool identifier496 {
+				get { return this.completedNow; }
+				set { this.completedNow = value; }
+			}
+			
+			public void Serialize(global::PlayerIOClient.Internal.identifier1022 writer, object sizeCacheId) {
+				if (identifier495 != null) {
+					writer.WriteTag(1 /* Achievement */, global::PlayerIOClient.Internal.identifier1000.LengthDelimited);
+					writer.WriteMessage(identifier495, sizeCacheId);
+				}
+				if (identifier496 != false) {
+					writer.WriteTag(2 /* CompletedNow */, global::PlayerIOClient.Internal.identifier1000.Varint);
+					writer.WriteBool(identifier496);
+				}
+			}
+			
+			public void Deserialize(global::PlayerIOClient.Internal.identifier1020 reader) {
+				int fieldNumber;
+				global::PlayerIOClient.Internal.identifier1000 fieldWireType;
+				
+				while (reader.ReadHeader(out fieldNumber, out fieldWireType)) {
+					switch (fieldNumber) {
+						case 1:
+							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+								this.identifier495 = reader.ReadMessage<global::PlayerIOClient.Internal.identifier105.identifier467>(new global::PlayerIOClient.Internal.identifier105.identifier467());
+							} else {
+								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(1 /* Achievement */, "Achievement");
+							}
+							break;
+						case 2:
+							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.Varint) {
+								this.identifier496 = reader.ReadBool();
+							} else {
+								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(2 /* CompletedNow */, "CompletedNow");
+							}
+							break;
+						default:
+							reader.Skip(fieldNumber, fieldWireType);
+							break;
+					}
+				}
+			}
+			
+			private object cachedSizeId = null;
+			private int cachedSize = 0;
+			
+			public int CalculateSize(object sizeCacheId) {
+				if (cachedSizeId == sizeCacheId)
+					return cachedSize;
+				int size = 0;
+				if (identifier495 != null) {
+					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(1 /* Achievement */);
+					size += global::PlayerIOClient.Internal.identifier1021.GetMessageSize(identifier495, sizeCacheId);
+				}
+				if (identifier496 != false) {
+					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(2 /* CompletedNow */);
+					size += global::PlayerIOClient.Internal.identifier1021.GetBoolSize(identifier496);
+				}
+				cachedSizeId = sizeCacheId;
+				cachedSize = size;
+				return size;
+			}
+		}
+		
+		/// <summary>
+		/// This caller adds ProgressDelta to an achievement's progress. It has the same
+		/// one-async-call-per-instance rule as the other callers.
+		/// </summary>
+		public abstract class identifier497<T> {
+			
+			public global::PlayerIOClient.Internal.identifier105 Channel;
+			
+			private Callback<T> onSuccess;
+			
+			private bool inUse = false;
+			
+			
+			public string AchievementId;
+			public int ProgressDelta;
+			
+			public T Call() {
+				return Convert(Channel.Call<global::PlayerIOClient.Internal.identifier105.identifier491, global::PlayerIOClient.Internal.identifier105.identifier494, global::PlayerIOClient.PlayerIOError>(280, new global::PlayerIOClient.Internal.identifier105.identifier491 {
+					
+					identifier492 = AchievementId,
+					identifier493 = ProgressDelta
+					
+				}));
+			}
+			
+			public void CallAsync(Callback<T> onSuccess, Callback<global::PlayerIOClient.PlayerIOError> onError) {
+				if (!inUse) {
+					inUse = true;
+					this.onSuccess = onSuccess;
+					Channel.Call<global::PlayerIOClient.Internal.identifier105.identifier491, global::PlayerIOClient.Internal.identifier105.identifier494, global::PlayerIOClient.PlayerIOError>(280, new global::PlayerIOClient.Internal.identifier105.identifier491 {
+						
+						identifier492 = AchievementId,
+						identifier493 = ProgressDelta
+						
+					}, success, onError);
+				} else {
+					throw new global::System.Exception("Caller already in use");
+				}
+			}
+			
+			private void success(global::PlayerIOClient.Internal.identifier105.identifier494 output) {
+				T converted = Convert(output);
+				if (onSuccess != null) {
+					onSuccess(converted);
+				}
+			}
+			
+			public abstract T Convert(global::PlayerIOClient.Internal.identifier105.identifier494 output);
+		}
+	}
+}
