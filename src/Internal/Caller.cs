@@ -4,7 +4,7 @@ using System.IO;
 
 namespace PlayerIOClient.Internal
 {
-	public abstract partial class Caller
+	public abstract partial class identifier105
 	{
 		
 		/// <summary>
@@ -98,49 +98,49 @@ namespace PlayerIOClient.Internal
 		/// </summary>
 		public List<int> GetServerInfo(string machineId)
 		{
-			identifier744 output = this.Call<identifier742, identifier744, PlayerIOError>(540, new identifier742{
+			GetMachineIdOutput output = this.Call<identifier742, GetMachineIdOutput, PlayerIOError>(540, new identifier742{
 				identifier743 = machineId,
 			});
-			return output.identifier745;
+			return output.ListenPorts;
 		}
 
 		public void GetServerInfo(string machineId, Callback<List<int>> onSuccess, Callback<PlayerIOError> onError)
 		{
-			this.Call<identifier742, identifier744, PlayerIOError>(540, new identifier742{
+			this.Call<identifier742, GetMachineIdOutput, PlayerIOError>(540, new identifier742{
 				identifier743 = machineId,
-			}, onSuccess == null ? null : new Callback<identifier744>(output => onSuccess(output.identifier745)), onError);
+			}, onSuccess == null ? null : new Callback<GetMachineIdOutput>(output => onSuccess(output.ListenPorts)), onError);
 		}
 
 		/// <summary>
 		/// Blocking call of type 601 with an empty request; returns the whole reply.
 		/// </summary>
-		public identifier748 SocialRefresh()
+		public GetMyProfileOutput SocialRefresh()
 		{
-			identifier748 output = this.Call<identifier747, identifier748, PlayerIOError>(601, new identifier747());
+			GetMyProfileOutput output = this.Call<GetMyProfileOperation, GetMyProfileOutput, PlayerIOError>(601, new GetMyProfileOperation());
 			return output;
 		}
 
-		public void SocialRefresh(Callback<identifier748> onSuccess, Callback<PlayerIOError> onError)
+		public void SocialRefresh(Callback<GetMyProfileOutput> onSuccess, Callback<PlayerIOError> onError)
 		{
-			this.Call<identifier747, identifier748, PlayerIOError>(601, new identifier747(), onSuccess == null ? null : new Callback<identifier748>(output => onSuccess(output)), onError);
+			this.Call<GetMyProfileOperation, GetMyProfileOutput, PlayerIOError>(601, new GetMyProfileOperation(), onSuccess == null ? null : new Callback<GetMyProfileOutput>(output => onSuccess(output)), onError);
 		}
 
 		/// <summary>
 		/// Blocking call of type 604; the ids go out as repeated strings, so null ids are not sent.
 		/// </summary>
-		public List<identifier752> SocialLoadProfiles(List<string> userIds)
+		public List<PlayerProfile> SocialLoadProfiles(List<string> userIds)
 		{
-			identifier761 output = this.Call<identifier759, identifier761, PlayerIOError>(604, new identifier759{
-				identifier760 = userIds,
+			GetPlayerProfilesOutput output = this.Call<GetPlayerProfilesOperation, GetPlayerProfilesOutput, PlayerIOError>(604, new GetPlayerProfilesOperation{
+				UserIds = userIds,
 			});
-			return output.identifier762;
+			return output.Profiles;
 		}
 
-		public void SocialLoadProfiles(List<string> userIds, Callback<List<identifier752>> onSuccess, Callback<PlayerIOError> onError)
+		public void SocialLoadProfiles(List<string> userIds, Callback<List<PlayerProfile>> onSuccess, Callback<PlayerIOError> onError)
 		{
-			this.Call<identifier759, identifier761, PlayerIOError>(604, new identifier759{
-				identifier760 = userIds,
-			}, onSuccess == null ? null : new Callback<identifier761>(output => onSuccess(output.identifier762)), onError);
+			this.Call<GetPlayerProfilesOperation, GetPlayerProfilesOutput, PlayerIOError>(604, new GetPlayerProfilesOperation{
+				UserIds = userIds,
+			}, onSuccess == null ? null : new Callback<GetPlayerProfilesOutput>(output => onSuccess(output.Profiles)), onError);
 		}
 
 		/// <summary>
@@ -929,7 +929,7 @@ namespace PlayerIOClient.Internal
 		public abstract partial class AuthenticateCall<T>
 		{
 			
-			public Caller Channel;
+			public identifier105 Channel;
 			
 			private Callback<T> onSuccess;
 

@@ -3,14 +3,14 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-    public abstract partial class Channel
+    public abstract partial class identifier105
     {
         #region CloudVault
         /// <summary>
         /// Wire message for one vault item: Id is field 1, ItemKey field 2, PurchaseDate field 3 as
         /// a varint, and each property field 4.
         /// </summary>
-        public class cloudVaultItem : IUnnecessaryClass
+        public class cloudVaultItem : identifier996
         {
             private string _id;
             public string Id
@@ -33,30 +33,30 @@ namespace PlayerIOClient.Internal
                 set { _purchaseDate = value; }
             }
 
-            private List<objectProperty> _properties;
-            public List<objectProperty> Properties
+            private List<identifier228> _properties;
+            public List<identifier228> Properties
             {
                 get { return _properties; }
                 set { _properties = value; }
             }
             
-            public void Serialize(ISerializationContext writer, object sizeCacheId)
+            public void Serialize(identifier1022 writer, object sizeCacheId)
             {
                 if (Id != null)
                 {
-                    writer.WriteTag(1, WireType.LengthDelimited);
+                    writer.WriteTag(1, identifier1000.LengthDelimited);
                     writer.WriteString(Id);
                 }
                 if (ItemKey != null)
                 {
-                    writer.WriteTag(2, WireType.LengthDelimited);
+                    writer.WriteTag(2, identifier1000.LengthDelimited);
                     writer.WriteString(ItemKey);
                 }
                 // Zero is the protobuf default and is omitted, so a reader sees an unset
                 // PurchaseDate and a zero PurchaseDate the same way.
                 if (PurchaseDate != 0)
                 {
-                    writer.WriteTag(3, WireType.Varint);
+                    writer.WriteTag(3, identifier1000.Varint);
                     writer.WriteInt64(PurchaseDate);
                 }
                 if (Properties != null)
@@ -67,17 +67,17 @@ namespace PlayerIOClient.Internal
                     {
                         if (item != null)
                         {
-                            writer.WriteTag(4, WireType.LengthDelimited);
+                            writer.WriteTag(4, identifier1000.LengthDelimited);
                             writer.WriteMessage(item, sizeCacheId);
                         }
                     }
                 }
             }
             
-            public void Deserialize(IDeserializationContext reader)
+            public void Deserialize(identifier1020 reader)
             {
                 int fieldNumber;
-                WireType wireType;
+                identifier1000 wireType;
                 while(reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch(fieldNumber)
@@ -85,34 +85,34 @@ namespace PlayerIOClient.Internal
                         case 1:
                             // A known field number with the wrong wire type is a format error and
                             // aborts the whole read.
-                            if (wireType == WireType.LengthDelimited)
+                            if (wireType == identifier1000.LengthDelimited)
                                 Id = reader.ReadString();
                             else
-                                throw new ProtocolBuffer.ProtocolBufferFormatException(1, "Id");
+                                throw new identifier1015.identifier1016(1, "Id");
                             break;
                         case 2:
-                            if (wireType == WireType.LengthDelimited)
+                            if (wireType == identifier1000.LengthDelimited)
                                 ItemKey = reader.ReadString();
                             else
-                                throw new ProtocolBuffer.ProtocolBufferFormatException(2, "ItemKey");
+                                throw new identifier1015.identifier1016(2, "ItemKey");
                             break;
                         case 3:
-                            if (wireType == WireType.Varint)
+                            if (wireType == identifier1000.Varint)
                                 PurchaseDate = reader.ReadInt64();
                             else
-                                throw new ProtocolBuffer.ProtocolBufferFormatException(3, "PurchaseDate");
+                                throw new identifier1015.identifier1016(3, "PurchaseDate");
                             break;
                         case 4:
-                            if (wireType == WireType.LengthDelimited)
+                            if (wireType == identifier1000.LengthDelimited)
                             {
                                 // The list is created only when the first field 4 arrives, so a
                                 // message with no properties deserializes to a null list, not an
                                 // empty one.
-                                if (Properties == null) Properties = new List<objectProperty>();
-                                Properties.Add(reader.ReadMessage(new objectProperty()));
+                                if (Properties == null) Properties = new List<identifier228>();
+                                Properties.Add(reader.ReadMessage(new identifier228()));
                             }
                             else
-                                throw new ProtocolBuffer.ProtocolBufferFormatException(4, "Properties");
+                                throw new identifier1015.identifier1016(4, "Properties");
                             break;
                         default:
                             // Unknown field numbers are skipped rather than rejected, so replies
@@ -135,17 +135,17 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if (Id != null)
                 {
-                    size += Message.GetTagSize(1) + Message.GetStringSize(Id);
+                    size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(Id);
                 }
                 if (ItemKey != null)
                 {
-                    size += Message.GetTagSize(2) + Message.GetStringSize(ItemKey);
+                    size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(ItemKey);
                 }
                 // This condition must match the one in Serialize, or the length prefix written for
                 // this message will disagree with the bytes actually emitted.
                 if (PurchaseDate != 0)
                 {
-                    size += Message.GetTagSize(3) + Message.GetInt64Size(PurchaseDate);
+                    size += identifier1021.GetTagSize(3) + identifier1021.GetInt64Size(PurchaseDate);
                 }
                 if (Properties != null)
                 {
@@ -153,7 +153,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (item != null)
                         {
-                            size += Message.GetTagSize(4) + Message.GetMessageSize(item, sizeCacheId);
+                            size += identifier1021.GetTagSize(4) + identifier1021.GetMessageSize(item, sizeCacheId);
                         }
                     }
                 }
@@ -169,7 +169,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class cloudVaultLoadCaller<T>
         {
-            public Channel Channel;
+            public identifier105 Channel;
             Callback<T> onSuccess;
             public string LastVersion;
             /// <summary>
@@ -178,7 +178,7 @@ namespace PlayerIOClient.Internal
             /// </summary>
             bool inUse = false;
 
-            public abstract T Convert(cloudVaultLoadOutput output);
+            public abstract T Convert(identifier326 output);
             
             /// <summary>
             /// Blocking variant; it does not check or set inUse, so it may run any number of times.
@@ -187,9 +187,9 @@ namespace PlayerIOClient.Internal
             {
                 // The argument object is built from the public field at call time, so later
                 // changes to LastVersion affect only later calls.
-                return Convert(Channel.Call<cloudVaultLoadArgs, cloudVaultLoadOutput, PlayerIOError>(163, new cloudVaultLoadArgs()
+                return Convert(Channel.Call<identifier324, identifier326, PlayerIOError>(163, new identifier324()
                 {
-                    LastVersion = LastVersion
+                    identifier325 = LastVersion
                 }));
             }
 
@@ -201,9 +201,9 @@ namespace PlayerIOClient.Internal
                 {
                     inUse = true;
                     this.onSuccess = onSuccess;
-                    Channel.Call<cloudVaultLoadArgs, cloudVaultLoadOutput, PlayerIOError>(163, new cloudVaultLoadArgs()
+                    Channel.Call<identifier324, identifier326, PlayerIOError>(163, new identifier324()
                     {
-                        LastVersion = LastVersion
+                        identifier325 = LastVersion
                     }, success, onError);
                 }
                 else
@@ -216,7 +216,7 @@ namespace PlayerIOClient.Internal
             /// Convert runs before the null check, so it still executes when no success callback
             /// was given.
             /// </summary>
-            private void success(cloudVaultLoadOutput output)
+            private void success(identifier326 output)
             {
                 var result = Convert(output);
                 if (onSuccess != null) onSuccess(result);
@@ -225,7 +225,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Ids is a repeated string field 1; null ids are left out of both the bytes and the size.
         /// </summary>
-        public class cloudVaultLoadMultipleArgs : IUnnecessaryClass
+        public class cloudVaultLoadMultipleArgs : identifier996
         {
             private List<string> _ids;
             public List<string> Ids
@@ -234,7 +234,7 @@ namespace PlayerIOClient.Internal
                 set { _ids = value; }
             }
             
-            public void Serialize(ISerializationContext writer, object sizeCacheId)
+            public void Serialize(identifier1022 writer, object sizeCacheId)
             {
                 if (Ids != null)
                 {
@@ -242,31 +242,31 @@ namespace PlayerIOClient.Internal
                     {
                         if (item != null)
                         {
-                            writer.WriteTag(1, WireType.LengthDelimited);
+                            writer.WriteTag(1, identifier1000.LengthDelimited);
                             writer.WriteString(item);
                         }
                     }
                 }
             }
             
-            public void Deserialize(IDeserializationContext reader)
+            public void Deserialize(identifier1020 reader)
             {
                 int fieldNumber;
                 
-                WireType wireType;
+                identifier1000 wireType;
                 while(reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch(fieldNumber)
                     {
                         case 1:
-                            if (wireType == WireType.LengthDelimited)
+                            if (wireType == identifier1000.LengthDelimited)
                             {
                                 // Absent ids leave the list null after reading.
                                 if (Ids == null) Ids = new List<string>();
                                 Ids.Add(reader.ReadString());
                             }
                             else
-                                throw new ProtocolBuffer.ProtocolBufferFormatException(1, "Ids");
+                                throw new identifier1015.identifier1016(1, "Ids");
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -288,7 +288,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (item != null)
                         {
-                            size += Message.GetTagSize(1) + Message.GetStringSize(item);
+                            size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(item);
                         }
                     }
                 }
@@ -301,37 +301,37 @@ namespace PlayerIOClient.Internal
         /// Reply carrying the vault contents under field 1; a missing field leaves VaultContents
         /// null.
         /// </summary>
-        public class cloudVaultLoadMultipleOutput : IUnnecessaryClass
+        public class cloudVaultLoadMultipleOutput : identifier996
         {
-            private cloudVaultContents _vaultContents;
-            public cloudVaultContents VaultContents
+            private identifier328 _vaultContents;
+            public identifier328 VaultContents
             {
                 get { return _vaultContents; }
                 set { _vaultContents = value; }
             }
             
-            public void Serialize(ISerializationContext writer, object sizeCacheId)
+            public void Serialize(identifier1022 writer, object sizeCacheId)
             {
                 if (VaultContents != null)
                 {
-                    writer.WriteTag(1, WireType.LengthDelimited);
+                    writer.WriteTag(1, identifier1000.LengthDelimited);
                     writer.WriteMessage(VaultContents, sizeCacheId);
                 }
             }
             
-            public void Deserialize(IDeserializationContext reader)
+            public void Deserialize(identifier1020 reader)
             {
                 int fieldNumber;
-                WireType wireType;
+                identifier1000 wireType;
                 while(reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch(fieldNumber)
                     {
                         case 1:
-                            if (wireType == WireType.LengthDelimited)
-                                VaultContents = reader.ReadMessage(new cloudVaultContents());
+                            if (wireType == identifier1000.LengthDelimited)
+                                VaultContents = reader.ReadMessage(new identifier328());
                             else
-                                throw new ProtocolBuffer.ProtocolBufferFormatException(1, "VaultContents");
+                                throw new identifier1015.identifier1016(1, "VaultContents");
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -349,7 +349,7 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if (VaultContents != null)
                 {
-                    size += Message.GetTagSize(1) + Message.GetMessageSize(VaultContents, sizeCacheId);
+                    size += identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(VaultContents, sizeCacheId);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -363,7 +363,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class cloudVaultLoadMultipleCaller<T>
         {
-            public Channel Channel;
+            public identifier105 Channel;
             Callback<T> onSuccess;
             public List<string> Ids;
             bool inUse = false;
@@ -404,7 +404,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Amount is unsigned, so a credit can never be negative; a zero amount writes no field 1.
         /// </summary>
-        public class cloudVaultEarnArgs : IUnnecessaryClass
+        public class cloudVaultEarnArgs : identifier996
         {
             private uint _amount;
             public uint Amount
@@ -420,42 +420,42 @@ namespace PlayerIOClient.Internal
                 set { _reason = value; }
             }
             
-            public void Serialize(ISerializationContext writer, object sizeCacheId)
+            public void Serialize(identifier1022 writer, object sizeCacheId)
             {
                 // With Amount at 0 the field is omitted, so the receiver reads the default 0.
                 if (Amount != 0)
                 {
-                    writer.WriteTag(1, WireType.Varint);
+                    writer.WriteTag(1, identifier1000.Varint);
                     writer.WriteUInt32(Amount);
                 }
                 // A null Reason sends no field 2, while an empty string still sends a tag with
                 // length 0.
                 if (Reason != null)
                 {
-                    writer.WriteTag(2, WireType.LengthDelimited);
+                    writer.WriteTag(2, identifier1000.LengthDelimited);
                     writer.WriteString(Reason);
                 }
             }
             
-            public void Deserialize(IDeserializationContext reader)
+            public void Deserialize(identifier1020 reader)
             {
                 int fieldNumber;
-                WireType wireType;
+                identifier1000 wireType;
                 while(reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch(fieldNumber)
                     {
                         case 1:
-                            if (wireType == WireType.Varint)
+                            if (wireType == identifier1000.Varint)
                                 Amount = reader.ReadUInt32();
                             else
-                                throw new ProtocolBuffer.ProtocolBufferFormatException(1, "Amount");
+                                throw new identifier1015.identifier1016(1, "Amount");
                             break;
                         case 2:
-                            if (wireType == WireType.LengthDelimited)
+                            if (wireType == identifier1000.LengthDelimited)
                                 Reason = reader.ReadString();
                             else
-                                throw new ProtocolBuffer.ProtocolBufferFormatException(2, "Reason");
+                                throw new identifier1015.identifier1016(2, "Reason");
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -475,11 +475,11 @@ namespace PlayerIOClient.Internal
                 // bytes.
                 if (Amount != 0)
                 {
-                    size += Message.GetTagSize(1) + Message.GetUInt32Size(Amount);
+                    size += identifier1021.GetTagSize(1) + identifier1021.GetUInt32Size(Amount);
                 }
                 if (Reason != null)
                 {
-                    size += Message.GetTagSize(2) + Message.GetStringSize(Reason);
+                    size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(Reason);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -489,37 +489,37 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// The earn reply returns the updated vault contents in field 1.
         /// </summary>
-        public class cloudVaultEarnOutput : IUnnecessaryClass
+        public class cloudVaultEarnOutput : identifier996
         {
-            private cloudVaultContents _vaultContents;
-            public cloudVaultContents VaultContents
+            private identifier328 _vaultContents;
+            public identifier328 VaultContents
             {
                 get { return _vaultContents; }
                 set { _vaultContents = value; }
             }
             
-            public void Serialize(ISerializationContext writer, object sizeCacheId)
+            public void Serialize(identifier1022 writer, object sizeCacheId)
             {
                 if (VaultContents != null)
                 {
-                    writer.WriteTag(1, WireType.LengthDelimited);
+                    writer.WriteTag(1, identifier1000.LengthDelimited);
                     writer.WriteMessage(VaultContents, sizeCacheId);
                 }
             }
             
-            public void Deserialize(IDeserializationContext reader)
+            public void Deserialize(identifier1020 reader)
             {
                 int fieldNumber;
-                WireType wireType;
+                identifier1000 wireType;
                 while(reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch(fieldNumber)
                     {
                         case 1:
-                            if (wireType == WireType.LengthDelimited)
-                                VaultContents = reader.ReadMessage(new cloudVaultContents());
+                            if (wireType == identifier1000.LengthDelimited)
+                                VaultContents = reader.ReadMessage(new identifier328());
                             else
-                                throw new ProtocolBuffer.ProtocolBufferFormatException(1, "VaultContents");
+                                throw new identifier1015.identifier1016(1, "VaultContents");
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -537,7 +537,7 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if (VaultContents != null)
                 {
-                    size += Message.GetTagSize(1) + Message.GetMessageSize(VaultContents, sizeCacheId);
+                    size += identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(VaultContents, sizeCacheId);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -550,7 +550,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class cloudVaultEarnCaller<T>
         {
-            public Channel Channel;
+            public identifier105 Channel;
             Callback<T> onSuccess;
             public uint Amount;
             public string Reason;
@@ -594,7 +594,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Same layout as the earn arguments: unsigned Amount in field 1, Reason in field 2.
         /// </summary>
-        public class cloudVaultSpendArgs : IUnnecessaryClass
+        public class cloudVaultSpendArgs : identifier996
         {
             private uint _amount;
             public uint Amount
@@ -610,39 +610,39 @@ namespace PlayerIOClient.Internal
                 set { _reason = value; }
             }
             
-            public void Serialize(ISerializationContext writer, object sizeCacheId)
+            public void Serialize(identifier1022 writer, object sizeCacheId)
             {
                 if (Amount != 0)
                 {
-                    writer.WriteTag(1, WireType.Varint);
+                    writer.WriteTag(1, identifier1000.Varint);
                     writer.WriteUInt32(Amount);
                 }
                 if (Reason != null)
                 {
-                    writer.WriteTag(2, WireType.LengthDelimited);
+                    writer.WriteTag(2, identifier1000.LengthDelimited);
                     writer.WriteString(Reason);
                 }
             }
             
-            public void Deserialize(IDeserializationContext reader)
+            public void Deserialize(identifier1020 reader)
             {
                 int fieldNumber;
-                WireType wireType;
+                identifier1000 wireType;
                 while(reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch(fieldNumber)
                     {
                         case 1:
-                            if (wireType == WireType.Varint)
+                            if (wireType == identifier1000.Varint)
                                 Amount = reader.ReadUInt32();
                             else
-                                throw new ProtocolBuffer.ProtocolBufferFormatException(1, "Amount");
+                                throw new identifier1015.identifier1016(1, "Amount");
                             break;
                         case 2:
-                            if (wireType == WireType.LengthDelimited)
+                            if (wireType == identifier1000.LengthDelimited)
                                 Reason = reader.ReadString();
                             else
-                                throw new ProtocolBuffer.ProtocolBufferFormatException(2, "Reason");
+                                throw new identifier1015.identifier1016(2, "Reason");
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -660,11 +660,11 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if (Amount != 0)
                 {
-                    size += Message.GetTagSize(1) + Message.GetUInt32Size(Amount);
+                    size += identifier1021.GetTagSize(1) + identifier1021.GetUInt32Size(Amount);
                 }
                 if (Reason != null)
                 {
-                    size += Message.GetTagSize(2) + Message.GetStringSize(Reason);
+                    size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(Reason);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -674,37 +674,37 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// The spend reply returns the updated vault contents in field 1.
         /// </summary>
-        public class cloudVaultSpendOutput : IUnnecessaryClass
+        public class cloudVaultSpendOutput : identifier996
         {
-            private cloudVaultContents _vaultContents;
-            public cloudVaultContents VaultContents
+            private identifier328 _vaultContents;
+            public identifier328 VaultContents
             {
                 get { return _vaultContents; }
                 set { _vaultContents = value; }
             }
             
-            public void Serialize(ISerializationContext writer, object sizeCacheId)
+            public void Serialize(identifier1022 writer, object sizeCacheId)
             {
                 if (VaultContents != null)
                 {
-                    writer.WriteTag(1, WireType.LengthDelimited);
+                    writer.WriteTag(1, identifier1000.LengthDelimited);
                     writer.WriteMessage(VaultContents, sizeCacheId);
                 }
             }
             
-            public void Deserialize(IDeserializationContext reader)
+            public void Deserialize(identifier1020 reader)
             {
                 int fieldNumber;
-                WireType wireType;
+                identifier1000 wireType;
                 while(reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch(fieldNumber)
                     {
                         case 1:
-                            if (wireType == WireType.LengthDelimited)
-                                VaultContents = reader.ReadMessage(new cloudVaultContents());
+                            if (wireType == identifier1000.LengthDelimited)
+                                VaultContents = reader.ReadMessage(new identifier328());
                             else
-                                throw new ProtocolBuffer.ProtocolBufferFormatException(1, "VaultContents");
+                                throw new identifier1015.identifier1016(1, "VaultContents");
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -722,7 +722,7 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if (VaultContents != null)
                 {
-                    size += Message.GetTagSize(1) + Message.GetMessageSize(VaultContents, sizeCacheId);
+                    size += identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(VaultContents, sizeCacheId);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -735,7 +735,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class cloudVaultSpendCaller<T>
         {
-            public Channel Channel;
+            public identifier105 Channel;
             Callback<T> onSuccess;
             public uint Amount;
             public string Reason;
@@ -779,7 +779,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Purchase request: each item is a repeated field 1 message, and StoreItems is field 2.
         /// </summary>
-        public class cloudVaultUnlockArgs : IUnnecessaryClass
+        public class cloudVaultUnlockArgs : identifier996
         {
             List<cloudVaultUnlockItem> _items;
             public List<cloudVaultUnlockItem> Items
@@ -795,7 +795,7 @@ namespace PlayerIOClient.Internal
                 set { _storeItems = value; }
             }
             
-            public void Serialize(ISerializationContext writer, object sizeCacheId)
+            public void Serialize(identifier1022 writer, object sizeCacheId)
             {
                 if (Items != null)
                 {
@@ -803,7 +803,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (item != null)
                         {
-                            writer.WriteTag(1, WireType.LengthDelimited);
+                            writer.WriteTag(1, identifier1000.LengthDelimited);
                             writer.WriteMessage(item, sizeCacheId);
                         }
                     }
@@ -812,33 +812,33 @@ namespace PlayerIOClient.Internal
                 // wire.
                 if (StoreItems)
                 {
-                    writer.WriteTag(2, WireType.Varint);
+                    writer.WriteTag(2, identifier1000.Varint);
                     writer.WriteBool(StoreItems);
                 }
             }
             
-            public void Deserialize(IDeserializationContext reader)
+            public void Deserialize(identifier1020 reader)
             {
                 int fieldNumber;
-                WireType wireType;
+                identifier1000 wireType;
                 while(reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch(fieldNumber)
                     {
                         case 1:
-                            if (wireType == WireType.LengthDelimited)
+                            if (wireType == identifier1000.LengthDelimited)
                             {
                                 if (Items == null) Items = new List<cloudVaultUnlockItem>();
                                 Items.Add(reader.ReadMessage(new cloudVaultUnlockItem()));
                             }
                             else
-                                throw new ProtocolBuffer.ProtocolBufferFormatException(1, "Items");
+                                throw new identifier1015.identifier1016(1, "Items");
                             break;
                         case 2:
-                            if (wireType == WireType.Varint)
+                            if (wireType == identifier1000.Varint)
                                 StoreItems = reader.ReadBool();
                             else
-                                throw new ProtocolBuffer.ProtocolBufferFormatException(2, "StoreItems");
+                                throw new identifier1015.identifier1016(2, "StoreItems");
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -860,7 +860,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (item != null)
                         {
-                            size += Message.GetTagSize(1) + Message.GetMessageSize(item, sizeCacheId);
+                            size += identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(item, sizeCacheId);
                         }
                     }
                 }
@@ -868,7 +868,7 @@ namespace PlayerIOClient.Internal
                 // bool adds 2 bytes here.
                 if (StoreItems)
                 {
-                    size += Message.GetTagSize(2) + Message.GetBoolSize(StoreItems);
+                    size += identifier1021.GetTagSize(2) + identifier1021.GetBoolSize(StoreItems);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -878,7 +878,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// One item to buy: ItemKey in field 1 and its payload properties as repeated field 2.
         /// </summary>
-        public class cloudVaultUnlockItem : IUnnecessaryClass
+        public class cloudVaultUnlockItem : identifier996
         {
             private string _itemKey;
             public string ItemKey
@@ -887,18 +887,18 @@ namespace PlayerIOClient.Internal
                 set { _itemKey = value; }
             }
 
-            private List<objectProperty> _payload;
-            public List<objectProperty> Payload
+            private List<identifier228> _payload;
+            public List<identifier228> Payload
             {
                 get { return _payload; }
                 set { _payload = value; }
             }
             
-            public void Serialize(ISerializationContext writer, object sizeCacheId)
+            public void Serialize(identifier1022 writer, object sizeCacheId)
             {
                 if (ItemKey != null)
                 {
-                    writer.WriteTag(1, WireType.LengthDelimited);
+                    writer.WriteTag(1, identifier1000.LengthDelimited);
                     writer.WriteString(ItemKey);
                 }
                 if (Payload != null)
@@ -907,36 +907,36 @@ namespace PlayerIOClient.Internal
                     {
                         if (item != null)
                         {
-                            writer.WriteTag(2, WireType.LengthDelimited);
+                            writer.WriteTag(2, identifier1000.LengthDelimited);
                             writer.WriteMessage(item, sizeCacheId);
                         }
                     }
                 }
             }
             
-            public void Deserialize(IDeserializationContext reader)
+            public void Deserialize(identifier1020 reader)
             {
                 int fieldNumber;
-                WireType wireType;
+                identifier1000 wireType;
                 while(reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch(fieldNumber)
                     {
                         case 1:
-                            if (wireType == WireType.LengthDelimited)
+                            if (wireType == identifier1000.LengthDelimited)
                                 ItemKey = reader.ReadString();
                             else
-                                throw new ProtocolBuffer.ProtocolBufferFormatException(1, "ItemKey");
+                                throw new identifier1015.identifier1016(1, "ItemKey");
                             break;
                         case 2:
-                            if (wireType == WireType.LengthDelimited)
+                            if (wireType == identifier1000.LengthDelimited)
                             {
                                 // A payload with no properties stays null after reading.
-                                if (Payload == null) Payload = new List<objectProperty>();
-                                Payload.Add(reader.ReadMessage(new objectProperty()));
+                                if (Payload == null) Payload = new List<identifier228>();
+                                Payload.Add(reader.ReadMessage(new identifier228()));
                             }
                             else
-                                throw new ProtocolBuffer.ProtocolBufferFormatException(2, "Payload");
+                                throw new identifier1015.identifier1016(2, "Payload");
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -954,7 +954,7 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if (ItemKey != null)
                 {
-                    size += Message.GetTagSize(1) + Message.GetStringSize(ItemKey);
+                    size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(ItemKey);
                 }
                 if (Payload != null)
                 {
@@ -962,7 +962,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (item != null)
                         {
-                            size += Message.GetTagSize(2) + Message.GetMessageSize(item, sizeCacheId);
+                            size += identifier1021.GetTagSize(2) + identifier1021.GetMessageSize(item, sizeCacheId);
                         }
                     }
                 }
@@ -974,37 +974,37 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// The purchase reply returns the updated vault contents in field 1.
         /// </summary>
-        public class cloudVaultUnlockOutput : IUnnecessaryClass
+        public class cloudVaultUnlockOutput : identifier996
         {
-            private cloudVaultContents _vaultContents;
-            public cloudVaultContents VaultContents
+            private identifier328 _vaultContents;
+            public identifier328 VaultContents
             {
                 get { return _vaultContents; }
                 set { _vaultContents = value; }
             }
             
-            public void Serialize(ISerializationContext writer, object sizeCacheId)
+            public void Serialize(identifier1022 writer, object sizeCacheId)
             {
                 if (VaultContents != null)
                 {
-                    writer.WriteTag(1, WireType.LengthDelimited);
+                    writer.WriteTag(1, identifier1000.LengthDelimited);
                     writer.WriteMessage(VaultContents, sizeCacheId);
                 }
             }
             
-            public void Deserialize(IDeserializationContext reader)
+            public void Deserialize(identifier1020 reader)
             {
                 int fieldNumber;
-                WireType wireType;
+                identifier1000 wireType;
                 while(reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch(fieldNumber)
                     {
                         case 1:
-                            if (wireType == WireType.LengthDelimited)
-                                VaultContents = reader.ReadMessage(new cloudVaultContents());
+                            if (wireType == identifier1000.LengthDelimited)
+                                VaultContents = reader.ReadMessage(new identifier328());
                             else
-                                throw new ProtocolBuffer.ProtocolBufferFormatException(1, "VaultContents");
+                                throw new identifier1015.identifier1016(1, "VaultContents");
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -1022,7 +1022,7 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if (VaultContents != null)
                 {
-                    size += Message.GetTagSize(1) + Message.GetMessageSize(VaultContents, sizeCacheId);
+                    size += identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(VaultContents, sizeCacheId);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -1036,7 +1036,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class cloudVaultUnlockCaller<T>
         {
-            public Channel Channel;
+            public identifier105 Channel;
             Callback<T> onSuccess;
             public List<cloudVaultUnlockItem> Items;
             public bool StoreItems;
@@ -1081,7 +1081,7 @@ namespace PlayerIOClient.Internal
         /// Carries only the repeated item list in field 1, using the same item message as the
         /// purchase request.
         /// </summary>
-        public class cloudVaultUnlockedArgs : IUnnecessaryClass
+        public class cloudVaultUnlockedArgs : identifier996
         {
             List<cloudVaultUnlockItem> _items;
             public List<cloudVaultUnlockItem> Items
@@ -1090,7 +1090,7 @@ namespace PlayerIOClient.Internal
                 set { _items = value; }
             }
             
-            public void Serialize(ISerializationContext writer, object sizeCacheId)
+            public void Serialize(identifier1022 writer, object sizeCacheId)
             {
                 if (Items != null)
                 {
@@ -1098,24 +1098,24 @@ namespace PlayerIOClient.Internal
                     {
                         if (item != null)
                         {
-                            writer.WriteTag(1, WireType.LengthDelimited);
+                            writer.WriteTag(1, identifier1000.LengthDelimited);
                             writer.WriteMessage(item, sizeCacheId);
                         }
                     }
                 }
             }
             
-            public void Deserialize(IDeserializationContext reader)
+            public void Deserialize(identifier1020 reader)
             {
                 int fieldNumber;
                 
-                WireType wireType;
+                identifier1000 wireType;
                 while(reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch(fieldNumber)
                     {
                         case 1:
-                            if (wireType == WireType.LengthDelimited)
+                            if (wireType == identifier1000.LengthDelimited)
                             {
                                 // The list is created on the first item, so a message with no
                                 // items yields a null Items.
@@ -1123,7 +1123,7 @@ namespace PlayerIOClient.Internal
                                 Items.Add(reader.ReadMessage(new cloudVaultUnlockItem()));
                             }
                             else
-                                throw new ProtocolBuffer.ProtocolBufferFormatException(1, "Items");
+                                throw new identifier1015.identifier1016(1, "Items");
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -1145,7 +1145,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (item != null)
                         {
-                            size += Message.GetTagSize(1) + Message.GetMessageSize(item, sizeCacheId);
+                            size += identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(item, sizeCacheId);
                         }
                     }
                 }

@@ -4,8 +4,8 @@ using PlayerIOClient;
 using PlayerIOClient.Internal;
 
 namespace PlayerIOClient.Internal {
-public abstract partial class ClientAPI {
-	 public partial class V_GetBackdrop : ISerializableMessage  {
+public abstract partial class identifier105 {
+	 public partial class identifier601 : identifier996  {
 
 		public int CalculateSize(object sizeCacheId) {
 			// The cache is keyed by object identity, not by field values: passing the same
@@ -15,16 +15,16 @@ public abstract partial class ClientAPI {
 				return cachedSize;
 			}
 			int size = 0;
-			if (GameId != null) {
-				size += BaseConstants.GetTagSize(1) + BaseConstants.GetStringSize(GameId);
+			if (identifier602 != null) {
+				size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(identifier602);
 			}
-			// Zero ints are omitted from the wire, so a Width of 0 is indistinguishable from an
-			// unset Width to the receiver.
-			if (Width != 0) {
-				size += BaseConstants.GetTagSize(2) + BaseConstants.GetInt32Size(Width);
+			// Zero ints are omitted from the wire, so a identifier603 of 0 is indistinguishable from an
+			// unset identifier603 to the receiver.
+			if (identifier603 != 0) {
+				size += identifier1021.GetTagSize(2) + identifier1021.GetInt32Size(identifier603);
 			}
-			if (Height != 0) {
-				size += BaseConstants.GetTagSize(3) + BaseConstants.GetInt32Size(Height);
+			if (identifier604 != 0) {
+				size += identifier1021.GetTagSize(3) + identifier1021.GetInt32Size(identifier604);
 			}
 			// The id is stored only after the size is fully computed, so an exception thrown part
 			// way through leaves the previous cached pair intact.
@@ -37,7 +37,7 @@ public abstract partial class ClientAPI {
 	}
 	
 	
-	 public class V_GetBackdropResponse : ISerializableMessage  {
+	 public class V_GetBackdropResponse : identifier996  {
 		private string _CaptchaKey;
 /// <summary>
 /// Field #1
@@ -56,36 +56,36 @@ public abstract partial class ClientAPI {
 			set {_CaptchaImageUrl = value;}
 		}
 		
-		#region ISerializableMessage Members
+		#region identifier996 Members
 
-		public void Serialize(BaseWriter writer, object sizeCacheId) {
+		public void Serialize(identifier1022 writer, object sizeCacheId) {
 			if (CaptchaKey != null) {
-			    writer.WriteTag(1, WireType.LengthDelimited);
+			    writer.WriteTag(1, identifier1000.LengthDelimited);
 				writer.WriteString(CaptchaKey);
 			}
 			if (CaptchaImageUrl != null) {
-			    writer.WriteTag(2, WireType.LengthDelimited);
+			    writer.WriteTag(2, identifier1000.LengthDelimited);
 				writer.WriteString(CaptchaImageUrl);
 			}
 		}
 
-		public void Deserialize(BaseReader reader) {
+		public void Deserialize(identifier1020 reader) {
 			int fieldNumber;
-			WireType wireType;
+			identifier1000 wireType;
 			while (reader.ReadHeader(out fieldNumber, out wireType)) {
 				switch (fieldNumber) {
 					case 1:
-						if (wireType == WireType.LengthDelimited) {
+						if (wireType == identifier1000.LengthDelimited) {
 							CaptchaKey = reader.ReadString();
 						} else {
-							throw new ProtocolException.InvalidWireTypeException(1, "CaptchaKey");
+							throw new identifier1015.identifier1016(1, "CaptchaKey");
 						}
 						break;
 					case 2:
-						if (wireType == WireType.LengthDelimited) {
+						if (wireType == identifier1000.LengthDelimited) {
 							CaptchaImageUrl = reader.ReadString();
 						} else {
-							throw new ProtocolException.InvalidWireTypeException(2, "CaptchaImageUrl");
+							throw new identifier1015.identifier1016(2, "CaptchaImageUrl");
 						}
 						break;
 					default:
@@ -101,10 +101,10 @@ public abstract partial class ClientAPI {
 			}
 			int size = 0;
 			if (CaptchaKey != null) {
-				size += BaseConstants.GetTagSize(1) + BaseConstants.GetStringSize(CaptchaKey);
+				size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(CaptchaKey);
 			}
 			if (CaptchaImageUrl != null) {
-				size += BaseConstants.GetTagSize(2) + BaseConstants.GetStringSize(CaptchaImageUrl);
+				size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(CaptchaImageUrl);
 			}
 			cachedSizeId = sizeCacheId;
 			cachedSize = size;
@@ -117,7 +117,7 @@ public abstract partial class ClientAPI {
 	
 	
 	 public abstract class Caller_GetBackdrop<TResult> {
-		public ClientAPI Channel;
+		public identifier105 Channel;
 		Callback<TResult> onSuccess;
 		
 /// <summary>
@@ -146,7 +146,7 @@ public abstract partial class ClientAPI {
 			// 415 selects the remote method for this request type and must match the id used in
 			// CallAsync; the blocking path converts whatever the channel returns, and failures
 			// surface from Channel.Call itself.
-			return Convert(Channel.Call<V_GetBackdrop, V_GetBackdropResponse, PlayerIOError>(415, new V_GetBackdrop(){GameId = GameId, Width = Width, Height = Height}));
+			return Convert(Channel.Call<identifier601, V_GetBackdropResponse, PlayerIOError>(415, new identifier601(){identifier602 = GameId, identifier603 = Width, identifier604 = Height}));
 		}
 /// <summary>
 /// Call the remote method asynchronously
@@ -162,7 +162,7 @@ public abstract partial class ClientAPI {
 			this.onSuccess = onSuccess;
 			// success wraps Convert and onSuccess, while onError goes straight to the channel, so
 			// Convert runs only for successful replies.
-			Channel.Call<V_GetBackdrop, V_GetBackdropResponse, PlayerIOError>(415, new V_GetBackdrop() {GameId = GameId, Width = Width, Height = Height}, success, onError);
+			Channel.Call<identifier601, V_GetBackdropResponse, PlayerIOError>(415, new identifier601() {identifier602 = GameId, identifier603 = Width, identifier604 = Height}, success, onError);
 		}
 		bool inUse;
 		
@@ -178,7 +178,7 @@ public abstract partial class ClientAPI {
 	}
 	
 	
-	 public class V_InitPlayerInsight : ISerializableMessage  {
+	 public class V_InitPlayerInsight : identifier996  {
 		private string _GameId;
 /// <summary>
 /// Field #1
@@ -224,11 +224,11 @@ public abstract partial class ClientAPI {
 			set {_ClientAPI = value;}
 		}
 		
-		private System.Collections.Generic.List<V_MapEntry> _ClientInfo;
+		private System.Collections.Generic.List<KeyValuePair> _ClientInfo;
 /// <summary>
 /// Field #6
 /// </summary>
-		public System.Collections.Generic.List<V_MapEntry> ClientInfo {
+		public System.Collections.Generic.List<KeyValuePair> ClientInfo {
 			get {return _ClientInfo;}
 			set {_ClientInfo = value;}
 		}
@@ -240,32 +240,32 @@ public abstract partial class ClientAPI {
 			}
 			int size = 0;
 			if (GameId != null) {
-				size += BaseConstants.GetTagSize(1) + BaseConstants.GetStringSize(GameId);
+				size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(GameId);
 			}
 			if (AccessToken != null) {
-				size += BaseConstants.GetTagSize(2) + BaseConstants.GetStringSize(AccessToken);
+				size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(AccessToken);
 			}
 			if (PartnerId != null) {
-				size += BaseConstants.GetTagSize(3) + BaseConstants.GetStringSize(PartnerId);
+				size += identifier1021.GetTagSize(3) + identifier1021.GetStringSize(PartnerId);
 			}
 			// Only non-null elements are counted, matching Serialize; a list holding only nulls
 			// adds nothing, just like an empty or null list.
 			if (PlayerInsightSegments != null && PlayerInsightSegments.Count > 0) {
 				foreach (string element in PlayerInsightSegments) {
 					if (element != null) {
-						size += BaseConstants.GetTagSize(4) + BaseConstants.GetStringSize(element);
+						size += identifier1021.GetTagSize(4) + identifier1021.GetStringSize(element);
 					}
 				}
 			}
 			if (ClientAPI != null) {
-				size += BaseConstants.GetTagSize(5) + BaseConstants.GetStringSize(ClientAPI);
+				size += identifier1021.GetTagSize(5) + identifier1021.GetStringSize(ClientAPI);
 			}
 			if (ClientInfo != null && ClientInfo.Count > 0) {
-				foreach (V_MapEntry element in ClientInfo) {
+				foreach (KeyValuePair element in ClientInfo) {
 					if (element != null) {
 						// The nested entry size is computed with the same sizeCacheId, so
 						// WriteMessage during Serialize can reuse it instead of recomputing.
-						size += BaseConstants.GetTagSize(6) + BaseConstants.GetMessageSize(element, sizeCacheId);
+						size += identifier1021.GetTagSize(6) + identifier1021.GetMessageSize(element, sizeCacheId);
 					}
 				}
 			}
@@ -276,24 +276,24 @@ public abstract partial class ClientAPI {
 		object cachedSizeId = null;
 		int cachedSize = 0;
 		
-		#region ISerializableMessage Members
+		#region identifier996 Members
 
 		/// <summary>
 		/// Fields are written in ascending number order and under the same conditions as
 		/// CalculateSize; if the two ever diverge, the length prefix written by an enclosing
 		/// message will not match the bytes.
 		/// </summary>
-		public void Serialize(BaseWriter writer, object sizeCacheId) {
+		public void Serialize(identifier1022 writer, object sizeCacheId) {
 			if (GameId != null) {
-			    writer.WriteTag(1, WireType.LengthDelimited);
+			    writer.WriteTag(1, identifier1000.LengthDelimited);
 				writer.WriteString(GameId);
 			}
 			if (AccessToken != null) {
-			    writer.WriteTag(2, WireType.LengthDelimited);
+			    writer.WriteTag(2, identifier1000.LengthDelimited);
 				writer.WriteString(AccessToken);
 			}
 			if (PartnerId != null) {
-			    writer.WriteTag(3, WireType.LengthDelimited);
+			    writer.WriteTag(3, identifier1000.LengthDelimited);
 				writer.WriteString(PartnerId);
 			}
 			if (PlayerInsightSegments != null && PlayerInsightSegments.Count > 0) {
@@ -301,19 +301,19 @@ public abstract partial class ClientAPI {
 					// Null elements are dropped silently, so the receiver sees a shorter list with
 					// no gap where the null was.
 					if (element != null) {
-						writer.WriteTag(4, WireType.LengthDelimited);
+						writer.WriteTag(4, identifier1000.LengthDelimited);
 						writer.WriteString(element);
 					}
 				}
 			}
 			if (ClientAPI != null) {
-			    writer.WriteTag(5, WireType.LengthDelimited);
+			    writer.WriteTag(5, identifier1000.LengthDelimited);
 				writer.WriteString(ClientAPI);
 			}
 			if (ClientInfo != null && ClientInfo.Count > 0) {
-				foreach (V_MapEntry element in ClientInfo) {
+				foreach (KeyValuePair element in ClientInfo) {
 					if (element != null) {
-						writer.WriteTag(6, WireType.LengthDelimited);
+						writer.WriteTag(6, identifier1000.LengthDelimited);
 						// Passing sizeCacheId through lets WriteMessage use the length that
 						// CalculateSize cached for this entry during the same pass.
 						writer.WriteMessage(element, sizeCacheId);
@@ -322,37 +322,37 @@ public abstract partial class ClientAPI {
 			}
 		}
 
-		public void Deserialize(BaseReader reader) {
+		public void Deserialize(identifier1020 reader) {
 			int fieldNumber;
-			WireType wireType;
+			identifier1000 wireType;
 			// ReadHeader returns false at the end of this message's bytes; when a field repeats,
 			// scalar fields keep the last value and list fields append, so decoding the same data
 			// twice into one instance duplicates list entries.
 			while (reader.ReadHeader(out fieldNumber, out wireType)) {
 				switch (fieldNumber) {
 					case 1:
-						if (wireType == WireType.LengthDelimited) {
+						if (wireType == identifier1000.LengthDelimited) {
 							GameId = reader.ReadString();
 						} else {
-							throw new ProtocolException.InvalidWireTypeException(1, "GameId");
+							throw new identifier1015.identifier1016(1, "GameId");
 						}
 						break;
 					case 2:
-						if (wireType == WireType.LengthDelimited) {
+						if (wireType == identifier1000.LengthDelimited) {
 							AccessToken = reader.ReadString();
 						} else {
-							throw new ProtocolException.InvalidWireTypeException(2, "AccessToken");
+							throw new identifier1015.identifier1016(2, "AccessToken");
 						}
 						break;
 					case 3:
-						if (wireType == WireType.LengthDelimited) {
+						if (wireType == identifier1000.LengthDelimited) {
 							PartnerId = reader.ReadString();
 						} else {
-							throw new ProtocolException.InvalidWireTypeException(3, "PartnerId");
+							throw new identifier1015.identifier1016(3, "PartnerId");
 						}
 						break;
 					case 4:
-						if (wireType == WireType.LengthDelimited) {
+						if (wireType == identifier1000.LengthDelimited) {
 							// The list is created lazily, so after decoding it stays null when the
 							// field is absent, never empty.
 							if (PlayerInsightSegments == null) {
@@ -360,26 +360,26 @@ public abstract partial class ClientAPI {
 							}
 							PlayerInsightSegments.Add(reader.ReadString());
 						} else {
-							throw new ProtocolException.InvalidWireTypeException(4, "PlayerInsightSegments");
+							throw new identifier1015.identifier1016(4, "PlayerInsightSegments");
 						}
 						break;
 					case 5:
-						if (wireType == WireType.LengthDelimited) {
+						if (wireType == identifier1000.LengthDelimited) {
 							ClientAPI = reader.ReadString();
 						} else {
-							throw new ProtocolException.InvalidWireTypeException(5, "ClientAPI");
+							throw new identifier1015.identifier1016(5, "ClientAPI");
 						}
 						break;
 					case 6:
-						if (wireType == WireType.LengthDelimited) {
+						if (wireType == identifier1000.LengthDelimited) {
 							if (ClientInfo == null) {
-								ClientInfo = new System.Collections.Generic.List<V_MapEntry>();
+								ClientInfo = new System.Collections.Generic.List<KeyValuePair>();
 							}
 							// Each occurrence of field 6 is one map entry; duplicate keys are kept
 							// as separate entries in arrival order.
-							ClientInfo.Add(reader.ReadMessage<V_MapEntry>(new V_MapEntry()));
+							ClientInfo.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
 						} else {
-							throw new ProtocolException.InvalidWireTypeException(6, "ClientInfo");
+							throw new identifier1015.identifier1016(6, "ClientInfo");
 						}
 						break;
 					default:
@@ -394,7 +394,7 @@ public abstract partial class ClientAPI {
 	}
 	
 	
-	 public class V_InitPlayerInsightResponse : ISerializableMessage  {
+	 public class V_InitPlayerInsightResponse : identifier996  {
 		private string _Token;
 /// <summary>
 /// Field #1
@@ -449,11 +449,11 @@ public abstract partial class ClientAPI {
 			set {_PartnerId = value;}
 		}
 		
-		private V_PlayerInsightState _PlayerInsightState;
+		private PlayerInsightState _PlayerInsightState;
 /// <summary>
 /// Field #7
 /// </summary>
-		public V_PlayerInsightState PlayerInsightState {
+		public PlayerInsightState PlayerInsightState {
 			get {return _PlayerInsightState;}
 			set {_PlayerInsightState = value;}
 		}
@@ -465,27 +465,27 @@ public abstract partial class ClientAPI {
 			}
 			int size = 0;
 			if (Token != null) {
-				size += BaseConstants.GetTagSize(1) + BaseConstants.GetStringSize(Token);
+				size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(Token);
 			}
 			if (UserId != null) {
-				size += BaseConstants.GetTagSize(2) + BaseConstants.GetStringSize(UserId);
+				size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(UserId);
 			}
 			// false is the default and is never written, so a missing field 3 decodes to false,
 			// the same as an explicit false.
 			if (ShowBranding != false) {
-				size += BaseConstants.GetTagSize(3) + BaseConstants.GetBoolSize(ShowBranding);
+				size += identifier1021.GetTagSize(3) + identifier1021.GetBoolSize(ShowBranding);
 			}
 			if (GameFSRedirectMap != null) {
-				size += BaseConstants.GetTagSize(4) + BaseConstants.GetStringSize(GameFSRedirectMap);
+				size += identifier1021.GetTagSize(4) + identifier1021.GetStringSize(GameFSRedirectMap);
 			}
 			if (FacebookUserId != null) {
-				size += BaseConstants.GetTagSize(5) + BaseConstants.GetStringSize(FacebookUserId);
+				size += identifier1021.GetTagSize(5) + identifier1021.GetStringSize(FacebookUserId);
 			}
 			if (PartnerId != null) {
-				size += BaseConstants.GetTagSize(6) + BaseConstants.GetStringSize(PartnerId);
+				size += identifier1021.GetTagSize(6) + identifier1021.GetStringSize(PartnerId);
 			}
 			if (PlayerInsightState != null) {
-				size += BaseConstants.GetTagSize(7) + BaseConstants.GetMessageSize(PlayerInsightState, sizeCacheId);
+				size += identifier1021.GetTagSize(7) + identifier1021.GetMessageSize(PlayerInsightState, sizeCacheId);
 			}
 			cachedSizeId = sizeCacheId;
 			cachedSize = size;
@@ -494,95 +494,95 @@ public abstract partial class ClientAPI {
 		object cachedSizeId = null;
 		int cachedSize = 0;
 		
-		#region ISerializableMessage Members
+		#region identifier996 Members
 
-		public void Serialize(BaseWriter writer, object sizeCacheId) {
+		public void Serialize(identifier1022 writer, object sizeCacheId) {
 			if (Token != null) {
-			    writer.WriteTag(1, WireType.LengthDelimited);
+			    writer.WriteTag(1, identifier1000.LengthDelimited);
 				writer.WriteString(Token);
 			}
 			if (UserId != null) {
-			    writer.WriteTag(2, WireType.LengthDelimited);
+			    writer.WriteTag(2, identifier1000.LengthDelimited);
 				writer.WriteString(UserId);
 			}
 			if (ShowBranding != false) {
 			    // Bools travel as varints; the decoder accepts field 3 only with the Varint wire
 			    // type and throws otherwise.
-			    writer.WriteTag(3, WireType.Varint);
+			    writer.WriteTag(3, identifier1000.Varint);
 				writer.WriteBool(ShowBranding);
 			}
 			if (GameFSRedirectMap != null) {
-			    writer.WriteTag(4, WireType.LengthDelimited);
+			    writer.WriteTag(4, identifier1000.LengthDelimited);
 				writer.WriteString(GameFSRedirectMap);
 			}
 			if (FacebookUserId != null) {
-			    writer.WriteTag(5, WireType.LengthDelimited);
+			    writer.WriteTag(5, identifier1000.LengthDelimited);
 				writer.WriteString(FacebookUserId);
 			}
 			if (PartnerId != null) {
-			    writer.WriteTag(6, WireType.LengthDelimited);
+			    writer.WriteTag(6, identifier1000.LengthDelimited);
 				writer.WriteString(PartnerId);
 			}
 			if (PlayerInsightState != null) {
-			    writer.WriteTag(7, WireType.LengthDelimited);
+			    writer.WriteTag(7, identifier1000.LengthDelimited);
 				writer.WriteMessage(PlayerInsightState, sizeCacheId);
 			}
 		}
 
-		public void Deserialize(BaseReader reader) {
+		public void Deserialize(identifier1020 reader) {
 			int fieldNumber;
-			WireType wireType;
+			identifier1000 wireType;
 			while (reader.ReadHeader(out fieldNumber, out wireType)) {
 				switch (fieldNumber) {
 					case 1:
-						if (wireType == WireType.LengthDelimited) {
+						if (wireType == identifier1000.LengthDelimited) {
 							Token = reader.ReadString();
 						} else {
-							throw new ProtocolException.InvalidWireTypeException(1, "Token");
+							throw new identifier1015.identifier1016(1, "Token");
 						}
 						break;
 					case 2:
-						if (wireType == WireType.LengthDelimited) {
+						if (wireType == identifier1000.LengthDelimited) {
 							UserId = reader.ReadString();
 						} else {
-							throw new ProtocolException.InvalidWireTypeException(2, "UserId");
+							throw new identifier1015.identifier1016(2, "UserId");
 						}
 						break;
 					case 3:
-						if (wireType == WireType.Varint) {
+						if (wireType == identifier1000.Varint) {
 							ShowBranding = reader.ReadBool();
 						} else {
-							throw new ProtocolException.InvalidWireTypeException(3, "ShowBranding");
+							throw new identifier1015.identifier1016(3, "ShowBranding");
 						}
 						break;
 					case 4:
-						if (wireType == WireType.LengthDelimited) {
+						if (wireType == identifier1000.LengthDelimited) {
 							GameFSRedirectMap = reader.ReadString();
 						} else {
-							throw new ProtocolException.InvalidWireTypeException(4, "GameFSRedirectMap");
+							throw new identifier1015.identifier1016(4, "GameFSRedirectMap");
 						}
 						break;
 					case 5:
-						if (wireType == WireType.LengthDelimited) {
+						if (wireType == identifier1000.LengthDelimited) {
 							FacebookUserId = reader.ReadString();
 						} else {
-							throw new ProtocolException.InvalidWireTypeException(5, "FacebookUserId");
+							throw new identifier1015.identifier1016(5, "FacebookUserId");
 						}
 						break;
 					case 6:
-						if (wireType == WireType.LengthDelimited) {
+						if (wireType == identifier1000.LengthDelimited) {
 							PartnerId = reader.ReadString();
 						} else {
-							throw new ProtocolException.InvalidWireTypeException(6, "PartnerId");
+							throw new identifier1015.identifier1016(6, "PartnerId");
 						}
 						break;
 					case 7:
-						if (wireType == WireType.LengthDelimited) {
+						if (wireType == identifier1000.LengthDelimited) {
 							// The nested state is decoded into a fresh instance, so a repeated
 							// field 7 replaces the earlier value rather than merging into it.
-							PlayerInsightState = reader.ReadMessage<V_PlayerInsightState>(new V_PlayerInsightState());
+							PlayerInsightState = reader.ReadMessage<PlayerInsightState>(new PlayerInsightState());
 						} else {
-							throw new ProtocolException.InvalidWireTypeException(7, "PlayerInsightState");
+							throw new identifier1015.identifier1016(7, "PlayerInsightState");
 						}
 						break;
 					default:
@@ -596,7 +596,7 @@ public abstract partial class ClientAPI {
 	
 	
 	 public abstract class Caller_InitPlayerInsight<TResult> {
-		public ClientAPI Channel;
+		public identifier105 Channel;
 		Callback<TResult> onSuccess;
 		
 /// <summary>
@@ -636,7 +636,7 @@ public abstract partial class ClientAPI {
 		public TResult Call() {
 			// The Dictionary is converted into a list of V_MapEntry because the message only
 			// carries repeated entries; the segment list is passed by reference, not copied.
-			return Convert(Channel.Call<V_InitPlayerInsight, V_InitPlayerInsightResponse, PlayerIOError>(418, new V_InitPlayerInsight(){GameId = GameId, AccessToken = AccessToken, PartnerId = PartnerId, PlayerInsightSegments = PlayerInsightSegments, ClientAPI = ClientAPI, ClientInfo = BaseToolbox.Convert(ClientInfo)}));
+			return Convert(Channel.Call<V_InitPlayerInsight, V_InitPlayerInsightResponse, PlayerIOError>(418, new V_InitPlayerInsight(){GameId = GameId, AccessToken = AccessToken, PartnerId = PartnerId, PlayerInsightSegments = PlayerInsightSegments, ClientAPI = ClientAPI, ClientInfo = identifier29.Convert(ClientInfo)}));
 		}
 /// <summary>
 /// Call the remote method asynchronously
@@ -649,7 +649,7 @@ public abstract partial class ClientAPI {
 			this.onSuccess = onSuccess;
 			// Uses method id 418 and the same field mapping as Call, so the two paths send
 			// identical requests.
-			Channel.Call<V_InitPlayerInsight, V_InitPlayerInsightResponse, PlayerIOError>(418, new V_InitPlayerInsight() {GameId = GameId, AccessToken = AccessToken, PartnerId = PartnerId, PlayerInsightSegments = PlayerInsightSegments, ClientAPI = ClientAPI, ClientInfo = BaseToolbox.Convert(ClientInfo)}, success, onError);
+			Channel.Call<V_InitPlayerInsight, V_InitPlayerInsightResponse, PlayerIOError>(418, new V_InitPlayerInsight() {GameId = GameId, AccessToken = AccessToken, PartnerId = PartnerId, PlayerInsightSegments = PlayerInsightSegments, ClientAPI = ClientAPI, ClientInfo = identifier29.Convert(ClientInfo)}, success, onError);
 		}
 		bool inUse;
 		
@@ -669,7 +669,7 @@ public abstract partial class ClientAPI {
 	 /// Same field layout as V_InitPlayerInsight except that fields 2 and 3 carry the Steam app id
 	 /// and session ticket instead of a token and partner id.
 	 /// </summary>
-	 public class V_SteamConnect : ISerializableMessage  {
+	 public class V_SteamConnect : identifier996  {
 		private string _GameId;
 /// <summary>
 /// Field #1
@@ -715,107 +715,107 @@ public abstract partial class ClientAPI {
 			set {_ClientAPI = value;}
 		}
 		
-		private System.Collections.Generic.List<V_MapEntry> _ClientInfo;
+		private System.Collections.Generic.List<KeyValuePair> _ClientInfo;
 /// <summary>
 /// Field #6
 /// </summary>
-		public System.Collections.Generic.List<V_MapEntry> ClientInfo {
+		public System.Collections.Generic.List<KeyValuePair> ClientInfo {
 			get {return _ClientInfo;}
 			set {_ClientInfo = value;}
 		}
 		
-		#region ISerializableMessage Members
+		#region identifier996 Members
 
 		/// <summary>
 		/// Must stay in step with CalculateSize below: the same fields, the same null and empty
 		/// checks, and the same skipping of null elements.
 		/// </summary>
-		public void Serialize(BaseWriter writer, object sizeCacheId) {
+		public void Serialize(identifier1022 writer, object sizeCacheId) {
 			if (GameId != null) {
-			    writer.WriteTag(1, WireType.LengthDelimited);
+			    writer.WriteTag(1, identifier1000.LengthDelimited);
 				writer.WriteString(GameId);
 			}
 			if (SteamAppId != null) {
-			    writer.WriteTag(2, WireType.LengthDelimited);
+			    writer.WriteTag(2, identifier1000.LengthDelimited);
 				writer.WriteString(SteamAppId);
 			}
 			if (SteamSessionTicket != null) {
-			    writer.WriteTag(3, WireType.LengthDelimited);
+			    writer.WriteTag(3, identifier1000.LengthDelimited);
 				writer.WriteString(SteamSessionTicket);
 			}
 			if (PlayerInsightSegments != null && PlayerInsightSegments.Count > 0) {
 				foreach (string segment in PlayerInsightSegments) {
 					if (segment != null) {
-						writer.WriteTag(4, WireType.LengthDelimited);
+						writer.WriteTag(4, identifier1000.LengthDelimited);
 						writer.WriteString(segment);
 					}
 				}
 			}
 			if (ClientAPI != null) {
-			    writer.WriteTag(5, WireType.LengthDelimited);
+			    writer.WriteTag(5, identifier1000.LengthDelimited);
 				writer.WriteString(ClientAPI);
 			}
 			if (ClientInfo != null && ClientInfo.Count > 0) {
-				foreach (V_MapEntry entry in ClientInfo) {
+				foreach (KeyValuePair entry in ClientInfo) {
 					if (entry != null) {
-						writer.WriteTag(6, WireType.LengthDelimited);
+						writer.WriteTag(6, identifier1000.LengthDelimited);
 						writer.WriteMessage(entry, sizeCacheId);
 					}
 				}
 			}
 		}
 
-		public void Deserialize(BaseReader reader) {
+		public void Deserialize(identifier1020 reader) {
 			int fieldNumber;
-			WireType wireType;
+			identifier1000 wireType;
 			while (reader.ReadHeader(out fieldNumber, out wireType)) {
 				switch (fieldNumber) {
 					case 1:
-						if (wireType == WireType.LengthDelimited) {
+						if (wireType == identifier1000.LengthDelimited) {
 							GameId = reader.ReadString();
 						} else {
-							throw new ProtocolException.InvalidWireTypeException(1, "GameId");
+							throw new identifier1015.identifier1016(1, "GameId");
 						}
 						break;
 					case 2:
-						if (wireType == WireType.LengthDelimited) {
+						if (wireType == identifier1000.LengthDelimited) {
 							SteamAppId = reader.ReadString();
 						} else {
-							throw new ProtocolException.InvalidWireTypeException(2, "SteamAppId");
+							throw new identifier1015.identifier1016(2, "SteamAppId");
 						}
 						break;
 					case 3:
-						if (wireType == WireType.LengthDelimited) {
+						if (wireType == identifier1000.LengthDelimited) {
 							SteamSessionTicket = reader.ReadString();
 						} else {
-							throw new ProtocolException.InvalidWireTypeException(3, "SteamSessionTicket");
+							throw new identifier1015.identifier1016(3, "SteamSessionTicket");
 						}
 						break;
 					case 4:
-						if (wireType == WireType.LengthDelimited) {
+						if (wireType == identifier1000.LengthDelimited) {
 							if (PlayerInsightSegments == null) {
 								PlayerInsightSegments = new System.Collections.Generic.List<string>();
 							}
 							PlayerInsightSegments.Add(reader.ReadString());
 						} else {
-							throw new ProtocolException.InvalidWireTypeException(4, "PlayerInsightSegments");
+							throw new identifier1015.identifier1016(4, "PlayerInsightSegments");
 						}
 						break;
 					case 5:
-						if (wireType == WireType.LengthDelimited) {
+						if (wireType == identifier1000.LengthDelimited) {
 							ClientAPI = reader.ReadString();
 						} else {
-							throw new ProtocolException.InvalidWireTypeException(5, "ClientAPI");
+							throw new identifier1015.identifier1016(5, "ClientAPI");
 						}
 						break;
 					case 6:
-						if (wireType == WireType.LengthDelimited) {
+						if (wireType == identifier1000.LengthDelimited) {
 							if (ClientInfo == null) {
-								ClientInfo = new System.Collections.Generic.List<V_MapEntry>();
+								ClientInfo = new System.Collections.Generic.List<KeyValuePair>();
 							}
-							ClientInfo.Add(reader.ReadMessage<V_MapEntry>(new V_MapEntry()));
+							ClientInfo.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
 						} else {
-							throw new ProtocolException.InvalidWireTypeException(6, "ClientInfo");
+							throw new identifier1015.identifier1016(6, "ClientInfo");
 						}
 						break;
 					default:
@@ -831,28 +831,28 @@ public abstract partial class ClientAPI {
 			}
 			int size = 0;
 			if (GameId != null) {
-				size += BaseConstants.GetTagSize(1) + BaseConstants.GetStringSize(GameId);
+				size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(GameId);
 			}
 			if (SteamAppId != null) {
-				size += BaseConstants.GetTagSize(2) + BaseConstants.GetStringSize(SteamAppId);
+				size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(SteamAppId);
 			}
 			if (SteamSessionTicket != null) {
-				size += BaseConstants.GetTagSize(3) + BaseConstants.GetStringSize(SteamSessionTicket);
+				size += identifier1021.GetTagSize(3) + identifier1021.GetStringSize(SteamSessionTicket);
 			}
 			if (PlayerInsightSegments != null && PlayerInsightSegments.Count > 0) {
 				foreach (string segment in PlayerInsightSegments) {
 					if (segment != null) {
-						size += BaseConstants.GetTagSize(4) + BaseConstants.GetStringSize(segment);
+						size += identifier1021.GetTagSize(4) + identifier1021.GetStringSize(segment);
 					}
 				}
 			}
 			if (ClientAPI != null) {
-				size += BaseConstants.GetTagSize(5) + BaseConstants.GetStringSize(ClientAPI);
+				size += identifier1021.GetTagSize(5) + identifier1021.GetStringSize(ClientAPI);
 			}
 			if (ClientInfo != null && ClientInfo.Count > 0) {
-				foreach (V_MapEntry entry in ClientInfo) {
+				foreach (KeyValuePair entry in ClientInfo) {
 					if (entry != null) {
-						size += BaseConstants.GetTagSize(6) + BaseConstants.GetMessageSize(entry, sizeCacheId);
+						size += identifier1021.GetTagSize(6) + identifier1021.GetMessageSize(entry, sizeCacheId);
 					}
 				}
 			}
@@ -870,7 +870,7 @@ public abstract partial class ClientAPI {
 	 /// Matches V_InitPlayerInsightResponse except that it has no FacebookUserId, so PartnerId and
 	 /// PlayerInsightState move down to field numbers 5 and 6.
 	 /// </summary>
-	 public class V_SteamConnectResponse : ISerializableMessage  {
+	 public class V_SteamConnectResponse : identifier996  {
 		private string _Token;
 /// <summary>
 /// Field #1
@@ -916,92 +916,92 @@ public abstract partial class ClientAPI {
 			set {_PartnerId = value;}
 		}
 		
-		private V_PlayerInsightState _PlayerInsightState;
+		private PlayerInsightState _PlayerInsightState;
 /// <summary>
 /// Field #6
 /// </summary>
-		public V_PlayerInsightState PlayerInsightState {
+		public PlayerInsightState PlayerInsightState {
 			get {return _PlayerInsightState;}
 			set {_PlayerInsightState = value;}
 		}
 		
-		#region ISerializableMessage Members
+		#region identifier996 Members
 
-		public void Serialize(BaseWriter writer, object sizeCacheId) {
+		public void Serialize(identifier1022 writer, object sizeCacheId) {
 			if (Token != null) {
-			    writer.WriteTag(1, WireType.LengthDelimited);
+			    writer.WriteTag(1, identifier1000.LengthDelimited);
 				writer.WriteString(Token);
 			}
 			if (UserId != null) {
-			    writer.WriteTag(2, WireType.LengthDelimited);
+			    writer.WriteTag(2, identifier1000.LengthDelimited);
 				writer.WriteString(UserId);
 			}
 			if (ShowBranding != false) {
-			    writer.WriteTag(3, WireType.Varint);
+			    writer.WriteTag(3, identifier1000.Varint);
 				writer.WriteBool(ShowBranding);
 			}
 			if (GameFSRedirectMap != null) {
-			    writer.WriteTag(4, WireType.LengthDelimited);
+			    writer.WriteTag(4, identifier1000.LengthDelimited);
 				writer.WriteString(GameFSRedirectMap);
 			}
 			if (PartnerId != null) {
-			    writer.WriteTag(5, WireType.LengthDelimited);
+			    writer.WriteTag(5, identifier1000.LengthDelimited);
 				writer.WriteString(PartnerId);
 			}
 			if (PlayerInsightState != null) {
-			    writer.WriteTag(6, WireType.LengthDelimited);
+			    writer.WriteTag(6, identifier1000.LengthDelimited);
 				writer.WriteMessage(PlayerInsightState, sizeCacheId);
 			}
 		}
 
-		public void Deserialize(BaseReader reader) {
+		public void Deserialize(identifier1020 reader) {
 			int fieldNumber;
-			WireType wireType;
+			identifier1000 wireType;
 			while (reader.ReadHeader(out fieldNumber, out wireType)) {
 				switch (fieldNumber) {
 					case 1:
-						if (wireType == WireType.LengthDelimited) {
+						if (wireType == identifier1000.LengthDelimited) {
 							Token = reader.ReadString();
 						} else {
-							throw new ProtocolException.InvalidWireTypeException(1, "Token");
+							throw new identifier1015.identifier1016(1, "Token");
 						}
 						break;
 					case 2:
-						if (wireType == WireType.LengthDelimited) {
+						if (wireType == identifier1000.LengthDelimited) {
 							UserId = reader.ReadString();
 						} else {
-							throw new ProtocolException.InvalidWireTypeException(2, "UserId");
+							throw new identifier1015.identifier1016(2, "UserId");
 						}
 						break;
 					case 3:
-						if (wireType == WireType.Varint) {
+						if (wireType == identifier1000.Varint) {
 							ShowBranding = reader.ReadBool();
 						} else {
-							throw new ProtocolException.InvalidWireTypeException(3, "ShowBranding");
+							throw new identifier1015.identifier1016(3, "ShowBranding");
 						}
 						break;
 					case 4:
-						if (wireType == WireType.LengthDelimited) {
+						if (wireType == identifier1000.LengthDelimited) {
 							GameFSRedirectMap = reader.ReadString();
 						} else {
-							throw new ProtocolException.InvalidWireTypeException(4, "GameFSRedirectMap");
+							throw new identifier1015.identifier1016(4, "GameFSRedirectMap");
 						}
 						break;
 					case 5:
-						if (wireType == WireType.LengthDelimited) {
+						if (wireType == identifier1000.LengthDelimited) {
 							PartnerId = reader.ReadString();
 						} else {
-							throw new ProtocolException.InvalidWireTypeException(5, "PartnerId");
+							throw new identifier1015.identifier1016(5, "PartnerId");
 						}
 						break;
 					case 6:
-						if (wireType == WireType.LengthDelimited) {
+						if (wireType == identifier1000.LengthDelimited) {
 							// Field 6 here holds the state message, unlike the response to
 							// InitPlayerInsight where field 6 is PartnerId; mixing up the two
 							// decoders misreads the wire type and throws.
-							PlayerInsightState = reader.ReadMessage<V_PlayerInsightState>(new V_PlayerInsightState());
+							PlayerInsightState = reader.ReadMessage<PlayerInsightState>(new PlayerInsightState());
 						} else {
-							throw new ProtocolException.InvalidWireTypeException(6, "PlayerInsightState");
+							throw new identifier1015.identifier1016(6, "PlayerInsightState");
 						}
 						break;
 					default:
@@ -1017,24 +1017,24 @@ public abstract partial class ClientAPI {
 			}
 			int size = 0;
 			if (Token != null) {
-				size += BaseConstants.GetTagSize(1) + BaseConstants.GetStringSize(Token);
+				size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(Token);
 			}
 			if (UserId != null) {
-				size += BaseConstants.GetTagSize(2) + BaseConstants.GetStringSize(UserId);
+				size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(UserId);
 			}
 			// Must test the same condition as Serialize so that the computed size covers exactly
 			// the bytes that get written.
 			if (ShowBranding != false) {
-				size += BaseConstants.GetTagSize(3) + BaseConstants.GetBoolSize(ShowBranding);
+				size += identifier1021.GetTagSize(3) + identifier1021.GetBoolSize(ShowBranding);
 			}
 			if (GameFSRedirectMap != null) {
-				size += BaseConstants.GetTagSize(4) + BaseConstants.GetStringSize(GameFSRedirectMap);
+				size += identifier1021.GetTagSize(4) + identifier1021.GetStringSize(GameFSRedirectMap);
 			}
 			if (PartnerId != null) {
-				size += BaseConstants.GetTagSize(5) + BaseConstants.GetStringSize(PartnerId);
+				size += identifier1021.GetTagSize(5) + identifier1021.GetStringSize(PartnerId);
 			}
 			if (PlayerInsightState != null) {
-				size += BaseConstants.GetTagSize(6) + BaseConstants.GetMessageSize(PlayerInsightState, sizeCacheId);
+				size += identifier1021.GetTagSize(6) + identifier1021.GetMessageSize(PlayerInsightState, sizeCacheId);
 			}
 			cachedSizeId = sizeCacheId;
 			cachedSize = size;

@@ -117,7 +117,7 @@ public partial class identifier567 : identifier996
         case 6:
           if(wireType == identifier1000.LengthDelimited)
           {
-            identifier573 = reader.ReadMessage<identifier126>(new identifier126());
+            identifier573 = reader.ReadMessage<PlayerInsightState>(new PlayerInsightState());
           }
           else
           {
@@ -631,8 +631,8 @@ public class identifier587 : identifier996
     get {return clientApi;}
     set {clientApi = value;}
   }
-  System.Collections.Generic.List<identifier105.identifier116> clientInfo;
-  public System.Collections.Generic.List<identifier105.identifier116> identifier593
+  System.Collections.Generic.List<identifier105.KeyValuePair> clientInfo;
+  public System.Collections.Generic.List<identifier105.KeyValuePair> identifier593
   {
     get {return clientInfo;}
     set {clientInfo = value;}
@@ -674,7 +674,7 @@ public class identifier587 : identifier996
     }
     if(identifier593 != null && identifier593.Count > 0)
     {
-      foreach (identifier105.identifier116 info in identifier593)
+      foreach (identifier105.KeyValuePair info in identifier593)
       {
         if(info != null)
         {
@@ -756,9 +756,9 @@ public class identifier587 : identifier996
             // arrival order.
             if(identifier593 == null)
             {
-              identifier593 = new System.Collections.Generic.List<identifier105.identifier116>();
+              identifier593 = new System.Collections.Generic.List<identifier105.KeyValuePair>();
             }
-            identifier593.Add(reader.ReadMessage<identifier105.identifier116>(new identifier105.identifier116()));
+            identifier593.Add(reader.ReadMessage<identifier105.KeyValuePair>(new identifier105.KeyValuePair()));
           }
           else
           {
@@ -808,7 +808,7 @@ public class identifier587 : identifier996
     }
     if(identifier593 != null && identifier593.Count > 0)
     {
-      foreach (identifier105.identifier116 info in identifier593)
+      foreach (identifier105.KeyValuePair info in identifier593)
       {
         if(info != null)
         {
@@ -854,8 +854,8 @@ public class identifier594 : identifier996
     get {return gameFSRedirectMap;}
     set {gameFSRedirectMap = value;}
   }
-  identifier105.identifier126 playerInsightState;
-  public identifier105.identifier126 identifier599
+  identifier105.PlayerInsightState playerInsightState;
+  public identifier105.PlayerInsightState identifier599
   {
     get {return playerInsightState;}
     set {playerInsightState = value;}
@@ -942,7 +942,7 @@ public class identifier594 : identifier996
           {
             // A fresh nested instance is decoded each time, so a repeated field 5 replaces the
             // earlier state instead of merging with it.
-            identifier599 = reader.ReadMessage<identifier126>(new identifier126());
+            identifier599 = reader.ReadMessage<PlayerInsightState>(new PlayerInsightState());
           }
           else
           {

@@ -10,11 +10,11 @@ namespace PlayerIOClient.Internal {
         private readonly string identifier;
         private readonly Dictionary<string, string> configuration;
         private readonly bool enabled;
-        public InternalNotificationEndpoint(identifier105.identifier397 endpoint) {
-            this.type = endpoint.identifier398;
-            this.identifier = endpoint.identifier399;
-            this.configuration = identifier29.Convert(endpoint.identifier400);
-            this.enabled = endpoint.identifier401;
+        public InternalNotificationEndpoint(identifier105.PaymentProviderEndpoint endpoint) {
+            this.type = endpoint.Id;
+            this.identifier = endpoint.Type;
+            this.configuration = identifier29.Convert(endpoint.Arguments);
+            this.enabled = endpoint.IsOctotyped;
         }
         public override string Type {
             get {

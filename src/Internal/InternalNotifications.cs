@@ -24,21 +24,21 @@ namespace PlayerIOClient.Internal {
             }
         }
         public override void Refresh(Callback successCallback, Callback<PlayerIOError> errorCallback) {
-            this.channel.NotificationsRefresh(this.version, delegate(identifier105.identifier394 output) {
-                this.refreshed(output.identifier395, output.identifier396);
+            this.channel.NotificationsRefresh(this.version, delegate(identifier105.PaymentProvidersResponse output) {
+                this.refreshed(output.Version, output.Endpoints);
                 if ((object)successCallback != null) {
                     successCallback();
                 }
 
             }, errorCallback);
         }
-        private void refreshed(string version, List<identifier105.identifier397> endpoints) {
+        private void refreshed(string version, List<identifier105.PaymentProviderEndpoint> endpoints) {
             // The array is rebuilt only when the version changes. If the reply carries the cached
             // version, the existing endpoint objects are kept. A null endpoint list becomes an
             // empty array.
             if (this.version != version) {
                 this.version = version;
-                this.myEndpoints = (endpoints ?? new List<identifier105.identifier397>()).ConvertAll<InternalNotificationEndpoint>(ep => new InternalNotificationEndpoint(ep)).ToArray();
+                this.myEndpoints = (endpoints ?? new List<identifier105.PaymentProviderEndpoint>()).ConvertAll<InternalNotificationEndpoint>(ep => new InternalNotificationEndpoint(ep)).ToArray();
             }
         }
         public override void RegisterEndpoint(string endpointType, string identifier, Dictionary<string, string> configuration, bool enabled, Callback successCallback, Callback<PlayerIOError> errorCallback) {
@@ -47,7 +47,7 @@ namespace PlayerIOClient.Internal {
             // once. Before the first load, get returns null, so the request is always sent.
             NotificationEndpoint element = this.get(endpointType, identifier);
             if (((element == null) || (element.Enabled != enabled)) || !this.areEqual(element.Configuration, configuration)) {
-                this.channel.NotificationsRegisterEndpoints(this.version, new List<identifier105.identifier397>(new identifier105.identifier397[] { new identifier105.identifier397 { identifier398 = endpointType, identifier399 = identifier, identifier400 = identifier29.Convert(configuration), identifier401 = enabled } }), delegate(identifier105.identifier406 output) {
+                this.channel.NotificationsRegisterEndpoints(this.version, new List<identifier105.PaymentProviderEndpoint>(new identifier105.PaymentProviderEndpoint[] { new identifier105.PaymentProviderEndpoint { Id = endpointType, Type = identifier, Arguments = identifier29.Convert(configuration), IsOctotyped = enabled } }), delegate(identifier105.identifier406 output) {
                     this.refreshed(output.identifier407, output.identifier408);
                     if ((object)successCallback != null) {
                         successCallback();
@@ -105,8 +105,8 @@ namespace PlayerIOClient.Internal {
             List<identifier105.identifier423> list = this.convert(endpoints);
             // A null or empty endpoint list reports success without a request.
             if (list.Count > 0) {
-                this.channel.NotificationsDeleteEndpoints(this.version, list, delegate(identifier105.identifier433 output) {
-                    this.refreshed(output.identifier434, output.identifier435);
+                this.channel.NotificationsDeleteEndpoints(this.version, list, delegate(identifier105.GetSegmentsGrantInfo_internal output) {
+                    this.refreshed(output.Version, output.Endpoints);
                     if ((object)successCallback != null) {
                         successCallback();
                     }

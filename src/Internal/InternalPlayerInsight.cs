@@ -6,8 +6,8 @@ namespace PlayerIOClient.Internal {
     /// </summary>
     internal class InternalPlayerInsight : PlayerInsight {
         internal identifier105 Channel;
-        private identifier105.identifier126 state;
-        public InternalPlayerInsight(identifier105 channel, identifier105.identifier126 state) {
+        private identifier105.PlayerInsightState state;
+        public InternalPlayerInsight(identifier105 channel, identifier105.PlayerInsightState state) {
             this.Channel = channel;
             this.state = state;
         }
@@ -26,19 +26,19 @@ namespace PlayerIOClient.Internal {
             get {
                 // -1 marks a connection without read rights, so it throws AccessDenied instead of
                 // returning the sentinel.
-                if (this.state.identifier127 == -1) {
+                if (this.state.PlayersOnline == -1) {
                     throw new PlayerIOError(ErrorCode.AccessDenied, "The current connection does not have the rights required to read the playersonline variable.");
                 }
-                return this.state.identifier127;
+                return this.state.PlayersOnline;
             }
         }
         public override string GetSegment(string segmentGroup) {
             // Linear scan where the first group with an exact name match wins. Returns null when
             // there is no segment list or no match.
-            if (this.state.identifier128 != null) {
-                foreach (identifier105.identifier116 identifier in this.state.identifier128) {
-                    if (identifier.identifier117 == segmentGroup) {
-                        return identifier.identifier118;
+            if (this.state.Segments != null) {
+                foreach (identifier105.KeyValuePair identifier in this.state.Segments) {
+                    if (identifier.Key == segmentGroup) {
+                        return identifier.Value;
                     }
                 }
             }
@@ -47,7 +47,7 @@ namespace PlayerIOClient.Internal {
         public override void Refresh(Callback successCallback, Callback<PlayerIOError> errorCallback) {
             // State is replaced before the success callback, so the callback sees the new values.
             // On error the old state is kept.
-            this.Channel.PlayerInsightRefresh(delegate(identifier105.identifier126 state) {
+            this.Channel.PlayerInsightRefresh(delegate(identifier105.PlayerInsightState state) {
                 this.state = state;
                 if ((object)successCallback != null) {
                     successCallback();
@@ -56,7 +56,7 @@ namespace PlayerIOClient.Internal {
             }, errorCallback);
         }
         public override void SetSegments(string[] playerInsightSegments, Callback successCallback, Callback<PlayerIOError> errorCallback) {
-            this.Channel.PlayerInsightSetSegments(GetSegments(playerInsightSegments), delegate(identifier105.identifier126 state) {
+            this.Channel.PlayerInsightSetSegments(GetSegments(playerInsightSegments), delegate(identifier105.PlayerInsightState state) {
                 this.state = state;
                 if ((object)successCallback != null) {
                     successCallback();

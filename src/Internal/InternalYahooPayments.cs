@@ -47,10 +47,10 @@ namespace PlayerIOClient.Internal {
                 });
             }, errorCallback);
         }
-        private List<identifier105.identifier358> convert(BuyItemInfo[] items) {
+        private List<identifier105.cloudVaultUnlockItem> convert(BuyItemInfo[] items) {
             // Each item is sent as its ItemKey plus its other properties.
-            return identifier102.ConvertAll<BuyItemInfo, identifier105.identifier358>(items, delegate(BuyItemInfo i) {
-                return new identifier105.identifier358 { identifier359 = i.ItemKey, identifier360 = identifier855.GetProperties(i) };
+            return identifier102.ConvertAll<BuyItemInfo, identifier105.cloudVaultUnlockItem>(items, delegate(BuyItemInfo i) {
+                return new identifier105.cloudVaultUnlockItem { ItemKey = i.ItemKey, Payload = identifier855.GetProperties(i) };
             });
         }
     }

@@ -2,12 +2,12 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal {
 
-    public abstract partial class PlayerIO {
+    public abstract partial class identifier105 {
         
-        public class VaultBuyOutput : PlayIOMessage {
-            private VaultContents vaultContents;
+        public class VaultBuyOutput : identifier996 {
+            private identifier328 vaultContents;
             
-            public VaultContents VaultContents {
+            public identifier328 VaultContents {
                 get { return vaultContents; }
                 set { vaultContents = value; }
             }
@@ -16,9 +16,9 @@ namespace PlayerIOClient.Internal {
             /// Field 1 is written only when VaultContents is set, so an absent value and a null
             /// value look the same on the wire.
             /// </summary>
-            public void Serialize(PlayIOWriter writer, object sizeCacheId) {
+            public void Serialize(identifier1022 writer, object sizeCacheId) {
                 if (VaultContents != null) {
-                    writer.WriteTag(1, PlayIOTags.LengthDelimited);
+                    writer.WriteTag(1, identifier1000.LengthDelimited);
                     writer.WriteMessage(VaultContents, sizeCacheId);
                 }
             }
@@ -28,18 +28,18 @@ namespace PlayerIOClient.Internal {
             /// know is skipped, so newer senders with extra fields still parse. A known field
             /// number with the wrong wire type throws.
             /// </summary>
-            public void Deserialize(PlayIOReader reader) {
+            public void Deserialize(identifier1020 reader) {
                 int fieldNum;
-                PlayIOTags tag;
+                identifier1000 tag;
                 while (reader.ReadHeader(out fieldNum, out tag)) {
                     switch (fieldNum) {
                         case 1:
-                            if (tag == PlayIOTags.LengthDelimited) {
+                            if (tag == identifier1000.LengthDelimited) {
                                 // If field 1 appears more than once, the last occurrence wins;
                                 // earlier contents are replaced, not merged.
-                                vaultContents = reader.ReadMessage<VaultContents>(new VaultContents());
+                                vaultContents = reader.ReadMessage<identifier328>(new identifier328());
                             } else {
-                                throw new PlayIOMessageException.InvalidFieldTag(1, "VaultContents");
+                                throw new identifier1015.identifier1016(1, "VaultContents");
                             }
                             break;
                         default: reader.Skip(fieldNum, tag); break;
@@ -72,7 +72,7 @@ namespace PlayerIOClient.Internal {
                 // Kept in step with Serialize: a null VaultContents adds nothing, just as nothing
                 // is written for it.
                 if (VaultContents != null) {
-                    size += PlayIOSize.GetTagSize(1) + PlayIOSize.GetMessageSize(VaultContents, sizeCacheId);
+                    size += identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(VaultContents, sizeCacheId);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -86,12 +86,12 @@ namespace PlayerIOClient.Internal {
         /// </summary>
         public abstract class VaultBuyCaller<T> {
             
-            public PlayerIO Channel;
+            public identifier105 Channel;
             
             private Callback<T> onSuccess;
             
             // parameters:
-            public List<OfferItem> Items;
+            public List<cloudVaultUnlockItem> Items;
             
             public abstract T Convert(VaultBuyOutput output);
             
@@ -100,7 +100,7 @@ namespace PlayerIOClient.Internal {
             /// times, even while an asynchronous call on the same instance is pending.
             /// </summary>
             public T Call() {
-                return Convert(Channel.Call<VaultBuyInput, VaultBuyOutput, PlayerIOError>(178, new VaultBuyInput {
+                return Convert(Channel.Call<cloudVaultUnlockedArgs, VaultBuyOutput, PlayerIOError>(178, new cloudVaultUnlockedArgs {
                     Items = Items
                 }));
             }
@@ -114,7 +114,7 @@ namespace PlayerIOClient.Internal {
                     // onSuccess is stored before the request is sent, so success sees it even if
                     // the channel calls back at once.
                     this.onSuccess = onSuccess;
-                    Channel.Call<VaultBuyInput, VaultBuyOutput, PlayerIOError>(178, new VaultBuyInput {
+                    Channel.Call<cloudVaultUnlockedArgs, VaultBuyOutput, PlayerIOError>(178, new cloudVaultUnlockedArgs {
                         Items = Items
                     }, success, onError);
                 }
@@ -142,10 +142,10 @@ namespace PlayerIOClient.Internal {
         /// Request body for paying through an external provider for specific items. Provider is
         /// field 1, ProviderArguments is a repeated field 2, and Items is a repeated field 3.
         /// </summary>
-        public class VaultBuyPaymentInput : PlayIOMessage {
+        public class VaultBuyPaymentInput : identifier996 {
             private string provider;
             private List<KeyValuePair> providerArguments;
-            private List<OfferItem> items;
+            private List<cloudVaultUnlockItem> items;
             
             public string Provider {
                 get { return provider; }
@@ -157,14 +157,14 @@ namespace PlayerIOClient.Internal {
                 set { providerArguments = value; }
             }
             
-            public List<OfferItem> Items {
+            public List<cloudVaultUnlockItem> Items {
                 get { return items; }
                 set { items = value; }
             }
             
-            public void Serialize(PlayIOWriter writer, object sizeCacheId) {
+            public void Serialize(identifier1022 writer, object sizeCacheId) {
                 if (Provider != null) {
-                    writer.WriteTag(1, PlayIOTags.LengthDelimited);
+                    writer.WriteTag(1, identifier1000.LengthDelimited);
                     writer.WriteString(Provider);
                 }
                 // Null list entries are skipped one by one. The list [a, null, b] goes on the wire
@@ -172,7 +172,7 @@ namespace PlayerIOClient.Internal {
                 if (ProviderArguments != null && ProviderArguments.Count > 0) {
                     foreach (KeyValuePair element in ProviderArguments) {
                         if (element != null) {
-                            writer.WriteTag(2, PlayIOTags.LengthDelimited);
+                            writer.WriteTag(2, identifier1000.LengthDelimited);
                             writer.WriteMessage(element, sizeCacheId);
                         }
                     }
@@ -180,29 +180,29 @@ namespace PlayerIOClient.Internal {
                 // An empty list and a null list serialize the same way, and both deserialize to a
                 // null Items.
                 if (Items != null && Items.Count > 0) {
-                    foreach (OfferItem element in Items) {
+                    foreach (cloudVaultUnlockItem element in Items) {
                         if (element != null) {
-                            writer.WriteTag(3, PlayIOTags.LengthDelimited);
+                            writer.WriteTag(3, identifier1000.LengthDelimited);
                             writer.WriteMessage(element, sizeCacheId);
                         }
                     }
                 }
             }
             
-            public void Deserialize(PlayIOReader reader) {
+            public void Deserialize(identifier1020 reader) {
                 int fieldNum;
-                PlayIOTags tag;
+                identifier1000 tag;
                 while (reader.ReadHeader(out fieldNum, out tag)) {
                     switch (fieldNum) {
                         case 1:
-                            if (tag == PlayIOTags.LengthDelimited) {
+                            if (tag == identifier1000.LengthDelimited) {
                                 Provider = reader.ReadString();
                             } else {
-                                throw new PlayIOMessageException.InvalidFieldTag(1, "Provider");
+                                throw new identifier1015.identifier1016(1, "Provider");
                             }
                             break;
                         case 2:
-                            if (tag == PlayIOTags.LengthDelimited) {
+                            if (tag == identifier1000.LengthDelimited) {
                                 // Repeated fields are appended to the list. Calling Deserialize on
                                 // an instance that already holds entries adds to them instead of
                                 // replacing them.
@@ -214,17 +214,17 @@ namespace PlayerIOClient.Internal {
                                 // The error label here reads "PurchaseArguments" although the
                                 // field is ProviderArguments. It matches the caller's parameter
                                 // name, not this property.
-                                throw new PlayIOMessageException.InvalidFieldTag(2, "PurchaseArguments");
+                                throw new identifier1015.identifier1016(2, "PurchaseArguments");
                             }
                             break;
                         case 3:
-                            if (tag == PlayIOTags.LengthDelimited) {
+                            if (tag == identifier1000.LengthDelimited) {
                                 if (Items == null) {
-                                    Items = new List<OfferItem>();
+                                    Items = new List<cloudVaultUnlockItem>();
                                 }
-                                Items.Add(reader.ReadMessage<OfferItem>(new OfferItem()));
+                                Items.Add(reader.ReadMessage<cloudVaultUnlockItem>(new cloudVaultUnlockItem()));
                             } else {
-                                throw new PlayIOMessageException.InvalidFieldTag(3, "Items");
+                                throw new identifier1015.identifier1016(3, "Items");
                             }
                             break;
                         default: reader.Skip(fieldNum, tag); break;
@@ -242,21 +242,21 @@ namespace PlayerIOClient.Internal {
                 }
                 int size = 0;
                 if (Provider != null) {
-                    size += PlayIOSize.GetTagSize(1) + PlayIOSize.GetStringSize(Provider);
+                    size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(Provider);
                 }
                 // Mirrors Serialize: null entries add nothing, and each entry that is present
                 // costs its own tag plus the length-prefixed message.
                 if (ProviderArguments != null && ProviderArguments.Count > 0) {
                     foreach (KeyValuePair element in ProviderArguments) {
                         if (element != null) {
-                            size += PlayIOSize.GetTagSize(2) + PlayIOSize.GetMessageSize(element, sizeCacheId);
+                            size += identifier1021.GetTagSize(2) + identifier1021.GetMessageSize(element, sizeCacheId);
                         }
                     }
                 }
                 if (Items != null && Items.Count > 0) {
-                    foreach (OfferItem element in Items) {
+                    foreach (cloudVaultUnlockItem element in Items) {
                         if (element != null) {
-                            size += PlayIOSize.GetTagSize(3) + PlayIOSize.GetMessageSize(element, sizeCacheId);
+                            size += identifier1021.GetTagSize(3) + identifier1021.GetMessageSize(element, sizeCacheId);
                         }
                     }
                 }
@@ -270,7 +270,7 @@ namespace PlayerIOClient.Internal {
         /// Response to the provider payment request. It holds only the provider's key/value
         /// arguments as a repeated field 1, with no vault contents.
         /// </summary>
-        public class VaultBuyPaymentOutput : PlayIOMessage {
+        public class VaultBuyPaymentOutput : identifier996 {
             private List<KeyValuePair> providerArguments;
             
             public List<KeyValuePair> ProviderArguments {
@@ -278,30 +278,30 @@ namespace PlayerIOClient.Internal {
                 set { providerArguments = value; }
             }
             
-            public void Serialize(PlayIOWriter writer, object sizeCacheId) {
+            public void Serialize(identifier1022 writer, object sizeCacheId) {
                 if (ProviderArguments != null && ProviderArguments.Count > 0) {
                     foreach (KeyValuePair element in ProviderArguments) {
                         if (element != null) {
-                            writer.WriteTag(1, PlayIOTags.LengthDelimited);
+                            writer.WriteTag(1, identifier1000.LengthDelimited);
                             writer.WriteMessage(element, sizeCacheId);
                         }
                     }
                 }
             }
             
-            public void Deserialize(PlayIOReader reader) {
+            public void Deserialize(identifier1020 reader) {
                 int fieldNum;
-                PlayIOTags tag;
+                identifier1000 tag;
                 while (reader.ReadHeader(out fieldNum, out tag)) {
                     switch (fieldNum) {
                         case 1:
-                            if (tag == PlayIOTags.LengthDelimited) {
+                            if (tag == identifier1000.LengthDelimited) {
                                 if (ProviderArguments == null) {
                                     ProviderArguments = new List<KeyValuePair>();
                                 }
                                 ProviderArguments.Add(reader.ReadMessage(new KeyValuePair()));
                             } else {
-                                throw new PlayIOMessageException.InvalidFieldTag(1, "ProviderArguments");
+                                throw new identifier1015.identifier1016(1, "ProviderArguments");
                             }
                             break;
                         default: reader.Skip(fieldNum, tag); break;
@@ -321,7 +321,7 @@ namespace PlayerIOClient.Internal {
                 if (ProviderArguments != null && ProviderArguments.Count > 0) {
                     foreach (KeyValuePair element in ProviderArguments) {
                         if (element != null) {
-                            size += PlayIOSize.GetTagSize(1) + PlayIOSize.GetMessageSize(element, sizeCacheId);
+                            size += identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(element, sizeCacheId);
                         }
                     }
                 }
@@ -338,14 +338,14 @@ namespace PlayerIOClient.Internal {
         /// </summary>
         public abstract class VaultBuyPaymentCaller<T> {
             
-            public PlayerIO Channel;
+            public identifier105 Channel;
             
             private Callback<T> onSuccess;
             
             // parameters:
             public string Provider;
             public Dictionary<string, string> PurchaseArguments;
-            public List<OfferItem> Items;
+            public List<cloudVaultUnlockItem> Items;
             
             public abstract T Convert(VaultBuyPaymentOutput output);
             
@@ -354,7 +354,7 @@ namespace PlayerIOClient.Internal {
                 // are picked up. The order of the entries in the list follows the dictionary's
                 // enumeration order.
                 return Convert(Channel.Call<VaultBuyPaymentInput, VaultBuyPaymentOutput, PlayerIOError>(181, new VaultBuyPaymentInput {
-                    Provider = Provider, ProviderArguments = PlayIOConverter.Convert(PurchaseArguments),
+                    Provider = Provider, ProviderArguments = identifier29.Convert(PurchaseArguments),
                     Items = Items
                 }));
             }
@@ -366,7 +366,7 @@ namespace PlayerIOClient.Internal {
                     inUse = true;
                     this.onSuccess = onSuccess;
                     Channel.Call<VaultBuyPaymentInput, VaultBuyPaymentOutput, PlayerIOError>(181, new VaultBuyPaymentInput {
-                        Provider = Provider, ProviderArguments = PlayIOConverter.Convert(PurchaseArguments),
+                        Provider = Provider, ProviderArguments = identifier29.Convert(PurchaseArguments),
                         Items = Items
                     }, success, onError);
                 }
@@ -389,7 +389,7 @@ namespace PlayerIOClient.Internal {
         /// Request body for paying for inventory through a provider. It holds only Provider as
         /// field 1 and a repeated ProviderArguments as field 2, with no item list.
         /// </summary>
-        public class VaultInventoryPaymentInput : PlayIOMessage {
+        public class VaultInventoryPaymentInput : identifier996 {
             private string provider;
             private List<KeyValuePair> providerArguments;
             
@@ -403,41 +403,41 @@ namespace PlayerIOClient.Internal {
                 set { providerArguments = value; }
             }
             
-            public void Serialize(PlayIOWriter writer, object sizeCacheId) {
+            public void Serialize(identifier1022 writer, object sizeCacheId) {
                 if (Provider != null) {
-                    writer.WriteTag(1, PlayIOTags.LengthDelimited);
+                    writer.WriteTag(1, identifier1000.LengthDelimited);
                     writer.WriteString(Provider);
                 }
                 if (ProviderArguments != null && ProviderArguments.Count > 0) {
                     foreach (KeyValuePair element in ProviderArguments) {
                         if (element != null) {
-                            writer.WriteTag(2, PlayIOTags.LengthDelimited);
+                            writer.WriteTag(2, identifier1000.LengthDelimited);
                             writer.WriteMessage(element, sizeCacheId);
                         }
                     }
                 }
             }
             
-            public void Deserialize(PlayIOReader reader) {
+            public void Deserialize(identifier1020 reader) {
                 int fieldNum;
-                PlayIOTags tag;
+                identifier1000 tag;
                 while (reader.ReadHeader(out fieldNum, out tag)) {
                     switch (fieldNum) {
                         case 1:
-                            if (tag == PlayIOTags.LengthDelimited) {
+                            if (tag == identifier1000.LengthDelimited) {
                                 Provider = reader.ReadString();
                             } else {
-                                throw new PlayIOMessageException.InvalidFieldTag(1, "Provider");
+                                throw new identifier1015.identifier1016(1, "Provider");
                             }
                             break;
                         case 2:
-                            if (tag == PlayIOTags.LengthDelimited) {
+                            if (tag == identifier1000.LengthDelimited) {
                                 if (ProviderArguments == null) {
                                     ProviderArguments = new List<KeyValuePair>();
                                 }
                                 ProviderArguments.Add(reader.ReadMessage(new KeyValuePair()));
                             } else {
-                                throw new PlayIOMessageException.InvalidFieldTag(2, "ProviderArguments");
+                                throw new identifier1015.identifier1016(2, "ProviderArguments");
                             }
                             break;
                         default: reader.Skip(fieldNum, tag); break;
@@ -455,12 +455,12 @@ namespace PlayerIOClient.Internal {
                 }
                 int size = 0;
                 if (Provider != null) {
-                    size += PlayIOSize.GetTagSize(1) + PlayIOSize.GetStringSize(Provider);
+                    size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(Provider);
                 }
                 if (ProviderArguments != null && ProviderArguments.Count > 0) {
                     foreach (KeyValuePair element in ProviderArguments) {
                         if (element != null) {
-                            size += PlayIOSize.GetTagSize(2) + PlayIOSize.GetMessageSize(element, sizeCacheId);
+                            size += identifier1021.GetTagSize(2) + identifier1021.GetMessageSize(element, sizeCacheId);
                         }
                     }
                 }
@@ -475,57 +475,57 @@ namespace PlayerIOClient.Internal {
         /// contents as field 2. Either one may be absent, in which case the list stays null or
         /// VaultContents stays null.
         /// </summary>
-        public class VaultInventoryPaymentOutput : PlayIOMessage {
+        public class VaultInventoryPaymentOutput : identifier996 {
             private List<KeyValuePair> providerResults;
-            private VaultContents vaultContents;
+            private identifier328 vaultContents;
             
             public List<KeyValuePair> ProviderResults {
                 get { return providerResults; }
                 set { providerResults = value; }
             }
             
-            public VaultContents VaultContents {
+            public identifier328 VaultContents {
                 get { return vaultContents; }
                 set { vaultContents = value; }
             }
             
-            public void Serialize(PlayIOWriter writer, object sizeCacheId) {
+            public void Serialize(identifier1022 writer, object sizeCacheId) {
                 if (ProviderResults != null && ProviderResults.Count > 0) {
                     foreach (KeyValuePair element in ProviderResults) {
                         if (element != null) {
-                            writer.WriteTag(1, PlayIOTags.LengthDelimited);
+                            writer.WriteTag(1, identifier1000.LengthDelimited);
                             writer.WriteMessage(element, sizeCacheId);
                         }
                     }
                 }
                 if (VaultContents != null) {
-                    writer.WriteTag(2, PlayIOTags.LengthDelimited);
+                    writer.WriteTag(2, identifier1000.LengthDelimited);
                     writer.WriteMessage(VaultContents, sizeCacheId);
                 }
             }
             
-            public void Deserialize(PlayIOReader reader) {
+            public void Deserialize(identifier1020 reader) {
                 int fieldNum;
-                PlayIOTags tag;
+                identifier1000 tag;
                 while (reader.ReadHeader(out fieldNum, out tag)) {
                     switch (fieldNum) {
                         case 1:
-                            if (tag == PlayIOTags.LengthDelimited) {
+                            if (tag == identifier1000.LengthDelimited) {
                                 if (ProviderResults == null) {
                                     ProviderResults = new List<KeyValuePair>();
                                 }
                                 ProviderResults.Add(reader.ReadMessage(new KeyValuePair()));
                             } else {
-                                throw new PlayIOMessageException.InvalidFieldTag(1, "ProviderResults");
+                                throw new identifier1015.identifier1016(1, "ProviderResults");
                             }
                             break;
                         case 2:
-                            if (tag == PlayIOTags.LengthDelimited) {
+                            if (tag == identifier1000.LengthDelimited) {
                                 // A repeated field 2 replaces the earlier contents; only the last
                                 // one is kept.
-                                vaultContents = reader.ReadMessage<VaultContents>(new VaultContents());
+                                vaultContents = reader.ReadMessage<identifier328>(new identifier328());
                             } else {
-                                throw new PlayIOMessageException.InvalidFieldTag(2, "VaultContents");
+                                throw new identifier1015.identifier1016(2, "VaultContents");
                             }
                             break;
                         default: reader.Skip(fieldNum, tag); break;
@@ -545,12 +545,12 @@ namespace PlayerIOClient.Internal {
                 if (ProviderResults != null && ProviderResults.Count > 0) {
                     foreach (KeyValuePair element in ProviderResults) {
                         if (element != null) {
-                            size += PlayIOSize.GetTagSize(1) + PlayIOSize.GetMessageSize(element, sizeCacheId);
+                            size += identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(element, sizeCacheId);
                         }
                     }
                 }
                 if (VaultContents != null) {
-                    size += PlayIOSize.GetTagSize(2) + PlayIOSize.GetMessageSize(VaultContents, sizeCacheId);
+                    size += identifier1021.GetTagSize(2) + identifier1021.GetMessageSize(VaultContents, sizeCacheId);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -564,7 +564,7 @@ namespace PlayerIOClient.Internal {
         /// </summary>
         public abstract class VaultInventoryPaymentCaller<T> {
             
-            public PlayerIO Channel;
+            public identifier105 Channel;
             
             private Callback<T> onSuccess;
             
@@ -576,7 +576,7 @@ namespace PlayerIOClient.Internal {
             
             public T Call() {
                 return Convert(Channel.Call<VaultInventoryPaymentInput, VaultInventoryPaymentOutput, PlayerIOError>(184, new VaultInventoryPaymentInput {
-                    Provider = Provider, ProviderArguments = PlayIOConverter.Convert(ProviderArguments)
+                    Provider = Provider, ProviderArguments = identifier29.Convert(ProviderArguments)
                 }));
             }
             
@@ -588,7 +588,7 @@ namespace PlayerIOClient.Internal {
                     inUse = true;
                     this.onSuccess = onSuccess;
                     Channel.Call<VaultInventoryPaymentInput, VaultInventoryPaymentOutput, PlayerIOError>(184, new VaultInventoryPaymentInput {
-                        Provider = Provider, ProviderArguments = PlayIOConverter.Convert(ProviderArguments)
+                        Provider = Provider, ProviderArguments = identifier29.Convert(ProviderArguments)
                     }, success, onError);
                 }
                 else {
@@ -610,7 +610,7 @@ namespace PlayerIOClient.Internal {
         /// Request body for the service call: Key is a string in field 1, and Count is an unsigned
         /// varint in field 2.
         /// </summary>
-        public class VaultServiceMessage : PlayIOMessage {
+        public class VaultServiceMessage : identifier996 {
             private string key;
             private uint count;
             
@@ -624,40 +624,40 @@ namespace PlayerIOClient.Internal {
                 set { count = value; }
             }
             
-            public void Serialize(PlayIOWriter writer, object sizeCacheId) {
+            public void Serialize(identifier1022 writer, object sizeCacheId) {
                 if (Key != null) {
-                    writer.WriteTag(1, PlayIOTags.LengthDelimited);
+                    writer.WriteTag(1, identifier1000.LengthDelimited);
                     writer.WriteString(Key);
                 }
                 // A Count of zero is not written at all, so the receiver cannot tell 0 from an
                 // omitted count. A decoded message with no field 2 leaves Count at 0.
                 if (Count != 0) {
-                    writer.WriteTag(2, PlayIOTags.Varint);
+                    writer.WriteTag(2, identifier1000.Varint);
                     // As a varint, small counts take few bytes. For example, 5 takes 1 byte and
                     // 300 takes 2 bytes, plus 1 tag byte for field 2.
                     writer.WriteUInt32(Count);
                 }
             }
             
-            public void Deserialize(PlayIOReader reader) {
+            public void Deserialize(identifier1020 reader) {
                 int fieldNum;
-                PlayIOTags tag;
+                identifier1000 tag;
                 while (reader.ReadHeader(out fieldNum, out tag)) {
                     switch (fieldNum) {
                         case 1:
-                            if (tag == PlayIOTags.LengthDelimited) {
+                            if (tag == identifier1000.LengthDelimited) {
                                 Key = reader.ReadString();
                             } else {
-                                throw new PlayIOMessageException.InvalidFieldTag(1, "Key");
+                                throw new identifier1015.identifier1016(1, "Key");
                             }
                             break;
                         case 2:
                             // Count must arrive as a varint. A length-delimited or fixed-width
                             // field 2 throws instead of being converted.
-                            if (tag == PlayIOTags.Varint) {
+                            if (tag == identifier1000.Varint) {
                                 Count = reader.ReadUInt32();
                             } else {
-                                throw new PlayIOMessageException.InvalidFieldTag(2, "Count");
+                                throw new identifier1015.identifier1016(2, "Count");
                             }
                             break;
                         default: reader.Skip(fieldNum, tag); break;
@@ -675,10 +675,10 @@ namespace PlayerIOClient.Internal {
                 }
                 int size = 0;
                 if (Key != null) {
-                    size += PlayIOSize.GetTagSize(1) + PlayIOSize.GetStringSize(Key);
+                    size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(Key);
                 }
                 if (Count != 0) {
-                    size += PlayIOSize.GetTagSize(2) + PlayIOSize.GetUInt32Size(Count);
+                    size += identifier1021.GetTagSize(2) + identifier1021.GetUInt32Size(Count);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -689,13 +689,13 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// An empty response: every field is skipped on read, and it always has size 0.
         /// </summary>
-        public class VaultInventoryWantsServiceOutput : PlayIOMessage {
-            public void Serialize(PlayIOWriter writer, object sizeCacheId) {
+        public class VaultInventoryWantsServiceOutput : identifier996 {
+            public void Serialize(identifier1022 writer, object sizeCacheId) {
             }
             
-            public void Deserialize(PlayIOReader reader) {
+            public void Deserialize(identifier1020 reader) {
                 int fieldNum;
-                PlayIOTags tag;
+                identifier1000 tag;
                 while (reader.ReadHeader(out fieldNum, out tag)) {
                     switch (fieldNum) {
                         default: reader.Skip(fieldNum, tag); break;
@@ -724,7 +724,7 @@ namespace PlayerIOClient.Internal {
         /// </summary>
         public class VaultServiceCaller {
             
-            public PlayerIO Channel;
+            public identifier105 Channel;
             
             private Callback onSuccess;
             
@@ -768,7 +768,7 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Request body for refreshing a partner vault. A null PartnerId sends an empty message.
         /// </summary>
-        public class PayVaultRefreshInput : PlayIOMessage {
+        public class PayVaultRefreshInput : identifier996 {
             private string partnerId;
             
             public string PartnerId {
@@ -776,23 +776,23 @@ namespace PlayerIOClient.Internal {
                 set { partnerId = value; }
             }
             
-            public void Serialize(PlayIOWriter writer, object sizeCacheId) {
+            public void Serialize(identifier1022 writer, object sizeCacheId) {
                 if (PartnerId != null) {
-                    writer.WriteTag(1, PlayIOTags.LengthDelimited);
+                    writer.WriteTag(1, identifier1000.LengthDelimited);
                     writer.WriteString(PartnerId);
                 }
             }
             
-            public void Deserialize(PlayIOReader reader) {
+            public void Deserialize(identifier1020 reader) {
                 int fieldNum;
-                PlayIOTags tag;
+                identifier1000 tag;
                 while (reader.ReadHeader(out fieldNum, out tag)) {
                     switch (fieldNum) {
                         case 1:
-                            if (tag == PlayIOTags.LengthDelimited) {
+                            if (tag == identifier1000.LengthDelimited) {
                                 PartnerId = reader.ReadString();
                             } else {
-                                throw new PlayIOMessageException.InvalidFieldTag(1, "PartnerId");
+                                throw new identifier1015.identifier1016(1, "PartnerId");
                             }
                             break;
                         default: reader.Skip(fieldNum, tag); break;
@@ -810,7 +810,7 @@ namespace PlayerIOClient.Internal {
                 }
                 int size = 0;
                 if (PartnerId != null) {
-                    size += PlayIOSize.GetTagSize(1) + PlayIOSize.GetStringSize(PartnerId);
+                    size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(PartnerId);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -818,13 +818,13 @@ namespace PlayerIOClient.Internal {
             }
         }
         
-        public class PayVaultRefreshOutput : PlayIOMessage {
-            public void Serialize(PlayIOWriter writer, object sizeCacheId) {
+        public class PayVaultRefreshOutput : identifier996 {
+            public void Serialize(identifier1022 writer, object sizeCacheId) {
             }
             
-            public void Deserialize(PlayIOReader reader) {
+            public void Deserialize(identifier1020 reader) {
                 int fieldNum;
-                PlayIOTags tag;
+                identifier1000 tag;
                 while (reader.ReadHeader(out fieldNum, out tag)) {
                     switch (fieldNum) {
                         default: reader.Skip(fieldNum, tag); break;
@@ -852,7 +852,7 @@ namespace PlayerIOClient.Internal {
         /// </summary>
         public class PayVaultRefreshCaller {
             
-            public PlayerIO Channel;
+            public identifier105 Channel;
             
             private Callback onSuccess;
             
@@ -894,7 +894,7 @@ namespace PlayerIOClient.Internal {
         /// Request for the provider endpoint list. LastVersion is sent only when it is not null, so
         /// leaving it null sends an empty request body.
         /// </summary>
-        public class PaymentProvidersRequest : PlayIOMessage {
+        public class PaymentProvidersRequest : identifier996 {
             private string lastVersion;
             
             public string LastVersion {
@@ -902,23 +902,23 @@ namespace PlayerIOClient.Internal {
                 set { lastVersion = value; }
             }
             
-            public void Serialize(PlayIOWriter writer, object sizeCacheId) {
+            public void Serialize(identifier1022 writer, object sizeCacheId) {
                 if (LastVersion != null) {
-                    writer.WriteTag(1, PlayIOTags.LengthDelimited);
+                    writer.WriteTag(1, identifier1000.LengthDelimited);
                     writer.WriteString(LastVersion);
                 }
             }
             
-            public void Deserialize(PlayIOReader reader) {
+            public void Deserialize(identifier1020 reader) {
                 int fieldNum;
-                PlayIOTags tag;
+                identifier1000 tag;
                 while (reader.ReadHeader(out fieldNum, out tag)) {
                     switch (fieldNum) {
                         case 1:
-                            if (tag == PlayIOTags.LengthDelimited) {
+                            if (tag == identifier1000.LengthDelimited) {
                                 LastVersion = reader.ReadString();
                             } else {
-                                throw new PlayIOMessageException.InvalidFieldTag(1, "LastVersion");
+                                throw new identifier1015.identifier1016(1, "LastVersion");
                             }
                             break;
                         default: reader.Skip(fieldNum, tag); break;
@@ -936,7 +936,7 @@ namespace PlayerIOClient.Internal {
                 }
                 int size = 0;
                 if (LastVersion != null) {
-                    size += PlayIOSize.GetTagSize(1) + PlayIOSize.GetStringSize(LastVersion);
+                    size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(LastVersion);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -948,7 +948,7 @@ namespace PlayerIOClient.Internal {
         /// Version is field 1, and Endpoints is a repeated field 2. Endpoints stays null when the
         /// response has no field-2 entries.
         /// </summary>
-        public class PaymentProvidersResponse : PlayIOMessage {
+        public class PaymentProvidersResponse : identifier996 {
             private string version;
             private List<PaymentProviderEndpoint> endpoints;
             
@@ -962,35 +962,35 @@ namespace PlayerIOClient.Internal {
                 set { endpoints = value; }
             }
             
-            public void Serialize(PlayIOWriter writer, object sizeCacheId) {
+            public void Serialize(identifier1022 writer, object sizeCacheId) {
                 if (Version != null) {
-                    writer.WriteTag(1, PlayIOTags.LengthDelimited);
+                    writer.WriteTag(1, identifier1000.LengthDelimited);
                     writer.WriteString(Version);
                 }
                 if (Endpoints != null && Endpoints.Count > 0) {
                     foreach (PaymentProviderEndpoint element in Endpoints) {
                         if (element != null) {
-                            writer.WriteTag(2, PlayIOTags.LengthDelimited);
+                            writer.WriteTag(2, identifier1000.LengthDelimited);
                             writer.WriteMessage(element, sizeCacheId);
                         }
                     }
                 }
             }
             
-            public void Deserialize(PlayIOReader reader) {
+            public void Deserialize(identifier1020 reader) {
                 int fieldNum;
-                PlayIOTags tag;
+                identifier1000 tag;
                 while (reader.ReadHeader(out fieldNum, out tag)) {
                     switch (fieldNum) {
                         case 1:
-                            if (tag == PlayIOTags.LengthDelimited) {
+                            if (tag == identifier1000.LengthDelimited) {
                                 Version = reader.ReadString();
                             } else {
-                                throw new PlayIOMessageException.InvalidFieldTag(1, "Version");
+                                throw new identifier1015.identifier1016(1, "Version");
                             }
                             break;
                         case 2:
-                            if (tag == PlayIOTags.LengthDelimited) {
+                            if (tag == identifier1000.LengthDelimited) {
                                 if (Endpoints == null) {
                                     Endpoints = new List<PaymentProviderEndpoint>();
                                 }
@@ -998,7 +998,7 @@ namespace PlayerIOClient.Internal {
                                 // wire.
                                 Endpoints.Add(reader.ReadMessage(new PaymentProviderEndpoint()));
                             } else {
-                                throw new PlayIOMessageException.InvalidFieldTag(2, "Endpoints");
+                                throw new identifier1015.identifier1016(2, "Endpoints");
                             }
                             break;
                         default: reader.Skip(fieldNum, tag); break;
@@ -1016,12 +1016,12 @@ namespace PlayerIOClient.Internal {
                 }
                 int size = 0;
                 if (Version != null) {
-                    size += PlayIOSize.GetTagSize(1) + PlayIOSize.GetStringSize(Version);
+                    size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(Version);
                 }
                 if (Endpoints != null && Endpoints.Count > 0) {
                     foreach (PaymentProviderEndpoint element in Endpoints) {
                         if (element != null) {
-                            size += PlayIOSize.GetTagSize(2) + PlayIOSize.GetMessageSize(element, sizeCacheId);
+                            size += identifier1021.GetTagSize(2) + identifier1021.GetMessageSize(element, sizeCacheId);
                         }
                     }
                 }
@@ -1031,7 +1031,7 @@ namespace PlayerIOClient.Internal {
             }
         }
         
-        public partial class PaymentProviderEndpoint : PlayIOMessage {
+        public partial class PaymentProviderEndpoint : identifier996 {
             /// <summary>
             /// This part of the partial class only declares the data fields. Its Serialize,
             /// Deserialize and CalculateSize come from another part of the same class, and that

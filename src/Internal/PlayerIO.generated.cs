@@ -161,7 +161,7 @@ namespace PlayerIOClient.Internal {
 
             public string identifier545 { get; set; }
 
-            public System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.identifier116> identifier546 { get; set; }
+            public System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.KeyValuePair> identifier546 { get; set; }
 
             public void Serialize(PlayerIOClient.Internal.identifier1022 writer, object sizeCacheId) {
                 // A null string is left out entirely, while an empty string is still written as a
@@ -192,7 +192,7 @@ namespace PlayerIOClient.Internal {
                     writer.WriteString(identifier545);
                 }
                 if (identifier546 != null && identifier546.Count > 0)
-                    foreach (PlayerIOClient.Internal.identifier105.identifier116 item in identifier546) {
+                    foreach (PlayerIOClient.Internal.identifier105.KeyValuePair item in identifier546) {
                         if (item != null) {
                             writer.WriteTag(6, PlayerIOClient.Internal.identifier1000.LengthDelimited);
                             // Passing the same sizeCacheId that was used for sizing lets the child
@@ -246,10 +246,10 @@ namespace PlayerIOClient.Internal {
                                 // appended. On a reused instance, the entries from an earlier read
                                 // stay in front.
                                 if (identifier546 == null) {
-                                    identifier546 = new System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.identifier116>();
+                                    identifier546 = new System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.KeyValuePair>();
                                 }
-                                identifier546.Add(reader.ReadMessage<PlayerIOClient.Internal.identifier105.identifier116>
-                                    (new PlayerIOClient.Internal.identifier105.identifier116 { }));
+                                identifier546.Add(reader.ReadMessage<PlayerIOClient.Internal.identifier105.KeyValuePair>
+                                    (new PlayerIOClient.Internal.identifier105.KeyValuePair { }));
                             } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(6, "ClientInfo");
                             break;
                         default:
@@ -295,7 +295,7 @@ namespace PlayerIOClient.Internal {
                             + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier545);
                     }
                     if (identifier546 != null && identifier546.Count > 0)
-                        foreach (PlayerIOClient.Internal.identifier105.identifier116 item in identifier546) {
+                        foreach (PlayerIOClient.Internal.identifier105.KeyValuePair item in identifier546) {
                             if (item != null) {
                                 // Nested messages are sized with the same sizeCacheId. Each
                                 // child's cached size is then reused when Serialize calls
@@ -347,8 +347,8 @@ namespace PlayerIOClient.Internal {
                 get { return partnerId; }
                 set { partnerId = value; }
             }
-            private identifier126 playerInsightState;
-            public identifier126 identifier553 {
+            private PlayerInsightState playerInsightState;
+            public PlayerInsightState identifier553 {
                 get { return playerInsightState; }
                 set { playerInsightState = value; }
             }
@@ -420,7 +420,7 @@ namespace PlayerIOClient.Internal {
                                 // The nested message is read into a new identifier126, so a
                                 // repeated field 6 replaces the earlier value instead of merging
                                 // with it.
-                                identifier553 = reader.ReadMessage<identifier126>(new identifier126 { });
+                                identifier553 = reader.ReadMessage<PlayerInsightState>(new PlayerInsightState { });
                             } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(6, "PlayerInsightState");
                             break;
                         default:
@@ -541,14 +541,14 @@ namespace PlayerIOClient.Internal {
             public string identifier560 { get; set; }
             public string identifier561 { get; set; }
 
-            public System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.identifier116> identifier562 { get; set; }
+            public System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.KeyValuePair> identifier562 { get; set; }
             public string identifier563 { get; set; }
 
             public System.Collections.Generic.List<string> identifier564 { get; set; }
 
             public string identifier565 { get; set; }
 
-            public System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.identifier116> identifier566 { get; set; }
+            public System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.KeyValuePair> identifier566 { get; set; }
 
             public void Serialize(PlayerIOClient.Internal.identifier1022 writer, object sizeCacheId) {
                 if (identifier556 != null) {
@@ -580,7 +580,7 @@ namespace PlayerIOClient.Internal {
                     writer.WriteString(identifier561);
                 }
                 if (identifier562 != null && identifier562.Count > 0)
-                    foreach (PlayerIOClient.Internal.identifier105.identifier116 item in identifier562) {
+                    foreach (PlayerIOClient.Internal.identifier105.KeyValuePair item in identifier562) {
                         if (item != null) {
                             writer.WriteTag(5, PlayerIOClient.Internal.identifier1000.LengthDelimited);
                             writer.WriteMessage(item, sizeCacheId);
@@ -604,7 +604,7 @@ namespace PlayerIOClient.Internal {
                     writer.WriteString(identifier565);
                 }
                 if (identifier566 != null && identifier566.Count > 0)
-                    foreach (PlayerIOClient.Internal.identifier105.identifier116 item in identifier566) {
+                    foreach (PlayerIOClient.Internal.identifier105.KeyValuePair item in identifier566) {
                         if (item != null) {
                             writer.WriteTag(11, PlayerIOClient.Internal.identifier1000.LengthDelimited);
                             writer.WriteMessage(item, sizeCacheId);
@@ -654,10 +654,10 @@ namespace PlayerIOClient.Internal {
                                 // Repeated entries for field 5 are appended in the order they
                                 // arrive. The list is created only when the first entry is read.
                                 if (identifier562 == null) {
-                                    identifier562 = new System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.identifier116>();
+                                    identifier562 = new System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.KeyValuePair>();
                                 }
-                                identifier562.Add(reader.ReadMessage<PlayerIOClient.Internal.identifier105.identifier116>
-                                    (new PlayerIOClient.Internal.identifier105.identifier116 { }));
+                                identifier562.Add(reader.ReadMessage<PlayerIOClient.Internal.identifier105.KeyValuePair>
+                                    (new PlayerIOClient.Internal.identifier105.KeyValuePair { }));
                             } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(5, "ExtraData");
                             break;
                         case 8:
@@ -681,10 +681,10 @@ namespace PlayerIOClient.Internal {
                         case 11:
                             if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
                                 if (identifier566 == null) {
-                                    identifier566 = new System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.identifier116>();
+                                    identifier566 = new System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.KeyValuePair>();
                                 }
-                                identifier566.Add(reader.ReadMessage<PlayerIOClient.Internal.identifier105.identifier116>
-                                    (new PlayerIOClient.Internal.identifier105.identifier116 { }));
+                                identifier566.Add(reader.ReadMessage<PlayerIOClient.Internal.identifier105.KeyValuePair>
+                                    (new PlayerIOClient.Internal.identifier105.KeyValuePair { }));
                             } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(11, "ClientInfo");
                             break;
                         default:
@@ -725,7 +725,7 @@ namespace PlayerIOClient.Internal {
                     // The size of field 5 is counted here, in the same position as in Serialize.
                     // Only the set of counted fields has to match; the order does not.
                     if (identifier562 != null && identifier562.Count > 0)
-                        foreach (PlayerIOClient.Internal.identifier105.identifier116 item in identifier562) {
+                        foreach (PlayerIOClient.Internal.identifier105.KeyValuePair item in identifier562) {
                             if (item != null) {
                                 size += PlayerIOClient.Internal.identifier1021.GetTagSize(5)
                                     + PlayerIOClient.Internal.identifier1021.GetMessageSize(item, sizeCacheId);
@@ -747,7 +747,7 @@ namespace PlayerIOClient.Internal {
                             + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier565);
                     }
                     if (identifier566 != null && identifier566.Count > 0)
-                        foreach (PlayerIOClient.Internal.identifier105.identifier116 item in identifier566) {
+                        foreach (PlayerIOClient.Internal.identifier105.KeyValuePair item in identifier566) {
                             if (item != null) {
                                 size += PlayerIOClient.Internal.identifier1021.GetTagSize(11)
                                     + PlayerIOClient.Internal.identifier1021.GetMessageSize(item, sizeCacheId);
@@ -788,8 +788,8 @@ namespace PlayerIOClient.Internal {
                 get { return partnerId; }
                 set { partnerId = value; }
             }
-            private identifier126 playerInsightState;
-            public identifier126 identifier573 {
+            private PlayerInsightState playerInsightState;
+            public PlayerInsightState identifier573 {
                 get { return playerInsightState; }
                 set { playerInsightState = value; }
             }

@@ -1,8 +1,8 @@
 namespace PlayerIOClient.Internal
 {
-    public abstract partial class PlayerIOChannel 
+    public abstract partial class identifier105 
     {
-        public partial class FairLoginPositionRpcRequest : MessageBase 
+        public partial class FairLoginPositionRpcRequest : identifier996 
         {
             private object cachedSizeId = null;
             private int cachedSize = 0;
@@ -12,21 +12,21 @@ namespace PlayerIOClient.Internal
             /// bytes, and the reader then keeps its defaults. CalculateSize must skip exactly the
             /// same fields, or the length it gives will not match these bytes.
             /// </summary>
-            public void Serialize(Serializer writer, object sizeCacheId)
+            public void Serialize(identifier1022 writer, object sizeCacheId)
             {
                 if (RoomId != null)
                 {
-                    writer.WriteTag(1, WireType.LengthDelimited);
+                    writer.WriteTag(1, identifier1000.LengthDelimited);
                     writer.WriteString(RoomId);
                 }
                 // Each Metadata entry gets its own tag-2 record, so n non-null entries become n
                 // records. Null entries are skipped both here and in CalculateSize, which keeps
                 // the two counts equal.
-                if (JoinData != null&&JoinData.Count > 0) {foreach (PlayerIOChannel.Metadata c in JoinData)
+                if (JoinData != null&&JoinData.Count > 0) {foreach (identifier105.KeyValuePair c in JoinData)
                 {
                     if (c != null)
                     {
-                        writer.WriteTag(2, WireType.LengthDelimited);
+                        writer.WriteTag(2, identifier1000.LengthDelimited);
                         // The same sizeCacheId is passed down so that nested messages reuse the
                         // size measured for this pass.
                         writer.WriteMessage(c, sizeCacheId);
@@ -34,7 +34,7 @@ namespace PlayerIOClient.Internal
                 }}
                 if (IsDevRoom)
                 {
-                    writer.WriteTag(3, WireType.Varint);
+                    writer.WriteTag(3, identifier1000.Varint);
                     writer.WriteBool(IsDevRoom);
                 }
             }
@@ -43,26 +43,26 @@ namespace PlayerIOClient.Internal
             /// type throws. An unknown tag is skipped, so fields added later on the sending side do
             /// not break this reader.
             /// </summary>
-            public void Deserialize(Deserializer reader)
+            public void Deserialize(identifier1020 reader)
             {
                 int tag;
-                WireType type;
+                identifier1000 type;
                 while (reader.ReadHeader(out tag,out type))
                 {
                     switch (tag)
                     {
                         case 1:
-                            if (type == WireType.LengthDelimited)
+                            if (type == identifier1000.LengthDelimited)
                             {
                                 // A repeated tag overwrites the field, so the last value read
                                 // wins.
                                 this.RoomId = reader.ReadString();
                             } else {
-                                throw new ProtocolParser.ProtocolBufferException(1, "RoomId");
+                                throw new identifier1015.identifier1016(1, "RoomId");
                             }
                             break;
                         case 2:
-                            if (type == WireType.LengthDelimited)
+                            if (type == identifier1000.LengthDelimited)
                             {
                                 // The list is created only when the first entry arrives. With no
                                 // entries it stays as it was: null on a new object. Records are
@@ -70,19 +70,19 @@ namespace PlayerIOClient.Internal
                                 // that already holds entries adds to them.
                                 if (this.JoinData == null)
                                 {
-                                    this.JoinData = new System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.Metadata>();
+                                    this.JoinData = new System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.KeyValuePair>();
                                 }
-                                this.JoinData.Add(reader.ReadMessage<global::PlayerIOClient.Internal.PlayerIOChannel.Metadata>(new global::PlayerIOClient.Internal.PlayerIOChannel.Metadata()));
+                                this.JoinData.Add(reader.ReadMessage<global::PlayerIOClient.Internal.identifier105.KeyValuePair>(new global::PlayerIOClient.Internal.identifier105.KeyValuePair()));
                             } else {
-                                throw new ProtocolParser.ProtocolBufferException(2, "JoinData");
+                                throw new identifier1015.identifier1016(2, "JoinData");
                             }
                             break;
                         case 3:
-                            if (type == WireType.Varint)
+                            if (type == identifier1000.Varint)
                             {
                                 this.IsDevRoom = reader.ReadBool();
                             } else {
-                                throw new ProtocolParser.ProtocolBufferException(3, "IsDevRoom");
+                                throw new identifier1015.identifier1016(3, "IsDevRoom");
                             }
                             break;
                         default:
@@ -111,18 +111,18 @@ namespace PlayerIOClient.Internal
                 int num = 0;
                 if (RoomId != null)
                 {
-                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(RoomId));
+                    num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(1) + global::PlayerIOClient.Internal.identifier1021.GetStringSize(RoomId));
                 }
-                if (JoinData != null&&JoinData.Count > 0) {foreach (PlayerIOChannel.Metadata f in JoinData)
+                if (JoinData != null&&JoinData.Count > 0) {foreach (identifier105.KeyValuePair f in JoinData)
                 {
                     if (f != null)
                     {
-                        num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(f,sizeCacheId));
+                        num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(2) + global::PlayerIOClient.Internal.identifier1021.GetMessageSize(f,sizeCacheId));
                     }
                 }}
                 if (IsDevRoom)
                 {
-                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(3) + global::PlayerIOClient.Internal.SizeCalculator.GetBoolSize(IsDevRoom));
+                    num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(3) + global::PlayerIOClient.Internal.identifier1021.GetBoolSize(IsDevRoom));
                 }
                 // The id and the size are stored together, so a later call with the same id
                 // returns this value without measuring again.
@@ -135,11 +135,11 @@ namespace PlayerIOClient.Internal
         /// Reply to request 24: a join key plus any number of endpoints. Fields absent on the wire
         /// keep their defaults: JoinKey null, Endpoints null.
         /// </summary>
-        public class JoinData : MessageBase 
+        public class JoinData : identifier996 
         {
             #region "Fields and Properties"
             private string _JoinKey;
-            private System.Collections.Generic.List<PlayerIOChannel.Endpoint> _Endpoints;
+            private System.Collections.Generic.List<identifier105.Endpoint> _Endpoints;
             public string JoinKey
             {
                 get {
@@ -148,7 +148,7 @@ namespace PlayerIOClient.Internal
                     this._JoinKey = value;
                 }
             }
-            public System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.Endpoint> Endpoints
+            public System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.Endpoint> Endpoints
             {
                 get {
                     return this._Endpoints;
@@ -163,18 +163,18 @@ namespace PlayerIOClient.Internal
             /// A null JoinKey and an empty or null Endpoints list write nothing. Null endpoints are
             /// skipped here and in CalculateSize alike.
             /// </summary>
-            public void Serialize(Serializer writer, object sizeCacheId)
+            public void Serialize(identifier1022 writer, object sizeCacheId)
             {
                 if (JoinKey != null)
                 {
-                    writer.WriteTag(1, WireType.LengthDelimited);
+                    writer.WriteTag(1, identifier1000.LengthDelimited);
                     writer.WriteString(JoinKey);
                 }
-                if (Endpoints != null&&Endpoints.Count > 0) {foreach (PlayerIOChannel.Endpoint c in Endpoints)
+                if (Endpoints != null&&Endpoints.Count > 0) {foreach (identifier105.Endpoint c in Endpoints)
                 {
                     if (c != null)
                     {
-                        writer.WriteTag(2, WireType.LengthDelimited);
+                        writer.WriteTag(2, identifier1000.LengthDelimited);
                         writer.WriteMessage(c, sizeCacheId);
                     }
                 }}
@@ -183,32 +183,32 @@ namespace PlayerIOClient.Internal
             /// Endpoints accumulate one entry per tag-2 record, in wire order. The list stays null
             /// when no record is present.
             /// </summary>
-            public void Deserialize(Deserializer reader)
+            public void Deserialize(identifier1020 reader)
             {
                 int tag;
-                WireType type;
+                identifier1000 type;
                 while (reader.ReadHeader(out tag, out type))
                 {
                     switch (tag)
                     {
                         case 1:
-                            if (type == WireType.LengthDelimited)
+                            if (type == identifier1000.LengthDelimited)
                             {
                                 this.JoinKey = reader.ReadString();
                             } else {
-                                throw new ProtocolParser.ProtocolBufferException(1, "JoinKey");
+                                throw new identifier1015.identifier1016(1, "JoinKey");
                             }
                             break;
                         case 2:
-                            if (type == WireType.LengthDelimited)
+                            if (type == identifier1000.LengthDelimited)
                             {
                                 if (this.Endpoints == null)
                                 {
-                                    this.Endpoints = new System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.Endpoint>();
+                                    this.Endpoints = new System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.Endpoint>();
                                 }
-                                this.Endpoints.Add(reader.ReadMessage<global::PlayerIOClient.Internal.PlayerIOChannel.Endpoint>(new global::PlayerIOClient.Internal.PlayerIOChannel.Endpoint()));
+                                this.Endpoints.Add(reader.ReadMessage<global::PlayerIOClient.Internal.identifier105.Endpoint>(new global::PlayerIOClient.Internal.identifier105.Endpoint()));
                             } else {
-                                throw new ProtocolParser.ProtocolBufferException(2, "Endpoints");
+                                throw new identifier1015.identifier1016(2, "Endpoints");
                             }
                             break;
                         default:
@@ -230,13 +230,13 @@ namespace PlayerIOClient.Internal
                 int num = 0;
                 if (JoinKey != null)
                 {
-                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(JoinKey));
+                    num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(1) + global::PlayerIOClient.Internal.identifier1021.GetStringSize(JoinKey));
                 }
-                if (Endpoints != null&&Endpoints.Count > 0) {foreach (PlayerIOChannel.Endpoint f in Endpoints)
+                if (Endpoints != null&&Endpoints.Count > 0) {foreach (identifier105.Endpoint f in Endpoints)
                 {
                     if (f != null)
                     {
-                        num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(f, sizeCacheId));
+                        num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(2) + global::PlayerIOClient.Internal.identifier1021.GetMessageSize(f, sizeCacheId));
                     }
                 }}
                 this.cachedSizeId = sizeCacheId;
@@ -248,7 +248,7 @@ namespace PlayerIOClient.Internal
         /// A single address and port pair. Port 0 is not written, so a zero port and a missing port
         /// read back the same.
         /// </summary>
-        public class Endpoint : MessageBase 
+        public class Endpoint : identifier996 
         {
             #region "Fields and Properties"
             private string _Address;
@@ -275,43 +275,43 @@ namespace PlayerIOClient.Internal
             /// <summary>
             /// Address is written only when non-null, and Port only when non-zero.
             /// </summary>
-            public void Serialize(Serializer writer, object sizeCacheId)
+            public void Serialize(identifier1022 writer, object sizeCacheId)
             {
                 if (Address != null)
                 {
-                    writer.WriteTag(1, WireType.LengthDelimited);
+                    writer.WriteTag(1, identifier1000.LengthDelimited);
                     writer.WriteString(Address);
                 }
                 if ((Port != 0))
                 {
-                    writer.WriteTag(2, WireType.Varint);
+                    writer.WriteTag(2, identifier1000.Varint);
                     // WriteInt32 is a varint, so the bytes this takes vary with the port value.
                     // GetInt32Size in CalculateSize must agree with it.
                     writer.WriteInt32(Port);
                 }
             }
-            public void Deserialize(Deserializer reader)
+            public void Deserialize(identifier1020 reader)
             {
                 int tag;
-                WireType type;
+                identifier1000 type;
                 while (reader.ReadHeader(out tag,out type))
                 {
                     switch (tag)
                     {
                         case 1:
-                            if (type == WireType.LengthDelimited)
+                            if (type == identifier1000.LengthDelimited)
                             {
                                 this.Address = reader.ReadString();
                             } else {
-                                throw new ProtocolParser.ProtocolBufferException(1, "Address");
+                                throw new identifier1015.identifier1016(1, "Address");
                             }
                             break;
                         case 2:
-                            if (type == WireType.Varint)
+                            if (type == identifier1000.Varint)
                             {
                                 this.Port = reader.ReadInt32();
                             } else {
-                                throw new ProtocolParser.ProtocolBufferException(2, "Port");
+                                throw new identifier1015.identifier1016(2, "Port");
                             }
                             break;
                         default:
@@ -333,11 +333,11 @@ namespace PlayerIOClient.Internal
                 int num = 0;
                 if (Address != null)
                 {
-                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(Address));
+                    num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(1) + global::PlayerIOClient.Internal.identifier1021.GetStringSize(Address));
                 }
                 if ((Port != 0))
                 {
-                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + global::PlayerIOClient.Internal.SizeCalculator.GetInt32Size(Port));
+                    num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(2) + global::PlayerIOClient.Internal.identifier1021.GetInt32Size(Port));
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = num;
@@ -350,13 +350,13 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class JoinRoomCaller<T>
         {
-            public PlayerIOChannel Channel;
+            public identifier105 Channel;
             private Callback<T> onSuccess;
             public string RoomId;
             public System.Collections.Generic.Dictionary<string, string> JoinData;
             public bool IsDevRoom;
             private bool inUse = false;
-            public abstract T Convert(PlayerIOChannel.JoinData output);
+            public abstract T Convert(identifier105.JoinData output);
             /// <summary>
             /// Blocking call: sends request 24 and waits for the JoinData reply, then maps it
             /// through Convert. It does not check or set inUse, so it can run on an instance that
@@ -364,7 +364,7 @@ namespace PlayerIOClient.Internal
             /// </summary>
             public T Call()
             {
-                return Convert(Channel.Call<PlayerIOChannel.FairLoginPositionRpcRequest, PlayerIOChannel.JoinData, PlayerIOError>(24, new PlayerIOChannel.FairLoginPositionRpcRequest() { RoomId = RoomId, JoinData = Converter.Convert(JoinData), IsDevRoom = IsDevRoom }));
+                return Convert(Channel.Call<identifier105.FairLoginPositionRpcRequest, identifier105.JoinData, PlayerIOError>(24, new identifier105.FairLoginPositionRpcRequest() { RoomId = RoomId, JoinData = identifier29.Convert(JoinData), IsDevRoom = IsDevRoom }));
             }
             /// <summary>
             /// One-shot asynchronous call. inUse is set and never cleared in this class, so a
@@ -385,19 +385,19 @@ namespace PlayerIOClient.Internal
                 // be tied to its own callback in any other way, which is why one instance carries
                 // one call.
                 this.onSuccess = onSuccess;
-                PlayerIOChannel.FairLoginPositionRpcRequest args = new PlayerIOChannel.FairLoginPositionRpcRequest();
+                identifier105.FairLoginPositionRpcRequest args = new identifier105.FairLoginPositionRpcRequest();
                 args.RoomId = RoomId;
                 // The dictionary is converted when the call is made, so changes to JoinData after
                 // this line do not affect the request already sent.
-                args.JoinData = Converter.Convert(JoinData);
+                args.JoinData = identifier29.Convert(JoinData);
                 args.IsDevRoom = IsDevRoom;
-                Channel.Call<PlayerIOChannel.FairLoginPositionRpcRequest, PlayerIOChannel.JoinData, PlayerIOError>(24, args, new Callback<PlayerIOChannel.JoinData>(success), onError);
+                Channel.Call<identifier105.FairLoginPositionRpcRequest, identifier105.JoinData, PlayerIOError>(24, args, new Callback<identifier105.JoinData>(success), onError);
             }
             /// <summary>
             /// Runs when the channel reports success. Convert runs even when no success callback
             /// was given, so its side effects and exceptions happen either way.
             /// </summary>
-            private void success(PlayerIOChannel.JoinData output)
+            private void success(identifier105.JoinData output)
             {
                 T result = Convert(output);
                 if (onSuccess != null)
@@ -410,14 +410,14 @@ namespace PlayerIOClient.Internal
         /// Request 27 sent by CreateJoinRoomCaller. Tags 1 to 6 follow field order, and RoomData
         /// and JoinData are repeated Metadata records under tags 4 and 5.
         /// </summary>
-        public class JoinRoomRpcRequest : MessageBase 
+        public class JoinRoomRpcRequest : identifier996 
         {
             #region "Fields and Properties"
             private string _RoomId;
             private string _RoomType;
             private bool _Visible;
-            private System.Collections.Generic.List<PlayerIOChannel.Metadata> _RoomData;
-            private System.Collections.Generic.List<PlayerIOChannel.Metadata> _JoinData;
+            private System.Collections.Generic.List<identifier105.KeyValuePair> _RoomData;
+            private System.Collections.Generic.List<identifier105.KeyValuePair> _JoinData;
             private bool _IsDevRoom;
             public string RoomId
             {
@@ -443,7 +443,7 @@ namespace PlayerIOClient.Internal
                     this._Visible = value;
                 }
             }
-            public System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.Metadata> RoomData
+            public System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.KeyValuePair> RoomData
             {
                 get {
                     return this._RoomData;
@@ -451,7 +451,7 @@ namespace PlayerIOClient.Internal
                     this._RoomData = value;
                 }
             }
-            public System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.Metadata> JoinData
+            public System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.KeyValuePair> JoinData
             {
                 get {
                     return this._JoinData;
@@ -475,44 +475,44 @@ namespace PlayerIOClient.Internal
             /// null lists. A false Visible therefore cannot be told apart from an unset one on the
             /// wire.
             /// </summary>
-            public void Serialize(Serializer writer, object sizeCacheId)
+            public void Serialize(identifier1022 writer, object sizeCacheId)
             {
                 if (RoomId != null)
                 {
-                    writer.WriteTag(1, WireType.LengthDelimited);
+                    writer.WriteTag(1, identifier1000.LengthDelimited);
                     writer.WriteString(RoomId);
                 }
                 if (RoomType != null)
                 {
-                    writer.WriteTag(2, WireType.LengthDelimited);
+                    writer.WriteTag(2, identifier1000.LengthDelimited);
                     writer.WriteString(RoomType);
                 }
                 if (Visible)
                 {
-                    writer.WriteTag(3, WireType.Varint);
+                    writer.WriteTag(3, identifier1000.Varint);
                     writer.WriteBool(Visible);
                 }
                 // RoomData entries go under tag 4 and JoinData under tag 5. The tags keep the two
                 // lists apart when read back, so swapping them would mix room data with join data.
-                if (RoomData != null&&RoomData.Count > 0) {foreach (PlayerIOChannel.Metadata c in RoomData)
+                if (RoomData != null&&RoomData.Count > 0) {foreach (identifier105.KeyValuePair c in RoomData)
                 {
                     if (c != null)
                     {
-                        writer.WriteTag(4, WireType.LengthDelimited);
+                        writer.WriteTag(4, identifier1000.LengthDelimited);
                         writer.WriteMessage(c, sizeCacheId);
                     }
                 }}
-                if (JoinData != null&&JoinData.Count > 0) {foreach (PlayerIOChannel.Metadata c in JoinData)
+                if (JoinData != null&&JoinData.Count > 0) {foreach (identifier105.KeyValuePair c in JoinData)
                 {
                     if (c != null)
                     {
-                        writer.WriteTag(5, WireType.LengthDelimited);
+                        writer.WriteTag(5, identifier1000.LengthDelimited);
                         writer.WriteMessage(c, sizeCacheId);
                     }
                 }}
                 if (IsDevRoom)
                 {
-                    writer.WriteTag(6, WireType.Varint);
+                    writer.WriteTag(6, identifier1000.Varint);
                     writer.WriteBool(IsDevRoom);
                 }
             }
@@ -520,68 +520,68 @@ namespace PlayerIOClient.Internal
             /// Tags 4 and 5 each append to their own list. Scalar tags repeated in the input keep
             /// the last value read.
             /// </summary>
-            public void Deserialize(Deserializer reader)
+            public void Deserialize(identifier1020 reader)
             {
                 int tag;
-                WireType type;
+                identifier1000 type;
                 while (reader.ReadHeader(out tag,out type))
                 {
                     switch (tag)
                     {
                         case 1:
-                            if (type == WireType.LengthDelimited)
+                            if (type == identifier1000.LengthDelimited)
                             {
                                 this.RoomId = reader.ReadString();
                             } else {
-                                throw new ProtocolParser.ProtocolBufferException(1, "RoomId");
+                                throw new identifier1015.identifier1016(1, "RoomId");
                             }
                             break;
                         case 2:
-                            if (type == WireType.LengthDelimited)
+                            if (type == identifier1000.LengthDelimited)
                             {
                                 this.RoomType = reader.ReadString();
                             } else {
-                                throw new ProtocolParser.ProtocolBufferException(2, "RoomType");
+                                throw new identifier1015.identifier1016(2, "RoomType");
                             }
                             break;
                         case 3:
-                            if (type == WireType.Varint)
+                            if (type == identifier1000.Varint)
                             {
                                 this.Visible = reader.ReadBool();
                             } else {
-                                throw new ProtocolParser.ProtocolBufferException(3, "Visible");
+                                throw new identifier1015.identifier1016(3, "Visible");
                             }
                             break;
                         case 4:
-                            if (type == WireType.LengthDelimited)
+                            if (type == identifier1000.LengthDelimited)
                             {
                                 if (this.RoomData == null)
                                 {
-                                    this.RoomData = new System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.Metadata>();
+                                    this.RoomData = new System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.KeyValuePair>();
                                 }
-                                this.RoomData.Add(reader.ReadMessage<global::PlayerIOClient.Internal.PlayerIOChannel.Metadata>(new global::PlayerIOClient.Internal.PlayerIOChannel.Metadata()));
+                                this.RoomData.Add(reader.ReadMessage<global::PlayerIOClient.Internal.identifier105.KeyValuePair>(new global::PlayerIOClient.Internal.identifier105.KeyValuePair()));
                             } else {
-                                throw new ProtocolParser.ProtocolBufferException(4, "RoomData");
+                                throw new identifier1015.identifier1016(4, "RoomData");
                             }
                             break;
                         case 5:
-                            if (type == WireType.LengthDelimited)
+                            if (type == identifier1000.LengthDelimited)
                             {
                                 if (this.JoinData == null)
                                 {
-                                    this.JoinData = new System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.Metadata>();
+                                    this.JoinData = new System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.KeyValuePair>();
                                 }
-                                this.JoinData.Add(reader.ReadMessage<global::PlayerIOClient.Internal.PlayerIOChannel.Metadata>(new global::PlayerIOClient.Internal.PlayerIOChannel.Metadata()));
+                                this.JoinData.Add(reader.ReadMessage<global::PlayerIOClient.Internal.identifier105.KeyValuePair>(new global::PlayerIOClient.Internal.identifier105.KeyValuePair()));
                             } else {
-                                throw new ProtocolParser.ProtocolBufferException(5, "JoinData");
+                                throw new identifier1015.identifier1016(5, "JoinData");
                             }
                             break;
                         case 6:
-                            if (type == WireType.Varint)
+                            if (type == identifier1000.Varint)
                             {
                                 this.IsDevRoom = reader.ReadBool();
                             } else {
-                                throw new ProtocolParser.ProtocolBufferException(6, "IsDevRoom");
+                                throw new identifier1015.identifier1016(6, "IsDevRoom");
                             }
                             break;
                         default:
@@ -603,33 +603,33 @@ namespace PlayerIOClient.Internal
                 int num = 0;
                 if (RoomId != null)
                 {
-                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(RoomId));
+                    num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(1) + global::PlayerIOClient.Internal.identifier1021.GetStringSize(RoomId));
                 }
                 if (RoomType != null)
                 {
-                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(RoomType));
+                    num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(2) + global::PlayerIOClient.Internal.identifier1021.GetStringSize(RoomType));
                 }
                 if (Visible)
                 {
-                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(3) + global::PlayerIOClient.Internal.SizeCalculator.GetBoolSize(Visible));
+                    num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(3) + global::PlayerIOClient.Internal.identifier1021.GetBoolSize(Visible));
                 }
-                if (RoomData != null&&RoomData.Count > 0) {foreach (PlayerIOChannel.Metadata k in RoomData)
+                if (RoomData != null&&RoomData.Count > 0) {foreach (identifier105.KeyValuePair k in RoomData)
                 {
                     if (k != null)
                     {
-                        num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(4) + global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(k,sizeCacheId));
+                        num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(4) + global::PlayerIOClient.Internal.identifier1021.GetMessageSize(k,sizeCacheId));
                     }
                 }}
-                if (JoinData != null&&JoinData.Count > 0) {foreach (PlayerIOChannel.Metadata item in JoinData)
+                if (JoinData != null&&JoinData.Count > 0) {foreach (identifier105.KeyValuePair item in JoinData)
                 {
                     if (item != null)
                     {
-                        num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(5) + global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(item,sizeCacheId));
+                        num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(5) + global::PlayerIOClient.Internal.identifier1021.GetMessageSize(item,sizeCacheId));
                     }
                 }}
                 if (IsDevRoom)
                 {
-                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(6) + global::PlayerIOClient.Internal.SizeCalculator.GetBoolSize(IsDevRoom));
+                    num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(6) + global::PlayerIOClient.Internal.identifier1021.GetBoolSize(IsDevRoom));
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = num;
@@ -640,12 +640,12 @@ namespace PlayerIOClient.Internal
         /// Reply to request 27: the room id along with the same join key and endpoints as JoinData,
         /// but with Endpoints under tag 3 instead of 2.
         /// </summary>
-        public class EncodedResponse : MessageBase 
+        public class EncodedResponse : identifier996 
         {
             #region "Fields and Properties"
             private string _RoomId;
             private string _JoinKey;
-            private System.Collections.Generic.List<PlayerIOChannel.Endpoint> _Endpoints;
+            private System.Collections.Generic.List<identifier105.Endpoint> _Endpoints;
             public string RoomId
             {
                 get {
@@ -662,7 +662,7 @@ namespace PlayerIOClient.Internal
                     this._JoinKey = value;
                 }
             }
-            public System.Collections.Generic.List<PlayerIOChannel.Endpoint> Endpoints
+            public System.Collections.Generic.List<identifier105.Endpoint> Endpoints
             {
                 get {
                     return this._Endpoints;
@@ -677,23 +677,23 @@ namespace PlayerIOClient.Internal
             /// Fields are written in tag order. Null strings and empty or null endpoint lists are
             /// omitted.
             /// </summary>
-            public void Serialize(Serializer writer, object sizeCacheId)
+            public void Serialize(identifier1022 writer, object sizeCacheId)
             {
                 if (RoomId != null)
                 {
-                    writer.WriteTag(1, WireType.LengthDelimited);
+                    writer.WriteTag(1, identifier1000.LengthDelimited);
                     writer.WriteString(RoomId);
                 }
                 if (JoinKey != null)
                 {
-                    writer.WriteTag(2, WireType.LengthDelimited);
+                    writer.WriteTag(2, identifier1000.LengthDelimited);
                     writer.WriteString(JoinKey);
                 }
-                if (Endpoints != null&&Endpoints.Count > 0) {foreach (PlayerIOChannel.Endpoint c in Endpoints)
+                if (Endpoints != null&&Endpoints.Count > 0) {foreach (identifier105.Endpoint c in Endpoints)
                 {
                     if (c != null)
                     {
-                        writer.WriteTag(3, WireType.LengthDelimited);
+                        writer.WriteTag(3, identifier1000.LengthDelimited);
                         writer.WriteMessage(c, sizeCacheId);
                     }
                 }}
@@ -702,40 +702,40 @@ namespace PlayerIOClient.Internal
             /// Unknown tags are skipped. A known tag with the wrong wire type throws, naming the
             /// field.
             /// </summary>
-            public void Deserialize(Deserializer reader)
+            public void Deserialize(identifier1020 reader)
             {
                 int tag;
-                WireType type;
+                identifier1000 type;
                 while (reader.ReadHeader(out tag,out type))
                 {
                     switch (tag)
                     {
                         case 1:
-                            if (type == WireType.LengthDelimited)
+                            if (type == identifier1000.LengthDelimited)
                             {
                                 this.RoomId = reader.ReadString();
                             } else {
-                                throw new ProtocolParser.ProtocolBufferException(1, "RoomId");
+                                throw new identifier1015.identifier1016(1, "RoomId");
                             }
                             break;
                         case 2:
-                            if (type == WireType.LengthDelimited)
+                            if (type == identifier1000.LengthDelimited)
                             {
                                 this.JoinKey = reader.ReadString();
                             } else {
-                                throw new ProtocolParser.ProtocolBufferException(2, "JoinKey");
+                                throw new identifier1015.identifier1016(2, "JoinKey");
                             }
                             break;
                         case 3:
-                            if (type == WireType.LengthDelimited)
+                            if (type == identifier1000.LengthDelimited)
                             {
                                 if (this.Endpoints == null)
                                 {
-                                    this.Endpoints = new System.Collections.Generic.List<PlayerIOChannel.Endpoint>();
+                                    this.Endpoints = new System.Collections.Generic.List<identifier105.Endpoint>();
                                 }
-                                this.Endpoints.Add(reader.ReadMessage<PlayerIOChannel.Endpoint>(new PlayerIOChannel.Endpoint()));
+                                this.Endpoints.Add(reader.ReadMessage<identifier105.Endpoint>(new identifier105.Endpoint()));
                             } else {
-                                throw new ProtocolParser.ProtocolBufferException(3, "Endpoints");
+                                throw new identifier1015.identifier1016(3, "Endpoints");
                             }
                             break;
                         default:
@@ -757,17 +757,17 @@ namespace PlayerIOClient.Internal
                 int num = 0;
                 if (RoomId != null)
                 {
-                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(RoomId));
+                    num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(1) + global::PlayerIOClient.Internal.identifier1021.GetStringSize(RoomId));
                 }
                 if (JoinKey != null)
                 {
-                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(JoinKey));
+                    num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(2) + global::PlayerIOClient.Internal.identifier1021.GetStringSize(JoinKey));
                 }
-                if (Endpoints != null&&Endpoints.Count > 0) {foreach (PlayerIOChannel.Endpoint c in Endpoints)
+                if (Endpoints != null&&Endpoints.Count > 0) {foreach (identifier105.Endpoint c in Endpoints)
                 {
                     if (c != null)
                     {
-                        num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(3) + global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(c,sizeCacheId));
+                        num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(3) + global::PlayerIOClient.Internal.identifier1021.GetMessageSize(c,sizeCacheId));
                     }
                 }}
                 this.cachedSizeId = sizeCacheId;
@@ -777,7 +777,7 @@ namespace PlayerIOClient.Internal
         }
         public abstract class CreateJoinRoomCaller<T>
         {
-            public PlayerIOChannel Channel;
+            public identifier105 Channel;
             private Callback<T> onSuccess;
             public string RoomId;
             public string RoomType;
@@ -786,14 +786,14 @@ namespace PlayerIOClient.Internal
             public System.Collections.Generic.Dictionary<string, string> JoinData;
             public bool IsDevRoom;
             private bool inUse = false;
-            public abstract T Convert(PlayerIOChannel.EncodedResponse output);
+            public abstract T Convert(identifier105.EncodedResponse output);
             /// <summary>
             /// Blocking create-or-join: sends request 27 and maps the EncodedResponse through
             /// Convert. Like JoinRoomCaller.Call, it ignores inUse.
             /// </summary>
             public T Call()
             {
-                return Convert(Channel.Call<PlayerIOChannel.JoinRoomRpcRequest, PlayerIOChannel.EncodedResponse, PlayerIOError>(27, new PlayerIOChannel.JoinRoomRpcRequest() { RoomId = RoomId, RoomType = RoomType, Visible = Visible, RoomData = Converter.Convert(RoomData), JoinData = Converter.Convert(JoinData), IsDevRoom = IsDevRoom }));
+                return Convert(Channel.Call<identifier105.JoinRoomRpcRequest, identifier105.EncodedResponse, PlayerIOError>(27, new identifier105.JoinRoomRpcRequest() { RoomId = RoomId, RoomType = RoomType, Visible = Visible, RoomData = identifier29.Convert(RoomData), JoinData = identifier29.Convert(JoinData), IsDevRoom = IsDevRoom }));
             }
             /// <summary>
             /// Same one-shot rule as JoinRoomCaller.CallAsync: after the first call, later calls on
@@ -807,22 +807,22 @@ namespace PlayerIOClient.Internal
                 }
                 inUse = true;
                 this.onSuccess = onSuccess;
-                PlayerIOChannel.JoinRoomRpcRequest args = new PlayerIOChannel.JoinRoomRpcRequest();
+                identifier105.JoinRoomRpcRequest args = new identifier105.JoinRoomRpcRequest();
                 args.RoomId = RoomId;
                 args.RoomType = RoomType;
                 args.Visible = Visible;
                 // Both dictionaries are converted into Metadata lists at call time. Later edits to
                 // RoomData or JoinData are not sent.
-                args.RoomData = Converter.Convert(RoomData);
-                args.JoinData = Converter.Convert(JoinData);
+                args.RoomData = identifier29.Convert(RoomData);
+                args.JoinData = identifier29.Convert(JoinData);
                 args.IsDevRoom = IsDevRoom;
-                Channel.Call<PlayerIOChannel.JoinRoomRpcRequest, PlayerIOChannel.EncodedResponse, PlayerIOError>(27, args, new Callback<PlayerIOChannel.EncodedResponse>(success), onError);
+                Channel.Call<identifier105.JoinRoomRpcRequest, identifier105.EncodedResponse, PlayerIOError>(27, args, new Callback<identifier105.EncodedResponse>(success), onError);
             }
             /// <summary>
             /// Convert runs before the null check, so a reply is converted even when onSuccess is
             /// null.
             /// </summary>
-            private void success(PlayerIOChannel.EncodedResponse output)
+            private void success(identifier105.EncodedResponse output)
             {
                 T result = Convert(output);
                 if (onSuccess != null)
@@ -835,11 +835,11 @@ namespace PlayerIOClient.Internal
         /// Search request. A ResultLimit or ResultOffset of 0 is not written, so on the wire 0
         /// means the field is unset.
         /// </summary>
-        public class RoomSearch : MessageBase 
+        public class RoomSearch : identifier996 
         {
             #region "Fields and Properties"
             private string _RoomType;
-            private System.Collections.Generic.List<PlayerIOChannel.Metadata> _SearchCriteria;
+            private System.Collections.Generic.List<identifier105.KeyValuePair> _SearchCriteria;
             private int _ResultLimit;
             private int _ResultOffset;
             private bool _OnlyDevRooms;
@@ -851,7 +851,7 @@ namespace PlayerIOClient.Internal
                     this._RoomType = value;
                 }
             }
-            public System.Collections.Generic.List<PlayerIOChannel.Metadata> SearchCriteria
+            public System.Collections.Generic.List<identifier105.KeyValuePair> SearchCriteria
             {
                 get {
                     return this._SearchCriteria;
@@ -890,18 +890,18 @@ namespace PlayerIOClient.Internal
             /// Only non-default fields are written: a non-null RoomType, non-null criteria,
             /// non-zero limit and offset, and OnlyDevRooms when true.
             /// </summary>
-            public void Serialize(Serializer writer, object sizeCacheId)
+            public void Serialize(identifier1022 writer, object sizeCacheId)
             {
                 if (RoomType != null)
                 {
-                    writer.WriteTag(1, WireType.LengthDelimited);
+                    writer.WriteTag(1, identifier1000.LengthDelimited);
                     writer.WriteString(RoomType);
                 }
-                if (SearchCriteria != null&&SearchCriteria.Count > 0) {foreach (PlayerIOChannel.Metadata c in SearchCriteria)
+                if (SearchCriteria != null&&SearchCriteria.Count > 0) {foreach (identifier105.KeyValuePair c in SearchCriteria)
                 {
                     if (c != null)
                     {
-                        writer.WriteTag(2, WireType.LengthDelimited);
+                        writer.WriteTag(2, identifier1000.LengthDelimited);
                         writer.WriteMessage(c, sizeCacheId);
                     }
                 }}
@@ -909,73 +909,73 @@ namespace PlayerIOClient.Internal
                 // values included.
                 if ((ResultLimit != 0))
                 {
-                    writer.WriteTag(3, WireType.Varint);
+                    writer.WriteTag(3, identifier1000.Varint);
                     writer.WriteInt32(ResultLimit);
                 }
                 if ((ResultOffset != 0))
                 {
-                    writer.WriteTag(4, WireType.Varint);
+                    writer.WriteTag(4, identifier1000.Varint);
                     writer.WriteInt32(ResultOffset);
                 }
                 if (OnlyDevRooms)
                 {
-                    writer.WriteTag(5, WireType.Varint);
+                    writer.WriteTag(5, identifier1000.Varint);
                     writer.WriteBool(OnlyDevRooms);
                 }
             }
             /// <summary>
             /// Each criterion arrives as its own tag-2 record and is appended in order.
             /// </summary>
-            public void Deserialize(Deserializer reader)
+            public void Deserialize(identifier1020 reader)
             {
                 int tag;
-                WireType type;
+                identifier1000 type;
                 while (reader.ReadHeader(out tag, out type))
                 {
                     switch (tag)
                     {
                         case 1:
-                            if (type == WireType.LengthDelimited)
+                            if (type == identifier1000.LengthDelimited)
                             {
                                 this.RoomType = reader.ReadString();
                             } else {
-                                throw new ProtocolParser.ProtocolBufferException(1, "RoomType");
+                                throw new identifier1015.identifier1016(1, "RoomType");
                             }
                             break;
                         case 2:
-                            if (type == WireType.LengthDelimited)
+                            if (type == identifier1000.LengthDelimited)
                             {
                                 if (this.SearchCriteria == null)
                                 {
-                                    this.SearchCriteria = new System.Collections.Generic.List<PlayerIOChannel.Metadata>();
+                                    this.SearchCriteria = new System.Collections.Generic.List<identifier105.KeyValuePair>();
                                 }
-                                this.SearchCriteria.Add(reader.ReadMessage<PlayerIOChannel.Metadata>(new PlayerIOChannel.Metadata()));
+                                this.SearchCriteria.Add(reader.ReadMessage<identifier105.KeyValuePair>(new identifier105.KeyValuePair()));
                             } else {
-                                throw new ProtocolParser.ProtocolBufferException(2, "SearchCriteria");
+                                throw new identifier1015.identifier1016(2, "SearchCriteria");
                             }
                             break;
                         case 3:
-                            if (type == WireType.Varint)
+                            if (type == identifier1000.Varint)
                             {
                                 this.ResultLimit = reader.ReadInt32();
                             } else {
-                                throw new ProtocolParser.ProtocolBufferException(3, "ResultLimit");
+                                throw new identifier1015.identifier1016(3, "ResultLimit");
                             }
                             break;
                         case 4:
-                            if (type == WireType.Varint)
+                            if (type == identifier1000.Varint)
                             {
                                 this.ResultOffset = reader.ReadInt32();
                             } else {
-                                throw new ProtocolParser.ProtocolBufferException(4, "ResultOffset");
+                                throw new identifier1015.identifier1016(4, "ResultOffset");
                             }
                             break;
                         case 5:
-                            if (type == WireType.Varint)
+                            if (type == identifier1000.Varint)
                             {
                                 this.OnlyDevRooms = reader.ReadBool();
                             } else {
-                                throw new ProtocolParser.ProtocolBufferException(5, "OnlyDevRooms");
+                                throw new identifier1015.identifier1016(5, "OnlyDevRooms");
                             }
                             break;
                         default:
@@ -998,26 +998,26 @@ namespace PlayerIOClient.Internal
                 int num = 0;
                 if (RoomType != null)
                 {
-                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(RoomType));
+                    num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(1) + global::PlayerIOClient.Internal.identifier1021.GetStringSize(RoomType));
                 }
-                if (SearchCriteria != null&&SearchCriteria.Count > 0) {foreach (PlayerIOChannel.Metadata criterion in SearchCriteria)
+                if (SearchCriteria != null&&SearchCriteria.Count > 0) {foreach (identifier105.KeyValuePair criterion in SearchCriteria)
                 {
                     if (criterion != null)
                     {
-                        num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(criterion,sizeCacheId));
+                        num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(2) + global::PlayerIOClient.Internal.identifier1021.GetMessageSize(criterion,sizeCacheId));
                     }
                 }}
                 if ((ResultLimit != 0))
                 {
-                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(3) + global::PlayerIOClient.Internal.SizeCalculator.GetInt32Size(ResultLimit));
+                    num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(3) + global::PlayerIOClient.Internal.identifier1021.GetInt32Size(ResultLimit));
                 }
                 if ((ResultOffset != 0))
                 {
-                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(4) + global::PlayerIOClient.Internal.SizeCalculator.GetInt32Size(ResultOffset));
+                    num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(4) + global::PlayerIOClient.Internal.identifier1021.GetInt32Size(ResultOffset));
                 }
                 if (OnlyDevRooms)
                 {
-                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(5) + global::PlayerIOClient.Internal.SizeCalculator.GetBoolSize(OnlyDevRooms));
+                    num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(5) + global::PlayerIOClient.Internal.identifier1021.GetBoolSize(OnlyDevRooms));
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = num;
@@ -1028,11 +1028,11 @@ namespace PlayerIOClient.Internal
         /// Search result: one tag-1 record per room. An empty result leaves Rooms null after
         /// deserializing, not an empty list.
         /// </summary>
-        public class EncodedRooms : MessageBase 
+        public class EncodedRooms : identifier996 
         {
             #region "Fields and Properties"
-            private System.Collections.Generic.List<PlayerIOChannel.PlayerIOProtocol_EncodedResponseItem> _Rooms;
-            public System.Collections.Generic.List<PlayerIOChannel.PlayerIOProtocol_EncodedResponseItem> Rooms
+            private System.Collections.Generic.List<identifier105.PlayerIOProtocol_EncodedResponseItem> _Rooms;
+            public System.Collections.Generic.List<identifier105.PlayerIOProtocol_EncodedResponseItem> Rooms
             {
                 get {
                     return this._Rooms;
@@ -1043,37 +1043,37 @@ namespace PlayerIOClient.Internal
             #endregion
             private object cachedSizeId = null;
             private int cachedSize = 0;
-            public void Serialize(Serializer writer, object sizeCacheId)
+            public void Serialize(identifier1022 writer, object sizeCacheId)
             {
                 // Null rooms are skipped here and in CalculateSize alike, so the count and the
                 // size stay consistent.
-                if (Rooms != null&&Rooms.Count > 0) {foreach (PlayerIOChannel.PlayerIOProtocol_EncodedResponseItem c in Rooms)
+                if (Rooms != null&&Rooms.Count > 0) {foreach (identifier105.PlayerIOProtocol_EncodedResponseItem c in Rooms)
                 {
                     if (c != null)
                     {
-                        writer.WriteTag(1, WireType.LengthDelimited);
+                        writer.WriteTag(1, identifier1000.LengthDelimited);
                         writer.WriteMessage(c, sizeCacheId);
                     }
                 }}
             }
-            public void Deserialize(Deserializer reader)
+            public void Deserialize(identifier1020 reader)
             {
                 int tag;
-                WireType type;
+                identifier1000 type;
                 while (reader.ReadHeader(out tag,out type))
                 {
                     switch (tag)
                     {
                         case 1:
-                            if (type == WireType.LengthDelimited)
+                            if (type == identifier1000.LengthDelimited)
                             {
                                 if (Rooms == null)
                                 {
-                                    Rooms = new System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.PlayerIOProtocol_EncodedResponseItem>();
+                                    Rooms = new System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.PlayerIOProtocol_EncodedResponseItem>();
                                 }
-                                Rooms.Add(reader.ReadMessage<global::PlayerIOClient.Internal.PlayerIOChannel.PlayerIOProtocol_EncodedResponseItem>(new global::PlayerIOClient.Internal.PlayerIOChannel.PlayerIOProtocol_EncodedResponseItem()));
+                                Rooms.Add(reader.ReadMessage<global::PlayerIOClient.Internal.identifier105.PlayerIOProtocol_EncodedResponseItem>(new global::PlayerIOClient.Internal.identifier105.PlayerIOProtocol_EncodedResponseItem()));
                             } else {
-                                throw new ProtocolParser.ProtocolBufferException(1, "Rooms");
+                                throw new identifier1015.identifier1016(1, "Rooms");
                             }
                             break;
                         default:
@@ -1092,11 +1092,11 @@ namespace PlayerIOClient.Internal
                     return cachedSize;
                 }
                 int num = 0;
-                if (Rooms != null&&Rooms.Count > 0) {foreach (PlayerIOChannel.PlayerIOProtocol_EncodedResponseItem f in Rooms)
+                if (Rooms != null&&Rooms.Count > 0) {foreach (identifier105.PlayerIOProtocol_EncodedResponseItem f in Rooms)
                 {
                     if (f != null)
                     {
-                        num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(f,sizeCacheId));
+                        num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(1) + global::PlayerIOClient.Internal.identifier1021.GetMessageSize(f,sizeCacheId));
                     }
                 }}
                 this.cachedSizeId = sizeCacheId;
@@ -1104,13 +1104,13 @@ namespace PlayerIOClient.Internal
                 return num;
             }
         }
-        public partial class PlayerIOProtocol_EncodedResponseItem : MessageBase 
+        public partial class PlayerIOProtocol_EncodedResponseItem : identifier996 
         {
             #region "Fields and Properties"
             private string _RoomId;
             private string _RoomType;
             private int _OnlineUsers;
-            private System.Collections.Generic.List<PlayerIOChannel.Metadata> _RoomData;
+            private System.Collections.Generic.List<identifier105.KeyValuePair> _RoomData;
             public string RoomId
             {
                 get {
@@ -1135,7 +1135,7 @@ namespace PlayerIOClient.Internal
                     this._OnlineUsers = value;
                 }
             }
-            public System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.Metadata> RoomData
+            public System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.KeyValuePair> RoomData
             {
                 get {
                     return this._RoomData;
@@ -1148,29 +1148,29 @@ namespace PlayerIOClient.Internal
             /// Fields are written in tag order 1 to 4. A zero OnlineUsers and null or empty values
             /// are omitted, so they read back as defaults.
             /// </summary>
-            public void Serialize(Serializer writer, object sizeCacheId)
+            public void Serialize(identifier1022 writer, object sizeCacheId)
             {
                 if (RoomId != null)
                 {
-                    writer.WriteTag(1, WireType.LengthDelimited);
+                    writer.WriteTag(1, identifier1000.LengthDelimited);
                     writer.WriteString(RoomId);
                 }
                 if (RoomType != null)
                 {
-                    writer.WriteTag(2, WireType.LengthDelimited);
+                    writer.WriteTag(2, identifier1000.LengthDelimited);
                     writer.WriteString(RoomType);
                 }
                 if ((OnlineUsers != 0))
                 {
-                    writer.WriteTag(3, WireType.Varint);
+                    writer.WriteTag(3, identifier1000.Varint);
                     writer.WriteInt32(OnlineUsers);
                 }
                 // Each Metadata entry is its own tag-4 record, and null entries are skipped.
-                if (RoomData != null&&RoomData.Count > 0) {foreach (PlayerIOChannel.Metadata c in RoomData)
+                if (RoomData != null&&RoomData.Count > 0) {foreach (identifier105.KeyValuePair c in RoomData)
                 {
                     if (c != null)
                     {
-                        writer.WriteTag(4, WireType.LengthDelimited);
+                        writer.WriteTag(4, identifier1000.LengthDelimited);
                         writer.WriteMessage(c, sizeCacheId);
                     }
                 }}

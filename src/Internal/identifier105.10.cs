@@ -46,7 +46,7 @@ namespace PlayerIOClient.Internal {
           // A repeated message field adds one tag and one length-prefixed body per element. Null
           // elements are skipped here, and they must also be skipped when writing, so that the
           // size and the output agree.
-          foreach (global::PlayerIOClient.Internal.identifier105.identifier171 element in identifier668) {
+          foreach (global::PlayerIOClient.Internal.identifier105.Endpoint element in identifier668) {
             if (element != null) {
               size += identifier1021.GetTagSize(8) + identifier1021.GetMessageSize(element, sizeCacheId);
             }
@@ -604,7 +604,7 @@ namespace PlayerIOClient.Internal {
     {
       private string extendedRoomId;
       private int onlineCount;
-      private System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.identifier116> roomData;
+      private System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.KeyValuePair> roomData;
       private System.Collections.Generic.List<uint> onlineUserIds;
       private System.Collections.Generic.List<string> onlinePlayerTokens;
 
@@ -617,7 +617,7 @@ namespace PlayerIOClient.Internal {
         set { onlineCount = value; }
       }
 
-      public System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.identifier116> identifier700 {
+      public System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.KeyValuePair> identifier700 {
         get { return roomData; }
         set { roomData = value; }
       }
@@ -641,7 +641,7 @@ namespace PlayerIOClient.Internal {
           writer.WriteInt32(identifier699);
         }
         if (identifier700 != null) {
-          foreach (global::PlayerIOClient.Internal.identifier105.identifier116 element in identifier700) {
+          foreach (global::PlayerIOClient.Internal.identifier105.KeyValuePair element in identifier700) {
             if (element != null) {
               writer.WriteTag(3, identifier1000.LengthDelimited);
               writer.WriteMessage(element, sizeCacheId);
@@ -690,8 +690,8 @@ namespace PlayerIOClient.Internal {
               }
             case 3: {
                 if (wireType == identifier1000.LengthDelimited) {
-                  if (identifier700 == null) identifier700 = new System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.identifier116>();
-                  identifier700.Add(reader.ReadMessage(new global::PlayerIOClient.Internal.identifier105.identifier116()));
+                  if (identifier700 == null) identifier700 = new System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.KeyValuePair>();
+                  identifier700.Add(reader.ReadMessage(new global::PlayerIOClient.Internal.identifier105.KeyValuePair()));
                 } else {
                   throw new identifier1015.identifier1016(3, "RoomData");
                 }
@@ -735,7 +735,7 @@ namespace PlayerIOClient.Internal {
           size += identifier1021.GetTagSize(2) + identifier1021.GetInt32Size(identifier699);
         }
         if (identifier700 != null) {
-          foreach (global::PlayerIOClient.Internal.identifier105.identifier116 element in identifier700) {
+          foreach (global::PlayerIOClient.Internal.identifier105.KeyValuePair element in identifier700) {
             if (element != null) {
               size += identifier1021.GetTagSize(3) + identifier1021.GetMessageSize(element, sizeCacheId);
             }

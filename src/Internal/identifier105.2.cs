@@ -12,7 +12,7 @@ namespace PlayerIOClient.Internal {
 
     #region Nested types
 
-    public partial class identifier195 : identifier996 {
+    public partial class PlayerIOProtocol_EncodedResponseItem : identifier996 {
 
       /// <summary>
       /// Reads fields until ReadHeader reports no more. Fields may arrive in any order. A repeated
@@ -27,19 +27,19 @@ namespace PlayerIOClient.Internal {
               // A known field number with the wrong wire type throws rather than being skipped.
               // Only unknown field numbers are tolerated.
               if (wire_type == identifier1000.LengthDelimited) {
-                identifier196 = reader.ReadString();
+                RoomId = reader.ReadString();
               } else throw new identifier1015.identifier1016(1, "Id");
               break;
             }
             case 2: {
               if (wire_type == identifier1000.LengthDelimited) {
-                identifier197 = reader.ReadString();
+                RoomType = reader.ReadString();
               } else throw new identifier1015.identifier1016(2, "RoomType");
               break;
             }
             case 3: {
               if (wire_type == identifier1000.Varint) {
-                identifier198 = reader.ReadInt32();
+                OnlineUsers = reader.ReadInt32();
               } else throw new identifier1015.identifier1016(3, "OnlineUsers");
               break;
             }
@@ -47,10 +47,10 @@ namespace PlayerIOClient.Internal {
               if (wire_type == identifier1000.LengthDelimited) {
                 // The list is created only when the first element arrives. A message with no
                 // field-4 entries leaves it null, not empty, so readers must handle null.
-                if (identifier199 == null) identifier199 = new scg::List<identifier105.identifier116>();
+                if (RoomData == null) RoomData = new scg::List<identifier105.KeyValuePair>();
                 // Each field-4 entry appends one element, so repeated entries accumulate in
                 // arrival order rather than replacing the list.
-                identifier199.Add(reader.ReadMessage<identifier105.identifier116>(new identifier105.identifier116()));
+                RoomData.Add(reader.ReadMessage<identifier105.KeyValuePair>(new identifier105.KeyValuePair()));
               } else throw new identifier1015.identifier1016(4, "RoomData");
               break;
             }
@@ -67,7 +67,7 @@ namespace PlayerIOClient.Internal {
       #region MessageDecoder
 
       // cached size when serialized
-      public identifier195() {
+      public PlayerIOProtocol_EncodedResponseItem() {
       }
 
       private object cachedSizeId = null;
@@ -83,17 +83,17 @@ namespace PlayerIOClient.Internal {
           return cachedSize;
         } else {
           int size = 0;
-          if (identifier196 != null) {
-            size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(identifier196);
+          if (RoomId != null) {
+            size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(RoomId);
           }
-          if (identifier197 != null) {
-            size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(identifier197);
+          if (RoomType != null) {
+            size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(RoomType);
           }
-          if (identifier198 != 0) {
-            size += identifier1021.GetTagSize(3) + identifier1021.GetInt32Size(identifier198);
+          if (OnlineUsers != 0) {
+            size += identifier1021.GetTagSize(3) + identifier1021.GetInt32Size(OnlineUsers);
           }
-          if (identifier199 != null && identifier199.Count > 0) {
-            foreach (identifier105.identifier116 element in identifier199) {
+          if (RoomData != null && RoomData.Count > 0) {
+            foreach (identifier105.KeyValuePair element in RoomData) {
               if (element != null) {
                 size += identifier1021.GetTagSize(4) + identifier1021.GetMessageSize(element, sizeCacheId);
               }
@@ -122,12 +122,12 @@ namespace PlayerIOClient.Internal {
       public int ResultLimit;
       public int ResultOffset;
       public bool OnlyDevRooms;
-      public abstract T Convert(identifier105.identifier193 output);
+      public abstract T Convert(identifier105.EncodedRooms output);
 
       public T Call() {
         // Blocking form. It sends request 30 and converts the reply. The async form builds the
         // same request, so the two must be kept in step.
-        return Convert(Channel.Call<identifier105.identifier187, identifier105.identifier193, PlayerIOError>(30, new identifier105.identifier187{identifier188 = RoomType, identifier189 = identifier29.Convert(SearchCriteria), identifier190 = ResultLimit, identifier191 = ResultOffset, identifier192 = OnlyDevRooms}));
+        return Convert(Channel.Call<identifier105.RoomSearch, identifier105.EncodedRooms, PlayerIOError>(30, new identifier105.RoomSearch{RoomType = RoomType, SearchCriteria = identifier29.Convert(SearchCriteria), ResultLimit = ResultLimit, ResultOffset = ResultOffset, OnlyDevRooms = OnlyDevRooms}));
       }
 
       private bool inUse = false;
@@ -143,11 +143,11 @@ namespace PlayerIOClient.Internal {
           // Channel.Call is also rejected.
           this.inUse = true;
           this.onSuccess = onSuccess;
-          Channel.Call<identifier105.identifier187, identifier105.identifier193, PlayerIOError>(30, new identifier105.identifier187{identifier188 = RoomType, identifier189 = identifier29.Convert(SearchCriteria), identifier190 = ResultLimit, identifier191 = ResultOffset, identifier192 = OnlyDevRooms}, success, onError);
+          Channel.Call<identifier105.RoomSearch, identifier105.EncodedRooms, PlayerIOError>(30, new identifier105.RoomSearch{RoomType = RoomType, SearchCriteria = identifier29.Convert(SearchCriteria), ResultLimit = ResultLimit, ResultOffset = ResultOffset, OnlyDevRooms = OnlyDevRooms}, success, onError);
         } else throw new System.Exception("Caller already in use");
       }
 
-      private void success(identifier105.identifier193 output) {
+      private void success(identifier105.EncodedRooms output) {
         // Convert runs even when no success callback was given. Any exception it throws is raised
         // regardless of whether a callback exists.
         T result = Convert(output);
@@ -347,7 +347,7 @@ namespace PlayerIOClient.Internal {
       private string error;
       private string details;
       private string stacktrace;
-      private scg::List<identifier105.identifier116> extraData;
+      private scg::List<identifier105.KeyValuePair> extraData;
 
       public string identifier208{
         get { return source; }
@@ -369,7 +369,7 @@ namespace PlayerIOClient.Internal {
         set { stacktrace = value; }
       }
 
-      public scg::List<identifier105.identifier116> identifier212 {
+      public scg::List<identifier105.KeyValuePair> identifier212 {
         get { return extraData; }
         set { extraData = value; }
       }
@@ -398,7 +398,7 @@ namespace PlayerIOClient.Internal {
         // Null entries in the extra-data list are skipped here and in CalculateSize alike, which
         // keeps the written length and the computed size equal.
         if (identifier212 != null && identifier212.Count > 0) {
-          foreach (identifier105.identifier116 element in identifier212) {
+          foreach (identifier105.KeyValuePair element in identifier212) {
             if (element != null) {
               writer.WriteTag(5, identifier1000.LengthDelimited);
               writer.WriteMessage(element, sizeCacheId);
@@ -439,8 +439,8 @@ namespace PlayerIOClient.Internal {
             case 5: {
               if (wire_type == identifier1000.LengthDelimited) {
                 // The extra-data list stays null when no field-5 entries arrive.
-                if (identifier212 == null) identifier212 = new scg::List<identifier105.identifier116>();
-                identifier212.Add(reader.ReadMessage<identifier105.identifier116>(new identifier105.identifier116()));
+                if (identifier212 == null) identifier212 = new scg::List<identifier105.KeyValuePair>();
+                identifier212.Add(reader.ReadMessage<identifier105.KeyValuePair>(new identifier105.KeyValuePair()));
               } else throw new identifier1015.identifier1016(5, "ExtraData");
               break;
             }
@@ -479,7 +479,7 @@ namespace PlayerIOClient.Internal {
             size += identifier1021.GetTagSize(4) + identifier1021.GetStringSize(identifier211);
           }
           if (identifier212 != null && identifier212.Count > 0) {
-            foreach (identifier105.identifier116 element in identifier212) {
+            foreach (identifier105.KeyValuePair element in identifier212) {
               if (element != null) {
                 size += identifier1021.GetTagSize(5) + identifier1021.GetMessageSize(element, sizeCacheId);
               }
@@ -566,7 +566,7 @@ namespace PlayerIOClient.Internal {
     public class identifier215 : identifier996 {
       private string extendedRoomId;
       private int visible;
-      private scg::List<identifier105.identifier116> roomData;
+      private scg::List<identifier105.KeyValuePair> roomData;
 
       public string identifier216{
         get { return extendedRoomId; }
@@ -578,7 +578,7 @@ namespace PlayerIOClient.Internal {
         set { visible = value; }
       }
 
-      public scg::List<identifier105.identifier116> identifier218 {
+      public scg::List<identifier105.KeyValuePair> identifier218 {
         get { return roomData; }
         set { roomData = value; }
       }
@@ -598,7 +598,7 @@ namespace PlayerIOClient.Internal {
         }
         // Each non-null room-data entry becomes its own field-3 record.
         if (identifier218 != null && identifier218.Count > 0) {
-          foreach (identifier105.identifier116 element in identifier218) {
+          foreach (identifier105.KeyValuePair element in identifier218) {
             if (element != null) {
               writer.WriteTag(3, identifier1000.LengthDelimited);
               writer.WriteMessage(element, sizeCacheId);
@@ -628,8 +628,8 @@ namespace PlayerIOClient.Internal {
               if (wire_type == identifier1000.LengthDelimited) {
                 // The room-data list is created lazily and stays null if the message has no
                 // field-3 records.
-                if (identifier218 == null) identifier218 = new scg::List<identifier105.identifier116>();
-                identifier218.Add(reader.ReadMessage<identifier105.identifier116>(new identifier105.identifier116()));
+                if (identifier218 == null) identifier218 = new scg::List<identifier105.KeyValuePair>();
+                identifier218.Add(reader.ReadMessage<identifier105.KeyValuePair>(new identifier105.KeyValuePair()));
               } else throw new identifier1015.identifier1016(3, "RoomData");
               break;
             }
@@ -662,7 +662,7 @@ namespace PlayerIOClient.Internal {
             size += identifier1021.GetTagSize(2) + identifier1021.GetInt32Size(identifier217);
           }
           if (identifier218 != null && identifier218.Count > 0) {
-            foreach (identifier105.identifier116 element in identifier218) {
+            foreach (identifier105.KeyValuePair element in identifier218) {
               if (element != null) {
                 size += identifier1021.GetTagSize(3) + identifier1021.GetMessageSize(element, sizeCacheId);
               }

@@ -1004,11 +1004,11 @@ namespace PlayerIOClient.Internal
         public partial class identifier264 : identifier996
         {
             private identifier105.identifier276 item;
-            private List<identifier105.identifier268> entries;
+            private List<identifier105.Changeset> entries;
             private bool flag;
 
             public identifier105.identifier276 identifier265 { get { return item; } set { item = value; } }
-            public List<identifier105.identifier268> identifier266 { get { return entries; } set { entries = value; } }
+            public List<identifier105.Changeset> identifier266 { get { return entries; } set { entries = value; } }
             public bool identifier267 { get { return flag; } set { flag = value; } }
         }
     }

@@ -17,18 +17,18 @@ namespace PlayerIOClient.Internal {
             public List<identifier231> StopIndexValue;
             public int Limit;
             private bool inUse = false;
-            public abstract T Convert(identifier296 output);
+            public abstract T Convert(LoadIndexRangeOutput output);
             /// <summary>
             /// This is the blocking form. It returns whatever Convert makes of the reply and does
             /// not touch inUse, so it can run any number of times.
             /// </summary>
             public T Call() {
-                return Convert(Channel.Call<identifier290, identifier296, PlayerIOError>(97, new identifier290() {
-                    identifier291 = Table,
-                    identifier292 = Index,
-                    identifier293 = StartIndexValue,
-                    identifier294 = StopIndexValue,
-                    identifier295 = Limit
+                return Convert(Channel.Call<LoadIndexRangeArgs, LoadIndexRangeOutput, PlayerIOError>(97, new LoadIndexRangeArgs() {
+                    Table = Table,
+                    Index = Index,
+                    StartIndexValue = StartIndexValue,
+                    StopIndexValue = StopIndexValue,
+                    Limit = Limit
                 }));
             }
             /// <summary>
@@ -42,13 +42,13 @@ namespace PlayerIOClient.Internal {
                     this.onSuccess = onSuccess;
                     // Table, Index, the index lists and Limit are read at this moment. Changing
                     // them after CallAsync returns does not change the request that was sent.
-                    Channel.Call<identifier290, identifier296, PlayerIOError>(97, new identifier290() {
-                        identifier291 = Table,
-                        identifier292 = Index,
-                        identifier293 = StartIndexValue,
-                        identifier294 = StopIndexValue,
-                        identifier295 = Limit
-                    }, new Callback<identifier296>(success), onError);
+                    Channel.Call<LoadIndexRangeArgs, LoadIndexRangeOutput, PlayerIOError>(97, new LoadIndexRangeArgs() {
+                        Table = Table,
+                        Index = Index,
+                        StartIndexValue = StartIndexValue,
+                        StopIndexValue = StopIndexValue,
+                        Limit = Limit
+                    }, new Callback<LoadIndexRangeOutput>(success), onError);
                 } else {
                     throw new Exception("Caller already in use");
                 }
@@ -57,7 +57,7 @@ namespace PlayerIOClient.Internal {
             /// Convert always runs, even when no success callback was given, so any side effects of
             /// Convert still happen. Errors go straight to onError and never pass through here.
             /// </summary>
-            private void success(identifier296 output) {
+            private void success(LoadIndexRangeOutput output) {
                 T result = Convert(output);
                 if (onSuccess != null)
                     onSuccess(result);
@@ -855,7 +855,7 @@ namespace PlayerIOClient.Internal {
         public class identifier328 : identifier996 {
             private string _Version;
             private int _Coins;
-            private List<identifier332> _Items;
+            private List<cloudVaultItem> _Items;
             public string identifier329 {
                 get {
                     return _Version;
@@ -872,7 +872,7 @@ namespace PlayerIOClient.Internal {
                     _Coins = value;
                 }
             }
-            public List<identifier332> identifier331 {
+            public List<cloudVaultItem> identifier331 {
                 get {
                     return _Items;
                 }
@@ -892,7 +892,7 @@ namespace PlayerIOClient.Internal {
                     writer.WriteInt32(_Coins);
                 }
                 if (_Items != null && _Items.Count > 0)
-                    foreach (identifier332 value in _Items) {
+                    foreach (cloudVaultItem value in _Items) {
                         if (value != null) {
                             writer.WriteTag(3, identifier1000.LengthDelimited);
                             writer.WriteMessage(value, sizeCacheId);
@@ -921,8 +921,8 @@ namespace PlayerIOClient.Internal {
                         case 3:
                             if (wireType == identifier1000.LengthDelimited) {
                                 if (_Items == null)
-                                    _Items = new List<identifier332>();
-                                _Items.Add(reader.ReadMessage(new identifier332()));
+                                    _Items = new List<cloudVaultItem>();
+                                _Items.Add(reader.ReadMessage(new cloudVaultItem()));
                             } else
                                 throw new identifier1015.identifier1016(3, "Items");
                             break;
@@ -944,7 +944,7 @@ namespace PlayerIOClient.Internal {
                 if (_Coins != 0)
                     num += identifier1021.GetTagSize(2) + identifier1021.GetInt32Size(_Coins);
                 if (_Items != null && _Items.Count > 0)
-                    foreach (identifier332 items in _Items) {
+                    foreach (cloudVaultItem items in _Items) {
                         if (items != null)
                             num += identifier1021.GetTagSize(3) + identifier1021.GetMessageSize(items, sizeCacheId);
                     }

@@ -18,7 +18,7 @@ namespace PlayerIOClient.Internal {
 					switch (fieldNumber) {
 						case 1:
 							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.LengthDelimited) {
-								this.identifier463 = reader.ReadString();
+								this.DefillCode = reader.ReadString();
 							} else {
 								// A known field number arriving with the wrong wire type is
 								// treated as malformed input and aborts the whole read, rather
@@ -47,12 +47,12 @@ namespace PlayerIOClient.Internal {
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int size = 0;
-				if (identifier463 != null) {
+				if (DefillCode != null) {
 					// Field numbers 1 to 15 take a one-byte tag on the protobuf wire. Field 1
 					// holding the string "abc" therefore costs 1 byte of tag plus the string's own
 					// encoded size.
 					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(1 /* LastVersion */);
-					size += global::PlayerIOClient.Internal.identifier1021.GetStringSize(identifier463);
+					size += global::PlayerIOClient.Internal.identifier1021.GetStringSize(DefillCode);
 				}
 				// The cache is written only after a full computation. This keeps it from holding a
 				// partial sum.
@@ -384,7 +384,7 @@ namespace PlayerIOClient.Internal {
 					
 					// The request copies LastVersion at the moment of the call. Changing it
 					// afterwards does not affect a request already sent.
-					identifier463 = LastVersion
+					DefillCode = LastVersion
 					
 				}));
 			}
@@ -401,7 +401,7 @@ namespace PlayerIOClient.Internal {
 					this.onSuccess = onSuccess;
 					Channel.Call<global::PlayerIOClient.Internal.identifier105.identifier462, global::PlayerIOClient.Internal.identifier105.identifier464, global::PlayerIOClient.PlayerIOError>(271, new global::PlayerIOClient.Internal.identifier105.identifier462 {
 						
-						identifier463 = LastVersion
+						DefillCode = LastVersion
 						
 					}, success, onError);
 				} else {

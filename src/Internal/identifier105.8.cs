@@ -498,8 +498,8 @@ namespace PlayerIOClient.Internal {
 		/// null.
 		/// </summary>
 		public class identifier512 : identifier996 {
-			private identifier105.identifier126 state;
-			public identifier105.identifier126 identifier513 {
+			private identifier105.PlayerInsightState state;
+			public identifier105.PlayerInsightState identifier513 {
 				get { return state; }
 				set { state = value; }
 			}
@@ -522,7 +522,7 @@ namespace PlayerIOClient.Internal {
 							break;
 						case 1:
 							if (wireType == identifier1000.LengthDelimited)
-								identifier513 = reader.ReadMessage(new identifier105.identifier126());
+								identifier513 = reader.ReadMessage(new identifier105.PlayerInsightState());
 							else
 								throw new identifier1015.identifier1016(1, "State");
 							break;
@@ -688,8 +688,8 @@ namespace PlayerIOClient.Internal {
 		/// Response to the segment update, carrying the resulting state.
 		/// </summary>
 		public class identifier517 : identifier996 {
-			private identifier105.identifier126 state;
-			public identifier105.identifier126 identifier518 {
+			private identifier105.PlayerInsightState state;
+			public identifier105.PlayerInsightState identifier518 {
 				get { return state; }
 				set { state = value; }
 			}
@@ -712,7 +712,7 @@ namespace PlayerIOClient.Internal {
 							break;
 						case 1:
 							if (wireType == identifier1000.LengthDelimited)
-								identifier518 = reader.ReadMessage(new identifier105.identifier126());
+								identifier518 = reader.ReadMessage(new identifier105.PlayerInsightState());
 							else
 								throw new identifier1015.identifier1016(1, "State");
 							break;

@@ -18,13 +18,13 @@ namespace PlayerIOClient.Internal {
 			public string ClientAPI;
 			public Dictionary<string, string> ClientInfo;
 			
-			public abstract T Convert(identifier632 output);
+			public abstract T Convert(V_SteamConnectResponse output);
 			
 			public T Call() {
 				// Blocking form: sends the request on Channel and converts the reply. It does not
 				// touch or check inUse, so it can be called any number of times, even after
 				// CallAsync.
-				return Convert(Channel.Call<identifier625, identifier632, PlayerIOError>(421, new identifier625 { identifier626 = GameId, identifier627 = SteamAppId, identifier628 = SteamSessionTicket, identifier629 = PlayerInsightSegments, identifier630 = ClientAPI, identifier631 = identifier29.Convert(ClientInfo) }));
+				return Convert(Channel.Call<V_SteamConnect, V_SteamConnectResponse, PlayerIOError>(421, new V_SteamConnect { GameId = GameId, SteamAppId = SteamAppId, SteamSessionTicket = SteamSessionTicket, PlayerInsightSegments = PlayerInsightSegments, ClientAPI = ClientAPI, ClientInfo = identifier29.Convert(ClientInfo) }));
 			}
 
 			/// <summary>
@@ -41,7 +41,7 @@ namespace PlayerIOClient.Internal {
 					this.onSuccess = onSuccess;
 					// The request is built the same way as in Call; keep the two in step when
 					// adding fields. Errors go straight to onError and bypass Convert.
-					Channel.Call<identifier625, identifier632, PlayerIOError>(421, new identifier625 { identifier626 = GameId, identifier627 = SteamAppId, identifier628 = SteamSessionTicket, identifier629 = PlayerInsightSegments, identifier630 = ClientAPI, identifier631 = identifier29.Convert(ClientInfo) }, success, onError);
+					Channel.Call<V_SteamConnect, V_SteamConnectResponse, PlayerIOError>(421, new V_SteamConnect { GameId = GameId, SteamAppId = SteamAppId, SteamSessionTicket = SteamSessionTicket, PlayerInsightSegments = PlayerInsightSegments, ClientAPI = ClientAPI, ClientInfo = identifier29.Convert(ClientInfo) }, success, onError);
 				} else {
 					throw new Exception("Caller already in use");
 				}
@@ -52,7 +52,7 @@ namespace PlayerIOClient.Internal {
 			/// and the caller's onSuccess is not run. A null onSuccess is allowed and the result is
 			/// simply dropped.
 			/// </summary>
-			private void success(identifier632 output) {
+			private void success(V_SteamConnectResponse output) {
 				T result = Convert(output);
 				if (this.onSuccess != null) this.onSuccess(result);
 			}
@@ -506,8 +506,8 @@ namespace PlayerIOClient.Internal {
 			private byte[] encryptionKey;
 			public byte[] identifier667 { get {return encryptionKey;} set {encryptionKey = value;} }
 
-			private List<identifier105.identifier171> validEndpoints;
-			public List<identifier105.identifier171> identifier668 { get {return validEndpoints;} set {validEndpoints = value;} }
+			private List<identifier105.Endpoint> validEndpoints;
+			public List<identifier105.Endpoint> identifier668 { get {return validEndpoints;} set {validEndpoints = value;} }
 
 			private string developmentServerRequiredVersion;
 			public string identifier669 { get {return developmentServerRequiredVersion;} set {developmentServerRequiredVersion = value;} }
@@ -568,7 +568,7 @@ namespace PlayerIOClient.Internal {
 				// Null entries in the list are skipped, so the number of entries sent can be
 				// smaller than Count.
 				if (identifier668 != null && identifier668.Count > 0) {
-					foreach (identifier105.identifier171 loopValue in identifier668) {
+					foreach (identifier105.Endpoint loopValue in identifier668) {
 						if (loopValue != null) {
 							writer.WriteTag(8, identifier1000.LengthDelimited);
 							// The nested message is sized and written with the same sizeCacheId as
@@ -679,10 +679,10 @@ namespace PlayerIOClient.Internal {
 							break;
 						case 8:
 							if (wireType == identifier1000.LengthDelimited) {
-								if (identifier668 == null) identifier668 = new List<identifier105.identifier171>();
+								if (identifier668 == null) identifier668 = new List<identifier105.Endpoint>();
 								// Each nested endpoint is read into a new object, so entries never
 								// share state with each other.
-								identifier668.Add(reader.ReadMessage(new identifier105.identifier171()));
+								identifier668.Add(reader.ReadMessage(new identifier105.Endpoint()));
 							} else {
 								throw new identifier1015.identifier1016(8, "ValidEndpoints");
 							}

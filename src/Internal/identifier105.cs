@@ -27,14 +27,14 @@ public abstract partial class identifier105 {
   /// <summary>
   /// Abstract string property; each subclass decides where it is stored and how it is used.
   /// </summary>
-  public abstract string identifier106 { get; set; }
+  public abstract string Token { get; set; }
 
   /// <summary>
   /// Blocking connect, method id 10. clientInfo goes through KeyVal.Convert before sending. The
   /// whole response object is returned rather than a single field, so callers read what they need
   /// from it.
   /// </summary>
-  public identifier119 Connect(
+  public AuthenticateOutput Connect(
       string gameId, string connectionId, string userId,
       string auth, string partnerId,
       List<string> playerInsightSegments,
@@ -42,16 +42,16 @@ public abstract partial class identifier105 {
       Dictionary<string, string> clientInfo) {
     // Ids are numbered in steps of three across this file (10, 13, 21, 24, 27, 30 and so on). A
     // new operation should take an id the server expects, not simply the next free number.
-    var res = Call<identifier107, identifier119, PlayerIOError>(10,
-               new identifier107 {
-                 identifier108 = gameId,
-                 identifier109 = connectionId,
-                 identifier110 = userId,
-                 identifier111 = auth,
-                 identifier112 = partnerId,
-                 identifier113 = playerInsightSegments,
-                 identifier114 = clientAPI,
-                 identifier115 = KeyVal.Convert(clientInfo)
+    var res = Call<AuthenticateArgs, AuthenticateOutput, PlayerIOError>(10,
+               new AuthenticateArgs {
+                 GameId = gameId,
+                 ConnectionId = connectionId,
+                 UserId = userId,
+                 Auth = auth,
+                 PartnerId = partnerId,
+                 PlayerInsightSegments = playerInsightSegments,
+                 ClientAPI = clientAPI,
+                 ClientInfo = identifier29.Convert(clientInfo)
                });
     return res;
   }
@@ -65,21 +65,21 @@ public abstract partial class identifier105 {
       List<string> playerInsightSegments,
       string clientAPI,
       Dictionary<string, string> clientInfo,
-      Callback<identifier119> onSuccess, Callback<PlayerIOError> onError) {
-    Call<identifier107, identifier119, PlayerIOError>(10,
-               new identifier107 {
-                 identifier108 = gameId,
-                 identifier109 = connectionId,
-                 identifier110 = userId,
-                 identifier111 = auth,
-                 identifier112 = partnerId,
-                 identifier113 = playerInsightSegments,
-                 identifier114 = clientAPI,
-                 identifier115 = KeyVal.Convert(clientInfo)
+      Callback<AuthenticateOutput> onSuccess, Callback<PlayerIOError> onError) {
+    Call<AuthenticateArgs, AuthenticateOutput, PlayerIOError>(10,
+               new AuthenticateArgs {
+                 GameId = gameId,
+                 ConnectionId = connectionId,
+                 UserId = userId,
+                 Auth = auth,
+                 PartnerId = partnerId,
+                 PlayerInsightSegments = playerInsightSegments,
+                 ClientAPI = clientAPI,
+                 ClientInfo = identifier29.Convert(clientInfo)
                },
                (onSuccess != null) ?
-                 new Callback<identifier119>(result => { onSuccess(result); }) :
-                 (Callback<identifier119>)null,
+                 new Callback<AuthenticateOutput>(result => { onSuccess(result); }) :
+                 (Callback<AuthenticateOutput>)null,
                onError);
   }
 
@@ -88,22 +88,22 @@ public abstract partial class identifier105 {
   /// with KeyVal.Convert. playerInsightSegments and playCodes are sent as the lists given, without
   /// conversion.
   /// </summary>
-  public identifier141 Authenticate(
+  public ConnectOutput Authenticate(
       string gameId, string connectionId,
       Dictionary<string, string> authenticationArguments,
       List<string> playerInsightSegments,
       string clientAPI,
       Dictionary<string, string> clientInfo,
       List<string> playCodes) {
-    var res = Call<identifier133, identifier141, PlayerIOError>(13,
+    var res = Call<identifier133, ConnectOutput, PlayerIOError>(13,
                new identifier133 {
-                 identifier134 = gameId,
-                 identifier135 = connectionId,
-                 identifier136 = KeyVal.Convert(authenticationArguments),
-                 identifier137 = playerInsightSegments,
-                 identifier138 = clientAPI,
-                 identifier139 = KeyVal.Convert(clientInfo),
-                 identifier140 = playCodes
+                 GameId = gameId,
+                 ConnectionId = connectionId,
+                 AuthenticationArguments = identifier29.Convert(authenticationArguments),
+                 PlayerInsightSegments = playerInsightSegments,
+                 ClientAPI = clientAPI,
+                 ClientInfo = identifier29.Convert(clientInfo),
+                 PlayCodes = playCodes
                });
     return res;
   }
@@ -117,20 +117,20 @@ public abstract partial class identifier105 {
       string clientAPI,
       Dictionary<string, string> clientInfo,
       List<string> playCodes,
-      Callback<identifier141> onSuccess, Callback<PlayerIOError> onError) {
-    Call<identifier133, identifier141, PlayerIOError>(13,
+      Callback<ConnectOutput> onSuccess, Callback<PlayerIOError> onError) {
+    Call<identifier133, ConnectOutput, PlayerIOError>(13,
                new identifier133 {
-                 identifier134 = gameId,
-                 identifier135 = connectionId,
-                 identifier136 = KeyVal.Convert(authenticationArguments),
-                 identifier137 = playerInsightSegments,
-                 identifier138 = clientAPI,
-                 identifier139 = KeyVal.Convert(clientInfo),
-                 identifier140 = playCodes
+                 GameId = gameId,
+                 ConnectionId = connectionId,
+                 AuthenticationArguments = identifier29.Convert(authenticationArguments),
+                 PlayerInsightSegments = playerInsightSegments,
+                 ClientAPI = clientAPI,
+                 ClientInfo = identifier29.Convert(clientInfo),
+                 PlayCodes = playCodes
                },
                (onSuccess != null) ?
-                 new Callback<identifier141>(result => { onSuccess(result); }) :
-                 (Callback<identifier141>)null,
+                 new Callback<ConnectOutput>(result => { onSuccess(result); }) :
+                 (Callback<ConnectOutput>)null,
                onError);
   }
 
@@ -142,15 +142,15 @@ public abstract partial class identifier105 {
       string roomId, string roomType, bool visible,
       Dictionary<string, string> roomData,
       bool isDevRoom) {
-    var res = Call<identifier155, identifier161, PlayerIOError>(21,
+    var res = Call<identifier155, CreateRoomOutput, PlayerIOError>(21,
                new identifier155 {
-                 identifier156 = roomId,
-                 identifier157 = roomType,
-                 identifier158 = visible,
-                 identifier159 = KeyVal.Convert(roomData),
-                 identifier160 = isDevRoom
+                 RoomId = roomId,
+                 RoomType = roomType,
+                 Visible = visible,
+                 RoomData = identifier29.Convert(roomData),
+                 IsDevRoom = isDevRoom
                });
-    return res.identifier162;
+    return res.RoomId;
   }
   /// <summary>
   /// Callback form of CreateRoom. The success callback receives only that string field, matching
@@ -161,17 +161,17 @@ public abstract partial class identifier105 {
       Dictionary<string, string> roomData,
       bool isDevRoom,
       Callback<string> onSuccess, Callback<PlayerIOError> onError) {
-    Call<identifier155, identifier161, PlayerIOError>(21,
+    Call<identifier155, CreateRoomOutput, PlayerIOError>(21,
                new identifier155 {
-                 identifier156 = roomId,
-                 identifier157 = roomType,
-                 identifier158 = visible,
-                 identifier159 = KeyVal.Convert(roomData),
-                 identifier160 = isDevRoom
+                 RoomId = roomId,
+                 RoomType = roomType,
+                 Visible = visible,
+                 RoomData = identifier29.Convert(roomData),
+                 IsDevRoom = isDevRoom
                },
                (onSuccess != null) ?
-                 new Callback<identifier161>(result => { onSuccess(result.identifier162); }) :
-                 (Callback<identifier161>)null,
+                 new Callback<CreateRoomOutput>(result => { onSuccess(result.RoomId); }) :
+                 (Callback<CreateRoomOutput>)null,
                onError);
   }
 
@@ -179,15 +179,15 @@ public abstract partial class identifier105 {
   /// Joins an existing room with method id 24. joinData is converted with KeyVal.Convert, and the
   /// whole response is returned.
   /// </summary>
-  public identifier168 JoinRoom(
+  public JoinData JoinRoom(
       string roomId,
       Dictionary<string, string> joinData,
       bool isDevRoom) {
-    var res = Call<identifier164, identifier168, PlayerIOError>(24,
-               new identifier164 {
-                 identifier165 = roomId,
-                 identifier166 = KeyVal.Convert(joinData),
-                 identifier167 = isDevRoom
+    var res = Call<FairLoginPositionRpcRequest, JoinData, PlayerIOError>(24,
+               new FairLoginPositionRpcRequest {
+                 RoomId = roomId,
+                 JoinData = identifier29.Convert(joinData),
+                 IsDevRoom = isDevRoom
                });
     return res;
   }
@@ -198,16 +198,16 @@ public abstract partial class identifier105 {
       string roomId,
       Dictionary<string, string> joinData,
       bool isDevRoom,
-      Callback<identifier168> onSuccess, Callback<PlayerIOError> onError) {
-    Call<identifier164, identifier168, PlayerIOError>(24,
-               new identifier164 {
-                 identifier165 = roomId,
-                 identifier166 = KeyVal.Convert(joinData),
-                 identifier167 = isDevRoom
+      Callback<JoinData> onSuccess, Callback<PlayerIOError> onError) {
+    Call<FairLoginPositionRpcRequest, JoinData, PlayerIOError>(24,
+               new FairLoginPositionRpcRequest {
+                 RoomId = roomId,
+                 JoinData = identifier29.Convert(joinData),
+                 IsDevRoom = isDevRoom
                },
                (onSuccess != null) ?
-                 new Callback<identifier168>(result => { onSuccess(result); }) :
-                 (Callback<identifier168>)null,
+                 new Callback<JoinData>(result => { onSuccess(result); }) :
+                 (Callback<JoinData>)null,
                onError);
   }
 
@@ -215,19 +215,19 @@ public abstract partial class identifier105 {
   /// Create and join in one request, method id 27. roomData and joinData are converted separately
   /// and sent in two different fields, so they must not be swapped.
   /// </summary>
-  public identifier182 CreateJoinRoom(
+  public EncodedResponse CreateJoinRoom(
       string roomId, string roomType, bool visible,
       Dictionary<string, string> roomData,
       Dictionary<string, string> joinData,
       bool isDevRoom) {
-    var res = Call<identifier175, identifier182, PlayerIOError>(27,
-               new identifier175 {
-                 identifier176 = roomId,
-                 identifier177 = roomType,
-                 identifier178 = visible,
-                 identifier179 = KeyVal.Convert(roomData),
-                 identifier180 = KeyVal.Convert(joinData),
-                 identifier181 = isDevRoom
+    var res = Call<JoinRoomRpcRequest, EncodedResponse, PlayerIOError>(27,
+               new JoinRoomRpcRequest {
+                 RoomId = roomId,
+                 RoomType = roomType,
+                 Visible = visible,
+                 RoomData = identifier29.Convert(roomData),
+                 JoinData = identifier29.Convert(joinData),
+                 IsDevRoom = isDevRoom
                });
     return res;
   }
@@ -239,19 +239,19 @@ public abstract partial class identifier105 {
       Dictionary<string, string> roomData,
       Dictionary<string, string> joinData,
       bool isDevRoom,
-      Callback<identifier182> onSuccess, Callback<PlayerIOError> onError) {
-    Call<identifier175, identifier182, PlayerIOError>(27,
-               new identifier175 {
-                 identifier176 = roomId,
-                 identifier177 = roomType,
-                 identifier178 = visible,
-                 identifier179 = KeyVal.Convert(roomData),
-                 identifier180 = KeyVal.Convert(joinData),
-                 identifier181 = isDevRoom
+      Callback<EncodedResponse> onSuccess, Callback<PlayerIOError> onError) {
+    Call<JoinRoomRpcRequest, EncodedResponse, PlayerIOError>(27,
+               new JoinRoomRpcRequest {
+                 RoomId = roomId,
+                 RoomType = roomType,
+                 Visible = visible,
+                 RoomData = identifier29.Convert(roomData),
+                 JoinData = identifier29.Convert(joinData),
+                 IsDevRoom = isDevRoom
                },
                (onSuccess != null) ?
-                 new Callback<identifier182>(result => { onSuccess(result); }) :
-                 (Callback<identifier182>)null,
+                 new Callback<EncodedResponse>(result => { onSuccess(result); }) :
+                 (Callback<EncodedResponse>)null,
                onError);
   }
 
@@ -264,17 +264,17 @@ public abstract partial class identifier105 {
       Dictionary<string, string> searchCriteria,
       int resultLimit, int resultOffset,
       bool onlyDevRooms) {
-    var res = Call<identifier187, identifier193, PlayerIOError>(30,
-               new identifier187 {
-                 identifier188 = roomType,
-                 identifier189 = KeyVal.Convert(searchCriteria),
-                 identifier190 = resultLimit,
-                 identifier191 = resultOffset,
-                 identifier192 = onlyDevRooms
+    var res = Call<RoomSearch, EncodedRooms, PlayerIOError>(30,
+               new RoomSearch {
+                 RoomType = roomType,
+                 SearchCriteria = identifier29.Convert(searchCriteria),
+                 ResultLimit = resultLimit,
+                 ResultOffset = resultOffset,
+                 OnlyDevRooms = onlyDevRooms
                });
     // This conversion runs on the caller's thread in the blocking form, but inside the success
     // lambda in the callback form.
-    return KeyVal.Convert(res.identifier194);
+    return identifier29.Convert(res.Rooms);
   }
   /// <summary>
   /// Callback form of ListRooms. The RoomInfo[] conversion happens before onSuccess is invoked.
@@ -285,17 +285,17 @@ public abstract partial class identifier105 {
       int resultLimit, int resultOffset,
       bool onlyDevRooms,
       Callback<RoomInfo[]> onSuccess, Callback<PlayerIOError> onError) {
-    Call<identifier187, identifier193, PlayerIOError>(30,
-               new identifier187 {
-                 identifier188 = roomType,
-                 identifier189 = KeyVal.Convert(searchCriteria),
-                 identifier190 = resultLimit,
-                 identifier191 = resultOffset,
-                 identifier192 = onlyDevRooms
+    Call<RoomSearch, EncodedRooms, PlayerIOError>(30,
+               new RoomSearch {
+                 RoomType = roomType,
+                 SearchCriteria = identifier29.Convert(searchCriteria),
+                 ResultLimit = resultLimit,
+                 ResultOffset = resultOffset,
+                 OnlyDevRooms = onlyDevRooms
                },
                (onSuccess != null) ?
-                 new Callback<identifier193>(result => { onSuccess(KeyVal.Convert(result.identifier194)); }) :
-                 (Callback<identifier193>)null,
+                 new Callback<EncodedRooms>(result => { onSuccess(identifier29.Convert(result.Rooms)); }) :
+                 (Callback<EncodedRooms>)null,
                onError);
   }
 
@@ -348,7 +348,7 @@ public abstract partial class identifier105 {
                  identifier209 = error,
                  identifier210 = details,
                  identifier211 = stacktrace,
-                 identifier212 = KeyVal.Convert(extraData)
+                 identifier212 = identifier29.Convert(extraData)
                });
   }
   /// <summary>
@@ -364,7 +364,7 @@ public abstract partial class identifier105 {
                  identifier209 = error,
                  identifier210 = details,
                  identifier211 = stacktrace,
-                 identifier212 = KeyVal.Convert(extraData)
+                 identifier212 = identifier29.Convert(extraData)
                },
                (onSuccess != null) ?
                  new Callback<identifier213>(result => { onSuccess(); }) :
@@ -384,7 +384,7 @@ public abstract partial class identifier105 {
                new identifier215 {
                  identifier216 = extendedRoomId,
                  identifier217 = visible,
-                 identifier218 = KeyVal.Convert(roomData)
+                 identifier218 = identifier29.Convert(roomData)
                });
   }
   /// <summary>
@@ -399,7 +399,7 @@ public abstract partial class identifier105 {
                new identifier215 {
                  identifier216 = extendedRoomId,
                  identifier217 = visible,
-                 identifier218 = KeyVal.Convert(roomData)
+                 identifier218 = identifier29.Convert(roomData)
                },
                (onSuccess != null) ?
                  new Callback<identifier219>(result => { onSuccess(); }) :
@@ -472,33 +472,33 @@ public abstract partial class identifier105 {
   /// </summary>
   public List<string> SaveObjectChanges(
       identifier276 lockType,
-      List<identifier268> changesets,
+      List<Changeset> changesets,
       bool createIfMissing) {
-    var res = Call<identifier264, identifier274, PlayerIOError>(88,
+    var res = Call<identifier264, SaveChangesOutput, PlayerIOError>(88,
                new identifier264 {
                  identifier265 = lockType,
                  identifier266 = changesets,
                  identifier267 = createIfMissing
                });
-    return res.identifier275;
+    return res.Versions;
   }
   /// <summary>
   /// Callback form of SaveObjectChanges.
   /// </summary>
   public void SaveObjectChanges(
       identifier276 lockType,
-      List<identifier268> changesets,
+      List<Changeset> changesets,
       bool createIfMissing,
       Callback<List<string>> onSuccess, Callback<PlayerIOError> onError) {
-    Call<identifier264, identifier274, PlayerIOError>(88,
+    Call<identifier264, SaveChangesOutput, PlayerIOError>(88,
                new identifier264 {
                  identifier265 = lockType,
                  identifier266 = changesets,
                  identifier267 = createIfMissing
                },
                (onSuccess != null) ?
-                 new Callback<identifier274>(result => { onSuccess(result.identifier275); }) :
-                 (Callback<identifier274>)null,
+                 new Callback<SaveChangesOutput>(result => { onSuccess(result.Versions); }) :
+                 (Callback<SaveChangesOutput>)null,
                onError);
   }
 
@@ -507,9 +507,9 @@ public abstract partial class identifier105 {
   /// </summary>
   public void DeleteObjects(
       List<identifier258> objectIds) {
-    Call<identifier278, identifier280, PlayerIOError>(91,
-               new identifier278 {
-                 identifier279 = objectIds
+    Call<ObjectIdsArgs, EmptyOutput, PlayerIOError>(91,
+               new ObjectIdsArgs {
+                 ObjectIds = objectIds
                });
   }
   /// <summary>
@@ -518,13 +518,13 @@ public abstract partial class identifier105 {
   public void DeleteObjects(
       List<identifier258> objectIds,
       Callback onSuccess, Callback<PlayerIOError> onError) {
-    Call<identifier278, identifier280, PlayerIOError>(91,
-               new identifier278 {
-                 identifier279 = objectIds
+    Call<ObjectIdsArgs, EmptyOutput, PlayerIOError>(91,
+               new ObjectIdsArgs {
+                 ObjectIds = objectIds
                },
                (onSuccess != null) ?
-                 new Callback<identifier280>(result => { onSuccess(); }) :
-                 (Callback<identifier280>)null,
+                 new Callback<EmptyOutput>(result => { onSuccess(); }) :
+                 (Callback<EmptyOutput>)null,
                onError);
   }
 
@@ -536,14 +536,14 @@ public abstract partial class identifier105 {
       string table, string index,
       List<identifier231> indexValue,
       int limit) {
-    var res = Call<identifier282, identifier287, PlayerIOError>(94,
-               new identifier282 {
-                 identifier283 = table,
-                 identifier284 = index,
-                 identifier285 = indexValue,
-                 identifier286 = limit
+    var res = Call<LoadIndexArgs, LoadIndexOutput, PlayerIOError>(94,
+               new LoadIndexArgs {
+                 Table = table,
+                 Index = index,
+                 IndexValue = indexValue,
+                 Limit = limit
                });
-    return res.identifier288;
+    return res.Objects;
   }
   /// <summary>
   /// Callback form of LoadMatchingObjects.
@@ -553,16 +553,16 @@ public abstract partial class identifier105 {
       List<identifier231> indexValue,
       int limit,
       Callback<List<identifier249>> onSuccess, Callback<PlayerIOError> onError) {
-    Call<identifier282, identifier287, PlayerIOError>(94,
-               new identifier282 {
-                 identifier283 = table,
-                 identifier284 = index,
-                 identifier285 = indexValue,
-                 identifier286 = limit
+    Call<LoadIndexArgs, LoadIndexOutput, PlayerIOError>(94,
+               new LoadIndexArgs {
+                 Table = table,
+                 Index = index,
+                 IndexValue = indexValue,
+                 Limit = limit
                },
                (onSuccess != null) ?
-                 new Callback<identifier287>(result => { onSuccess(result.identifier288); }) :
-                 (Callback<identifier287>)null,
+                 new Callback<LoadIndexOutput>(result => { onSuccess(result.Objects); }) :
+                 (Callback<LoadIndexOutput>)null,
                onError);
   }
 
@@ -575,15 +575,15 @@ public abstract partial class identifier105 {
       List<identifier231> startIndexValue,
       List<identifier231> stopIndexValue,
       int limit) {
-    var res = Call<identifier290, identifier296, PlayerIOError>(97,
-               new identifier290 {
-                 identifier291 = table,
-                 identifier292 = index,
-                 identifier293 = startIndexValue,
-                 identifier294 = stopIndexValue,
-                 identifier295 = limit
+    var res = Call<LoadIndexRangeArgs, LoadIndexRangeOutput, PlayerIOError>(97,
+               new LoadIndexRangeArgs {
+                 Table = table,
+                 Index = index,
+                 StartIndexValue = startIndexValue,
+                 StopIndexValue = stopIndexValue,
+                 Limit = limit
                });
-    return res.identifier297;
+    return res.Objects;
   }
   /// <summary>
   /// Callback form of LoadIndexRange.
@@ -594,17 +594,17 @@ public abstract partial class identifier105 {
       List<identifier231> stopIndexValue,
       int limit,
       Callback<List<identifier249>> onSuccess, Callback<PlayerIOError> onError) {
-    Call<identifier290, identifier296, PlayerIOError>(97,
-               new identifier290 {
-                 identifier291 = table,
-                 identifier292 = index,
-                 identifier293 = startIndexValue,
-                 identifier294 = stopIndexValue,
-                 identifier295 = limit
+    Call<LoadIndexRangeArgs, LoadIndexRangeOutput, PlayerIOError>(97,
+               new LoadIndexRangeArgs {
+                 Table = table,
+                 Index = index,
+                 StartIndexValue = startIndexValue,
+                 StopIndexValue = stopIndexValue,
+                 Limit = limit
                },
                (onSuccess != null) ?
-                 new Callback<identifier296>(result => { onSuccess(result.identifier297); }) :
-                 (Callback<identifier296>)null,
+                 new Callback<LoadIndexRangeOutput>(result => { onSuccess(result.Objects); }) :
+                 (Callback<LoadIndexRangeOutput>)null,
                onError);
   }
 
@@ -732,11 +732,11 @@ public abstract partial class identifier105 {
   /// </summary>
   public identifier328 PayVaultConsume(
       List<string> ids) {
-    var res = Call<identifier338, identifier340, PlayerIOError>(166,
-               new identifier338 {
-                 identifier339 = ids
+    var res = Call<cloudVaultLoadMultipleArgs, cloudVaultLoadMultipleOutput, PlayerIOError>(166,
+               new cloudVaultLoadMultipleArgs {
+                 Ids = ids
                });
-    return res.identifier341;
+    return res.VaultContents;
   }
   /// <summary>
   /// Callback form of PayVaultConsume.
@@ -744,13 +744,13 @@ public abstract partial class identifier105 {
   public void PayVaultConsume(
       List<string> ids,
       Callback<identifier328> onSuccess, Callback<PlayerIOError> onError) {
-    Call<identifier338, identifier340, PlayerIOError>(166,
-               new identifier338 {
-                 identifier339 = ids
+    Call<cloudVaultLoadMultipleArgs, cloudVaultLoadMultipleOutput, PlayerIOError>(166,
+               new cloudVaultLoadMultipleArgs {
+                 Ids = ids
                },
                (onSuccess != null) ?
-                 new Callback<identifier340>(result => { onSuccess(result.identifier341); }) :
-                 (Callback<identifier340>)null,
+                 new Callback<cloudVaultLoadMultipleOutput>(result => { onSuccess(result.VaultContents); }) :
+                 (Callback<cloudVaultLoadMultipleOutput>)null,
                onError);
   }
 
@@ -760,12 +760,12 @@ public abstract partial class identifier105 {
   public identifier328 PayVaultCredit(
       uint amount,
       string reason) {
-    var res = Call<identifier343, identifier346, PlayerIOError>(169,
-               new identifier343 {
-                 identifier344 = amount,
-                 identifier345 = reason
+    var res = Call<cloudVaultEarnArgs, cloudVaultEarnOutput, PlayerIOError>(169,
+               new cloudVaultEarnArgs {
+                 Amount = amount,
+                 Reason = reason
                });
-    return res.identifier347;
+    return res.VaultContents;
   }
   /// <summary>
   /// Callback form of PayVaultCredit.
@@ -774,14 +774,14 @@ public abstract partial class identifier105 {
       uint amount,
       string reason,
       Callback<identifier328> onSuccess, Callback<PlayerIOError> onError) {
-    Call<identifier343, identifier346, PlayerIOError>(169,
-               new identifier343 {
-                 identifier344 = amount,
-                 identifier345 = reason
+    Call<cloudVaultEarnArgs, cloudVaultEarnOutput, PlayerIOError>(169,
+               new cloudVaultEarnArgs {
+                 Amount = amount,
+                 Reason = reason
                },
                (onSuccess != null) ?
-                 new Callback<identifier346>(result => { onSuccess(result.identifier347); }) :
-                 (Callback<identifier346>)null,
+                 new Callback<cloudVaultEarnOutput>(result => { onSuccess(result.VaultContents); }) :
+                 (Callback<cloudVaultEarnOutput>)null,
                onError);
   }
 
@@ -791,12 +791,12 @@ public abstract partial class identifier105 {
   public identifier328 PayVaultDebit(
       uint amount,
       string reason) {
-    var res = Call<identifier349, identifier352, PlayerIOError>(172,
-               new identifier349 {
-                 identifier350 = amount,
-                 identifier351 = reason
+    var res = Call<cloudVaultSpendArgs, cloudVaultSpendOutput, PlayerIOError>(172,
+               new cloudVaultSpendArgs {
+                 Amount = amount,
+                 Reason = reason
                });
-    return res.identifier353;
+    return res.VaultContents;
   }
   /// <summary>
   /// Callback form of PayVaultDebit.
@@ -805,14 +805,14 @@ public abstract partial class identifier105 {
       uint amount,
       string reason,
       Callback<identifier328> onSuccess, Callback<PlayerIOError> onError) {
-    Call<identifier349, identifier352, PlayerIOError>(172,
-               new identifier349 {
-                 identifier350 = amount,
-                 identifier351 = reason
+    Call<cloudVaultSpendArgs, cloudVaultSpendOutput, PlayerIOError>(172,
+               new cloudVaultSpendArgs {
+                 Amount = amount,
+                 Reason = reason
                },
                (onSuccess != null) ?
-                 new Callback<identifier352>(result => { onSuccess(result.identifier353); }) :
-                 (Callback<identifier352>)null,
+                 new Callback<cloudVaultSpendOutput>(result => { onSuccess(result.VaultContents); }) :
+                 (Callback<cloudVaultSpendOutput>)null,
                onError);
   }
 
@@ -820,30 +820,30 @@ public abstract partial class identifier105 {
   /// Buy with method id 175. The storeItems flag is passed through unchanged.
   /// </summary>
   public identifier328 PayVaultBuy(
-      List<identifier358> items,
+      List<cloudVaultUnlockItem> items,
       bool storeItems) {
-    var res = Call<identifier355, identifier361, PlayerIOError>(175,
-               new identifier355 {
-                 identifier356 = items,
-                 identifier357 = storeItems
+    var res = Call<cloudVaultUnlockArgs, cloudVaultUnlockOutput, PlayerIOError>(175,
+               new cloudVaultUnlockArgs {
+                 Items = items,
+                 StoreItems = storeItems
                });
-    return res.identifier362;
+    return res.VaultContents;
   }
   /// <summary>
   /// Callback form of PayVaultBuy.
   /// </summary>
   public void PayVaultBuy(
-      List<identifier358> items,
+      List<cloudVaultUnlockItem> items,
       bool storeItems,
       Callback<identifier328> onSuccess, Callback<PlayerIOError> onError) {
-    Call<identifier355, identifier361, PlayerIOError>(175,
-               new identifier355 {
-                 identifier356 = items,
-                 identifier357 = storeItems
+    Call<cloudVaultUnlockArgs, cloudVaultUnlockOutput, PlayerIOError>(175,
+               new cloudVaultUnlockArgs {
+                 Items = items,
+                 StoreItems = storeItems
                },
                (onSuccess != null) ?
-                 new Callback<identifier361>(result => { onSuccess(result.identifier362); }) :
-                 (Callback<identifier361>)null,
+                 new Callback<cloudVaultUnlockOutput>(result => { onSuccess(result.VaultContents); }) :
+                 (Callback<cloudVaultUnlockOutput>)null,
                onError);
   }
 
@@ -851,26 +851,26 @@ public abstract partial class identifier105 {
   /// Give with method id 178. It takes the same item type as Buy but has no flag.
   /// </summary>
   public identifier328 PayVaultGive(
-      List<identifier358> items) {
-    var res = Call<identifier364, identifier366, PlayerIOError>(178,
-               new identifier364 {
-                 identifier365 = items
+      List<cloudVaultUnlockItem> items) {
+    var res = Call<cloudVaultUnlockedArgs, VaultBuyOutput, PlayerIOError>(178,
+               new cloudVaultUnlockedArgs {
+                 Items = items
                });
-    return res.identifier367;
+    return res.VaultContents;
   }
   /// <summary>
   /// Callback form of PayVaultGive.
   /// </summary>
   public void PayVaultGive(
-      List<identifier358> items,
+      List<cloudVaultUnlockItem> items,
       Callback<identifier328> onSuccess, Callback<PlayerIOError> onError) {
-    Call<identifier364, identifier366, PlayerIOError>(178,
-               new identifier364 {
-                 identifier365 = items
+    Call<cloudVaultUnlockedArgs, VaultBuyOutput, PlayerIOError>(178,
+               new cloudVaultUnlockedArgs {
+                 Items = items
                },
                (onSuccess != null) ?
-                 new Callback<identifier366>(result => { onSuccess(result.identifier367); }) :
-                 (Callback<identifier366>)null,
+                 new Callback<VaultBuyOutput>(result => { onSuccess(result.VaultContents); }) :
+                 (Callback<VaultBuyOutput>)null,
                onError);
   }
 
@@ -881,14 +881,14 @@ public abstract partial class identifier105 {
   public Dictionary<string, string> PayVaultPaymentInfo(
       string provider,
       Dictionary<string, string> purchaseArguments,
-      List<identifier358> items) {
-    var res = Call<identifier369, identifier373, PlayerIOError>(181,
-               new identifier369 {
-                 identifier370 = provider,
-                 identifier371 = KeyVal.Convert(purchaseArguments),
-                 identifier372 = items
+      List<cloudVaultUnlockItem> items) {
+    var res = Call<VaultBuyPaymentInput, VaultBuyPaymentOutput, PlayerIOError>(181,
+               new VaultBuyPaymentInput {
+                 Provider = provider,
+                 ProviderArguments = identifier29.Convert(purchaseArguments),
+                 Items = items
                });
-    return KeyVal.Convert(res.identifier374);
+    return identifier29.Convert(res.ProviderArguments);
   }
   /// <summary>
   /// Callback form of PayVaultPaymentInfo. The response is converted inside the lambda before
@@ -897,30 +897,30 @@ public abstract partial class identifier105 {
   public void PayVaultPaymentInfo(
       string provider,
       Dictionary<string, string> purchaseArguments,
-      List<identifier358> items,
+      List<cloudVaultUnlockItem> items,
       Callback<Dictionary<string, string>> onSuccess, Callback<PlayerIOError> onError) {
-    Call<identifier369, identifier373, PlayerIOError>(181,
-               new identifier369 {
-                 identifier370 = provider,
-                 identifier371 = KeyVal.Convert(purchaseArguments),
-                 identifier372 = items
+    Call<VaultBuyPaymentInput, VaultBuyPaymentOutput, PlayerIOError>(181,
+               new VaultBuyPaymentInput {
+                 Provider = provider,
+                 ProviderArguments = identifier29.Convert(purchaseArguments),
+                 Items = items
                },
                (onSuccess != null) ?
-                 new Callback<identifier373>(result => { onSuccess(KeyVal.Convert(result.identifier374)); }) :
-                 (Callback<identifier373>)null,
+                 new Callback<VaultBuyPaymentOutput>(result => { onSuccess(identifier29.Convert(result.ProviderArguments)); }) :
+                 (Callback<VaultBuyPaymentOutput>)null,
                onError);
   }
 
   /// <summary>
   /// Method id 184. providerArguments is converted, and the whole response is returned.
   /// </summary>
-  public identifier379 PayVaultUsePaymentInfo(
+  public VaultInventoryPaymentOutput PayVaultUsePaymentInfo(
       string provider,
       Dictionary<string, string> providerArguments) {
-    var res = Call<identifier376, identifier379, PlayerIOError>(184,
-               new identifier376 {
-                 identifier377 = provider,
-                 identifier378 = KeyVal.Convert(providerArguments)
+    var res = Call<VaultInventoryPaymentInput, VaultInventoryPaymentOutput, PlayerIOError>(184,
+               new VaultInventoryPaymentInput {
+                 Provider = provider,
+                 ProviderArguments = identifier29.Convert(providerArguments)
                });
     return res;
   }
@@ -930,15 +930,15 @@ public abstract partial class identifier105 {
   public void PayVaultUsePaymentInfo(
       string provider,
       Dictionary<string, string> providerArguments,
-      Callback<identifier379> onSuccess, Callback<PlayerIOError> onError) {
-    Call<identifier376, identifier379, PlayerIOError>(184,
-               new identifier376 {
-                 identifier377 = provider,
-                 identifier378 = KeyVal.Convert(providerArguments)
+      Callback<VaultInventoryPaymentOutput> onSuccess, Callback<PlayerIOError> onError) {
+    Call<VaultInventoryPaymentInput, VaultInventoryPaymentOutput, PlayerIOError>(184,
+               new VaultInventoryPaymentInput {
+                 Provider = provider,
+                 ProviderArguments = identifier29.Convert(providerArguments)
                },
                (onSuccess != null) ?
-                 new Callback<identifier379>(result => { onSuccess(result); }) :
-                 (Callback<identifier379>)null,
+                 new Callback<VaultInventoryPaymentOutput>(result => { onSuccess(result); }) :
+                 (Callback<VaultInventoryPaymentOutput>)null,
                onError);
   }
 
@@ -948,10 +948,10 @@ public abstract partial class identifier105 {
   public void PartnerPayTrigger(
       string key,
       uint count) {
-    Call<identifier383, identifier386, PlayerIOError>(200,
-               new identifier383 {
-                 identifier384 = key,
-                 identifier385 = count
+    Call<VaultServiceMessage, VaultInventoryWantsServiceOutput, PlayerIOError>(200,
+               new VaultServiceMessage {
+                 Key = key,
+                 Count = count
                });
   }
   /// <summary>
@@ -961,14 +961,14 @@ public abstract partial class identifier105 {
       string key,
       uint count,
       Callback onSuccess, Callback<PlayerIOError> onError) {
-    Call<identifier383, identifier386, PlayerIOError>(200,
-               new identifier383 {
-                 identifier384 = key,
-                 identifier385 = count
+    Call<VaultServiceMessage, VaultInventoryWantsServiceOutput, PlayerIOError>(200,
+               new VaultServiceMessage {
+                 Key = key,
+                 Count = count
                },
                (onSuccess != null) ?
-                 new Callback<identifier386>(result => { onSuccess(); }) :
-                 (Callback<identifier386>)null,
+                 new Callback<VaultInventoryWantsServiceOutput>(result => { onSuccess(); }) :
+                 (Callback<VaultInventoryWantsServiceOutput>)null,
                onError);
   }
 
@@ -977,9 +977,9 @@ public abstract partial class identifier105 {
   /// </summary>
   public void PartnerPaySetTag(
       string partnerId) {
-    Call<identifier388, identifier390, PlayerIOError>(203,
-               new identifier388 {
-                 identifier389 = partnerId
+    Call<PayVaultRefreshInput, PayVaultRefreshOutput, PlayerIOError>(203,
+               new PayVaultRefreshInput {
+                 PartnerId = partnerId
                });
   }
   /// <summary>
@@ -988,24 +988,24 @@ public abstract partial class identifier105 {
   public void PartnerPaySetTag(
       string partnerId,
       Callback onSuccess, Callback<PlayerIOError> onError) {
-    Call<identifier388, identifier390, PlayerIOError>(203,
-               new identifier388 {
-                 identifier389 = partnerId
+    Call<PayVaultRefreshInput, PayVaultRefreshOutput, PlayerIOError>(203,
+               new PayVaultRefreshInput {
+                 PartnerId = partnerId
                },
                (onSuccess != null) ?
-                 new Callback<identifier390>(result => { onSuccess(); }) :
-                 (Callback<identifier390>)null,
+                 new Callback<PayVaultRefreshOutput>(result => { onSuccess(); }) :
+                 (Callback<PayVaultRefreshOutput>)null,
                onError);
   }
 
   /// <summary>
   /// Method id 213. It sends lastVersion and returns the whole response.
   /// </summary>
-  public identifier394 NotificationsRefresh(
+  public PaymentProvidersResponse NotificationsRefresh(
       string lastVersion) {
-    var res = Call<identifier392, identifier394, PlayerIOError>(213,
-               new identifier392 {
-                 identifier393 = lastVersion
+    var res = Call<PaymentProvidersRequest, PaymentProvidersResponse, PlayerIOError>(213,
+               new PaymentProvidersRequest {
+                 LastVersion = lastVersion
                });
     return res;
   }
@@ -1014,14 +1014,14 @@ public abstract partial class identifier105 {
   /// </summary>
   public void NotificationsRefresh(
       string lastVersion,
-      Callback<identifier394> onSuccess, Callback<PlayerIOError> onError) {
-    Call<identifier392, identifier394, PlayerIOError>(213,
-               new identifier392 {
-                 identifier393 = lastVersion
+      Callback<PaymentProvidersResponse> onSuccess, Callback<PlayerIOError> onError) {
+    Call<PaymentProvidersRequest, PaymentProvidersResponse, PlayerIOError>(213,
+               new PaymentProvidersRequest {
+                 LastVersion = lastVersion
                },
                (onSuccess != null) ?
-                 new Callback<identifier394>(result => { onSuccess(result); }) :
-                 (Callback<identifier394>)null,
+                 new Callback<PaymentProvidersResponse>(result => { onSuccess(result); }) :
+                 (Callback<PaymentProvidersResponse>)null,
                onError);
   }
 }
