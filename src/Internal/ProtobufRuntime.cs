@@ -54,7 +54,8 @@ namespace PlayerIOClient.Internal
 		}
 
 		/// <summary>
-		/// Reads the next field header; false at the end of the message.
+		/// Reads the next field header; false at the end of the message. A zero tag also ends it:
+		/// MessageSocket sends a single zero byte for a message with no fields.
 		/// </summary>
 		public bool ReadHeader(out int fieldNumber, out identifier1000 wireType)
 		{
@@ -74,7 +75,7 @@ namespace PlayerIOClient.Internal
 				tag |= ReadVarint(7);
 			fieldNumber = (int)(tag >> 3);
 			wireType = (identifier1000)(int)(tag & 7);
-			return true;
+			return tag != 0;
 		}
 
 		public void Skip(int fieldNumber, identifier1000 wireType)

@@ -1,0 +1,46 @@
+// Plays the engine's part against a running web service: runs frames, registers and signs in a
+// user, and prints what came back.
+//     dotnet run --project example -- http://127.0.0.1:8080/api
+using System;
+using System.Threading;
+using PlayerIOClient;
+using PlayerIOClient.Internal;
+using UnityEngine;
+
+public static class Program
+{
+    static bool done;
+    static PlayerIOError failure;
+
+    static void Run(Action<Callback<PlayerIOError>> call)
+    {
+        done = false;
+        call(error => { failure = error; done = true; });
+        DateTime deadline = DateTime.UtcNow.AddSeconds(20);
+        while (!done && DateTime.UtcNow < deadline) {
+            Engine.RunFrame();
+            Thread.Sleep(5);
+        }
+        if (failure != null || !done)
+            throw (Exception)failure ?? new TimeoutException("no answer from " + endpoint);
+    }
+
+    static string endpoint;
+
+    public static int Main(string[] args)
+    {
+        endpoint = args.Length > 0 ? args[0] : "http://127.0.0.1:8080/api";
+        var channel = new identifier105.MessageSocket(endpoint);
+        string name = "player" + Environment.TickCount % 100000;
+        try {
+            Run(error => channel.SimpleRegister("example", name, "secret", name + "@example.org", null, null, null, null, null, "unity", null,
+                output => { Console.WriteLine("registered " + output.identifier569); done = true; }, e => error(e)));
+            Run(error => channel.SimpleConnect("example", name, "secret", null, "unity", null,
+                output => { Console.WriteLine("signed in " + output.identifier549 + ", players online: " + output.identifier553.PlayersOnline); done = true; }, error));
+        } catch (Exception e) {
+            Console.Error.WriteLine(e.Message);
+            return 1;
+        }
+        return 0;
+    }
+}

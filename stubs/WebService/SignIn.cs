@@ -1,0 +1,174 @@
+// Stand-in for the game web service (not the real service): users, their sessions and the
+// sign-in methods.
+using System;
+using System.Collections.Generic;
+using PlayerIOClient;
+using PlayerIOClient.Internal;
+using KeyValue = PlayerIOClient.Internal.identifier105.KeyValuePair;
+
+namespace WebService
+{
+    public partial class User
+    {
+        public string UserId;
+        public string Username;
+        public string Password;
+        public string Email;
+        public string PartnerId;
+        public Dictionary<string, string> Segments = new Dictionary<string, string>();
+    }
+
+    public partial class GameWebService
+    {
+        readonly Dictionary<string, User> users = new Dictionary<string, User>();
+        readonly Dictionary<string, User> sessions = new Dictionary<string, User>();
+        readonly Dictionary<string, string> captchas = new Dictionary<string, string>();
+        readonly byte[] secureLoginKey = Guid.NewGuid().ToByteArray();
+
+        /// <summary>Who asked to recover a password, in order.</summary>
+        public readonly List<string> PasswordRecoveries = new List<string>();
+
+        internal User UserOfToken(string token)
+        {
+            User user;
+            return token != null && sessions.TryGetValue(token, out user) ? user : null;
+        }
+
+        /// <summary>Stand-in only: the user with this id, or null.</summary>
+        public User FindUser(string userId)
+        {
+            lock (gate) {
+                User user;
+                return users.TryGetValue(userId, out user) ? user : null;
+            }
+        }
+
+        User GetOrCreate(string userId)
+        {
+            User user;
+            if (!users.TryGetValue(userId, out user))
+                users[userId] = user = new User { UserId = userId };
+            return user;
+        }
+
+        /// <summary>Signs the user in: a fresh token goes back in the reply's token block.</summary>
+        User SignIn(Request request, User user, string partnerId, List<string> segments)
+        {
+            if (!string.IsNullOrEmpty(partnerId))
+                user.PartnerId = partnerId;
+            SetSegments(user, segments);
+            request.NewToken = Guid.NewGuid().ToString("N") + ":" + user.UserId;
+            sessions[request.NewToken] = user;
+            return user;
+        }
+
+        static void SetSegments(User user, List<string> segments)
+        {
+            if (segments == null)
+                return;
+            foreach (string segment in segments) {
+                int colon = segment.IndexOf(':');
+                if (colon < 0)
+                    user.Segments[segment] = "";
+                else
+                    user.Segments[segment.Substring(0, colon)] = segment.Substring(colon + 1);
+            }
+        }
+
+        internal identifier105.PlayerInsightState InsightState(User user)
+        {
+            var online = new HashSet<string>();
+            foreach (User signedIn in sessions.Values)
+                online.Add(signedIn.UserId);
+            var segments = new List<KeyValue>();
+            foreach (var segment in user.Segments)
+                segments.Add(new KeyValue { Key = segment.Key, Value = segment.Value });
+            return new identifier105.PlayerInsightState { PlayersOnline = online.Count, Segments = segments };
+        }
+
+        static string Require(string value, string what)
+        {
+            if (string.IsNullOrEmpty(value))
+                throw new ServiceError(ErrorCode.GeneralError, "Missing " + what);
+            return value;
+        }
+
+        User FindByNameOrEmail(string usernameOrEmail)
+        {
+            foreach (User user in users.Values)
+                if (user.Username != null && (user.Username == usernameOrEmail || user.Email == usernameOrEmail))
+                    return user;
+            return null;
+        }
+
+        void RegisterSignIn()
+        {
+            On<identifier105.AuthenticateArgs, identifier105.AuthenticateOutput>(10, (request, input) => {
+                User user = SignIn(request, GetOrCreate(Require(input.UserId, "user id")), input.PartnerId, input.PlayerInsightSegments);
+                return new identifier105.AuthenticateOutput { Token = request.NewToken, UserId = user.UserId, PartnerId = user.PartnerId, PlayerInsightState = InsightState(user) };
+            });
+            On<identifier105.identifier133, identifier105.ConnectOutput>(13, (request, input) => {
+                string userId;
+                identifier29.Convert(input.AuthenticationArguments).TryGetValue("userId", out userId);
+                User user = SignIn(request, GetOrCreate(Require(userId, "authentication argument userId")), null, input.PlayerInsightSegments);
+                return new identifier105.ConnectOutput { Token = request.NewToken, UserId = user.UserId, PlayerInsightState = InsightState(user), NewPlayCodes = input.PlayCodes };
+            });
+            On<identifier105.identifier555, identifier105.identifier567>(403, (request, input) => {
+                var refused = new identifier105.identifier574 { identifier575 = (int)ErrorCode.GeneralError, identifier576 = "Registration refused" };
+                if (string.IsNullOrEmpty(input.identifier557))
+                    refused.identifier577 = "Username is empty";
+                else if (FindByNameOrEmail(input.identifier557) != null)
+                    refused.identifier577 = "Username is taken";
+                if (string.IsNullOrEmpty(input.identifier558))
+                    refused.identifier578 = "Password is empty";
+                if (string.IsNullOrEmpty(input.identifier559))
+                    refused.identifier579 = "Email is empty";
+                if (!string.IsNullOrEmpty(input.identifier560) && !captchas.ContainsKey(input.identifier560))
+                    refused.identifier580 = "Unknown captcha";
+                if (refused.identifier577 != null || refused.identifier578 != null || refused.identifier579 != null || refused.identifier580 != null)
+                    throw new ServiceError(refused);
+                User user = GetOrCreate("simple" + input.identifier557);
+                user.Username = input.identifier557;
+                user.Password = input.identifier558;
+                user.Email = input.identifier559;
+                SignIn(request, user, input.identifier563, input.identifier564);
+                return new identifier105.identifier567 { identifier568 = request.NewToken, identifier569 = user.UserId, identifier572 = user.PartnerId, identifier573 = InsightState(user) };
+            });
+            On<identifier105.identifier540, identifier105.identifier547>(400, (request, input) => {
+                User user = FindByNameOrEmail(input.identifier542 ?? "");
+                if (user == null || user.Password != input.identifier543)
+                    throw new ServiceError(ErrorCode.AccessDenied, "Unknown username or email, or wrong password");
+                SignIn(request, user, null, input.identifier544);
+                return new identifier105.identifier547 { identifier548 = request.NewToken, identifier549 = user.UserId, identifier552 = user.PartnerId, identifier553 = InsightState(user) };
+            });
+            On<identifier105.identifier582, identifier105.identifier585>(406, (request, input) => {
+                User user = FindByNameOrEmail(input.identifier584 ?? "");
+                if (user == null)
+                    throw new ServiceError(ErrorCode.GeneralError, "No user with username or email " + input.identifier584);
+                PasswordRecoveries.Add(user.UserId);
+                return new identifier105.identifier585();
+            });
+            On<identifier105.identifier601, identifier105.V_GetBackdropResponse>(415, (request, input) => {
+                string key = Guid.NewGuid().ToString("N");
+                captchas[key] = input.identifier603 + "x" + input.identifier604;
+                return new identifier105.V_GetBackdropResponse { CaptchaKey = key, CaptchaImageUrl = "http://127.0.0.1:" + Port + "/captcha/" + key + "?width=" + input.identifier603 + "&height=" + input.identifier604 };
+            });
+            On<identifier105.identifier587, identifier105.identifier594>(412, (request, input) => {
+                Require(input.identifier590, "game auth token");
+                User user = SignIn(request, GetOrCreate("kong" + Require(input.identifier589, "user id")), null, input.identifier591);
+                return new identifier105.identifier594 { identifier595 = request.NewToken, identifier596 = user.UserId, identifier599 = InsightState(user) };
+            });
+            On<identifier105.V_InitPlayerInsight, identifier105.V_InitPlayerInsightResponse>(418, (request, input) => {
+                string facebookUserId = Require(input.AccessToken, "access token");
+                User user = SignIn(request, GetOrCreate("fb" + facebookUserId), input.PartnerId, input.PlayerInsightSegments);
+                return new identifier105.V_InitPlayerInsightResponse { Token = request.NewToken, UserId = user.UserId, FacebookUserId = facebookUserId, PartnerId = user.PartnerId, PlayerInsightState = InsightState(user) };
+            });
+            On<identifier105.V_SteamConnect, identifier105.V_SteamConnectResponse>(421, (request, input) => {
+                User user = SignIn(request, GetOrCreate("steam" + Require(input.SteamSessionTicket, "session ticket")), null, input.PlayerInsightSegments);
+                return new identifier105.V_SteamConnectResponse { Token = request.NewToken, UserId = user.UserId, PartnerId = user.PartnerId, PlayerInsightState = InsightState(user) };
+            });
+            On<identifier105.identifier640, identifier105.identifier641>(424, (request, input) =>
+                new identifier105.identifier641 { identifier642 = secureLoginKey, identifier643 = Guid.NewGuid().ToString("N") });
+        }
+    }
+}

@@ -1,0 +1,61 @@
+using System;
+using System.Threading;
+using PlayerIOClient;
+using PlayerIOClient.Internal;
+using UnityEngine;
+using WebService;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace PlayerIOClient.Tests
+{
+    /// <summary>A fresh web service stand-in and a MessageSocket pointed at it; the test runs the frames.</summary>
+    public class Service : IDisposable
+    {
+        public readonly GameWebService Web = new GameWebService();
+        public readonly identifier105.MessageSocket Channel;
+
+        public Service()
+        {
+            Channel = new identifier105.MessageSocket(Web.Endpoint);
+        }
+
+        /// <summary>Runs frames until the call made by start reaches one of its callbacks.</summary>
+        public static T Await<T>(Action<Callback<T>, Callback<PlayerIOError>> start)
+        {
+            object outcome = null;
+            bool done = false;
+            start(value => { outcome = value; done = true; }, error => { outcome = error; done = true; });
+            RunUntil(() => done);
+            if (outcome is PlayerIOError error)
+                throw error;
+            return (T)outcome;
+        }
+
+        public static void Await(Action<Callback, Callback<PlayerIOError>> start)
+        {
+            Await<bool>((ok, error) => start(() => ok(true), error));
+        }
+
+        public static PlayerIOError Fails<T>(Action<Callback<T>, Callback<PlayerIOError>> start)
+        {
+            return Assert.ThrowsAny<PlayerIOError>(() => Await(start));
+        }
+
+        public static void RunUntil(Func<bool> done)
+        {
+            DateTime deadline = DateTime.UtcNow.AddSeconds(20);
+            while (!done()) {
+                Assert.True(DateTime.UtcNow < deadline, "no callback within 20 seconds");
+                Engine.RunFrame();
+                Thread.Sleep(1);
+            }
+        }
+
+        public void Dispose()
+        {
+            Web.Dispose();
+        }
+    }
+}
