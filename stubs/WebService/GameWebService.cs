@@ -67,6 +67,8 @@ namespace WebService
             Port = port != 0 ? port : FreePort();
             Endpoint = "http://127.0.0.1:" + Port + "/api";
             RegisterSignIn();
+            RegisterRooms();
+            RegisterObjects();
             listener.Prefixes.Add("http://127.0.0.1:" + Port + "/");
             listener.Start();
             new Thread(Serve) { IsBackground = true }.Start();

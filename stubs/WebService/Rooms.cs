@@ -1,0 +1,104 @@
+// Stand-in for the game web service (not the real service): rooms and the errors game servers
+// write.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using PlayerIOClient;
+using PlayerIOClient.Internal;
+
+namespace WebService
+{
+    public class Room
+    {
+        public string RoomId;
+        public string RoomType;
+        public bool Visible;
+        public bool IsDevRoom;
+        public int OnlineUsers;
+        public Dictionary<string, string> RoomData = new Dictionary<string, string>();
+    }
+
+    public partial class GameWebService
+    {
+        readonly List<Room> rooms = new List<Room>();
+
+        /// <summary>The port that join answers name for the game server, on 127.0.0.1.</summary>
+        public int GameServerPort = 8184;
+
+        /// <summary>The join keys handed out, by room id.</summary>
+        public readonly Dictionary<string, List<string>> JoinKeys = new Dictionary<string, List<string>>();
+
+        /// <summary>The errors WriteError was sent, in order.</summary>
+        public readonly List<identifier105.identifier207> WrittenErrors = new List<identifier105.identifier207>();
+
+        Room FindRoom(string roomId)
+        {
+            return rooms.FirstOrDefault(room => room.RoomId == roomId);
+        }
+
+        Room CreateRoom(string roomId, string roomType, bool visible, List<identifier105.KeyValuePair> roomData, bool isDevRoom)
+        {
+            var room = new Room {
+                RoomId = string.IsNullOrEmpty(roomId) ? Guid.NewGuid().ToString("N") : roomId,
+                RoomType = Require(roomType, "room type"), Visible = visible, IsDevRoom = isDevRoom,
+                RoomData = identifier29.Convert(roomData) };
+            if (FindRoom(room.RoomId) != null)
+                throw new ServiceError(ErrorCode.GeneralError, "Room " + room.RoomId + " already exists");
+            rooms.Add(room);
+            return room;
+        }
+
+        identifier105.JoinData Join(Room room, string roomId)
+        {
+            if (room == null)
+                throw new ServiceError(ErrorCode.GeneralError, "No room with id " + roomId);
+            string joinKey = Guid.NewGuid().ToString("N");
+            if (!JoinKeys.ContainsKey(room.RoomId))
+                JoinKeys[room.RoomId] = new List<string>();
+            JoinKeys[room.RoomId].Add(joinKey);
+            return new identifier105.JoinData { JoinKey = joinKey, Endpoints = new List<identifier105.Endpoint> { new identifier105.Endpoint { Address = "127.0.0.1", Port = GameServerPort } } };
+        }
+
+        void RegisterRooms()
+        {
+            On<identifier105.identifier155, identifier105.CreateRoomOutput>(21, (request, input) =>
+                new identifier105.CreateRoomOutput { RoomId = CreateRoom(input.RoomId, input.RoomType, input.Visible, input.RoomData, input.IsDevRoom).RoomId });
+            On<identifier105.FairLoginPositionRpcRequest, identifier105.JoinData>(24, (request, input) =>
+                Join(FindRoom(input.RoomId), input.RoomId));
+            On<identifier105.JoinRoomRpcRequest, identifier105.EncodedResponse>(27, (request, input) => {
+                Room room = (input.RoomId != null ? FindRoom(input.RoomId) : null) ?? CreateRoom(input.RoomId, input.RoomType, input.Visible, input.RoomData, input.IsDevRoom);
+                identifier105.JoinData join = Join(room, room.RoomId);
+                return new identifier105.EncodedResponse { RoomId = room.RoomId, JoinKey = join.JoinKey, Endpoints = join.Endpoints };
+            });
+            On<identifier105.RoomSearch, identifier105.EncodedRooms>(30, (request, input) => {
+                var criteria = identifier29.Convert(input.SearchCriteria);
+                IEnumerable<Room> found = rooms.Where(room => room.Visible && room.RoomType == input.RoomType && room.IsDevRoom == input.OnlyDevRooms
+                    && criteria.All(criterion => room.RoomData.TryGetValue(criterion.Key, out string value) && value == criterion.Value)).Skip(input.ResultOffset);
+                if (input.ResultLimit > 0)
+                    found = found.Take(input.ResultLimit);
+                return new identifier105.EncodedRooms { Rooms = found.Select(room => new identifier105.PlayerIOProtocol_EncodedResponseItem {
+                    RoomId = room.RoomId, RoomType = room.RoomType, OnlineUsers = room.OnlineUsers, RoomData = identifier29.Convert(room.RoomData) }).ToList() };
+            });
+            On<identifier105.identifier201, identifier105.identifier205>(40, (request, input) => {
+                Room room = FindRoom(input.identifier202) ?? throw new ServiceError(ErrorCode.GeneralError, "No room with id " + input.identifier202);
+                room.OnlineUsers = input.identifier203;
+                if (input.identifier204)
+                    rooms.Remove(room);
+                return new identifier105.identifier205();
+            });
+            On<identifier105.identifier207, identifier105.identifier213>(50, (request, input) => {
+                WrittenErrors.Add(input);
+                return new identifier105.identifier213();
+            });
+            On<identifier105.identifier215, identifier105.identifier219>(53, (request, input) => {
+                Room room = FindRoom(input.identifier216) ?? throw new ServiceError(ErrorCode.GeneralError, "No room with id " + input.identifier216);
+                // visible: 0 hides the room, 1 shows it, anything else leaves it as it is
+                if (input.identifier217 == 0 || input.identifier217 == 1)
+                    room.Visible = input.identifier217 == 1;
+                foreach (var pair in identifier29.Convert(input.identifier218))
+                    room.RoomData[pair.Key] = pair.Value;
+                return new identifier105.identifier219();
+            });
+        }
+    }
+}

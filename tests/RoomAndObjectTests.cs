@@ -1,0 +1,112 @@
+using System.Collections.Generic;
+using System.Linq;
+using PlayerIOClient.Internal;
+using Xunit;
+using static PlayerIOClient.Tests.Service;
+
+namespace PlayerIOClient.Tests
+{
+    public class RoomAndObjectTests
+    {
+        static Dictionary<string, string> Data(params string[] pairs)
+        {
+            var data = new Dictionary<string, string>();
+            for (int i = 0; i < pairs.Length; i += 2)
+                data[pairs[i]] = pairs[i + 1];
+            return data;
+        }
+
+        [Fact]
+        public void RoomsAreCreatedListedJoinedUpdatedAndLeft()
+        {
+            using (var service = new Service()) {
+                var channel = service.Channel;
+                RoomInfo[] List() => Await<RoomInfo[]>((ok, error) => channel.ListRooms("arena", Data("map", "forest"), 0, 0, false, ok, error));
+
+                Assert.Equal("r1", Await<string>((ok, error) => channel.CreateRoom("r1", "arena", true, Data("map", "forest"), false, ok, error)));
+                Await<string>((ok, error) => channel.CreateRoom("r2", "arena", true, Data("map", "desert"), false, ok, error));
+                Await<string>((ok, error) => channel.CreateRoom("r3", "lobby", true, Data("map", "forest"), false, ok, error));
+                var fresh = Await<identifier105.EncodedResponse>((ok, error) => channel.CreateJoinRoom(null, "arena", true, Data("map", "forest"), null, false, ok, error));
+                Assert.Equal(service.Web.JoinKeys[fresh.RoomId].Single(), fresh.JoinKey);
+
+                var listed = List();
+                Assert.Equal(new[] { "r1", fresh.RoomId }, listed.Select(r => r.Id));
+                Assert.Equal("forest", listed[0].RoomData["map"]);
+                Assert.Equal(new[] { "r2" }, Await<RoomInfo[]>((ok, error) => channel.ListRooms("arena", null, 1, 1, false, ok, error)).Select(r => r.Id));
+
+                var joined = Await<identifier105.JoinData>((ok, error) => channel.JoinRoom("r1", Data("team", "red"), false, ok, error));
+                Assert.Contains(joined.JoinKey, service.Web.JoinKeys["r1"]);
+                Assert.Equal("127.0.0.1", joined.Endpoints.Single().Address);
+
+                Await((ok, error) => channel.UpdateRoom("r1", 1, Data("players", "3"), ok, error));
+                Await((ok, error) => channel.UserLeftRoom("r1", 2, false, ok, error));
+                var r1 = List().Single(r => r.Id == "r1");
+                Assert.Equal("3", r1.RoomData["players"]);
+                Assert.Equal(2, r1.OnlineUsers);
+
+                Await((ok, error) => channel.UpdateRoom(fresh.RoomId, 0, null, ok, error));
+                Await((ok, error) => channel.UserLeftRoom("r1", 0, true, ok, error));
+                Assert.Empty(List());
+
+                Await((ok, error) => channel.WriteError("game", "boom", "details", "stack", Data("k", "v"), ok, error));
+                Assert.Equal("boom", service.Web.WrittenErrors.Single().identifier209);
+
+                Assert.Contains("No room", Fails<identifier105.JoinData>((ok, error) => channel.JoinRoom("nowhere", null, false, ok, error)).Message);
+            }
+        }
+
+        static identifier105.identifier228 Prop(string name, string text)
+        {
+            return identifier29.GetObjectProperties(Data(name, text)).Single();
+        }
+
+        static identifier105.identifier231 Number(int n)
+        {
+            return new identifier105.identifier231 { identifier232 = (identifier105.identifier254)1, identifier234 = n };
+        }
+
+        static identifier105.identifier258 Ids(string table, params string[] keys)
+        {
+            return new identifier105.identifier258 { identifier259 = table, identifier260 = keys.ToList() };
+        }
+
+        static string Text(identifier105.identifier249 o, string name)
+        {
+            return o.identifier252.Single(p => p.identifier229 == name).identifier230.identifier233;
+        }
+
+        [Fact]
+        public void ObjectsAreCreatedLoadedChangedFoundAndDeleted()
+        {
+            using (var service = new Service()) {
+                var channel = service.Channel;
+                var scored = new List<identifier105.identifier224>();
+                foreach (var (key, score) in new[] { ("ann", 5), ("bob", 9), ("cat", 7) })
+                    scored.Add(new identifier105.identifier224 { identifier225 = "Scores", identifier226 = key, identifier227 = new List<identifier105.identifier228> {
+                        Prop("name", key.ToUpper()), new identifier105.identifier228 { identifier229 = "score", identifier230 = Number(score) } } });
+                var created = Await<List<identifier105.identifier249>>((ok, error) => channel.CreateObjects(scored, false, ok, error));
+                Assert.Equal(new[] { "1", "1", "1" }, created.Select(o => o.identifier251));
+
+                var loaded = Await<List<identifier105.identifier249>>((ok, error) => channel.LoadObjects(new List<identifier105.identifier258> { Ids("Scores", "bob", "nobody") }, ok, error));
+                Assert.Equal("BOB", Text(loaded.Single(), "name"));
+
+                var change = new identifier105.Changeset { Table = "Scores", Key = "bob", OnlyIfVersion = "1", Changes = new List<identifier105.identifier228> { Prop("name", "Robert") } };
+                Assert.Equal(new[] { "2" }, Await<List<string>>((ok, error) => channel.SaveObjectChanges(identifier105.identifier276.NoLocks, new List<identifier105.Changeset> { change }, false, ok, error)));
+                Assert.Contains("version 2", Fails<List<string>>((ok, error) => channel.SaveObjectChanges(identifier105.identifier276.NoLocks, new List<identifier105.Changeset> { change }, false, ok, error)).Message);
+
+                var matching = Await<List<identifier105.identifier249>>((ok, error) => channel.LoadMatchingObjects("Scores", "score", new List<identifier105.identifier231> { Number(9) }, 0, ok, error));
+                Assert.Equal("Robert", Text(matching.Single(), "name"));
+                var range = Await<List<identifier105.identifier249>>((ok, error) => channel.LoadIndexRange("Scores", "score", new List<identifier105.identifier231> { Number(6) }, null, 0, ok, error));
+                Assert.Equal(new[] { "cat", "bob" }, range.Select(o => o.identifier250));
+
+                Await((ok, error) => channel.DeleteObjects(new List<identifier105.identifier258> { Ids("Scores", "cat") }, ok, error));
+                Await((ok, error) => channel.DeleteIndexRange("Scores", "score", null, new List<identifier105.identifier231> { Number(5) }, ok, error));
+                var left = Await<List<identifier105.identifier249>>((ok, error) => channel.LoadIndexRange("Scores", "score", null, null, 0, ok, error));
+                Assert.Equal(new[] { "bob" }, left.Select(o => o.identifier250));
+
+                Await<identifier105.AuthenticateOutput>((ok, error) => channel.Connect("game", null, "eve", "auth", null, null, "unity", null, ok, error));
+                Assert.Equal("eve", Await<identifier105.identifier249>((ok, error) => channel.LoadMyPlayerObject(ok, error)).identifier250);
+            }
+        }
+    }
+}
