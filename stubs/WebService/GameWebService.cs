@@ -69,6 +69,8 @@ namespace WebService
             RegisterSignIn();
             RegisterRooms();
             RegisterObjects();
+            RegisterVault();
+            RegisterAchievements();
             listener.Prefixes.Add("http://127.0.0.1:" + Port + "/");
             listener.Start();
             new Thread(Serve) { IsBackground = true }.Start();
