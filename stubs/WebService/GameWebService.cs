@@ -71,6 +71,7 @@ namespace WebService
             RegisterObjects();
             RegisterVault();
             RegisterAchievements();
+            RegisterSocial();
             listener.Prefixes.Add("http://127.0.0.1:" + Port + "/");
             listener.Start();
             new Thread(Serve) { IsBackground = true }.Start();

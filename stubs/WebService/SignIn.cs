@@ -57,6 +57,7 @@ namespace WebService
             if (!string.IsNullOrEmpty(partnerId))
                 user.PartnerId = partnerId;
             SetSegments(user, segments);
+            user.LastOnline = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
             request.NewToken = Guid.NewGuid().ToString("N") + ":" + user.UserId;
             sessions[request.NewToken] = user;
             return user;
