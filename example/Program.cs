@@ -1,5 +1,5 @@
 // Plays the engine's part against a running web service: runs frames, registers and signs in a
-// user, and prints what came back.
+// user, makes a Client for the signed-in player, uses each of its parts, and prints what came back.
 //     dotnet run --project example -- http://127.0.0.1:8080/api
 using System;
 using System.Threading;
@@ -35,8 +35,18 @@ public static class Program
         try {
             Run(error => channel.SimpleRegister("example", name, "secret", name + "@example.org", null, null, null, null, null, "unity", null,
                 output => { Console.WriteLine("registered " + output.identifier569); done = true; }, e => error(e)));
-            Run(error => channel.SimpleConnect("example", name, "secret", null, "unity", null,
-                output => { Console.WriteLine("signed in " + output.identifier549 + ", players online: " + output.identifier553.PlayersOnline); done = true; }, error));
+            Client client = null;
+            Run(error => channel.SimpleConnect("example", name, "secret", null, "unity", null, output => {
+                Console.WriteLine("signed in " + output.identifier549 + ", players online: " + output.identifier553.PlayersOnline);
+                client = new Client(channel, output.identifier553, output.identifier552);
+                done = true;
+            }, error));
+            Run(error => client.PlayerInsight.SetSegments(new[] { "level:beginner" }, () => done = true, error));
+            Console.WriteLine("player insight segment level: " + client.PlayerInsight.GetSegment("level"));
+            Run(error => client.Notifications.RegisterEndpoint("mail", name + "@example.org", null, true, () => done = true, error));
+            Console.WriteLine("notification endpoints: " + client.Notifications.MyEndpoints.Length);
+            Run(error => client.PartnerPay.SetTag("examplepartner", () => done = true, error));
+            Console.WriteLine("partner: " + client.PartnerPay.CurrentPartner);
         } catch (Exception e) {
             Console.Error.WriteLine(e.Message);
             return 1;

@@ -58,6 +58,9 @@ namespace WebService
         public readonly string Endpoint;
         public readonly int Port;
 
+        /// <summary>How many requests reached a method.</summary>
+        public int RequestCount { get; private set; }
+
         /// <summary>The user signed in on the last request that carried a valid token.</summary>
         public string LastUserId { get; private set; }
 
@@ -129,6 +132,7 @@ namespace WebService
             identifier996 output;
             bool ok = true;
             lock (gate) {
+                RequestCount++;
                 User caller = UserOfToken(token);
                 if (caller != null)
                     LastUserId = caller.UserId;

@@ -1,0 +1,30 @@
+namespace PlayerIOClient {
+    using PlayerIOClient.Internal;
+    /// <summary>
+    /// A signed-in player's parts: made from the signed-in channel and what the sign-in reply
+    /// carried.
+    /// </summary>
+    public class Client {
+        private readonly PlayerInsight playerInsight;
+        private readonly Notifications notifications;
+        private readonly PartnerPay partnerPay;
+
+        public Client(identifier105 channel, identifier105.PlayerInsightState playerInsightState, string partnerId) {
+            this.playerInsight = new InternalPlayerInsight(channel, playerInsightState);
+            this.notifications = new InternalNotifications(channel);
+            this.partnerPay = new InternalPartnerPay(channel, partnerId);
+        }
+
+        public PlayerInsight PlayerInsight {
+            get { return playerInsight; }
+        }
+
+        public Notifications Notifications {
+            get { return notifications; }
+        }
+
+        public PartnerPay PartnerPay {
+            get { return partnerPay; }
+        }
+    }
+}
