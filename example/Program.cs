@@ -1,7 +1,9 @@
 // Plays the engine's part against a running web service: runs frames, registers and signs in a
 // user, makes a Client for the signed-in player, uses each of its parts, and prints what came back.
+// It also plays the page that hosts the game, which answers every purchase as unpaid.
 //     dotnet run --project example -- http://127.0.0.1:8080/api
 using System;
+using System.Collections.Generic;
 using System.Threading;
 using PlayerIOClient;
 using PlayerIOClient.Internal;
@@ -15,6 +17,7 @@ public static class Program
     static void Run(Action<Callback<PlayerIOError>> call)
     {
         done = false;
+        failure = null;
         call(error => { failure = error; done = true; });
         DateTime deadline = DateTime.UtcNow.AddSeconds(20);
         while (!done && DateTime.UtcNow < deadline) {
@@ -47,6 +50,17 @@ public static class Program
             Console.WriteLine("notification endpoints: " + client.Notifications.MyEndpoints.Length);
             Run(error => client.PartnerPay.SetTag("examplepartner", () => done = true, error));
             Console.WriteLine("partner: " + client.PartnerPay.CurrentPartner);
+
+            Application.Page = (function, pageArgs) => {
+                var arguments = (Dictionary<string, string>)pageArgs[1];
+                Console.WriteLine("page shows the " + pageArgs[0] + " dialog: " + arguments["coinamount"] + " coins for " + arguments["price"] + " cents " + arguments["currency"]);
+                GameObject.Find((string)pageArgs[3]).SendMessage("DialogClosed", new Dictionary<string, string> { { "error", "unpaid" } });
+            };
+            try {
+                Run(error => client.Yahoo.Payments.ShowBuyCoinsDialog(100, null, answer => done = true, error));
+            } catch (PlayerIOError e) {
+                Console.WriteLine("buy coins dialog closed: " + e.Message);
+            }
         } catch (Exception e) {
             Console.Error.WriteLine(e.Message);
             return 1;

@@ -8,11 +8,13 @@ namespace PlayerIOClient {
         private readonly PlayerInsight playerInsight;
         private readonly Notifications notifications;
         private readonly PartnerPay partnerPay;
+        private readonly Yahoo yahoo;
 
         public Client(identifier105 channel, identifier105.PlayerInsightState playerInsightState, string partnerId) {
             this.playerInsight = new InternalPlayerInsight(channel, playerInsightState);
             this.notifications = new InternalNotifications(channel);
             this.partnerPay = new InternalPartnerPay(channel, partnerId);
+            this.yahoo = new identifier87(channel);
         }
 
         public PlayerInsight PlayerInsight {
@@ -25,6 +27,10 @@ namespace PlayerIOClient {
 
         public PartnerPay PartnerPay {
             get { return partnerPay; }
+        }
+
+        public Yahoo Yahoo {
+            get { return yahoo; }
         }
     }
 }

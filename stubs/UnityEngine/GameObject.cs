@@ -22,6 +22,24 @@ namespace UnityEngine
             Engine.Add(this);
         }
 
+        public static GameObject Find(string name)
+        {
+            return Engine.Find(name);
+        }
+
+        /// <summary>Calls the named method, with the value, on every component that has it.</summary>
+        public void SendMessage(string methodName, object value)
+        {
+            MonoBehaviour[] all;
+            lock (components)
+                all = components.ToArray();
+            foreach (MonoBehaviour component in all) {
+                MethodInfo method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (method != null)
+                    method.Invoke(component, method.GetParameters().Length == 0 ? null : new[] { value });
+            }
+        }
+
         public T AddComponent<T>() where T : MonoBehaviour, new()
         {
             T component = new T();
@@ -83,6 +101,12 @@ namespace UnityEngine
         {
             lock (objects)
                 objects.Add(gameObject);
+        }
+
+        internal static GameObject Find(string name)
+        {
+            lock (objects)
+                return objects.Find(gameObject => gameObject.name == name);
         }
 
         public static void RunFrame()

@@ -64,7 +64,7 @@ namespace WebService
     public partial class GameWebService
     {
         public readonly PriceList Prices = Data<PriceList>("prices.json");
-        readonly Dictionary<string, Purchase> purchases = new Dictionary<string, Purchase>();
+        public readonly Dictionary<string, Purchase> Purchases = new Dictionary<string, Purchase>();
 
         /// <summary>What partner pay was triggered with, in order.</summary>
         public readonly List<PartnerTrigger> PartnerTriggers = new List<PartnerTrigger>();
@@ -79,7 +79,7 @@ namespace WebService
         public void MarkPaid(string purchaseId)
         {
             lock (gate)
-                purchases[purchaseId].Paid = true;
+                Purchases[purchaseId].Paid = true;
         }
 
         static Vault Contents(User user)
@@ -164,7 +164,7 @@ namespace WebService
                         throw new ServiceError(ErrorCode.GeneralError, "Nothing to buy");
                     purchase.Cents = purchase.Items.Sum(item => Prices.Find(item.ItemKey).cents);
                 }
-                purchases[purchase.Id] = purchase;
+                Purchases[purchase.Id] = purchase;
                 arguments["purchaseid"] = purchase.Id;
                 arguments["provider"] = input.Provider;
                 arguments["currency"] = Prices.currency;
@@ -174,7 +174,7 @@ namespace WebService
             On<identifier105.VaultInventoryPaymentInput, identifier105.VaultInventoryPaymentOutput>(184, (request, input) => {
                 User user = request.User;
                 identifier29.Convert(input.ProviderArguments).TryGetValue("purchaseid", out string id);
-                if (id == null || !purchases.TryGetValue(id, out Purchase purchase) || purchase.UserId != user.UserId || purchase.Completed)
+                if (id == null || !Purchases.TryGetValue(id, out Purchase purchase) || purchase.UserId != user.UserId || purchase.Completed)
                     throw new ServiceError(ErrorCode.GeneralError, "No open purchase " + id);
                 if (!purchase.Paid)
                     throw new ServiceError(ErrorCode.GeneralError, "Purchase " + id + " is unpaid");
