@@ -8,23 +8,17 @@ namespace PlayerIOClient.Tests
 {
     public class ClientTests
     {
-        static Client SignIn(Service service, string userId, string partnerId = null)
-        {
-            var output = Await<identifier105.AuthenticateOutput>((ok, error) => service.Channel.Connect("game", null, userId, "auth", partnerId, new List<string> { "tier:free" }, "unity", null, ok, error));
-            return new Client(service.Channel, output.PlayerInsightState, output.PartnerId);
-        }
-
         [Fact]
         public void PlayerInsightReadsAndReplacesTheSignInState()
         {
             using (var service = new Service()) {
-                var insight = SignIn(service, "ann").PlayerInsight;
+                var insight = service.Client("ann").PlayerInsight;
                 Assert.Equal(1, insight.PlayersOnline);
                 Assert.Equal("free", insight.GetSegment("tier"));
                 Assert.Null(insight.GetSegment("country"));
                 Await((ok, error) => insight.SetSegments(new[] { "tier:gold" }, ok, error));
                 Assert.Equal("gold", insight.GetSegment("tier"));
-                SignIn(service, "bob");
+                service.Client("bob");
                 Await((ok, error) => insight.Refresh(ok, error));
                 Assert.Equal(2, insight.PlayersOnline);
 
@@ -45,7 +39,7 @@ namespace PlayerIOClient.Tests
         public void NotificationsFollowTheStandIn()
         {
             using (var service = new Service()) {
-                var notifications = SignIn(service, "ann").Notifications;
+                var notifications = service.Client("ann").Notifications;
                 Assert.Equal(ErrorCode.NotificationsNotLoaded, Assert.Throws<PlayerIOError>(() => notifications.MyEndpoints).ErrorCode);
                 Await((ok, error) => notifications.Refresh(ok, error));
                 Assert.Empty(notifications.MyEndpoints);
@@ -79,7 +73,7 @@ namespace PlayerIOClient.Tests
         public void PartnerPayKeepsTheTagTheStandInAccepted()
         {
             using (var service = new Service()) {
-                var partnerPay = SignIn(service, "ann", "acme").PartnerPay;
+                var partnerPay = service.Client("ann", "acme").PartnerPay;
                 Assert.Equal("acme", partnerPay.CurrentPartner);
                 Await((ok, error) => partnerPay.Trigger("level", 2, ok, error));
                 Assert.Equal(("acme", "level", 2u), (service.Web.PartnerTriggers.Single().PartnerId, service.Web.PartnerTriggers.Single().Key, service.Web.PartnerTriggers.Single().Count));
@@ -87,7 +81,7 @@ namespace PlayerIOClient.Tests
                 Assert.Equal("acme", partnerPay.CurrentPartner);
                 Await((ok, error) => partnerPay.SetTag("globex", ok, error));
                 Assert.Equal("globex", partnerPay.CurrentPartner);
-                Assert.Null(SignIn(service, "bob").PartnerPay.CurrentPartner);
+                Assert.Null(service.Client("bob").PartnerPay.CurrentPartner);
             }
         }
     }

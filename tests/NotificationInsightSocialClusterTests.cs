@@ -10,17 +10,12 @@ namespace PlayerIOClient.Tests
 {
     public class NotificationInsightSocialClusterTests
     {
-        static void SignIn(Service service, string userId, List<string> segments = null)
-        {
-            Await<identifier105.AuthenticateOutput>((ok, error) => service.Channel.Connect("game", null, userId, "auth", null, segments, "unity", null, ok, error));
-        }
-
         [Fact]
         public void EndpointsChangeUnderANewVersionEachTime()
         {
             using (var service = new Service()) {
                 var channel = service.Channel;
-                SignIn(service, "ann");
+                service.SignIn("ann");
                 var start = Await<identifier105.PaymentProvidersResponse>((ok, error) => channel.NotificationsRefresh(null, ok, error));
                 Assert.Null(start.Endpoints);
                 var mail = new Endpoint { Id = "mail", Type = "ann@example.org", Arguments = identifier29.Convert(new Dictionary<string, string> { { "lang", "en" } }), IsOctotyped = true };
@@ -47,7 +42,7 @@ namespace PlayerIOClient.Tests
         {
             using (var service = new Service()) {
                 var channel = service.Channel;
-                SignIn(service, "ann", new List<string> { "tier:free" });
+                service.SignIn("ann", null, new List<string> { "tier:free" });
                 var state = Await<identifier105.PlayerInsightState>((ok, error) => channel.PlayerInsightSetSegments(new List<string> { "tier:gold", "country:dk" }, ok, error));
                 Assert.Equal("gold", identifier29.Convert(state.Segments)["tier"]);
                 var refreshed = Await<identifier105.PlayerInsightState>((ok, error) => channel.PlayerInsightRefresh(ok, error));
@@ -73,7 +68,7 @@ namespace PlayerIOClient.Tests
                 var channel = service.Channel;
                 service.Web.SetProfile("ann", "Ann", "http://a/ann.png", "DK", new[] { "bob" }, new[] { "eve" });
                 service.Web.SetProfile("bob", "Bob", "http://a/bob.png", "SE", new string[0], new string[0]);
-                SignIn(service, "ann");
+                service.SignIn("ann");
                 var mine = Await<identifier105.GetMyProfileOutput>((ok, error) => channel.SocialRefresh(ok, error));
                 Assert.Equal("Ann", mine.MyProfile.DisplayName);
                 Assert.True(mine.MyProfile.LastOnline > 0);

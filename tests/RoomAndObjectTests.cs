@@ -104,7 +104,7 @@ namespace PlayerIOClient.Tests
                 var left = Await<List<identifier105.identifier249>>((ok, error) => channel.LoadIndexRange("Scores", "score", null, null, 0, ok, error));
                 Assert.Equal(new[] { "bob" }, left.Select(o => o.identifier250));
 
-                Await<identifier105.AuthenticateOutput>((ok, error) => channel.Connect("game", null, "eve", "auth", null, null, "unity", null, ok, error));
+                service.SignIn("eve");
                 Assert.Equal("eve", Await<identifier105.identifier249>((ok, error) => channel.LoadMyPlayerObject(ok, error)).identifier250);
             }
         }

@@ -21,6 +21,19 @@ namespace PlayerIOClient.Tests
             Channel = new identifier105.MessageSocket(Web.Endpoint);
         }
 
+        /// <summary>Signs the user in through Connect (10); the channel then carries their token.</summary>
+        public identifier105.AuthenticateOutput SignIn(string userId, string partnerId = null, System.Collections.Generic.List<string> segments = null)
+        {
+            return Await<identifier105.AuthenticateOutput>((ok, error) => Channel.Connect("game", null, userId, "auth", partnerId, segments, "unity", null, ok, error));
+        }
+
+        /// <summary>Signs the user in and makes a Client from the reply, as a game does.</summary>
+        public Client Client(string userId, string partnerId = null)
+        {
+            var output = SignIn(userId, partnerId, new System.Collections.Generic.List<string> { "tier:free" });
+            return new Client(Channel, output.PlayerInsightState, output.PartnerId);
+        }
+
         /// <summary>Runs frames until the call made by start reaches one of its callbacks.</summary>
         public static T Await<T>(Action<Callback<T>, Callback<PlayerIOError>> start)
         {

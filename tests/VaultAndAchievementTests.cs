@@ -10,11 +10,6 @@ namespace PlayerIOClient.Tests
 {
     public class VaultAndAchievementTests
     {
-        static void SignIn(Service service, string userId)
-        {
-            Await<identifier105.AuthenticateOutput>((ok, error) => service.Channel.Connect("game", null, userId, "auth", null, null, "unity", null, ok, error));
-        }
-
         static List<Item> Items(params string[] keys)
         {
             return keys.Select(key => new Item { ItemKey = key }).ToList();
@@ -25,7 +20,7 @@ namespace PlayerIOClient.Tests
         {
             using (var service = new Service()) {
                 var channel = service.Channel;
-                SignIn(service, "ann");
+                service.SignIn("ann");
                 Await<Vault>((ok, error) => channel.PayVaultCredit(100, "gift", ok, error));
                 Await<Vault>((ok, error) => channel.PayVaultDebit(30, "fee", ok, error));
                 var refreshed = Await<Vault>((ok, error) => channel.PayVaultRefresh(null, ok, error));
@@ -51,7 +46,7 @@ namespace PlayerIOClient.Tests
         {
             using (var service = new Service()) {
                 var channel = service.Channel;
-                SignIn(service, "ann");
+                service.SignIn("ann");
                 var coins = Await<Dictionary<string, string>>((ok, error) => channel.PayVaultPaymentInfo("paypal", new Dictionary<string, string> { { "coinamount", "500" } }, null, ok, error));
                 Assert.Equal("500", coins["price"]);
                 var items = Await<Dictionary<string, string>>((ok, error) => channel.PayVaultPaymentInfo("paypal", null, Items("sword", "shield"), ok, error));
@@ -71,9 +66,9 @@ namespace PlayerIOClient.Tests
         {
             using (var service = new Service()) {
                 var channel = service.Channel;
-                SignIn(service, "ann");
+                service.SignIn("ann");
                 Await((ok, error) => channel.GameRequestsSend("invite", new Dictionary<string, string> { { "room", "r1" } }, new List<string> { "bob" }, ok, error));
-                SignIn(service, "bob");
+                service.SignIn("bob");
                 var waiting = Await<identifier105.RequestMessages>((ok, error) => channel.GameRequestsRefresh(null, ok, error)).Requests.Single();
                 Assert.Equal("ann", waiting.SenderUserId);
                 Assert.Equal("r1", identifier29.Convert(waiting.Data)["room"]);
@@ -88,7 +83,7 @@ namespace PlayerIOClient.Tests
         {
             using (var service = new Service()) {
                 var channel = service.Channel;
-                SignIn(service, "ann");
+                service.SignIn("ann");
                 var set = Await<identifier105.identifier487>((ok, error) => channel.AchievementsProgressSet("collector", 4, ok, error));
                 Assert.Equal(4u, set.identifier488.identifier473);
                 Assert.False(set.identifier489);
@@ -104,7 +99,7 @@ namespace PlayerIOClient.Tests
 
                 var refreshed = Await<identifier105.identifier464>((ok, error) => channel.AchievementsRefresh(null, ok, error));
                 Assert.Equal(new uint[] { 1, 10, 40 }, refreshed.identifier466.Select(a => a.identifier473));
-                SignIn(service, "bob");
+                service.SignIn("bob");
                 var loaded = Await<List<identifier105.identifier480>>((ok, error) => channel.AchievementsLoad(new List<string> { "ann" }, ok, error)).Single();
                 Assert.Equal("ann", loaded.identifier481);
                 Assert.Equal(new uint[] { 1, 10, 40 }, loaded.identifier482.Select(a => a.identifier473));
@@ -116,7 +111,7 @@ namespace PlayerIOClient.Tests
         {
             using (var service = new Service()) {
                 var channel = service.Channel;
-                SignIn(service, "ann");
+                service.SignIn("ann");
                 Await((ok, error) => channel.PartnerPaySetTag("acme", ok, error));
                 Assert.Equal("acme", service.Web.FindUser("ann").PartnerId);
                 Await((ok, error) => channel.PartnerPayTrigger("level", 3, ok, error));

@@ -28,19 +28,13 @@ namespace PlayerIOClient.Tests
             Application.Page = null;
         }
 
-        static Client SignIn(Service service, string userId)
-        {
-            var output = Await<identifier105.AuthenticateOutput>((ok, error) => service.Channel.Connect("game", null, userId, "auth", null, null, "unity", null, ok, error));
-            return new Client(service.Channel, output.PlayerInsightState, output.PartnerId);
-        }
-
         [Fact]
         public void RefreshFillsProfileAndRelations()
         {
             using (var service = new Service()) {
                 service.Web.SetProfile("ann", "Ann", "http://a/ann.png", "DK", new[] { "bob" }, new[] { "eve" });
                 service.Web.SetProfile("bob", "Bob", "http://a/bob.png", "SE", new string[0], new string[0]);
-                var yahoo = SignIn(service, "ann").Yahoo;
+                var yahoo = service.Client("ann").Yahoo;
                 Await((ok, error) => yahoo.Refresh(ok, error));
                 Assert.Equal("Ann", yahoo.Profiles.MyProfile.DisplayName);
                 Assert.Equal(new[] { "Bob" }, yahoo.Relations.Friends.Select(f => f.DisplayName));
@@ -55,7 +49,7 @@ namespace PlayerIOClient.Tests
         public void BuyCoinsShowsTheProvidersAnswerAndPassesThePagesAnswerOn()
         {
             using (var service = new Service()) {
-                var client = SignIn(service, "ann");
+                var client = service.Client("ann");
                 answer = new Dictionary<string, string> { { "status", "done" } };
                 var result = Await<Dictionary<string, string>>((ok, error) => client.Yahoo.Payments.ShowBuyCoinsDialog(250, new Dictionary<string, string> { { "note", "x" } }, ok, error));
                 Assert.Same(answer, result);
@@ -76,7 +70,7 @@ namespace PlayerIOClient.Tests
         public void BuyItemsSendsEachItemsKeyAndValues()
         {
             using (var service = new Service()) {
-                var client = SignIn(service, "ann");
+                var client = service.Client("ann");
                 var items = new[] { new BuyItemInfo("sword").Set("color", "red"), new BuyItemInfo("potion") };
                 Await<Dictionary<string, string>>((ok, error) => client.Yahoo.Payments.ShowBuyItemsDialog(items, null, ok, error));
                 var arguments = (Dictionary<string, string>)dialogs.Single()[1];
@@ -91,7 +85,7 @@ namespace PlayerIOClient.Tests
         public void RelationDialogsReportWhenClosed()
         {
             using (var service = new Service()) {
-                var relations = SignIn(service, "ann").Yahoo.Relations;
+                var relations = service.Client("ann").Yahoo.Relations;
                 bool closed = false;
                 relations.ShowRequestFriendshipDialog("bob", () => closed = true);
                 Assert.True(closed);
