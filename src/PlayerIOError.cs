@@ -11,10 +11,6 @@ namespace PlayerIOClient {
         public ErrorCode ErrorCode {
             get { return errorCode; }
         }
-
-        public override string ToString() {
-            return "PlayerIOError[" + errorCode + "]: " + Message;
-        }
     }
 
     /// <summary>

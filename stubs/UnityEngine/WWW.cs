@@ -11,8 +11,7 @@ namespace UnityEngine
     {
         static readonly HttpClient client = new HttpClient();
 
-        /// <summary>Stand-in only: how long a request may take before it fails as timed out.</summary>
-        public static TimeSpan Timeout = TimeSpan.FromSeconds(30);
+        static readonly TimeSpan timeout = TimeSpan.FromSeconds(30);
 
         volatile bool done;
 
@@ -32,7 +31,7 @@ namespace UnityEngine
                 foreach (DictionaryEntry header in headers)
                     if (header.Value != null)
                         request.Headers.TryAddWithoutValidation((string)header.Key, header.Value.ToString());
-                using (var cancel = new System.Threading.CancellationTokenSource(Timeout))
+                using (var cancel = new System.Threading.CancellationTokenSource(timeout))
                 using (var response = await client.SendAsync(request, cancel.Token)) {
                     bytes = await response.Content.ReadAsByteArrayAsync();
                     if (!response.IsSuccessStatusCode)
