@@ -32,7 +32,8 @@ namespace WebService
     /// <summary>One request as a handler sees it.</summary>
     public class Request
     {
-        internal GameWebService Service;
+        /// <summary>The user signed in with the request's token, or null.</summary>
+        internal User Caller;
         public string Token;
         /// <summary>A token to hand back in the reply's token block; set by a sign-in.</summary>
         public string NewToken;
@@ -40,12 +41,7 @@ namespace WebService
         /// <summary>The user signed in with the request's token; AccessDenied without one.</summary>
         public User User
         {
-            get {
-                User user = Service.UserOfToken(Token);
-                if (user == null)
-                    throw new ServiceError(ErrorCode.AccessDenied, "The request carries no valid player token");
-                return user;
-            }
+            get { return Caller ?? throw new ServiceError(ErrorCode.AccessDenied, "The request carries no valid player token"); }
         }
     }
 
@@ -128,14 +124,14 @@ namespace WebService
 
         byte[] Dispatch(int method, Func<Request, Stream, identifier996> handler, string token, Stream body)
         {
-            var request = new Request { Service = this, Token = token };
+            var request = new Request { Token = token };
             identifier996 output;
             bool ok = true;
             lock (gate) {
                 RequestCount++;
-                User caller = UserOfToken(token);
-                if (caller != null)
-                    LastUserId = caller.UserId;
+                request.Caller = UserOfToken(token);
+                if (request.Caller != null)
+                    LastUserId = request.Caller.UserId;
                 try {
                     output = handler(request, body);
                 } catch (ServiceError e) {
