@@ -884,6 +884,7 @@ namespace PlayerIOClient.Internal
                 // The coroutine yields until the WWW request completes. Everything after this line
                 // runs on a later frame, on the main thread, through MainThreadUtil.
                 yield return www;
+                bool errorCalled = false;
                 try
                 {
                     if ((www.error == null))
@@ -901,7 +902,9 @@ namespace PlayerIOClient.Internal
                             {
                                 if ((error != null))
                                 {
-                                    error(identifier105.GetError<E>(memStream));
+                                    E failure = identifier105.GetError<E>(memStream);
+                                    errorCalled = true;
+                                    error(failure);
                                 }
                             }
                         }
@@ -910,6 +913,7 @@ namespace PlayerIOClient.Internal
                     {
                         if ((error != null))
                         {
+                            errorCalled = true;
                             // The only error mapped to NetworkIssue is the exact timeout text "The
                             // request timed out.". Every other transport error string becomes
                             // GeneralError.
@@ -935,7 +939,13 @@ namespace PlayerIOClient.Internal
                 }
                 catch (Exception e)
                 {
+                    // A reply that cannot be read, or a success callback that throws, reaches the
+                    // error callback unless that callback has already been called.
                     Debug.LogError(e.ToString());
+                    if (((error != null) && !errorCalled))
+                    {
+                        error((new PlayerIOError(ErrorCode.GeneralError, e.Message) as E));
+                    }
                 }
             }
             
