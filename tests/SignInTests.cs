@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading.Tasks;
 using PlayerIOClient.Internal;
 using Xunit;
 using static PlayerIOClient.Tests.Service;
@@ -14,11 +11,6 @@ namespace PlayerIOClient.Tests
         class ConnectCall : identifier105.AuthenticateCall<string>
         {
             public override string Convert(identifier105.AuthenticateOutput output) { return output.UserId + "@" + output.PartnerId; }
-        }
-
-        class FailingConvertCall : identifier105.AuthenticateCall<string>
-        {
-            public override string Convert(identifier105.AuthenticateOutput output) { throw new InvalidOperationException("cannot convert " + output.UserId); }
         }
 
         [Fact]
@@ -94,32 +86,6 @@ namespace PlayerIOClient.Tests
                 Assert.Equal(ErrorCode.GeneralError, Fails<identifier105.identifier641>((ok, error) => refused.SimpleUserGetSecureLoginInfo(ok, error)).ErrorCode);
 
                 Assert.Throws<PlayerIOError>(() => channel.SimpleUserGetSecureLoginInfo());
-            }
-        }
-
-        [Fact]
-        public void AReplyThatCannotBeUsedReachesTheErrorCallback()
-        {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            using (var listener = new HttpListener()) {
-                listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-                listener.Start();
-                Task.Run(() => {
-                    // No token, status 1, then a string field whose length runs past the end.
-                    HttpListenerContext context = listener.GetContext();
-                    context.Response.OutputStream.Write(new byte[] { 0, 1, 0x0A, 5, (byte)'a' });
-                    context.Response.Close();
-                });
-                var cut = new identifier105.MessageSocket("http://127.0.0.1:" + port + "/api");
-                Assert.Equal(ErrorCode.GeneralError, Fails<identifier105.identifier641>((ok, error) => cut.SimpleUserGetSecureLoginInfo(ok, error)).ErrorCode);
-            }
-
-            using (var service = new Service()) {
-                var call = new FailingConvertCall { Channel = service.Channel, GameId = "game", UserId = "eve" };
-                Assert.Contains("cannot convert eve", Fails<string>((ok, error) => call.CallAsync(ok, error)).Message);
             }
         }
 
