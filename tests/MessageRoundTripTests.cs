@@ -14,14 +14,14 @@ namespace PlayerIOClient.Tests
     {
         public static IEnumerable<object[]> Messages()
         {
-            return typeof(identifier996).Assembly.GetTypes()
-                .Where(t => typeof(identifier996).IsAssignableFrom(t) && !t.IsAbstract && !t.IsInterface && t.GetConstructor(Type.EmptyTypes) != null)
+            return typeof(IMessage).Assembly.GetTypes()
+                .Where(t => typeof(IMessage).IsAssignableFrom(t) && !t.IsAbstract && !t.IsInterface && t.GetConstructor(Type.EmptyTypes) != null)
                 .OrderBy(t => t.Name).Select(t => new object[] { t.Name });
         }
 
         static Type Find(string name)
         {
-            return typeof(identifier996).Assembly.GetTypes().Single(t => t.Name == name && typeof(identifier996).IsAssignableFrom(t));
+            return typeof(IMessage).Assembly.GetTypes().Single(t => t.Name == name && typeof(IMessage).IsAssignableFrom(t));
         }
 
         static PropertyInfo[] Fields(Type type)
@@ -65,7 +65,7 @@ namespace PlayerIOClient.Tests
                 Assert.True(list.Count == read.Count, path + ": " + list.Count + " entries written, " + read.Count + " read");
                 for (int i = 0; i < list.Count; i++)
                     AssertSame(list[i], read[i], path + "[" + i + "]");
-            } else if (expected is identifier996) {
+            } else if (expected is IMessage) {
                 Assert.True(actual != null, path + " read back as null");
                 foreach (var property in Fields(expected.GetType()))
                     AssertSame(property.GetValue(expected), property.GetValue(actual), path + "." + property.Name);
@@ -79,15 +79,15 @@ namespace PlayerIOClient.Tests
         public void WritesWhatItSizesAndReadsBackWhatItWrote(string name)
         {
             var type = Find(name);
-            var message = (identifier996)Sample(type, 0);
+            var message = (IMessage)Sample(type, 0);
             object sizeCacheId = new object();
             int size = message.CalculateSize(sizeCacheId);
             var stream = new MemoryStream();
-            message.Serialize(new identifier1022(stream), sizeCacheId);
+            message.Serialize(new ProtobufWriter(stream), sizeCacheId);
             Assert.Equal(size, (int)stream.Length);
             stream.Position = 0;
-            var read = (identifier996)Activator.CreateInstance(type);
-            read.Deserialize(new identifier1020(stream));
+            var read = (IMessage)Activator.CreateInstance(type);
+            read.Deserialize(new ProtobufReader(stream));
             AssertSame(message, read, name);
         }
     }

@@ -7,9 +7,9 @@ namespace PlayerIOClient.Tests
 {
     public class ProtobufTests
     {
-        static T RoundTrip<T>(identifier996 message) where T : identifier996, new()
+        static T RoundTrip<T>(IMessage message) where T : IMessage, new()
         {
-            return identifier1023.Deserialize<T>(new MemoryStream(identifier1023.Serialize(message)));
+            return MessageSerializer.Deserialize<T>(new MemoryStream(MessageSerializer.Serialize(message)));
         }
 
         [Fact]
@@ -41,23 +41,23 @@ namespace PlayerIOClient.Tests
         {
             // field 1 (ErrorCode, a varint) sent as a string
             var wrong = new MemoryStream(new byte[] { 0x0a, 0x01, 0x41 });
-            Assert.Throws<identifier1015.identifier1016>(() => identifier1023.Deserialize<identifier105.Error>(wrong));
+            Assert.Throws<ProtocolException.InvalidWireTypeException>(() => MessageSerializer.Deserialize<identifier105.Error>(wrong));
 
             // unknown fields 9 (varint), 10 (fixed64), 11 (string), 12 (fixed32) around field 2
             var bytes = new MemoryStream();
             bytes.Write(new byte[] { 0x48, 0x96, 0x01, 0x51, 1, 2, 3, 4, 5, 6, 7, 8, 0x5a, 0x02, 0x68, 0x69, 0x65, 1, 2, 3, 4 });
             bytes.Write(new byte[] { 0x12, 0x02, (byte)'o', (byte)'k' });
             bytes.Position = 0;
-            var error = identifier1023.Deserialize<identifier105.Error>(bytes);
+            var error = MessageSerializer.Deserialize<identifier105.Error>(bytes);
             Assert.Equal("ok", error.Message);
         }
 
         [Fact]
         public void NegativeInt32TakesTenBytes()
         {
-            var bytes = identifier1023.Serialize(new identifier105.Error { ErrorCode = -1 });
+            var bytes = MessageSerializer.Serialize(new identifier105.Error { ErrorCode = -1 });
             Assert.Equal(11, bytes.Length);
-            Assert.Equal(-1, identifier1023.Deserialize<identifier105.Error>(new MemoryStream(bytes)).ErrorCode);
+            Assert.Equal(-1, MessageSerializer.Deserialize<identifier105.Error>(new MemoryStream(bytes)).ErrorCode);
         }
     }
 }

@@ -152,12 +152,12 @@ namespace PlayerIOClient.Internal
 		public static E GetError<E>(Stream errorStream) where E : Exception
 		{
 			if (typeof(E) == typeof(PlayerIOError)) {
-				Error error = identifier1023.Deserialize<Error>(errorStream);
+				Error error = MessageSerializer.Deserialize<Error>(errorStream);
 				// The int code from the wire is cast straight to ErrorCode, so a code the enum
 				// does not define passes through as a bare number and is not rejected.
 				return (object)new PlayerIOError((ErrorCode)error.ErrorCode, error.Message) as E;
 			} else if (typeof(E) == typeof(PlayerIORegistrationError)) {
-				identifier574 error = identifier1023.Deserialize<identifier574>(errorStream);
+				identifier574 error = MessageSerializer.Deserialize<identifier574>(errorStream);
 				return (object)new PlayerIORegistrationError((ErrorCode)error.identifier575, error.identifier576, error.identifier577, error.identifier578, error.identifier579, error.identifier580) as E;
 			} else {
 				return (object)new Exception("Unexpected error type: " + typeof(E)) as E;
@@ -165,7 +165,7 @@ namespace PlayerIOClient.Internal
 		}
 		
 		
-		public partial class AuthenticateArgs: identifier996
+		public partial class AuthenticateArgs: IMessage
 		{
 		
 		private 		 string
@@ -245,29 +245,29 @@ namespace PlayerIOClient.Internal
 		/// out entirely rather than written as empty. An empty string is still written, as a tag
 		/// plus a zero length.
 		/// </summary>
-		public void Serialize(identifier1022 writer, object sizeCacheId)
+		public void Serialize(ProtobufWriter writer, object sizeCacheId)
 		{
 
 			
 			
 			if (GameId != null) {
-				writer.WriteTag(1, identifier1000.LengthDelimited);
+				writer.WriteTag(1, WireType.LengthDelimited);
 				writer.WriteString(GameId);
 			}
 			if (ConnectionId != null) {
-				writer.WriteTag(2, identifier1000.LengthDelimited);
+				writer.WriteTag(2, WireType.LengthDelimited);
 				writer.WriteString(ConnectionId);
 			}
 			if (UserId != null) {
-				writer.WriteTag(3, identifier1000.LengthDelimited);
+				writer.WriteTag(3, WireType.LengthDelimited);
 				writer.WriteString(UserId);
 			}
 			if (Auth != null) {
-				writer.WriteTag(4, identifier1000.LengthDelimited);
+				writer.WriteTag(4, WireType.LengthDelimited);
 				writer.WriteString(Auth);
 			}
 			if (PartnerId != null) {
-				writer.WriteTag(5, identifier1000.LengthDelimited);
+				writer.WriteTag(5, WireType.LengthDelimited);
 				writer.WriteString(PartnerId);
 			}
 			// Each segment goes out as its own tag-6 entry, so a list of three strings becomes
@@ -276,13 +276,13 @@ namespace PlayerIOClient.Internal
 			if (PlayerInsightSegments != null && PlayerInsightSegments.Count > 0) {
 				foreach(var value in PlayerInsightSegments) {
 					if (value != null) {
-						writer.WriteTag(6, identifier1000.LengthDelimited);
+						writer.WriteTag(6, WireType.LengthDelimited);
 						writer.WriteString(value);
 					}
 				} 
 			}
 			if (ClientAPI != null) {
-				writer.WriteTag(7, identifier1000.LengthDelimited);
+				writer.WriteTag(7, WireType.LengthDelimited);
 				writer.WriteString(ClientAPI);
 			}
 			// Each KeyValuePair is a length-delimited sub-message; the writer needs its size
@@ -290,7 +290,7 @@ namespace PlayerIOClient.Internal
 			if (ClientInfo != null && ClientInfo.Count > 0) {
 				foreach(var value in ClientInfo) {
 					if (value != null) {
-						writer.WriteTag(8, identifier1000.LengthDelimited);
+						writer.WriteTag(8, WireType.LengthDelimited);
 						writer.WriteMessage(value, sizeCacheId);
 					}
 				} 
@@ -304,69 +304,69 @@ namespace PlayerIOClient.Internal
 		/// type throws instead of being skipped, while unknown field numbers are skipped so newer
 		/// senders can add fields.
 		/// </summary>
-		public void Deserialize(identifier1020 reader)
+		public void Deserialize(ProtobufReader reader)
 		{
 			int fieldNumber;
-			identifier1000 wireType;
+			WireType wireType;
 			while (reader.ReadHeader(out fieldNumber, out wireType)) {
 				switch (fieldNumber) {
 					
 					case 1: {
-						if (wireType == identifier1000.LengthDelimited)
+						if (wireType == WireType.LengthDelimited)
 						GameId = reader.ReadString();
-						else throw new identifier1015.identifier1016(1, "GameId");
+						else throw new ProtocolException.InvalidWireTypeException(1, "GameId");
 						break;
 					}
 					case 2: {
-						if (wireType == identifier1000.LengthDelimited)
+						if (wireType == WireType.LengthDelimited)
 						ConnectionId = reader.ReadString();
-						else throw new identifier1015.identifier1016(2, "ConnectionId");
+						else throw new ProtocolException.InvalidWireTypeException(2, "ConnectionId");
 						break;
 					}
 					case 3: {
-						if (wireType == identifier1000.LengthDelimited)
+						if (wireType == WireType.LengthDelimited)
 						UserId = reader.ReadString();
-						else throw new identifier1015.identifier1016(3, "UserId");
+						else throw new ProtocolException.InvalidWireTypeException(3, "UserId");
 						break;
 					}
 					case 4: {
-						if (wireType == identifier1000.LengthDelimited)
+						if (wireType == WireType.LengthDelimited)
 						Auth = reader.ReadString();
-						else throw new identifier1015.identifier1016(4, "Auth");
+						else throw new ProtocolException.InvalidWireTypeException(4, "Auth");
 						break;
 					}
 					case 5: {
-						if (wireType == identifier1000.LengthDelimited)
+						if (wireType == WireType.LengthDelimited)
 						PartnerId = reader.ReadString();
-						else throw new identifier1015.identifier1016(5, "PartnerId");
+						else throw new ProtocolException.InvalidWireTypeException(5, "PartnerId");
 						break;
 					}
 					// Repeated field: each occurrence appends to the list, so the list stays null
 					// when no entry arrives and is never cleared if the same object is read twice.
 					case 6: {
-						if (wireType == identifier1000.LengthDelimited) {
+						if (wireType == WireType.LengthDelimited) {
 							if(this.PlayerInsightSegments == null) {
 								this.PlayerInsightSegments = new List<string>();
 							}
 							this.PlayerInsightSegments.Add(reader.ReadString());
 						}
-						else throw new identifier1015.identifier1016(6, "PlayerInsightSegments");
+						else throw new ProtocolException.InvalidWireTypeException(6, "PlayerInsightSegments");
 						break;
 					}
 					case 7: {
-						if (wireType == identifier1000.LengthDelimited)
+						if (wireType == WireType.LengthDelimited)
 						ClientAPI = reader.ReadString();
-						else throw new identifier1015.identifier1016(7, "ClientAPI");
+						else throw new ProtocolException.InvalidWireTypeException(7, "ClientAPI");
 						break;
 					}
 					case 8: {
-						if (wireType == identifier1000.LengthDelimited) {
+						if (wireType == WireType.LengthDelimited) {
 							if(this.ClientInfo == null) {
 								this.ClientInfo = new List<KeyValuePair>();
 							}
 							this.ClientInfo.Add(reader.ReadMessage(new KeyValuePair()));
 						}
-						else throw new identifier1015.identifier1016(8, "ClientInfo");
+						else throw new ProtocolException.InvalidWireTypeException(8, "ClientInfo");
 						break;
 					}
 					default:
@@ -393,36 +393,36 @@ namespace PlayerIOClient.Internal
 			
 			
 			if (GameId != null) {
-				size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(GameId);
+				size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(GameId);
 			}
 			if (ConnectionId != null) {
-				size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(ConnectionId);
+				size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(ConnectionId);
 			}
 			if (UserId != null) {
-				size += identifier1021.GetTagSize(3) + identifier1021.GetStringSize(UserId);
+				size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(UserId);
 			}
 			if (Auth != null) {
-				size += identifier1021.GetTagSize(4) + identifier1021.GetStringSize(Auth);
+				size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(Auth);
 			}
 			if (PartnerId != null) {
-				size += identifier1021.GetTagSize(5) + identifier1021.GetStringSize(PartnerId);
+				size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(PartnerId);
 			}
 			// This must list exactly what Serialize writes, with the same null and empty checks,
 			// or the length prefix will be wrong.
 			if (PlayerInsightSegments != null && PlayerInsightSegments.Count > 0) {
 				foreach(var value in PlayerInsightSegments) {
 					if (value != null) {
-						size += identifier1021.GetTagSize(6) + identifier1021.GetStringSize(value);
+						size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetStringSize(value);
 					}
 				} 
 			}
 			if (ClientAPI != null) {
-				size += identifier1021.GetTagSize(7) + identifier1021.GetStringSize(ClientAPI);
+				size += SizeCalculator.GetTagSize(7) + SizeCalculator.GetStringSize(ClientAPI);
 			}
 			if (ClientInfo != null && ClientInfo.Count > 0) {
 				foreach(var value in ClientInfo) {
 					if (value != null) {
-						size += identifier1021.GetTagSize(8) + identifier1021.GetMessageSize(value, sizeCacheId);
+						size += SizeCalculator.GetTagSize(8) + SizeCalculator.GetMessageSize(value, sizeCacheId);
 					}
 				} 
 			}
@@ -438,7 +438,7 @@ namespace PlayerIOClient.Internal
 		}
 		
 		
-		public partial class KeyValuePair: identifier996
+		public partial class KeyValuePair: IMessage
 		{
 		
 		private 		 string
@@ -465,40 +465,40 @@ namespace PlayerIOClient.Internal
 		}
 		
 
-		public void Serialize(identifier1022 writer, object sizeCacheId)
+		public void Serialize(ProtobufWriter writer, object sizeCacheId)
 		{
 
 			
 			
 			if (Key != null) {
-				writer.WriteTag(1, identifier1000.LengthDelimited);
+				writer.WriteTag(1, WireType.LengthDelimited);
 				writer.WriteString(Key);
 			}
 			if (Value != null) {
-				writer.WriteTag(2, identifier1000.LengthDelimited);
+				writer.WriteTag(2, WireType.LengthDelimited);
 				writer.WriteString(Value);
 			}
 		}
 
 
 
-		public void Deserialize(identifier1020 reader)
+		public void Deserialize(ProtobufReader reader)
 		{
 			int fieldNumber;
-			identifier1000 wireType;
+			WireType wireType;
 			while (reader.ReadHeader(out fieldNumber, out wireType)) {
 				switch (fieldNumber) {
 					
 					case 1: {
-						if (wireType == identifier1000.LengthDelimited)
+						if (wireType == WireType.LengthDelimited)
 						Key = reader.ReadString();
-						else throw new identifier1015.identifier1016(1, "Key");
+						else throw new ProtocolException.InvalidWireTypeException(1, "Key");
 						break;
 					}
 					case 2: {
-						if (wireType == identifier1000.LengthDelimited)
+						if (wireType == WireType.LengthDelimited)
 						Value = reader.ReadString();
-						else throw new identifier1015.identifier1016(2, "Value");
+						else throw new ProtocolException.InvalidWireTypeException(2, "Value");
 						break;
 					}
 					default:
@@ -526,10 +526,10 @@ namespace PlayerIOClient.Internal
 			
 			
 			if (Key != null) {
-				size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(Key);
+				size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Key);
 			}
 			if (Value != null) {
-				size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(Value);
+				size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Value);
 			}
 				
 			this.cachedSizeId = sizeCacheId;		
@@ -541,7 +541,7 @@ namespace PlayerIOClient.Internal
 		}
 		
 		
-		public partial class AuthenticateOutput: identifier996
+		public partial class AuthenticateOutput: IMessage
 		{
 		
 		private 		 string
@@ -596,82 +596,82 @@ namespace PlayerIOClient.Internal
 		}
 		
 
-		public void Serialize(identifier1022 writer, object sizeCacheId)
+		public void Serialize(ProtobufWriter writer, object sizeCacheId)
 		{
 
 			
 			
 			if (Token != null) {
-				writer.WriteTag(1, identifier1000.LengthDelimited);
+				writer.WriteTag(1, WireType.LengthDelimited);
 				writer.WriteString(Token);
 			}
 			if (UserId != null) {
-				writer.WriteTag(2, identifier1000.LengthDelimited);
+				writer.WriteTag(2, WireType.LengthDelimited);
 				writer.WriteString(UserId);
 			}
 			// A false value is left out on the wire, so a reader cannot tell false from absent;
 			// both decode as false.
 			if (ShowBranding != false) {
-				writer.WriteTag(3, identifier1000.Varint);
+				writer.WriteTag(3, WireType.Varint);
 				writer.WriteBool(ShowBranding);
 			}
 			if (GameFSRedirectMap != null) {
-				writer.WriteTag(4, identifier1000.LengthDelimited);
+				writer.WriteTag(4, WireType.LengthDelimited);
 				writer.WriteString(GameFSRedirectMap);
 			}
 			if (PartnerId != null) {
-				writer.WriteTag(5, identifier1000.LengthDelimited);
+				writer.WriteTag(5, WireType.LengthDelimited);
 				writer.WriteString(PartnerId);
 			}
 			if (PlayerInsightState != null) {
-				writer.WriteTag(6, identifier1000.LengthDelimited);
+				writer.WriteTag(6, WireType.LengthDelimited);
 				writer.WriteMessage(PlayerInsightState, sizeCacheId);
 			}
 		}
 
 
 
-		public void Deserialize(identifier1020 reader)
+		public void Deserialize(ProtobufReader reader)
 		{
 			int fieldNumber;
-			identifier1000 wireType;
+			WireType wireType;
 			while (reader.ReadHeader(out fieldNumber, out wireType)) {
 				switch (fieldNumber) {
 					
 					case 1: {
-						if (wireType == identifier1000.LengthDelimited)
+						if (wireType == WireType.LengthDelimited)
 						Token = reader.ReadString();
-						else throw new identifier1015.identifier1016(1, "Token");
+						else throw new ProtocolException.InvalidWireTypeException(1, "Token");
 						break;
 					}
 					case 2: {
-						if (wireType == identifier1000.LengthDelimited)
+						if (wireType == WireType.LengthDelimited)
 						UserId = reader.ReadString();
-						else throw new identifier1015.identifier1016(2, "UserId");
+						else throw new ProtocolException.InvalidWireTypeException(2, "UserId");
 						break;
 					}
 					case 3: {
-						if (wireType == identifier1000.Varint)
+						if (wireType == WireType.Varint)
 						ShowBranding = reader.ReadBool();
-						else throw new identifier1015.identifier1016(3, "ShowBranding");
+						else throw new ProtocolException.InvalidWireTypeException(3, "ShowBranding");
 						break;
 					}
 					case 4: {
-						if (wireType == identifier1000.LengthDelimited)
+						if (wireType == WireType.LengthDelimited)
 						GameFSRedirectMap = reader.ReadString();
-						else throw new identifier1015.identifier1016(4, "GameFSRedirectMap");
+						else throw new ProtocolException.InvalidWireTypeException(4, "GameFSRedirectMap");
 						break;
 					}
 					case 5: {
-						if (wireType == identifier1000.LengthDelimited)
+						if (wireType == WireType.LengthDelimited)
 						PartnerId = reader.ReadString();
-						else throw new identifier1015.identifier1016(5, "PartnerId");
+						else throw new ProtocolException.InvalidWireTypeException(5, "PartnerId");
 						break;
 					}
 					case 6: {
-						if (wireType == identifier1000.LengthDelimited)
+						if (wireType == WireType.LengthDelimited)
 						PlayerInsightState = reader.ReadMessage(new PlayerInsightState());
-						else throw new identifier1015.identifier1016(6, "PlayerInsightState");
+						else throw new ProtocolException.InvalidWireTypeException(6, "PlayerInsightState");
 						break;
 					}
 					default:
@@ -695,22 +695,22 @@ namespace PlayerIOClient.Internal
 			
 			
 			if (Token != null) {
-				size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(Token);
+				size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Token);
 			}
 			if (UserId != null) {
-				size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(UserId);
+				size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(UserId);
 			}
 			if (ShowBranding != false) {
-				size += identifier1021.GetTagSize(3) + identifier1021.GetBoolSize(ShowBranding);
+				size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetBoolSize(ShowBranding);
 			}
 			if (GameFSRedirectMap != null) {
-				size += identifier1021.GetTagSize(4) + identifier1021.GetStringSize(GameFSRedirectMap);
+				size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(GameFSRedirectMap);
 			}
 			if (PartnerId != null) {
-				size += identifier1021.GetTagSize(5) + identifier1021.GetStringSize(PartnerId);
+				size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(PartnerId);
 			}
 			if (PlayerInsightState != null) {
-				size += identifier1021.GetTagSize(6) + identifier1021.GetMessageSize(PlayerInsightState, sizeCacheId);
+				size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetMessageSize(PlayerInsightState, sizeCacheId);
 			}
 				
 			this.cachedSizeId = sizeCacheId;		
@@ -722,7 +722,7 @@ namespace PlayerIOClient.Internal
 		}
 		
 		
-		public partial class PlayerInsightState: identifier996
+		public partial class PlayerInsightState: IMessage
 		{
 		
 		private 		 int
@@ -745,20 +745,20 @@ namespace PlayerIOClient.Internal
 		}
 		
 
-		public void Serialize(identifier1022 writer, object sizeCacheId)
+		public void Serialize(ProtobufWriter writer, object sizeCacheId)
 		{
 
 			
 			
 			// Zero is not written, so zero and absent decode the same, as 0.
 			if (PlayersOnline != 0) {
-				writer.WriteTag(1, identifier1000.Varint);
+				writer.WriteTag(1, WireType.Varint);
 				writer.WriteInt32(PlayersOnline);
 			}
 			if (Segments != null && Segments.Count > 0) {
 				foreach(var value in Segments) {
 					if (value != null) {
-						writer.WriteTag(2, identifier1000.LengthDelimited);
+						writer.WriteTag(2, WireType.LengthDelimited);
 						writer.WriteMessage(value, sizeCacheId);
 					}
 				} 
@@ -767,27 +767,27 @@ namespace PlayerIOClient.Internal
 
 
 
-		public void Deserialize(identifier1020 reader)
+		public void Deserialize(ProtobufReader reader)
 		{
 			int fieldNumber;
-			identifier1000 wireType;
+			WireType wireType;
 			while (reader.ReadHeader(out fieldNumber, out wireType)) {
 				switch (fieldNumber) {
 					
 					case 1: {
-						if (wireType == identifier1000.Varint)
+						if (wireType == WireType.Varint)
 						PlayersOnline = reader.ReadInt32();
-						else throw new identifier1015.identifier1016(1, "PlayersOnline");
+						else throw new ProtocolException.InvalidWireTypeException(1, "PlayersOnline");
 						break;
 					}
 					case 2: {
-						if (wireType == identifier1000.LengthDelimited) {
+						if (wireType == WireType.LengthDelimited) {
 							if(this.Segments == null) {
 								this.Segments = new List<KeyValuePair>();
 							}
 							this.Segments.Add(reader.ReadMessage(new KeyValuePair()));
 						}
-						else throw new identifier1015.identifier1016(2, "Segments");
+						else throw new ProtocolException.InvalidWireTypeException(2, "Segments");
 						break;
 					}
 					default:
@@ -811,12 +811,12 @@ namespace PlayerIOClient.Internal
 			
 			
 			if (PlayersOnline != 0) {
-				size += identifier1021.GetTagSize(1) + identifier1021.GetInt32Size(PlayersOnline);
+				size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetInt32Size(PlayersOnline);
 			}
 			if (Segments != null && Segments.Count > 0) {
 				foreach(var value in Segments) {
 					if (value != null) {
-						size += identifier1021.GetTagSize(2) + identifier1021.GetMessageSize(value, sizeCacheId);
+						size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(value, sizeCacheId);
 					}
 				} 
 			}
@@ -830,7 +830,7 @@ namespace PlayerIOClient.Internal
 		}
 		
 		
-		public partial class Error: identifier996
+		public partial class Error: IMessage
 		{
 		
 		private 		 int
@@ -853,41 +853,41 @@ namespace PlayerIOClient.Internal
 		}
 		
 
-		public void Serialize(identifier1022 writer, object sizeCacheId)
+		public void Serialize(ProtobufWriter writer, object sizeCacheId)
 		{
 
 			
 			
 			// An ErrorCode of 0 is not written, and a receiver then reads it as 0.
 			if (ErrorCode != 0) {
-				writer.WriteTag(1, identifier1000.Varint);
+				writer.WriteTag(1, WireType.Varint);
 				writer.WriteInt32(ErrorCode);
 			}
 			if (Message != null) {
-				writer.WriteTag(2, identifier1000.LengthDelimited);
+				writer.WriteTag(2, WireType.LengthDelimited);
 				writer.WriteString(Message);
 			}
 		}
 
 
 
-		public void Deserialize(identifier1020 reader)
+		public void Deserialize(ProtobufReader reader)
 		{
 			int fieldNumber;
-			identifier1000 wireType;
+			WireType wireType;
 			while (reader.ReadHeader(out fieldNumber, out wireType)) {
 				switch (fieldNumber) {
 					
 					case 1: {
-						if (wireType == identifier1000.Varint)
+						if (wireType == WireType.Varint)
 						ErrorCode = reader.ReadInt32();
-						else throw new identifier1015.identifier1016(1, "ErrorCode");
+						else throw new ProtocolException.InvalidWireTypeException(1, "ErrorCode");
 						break;
 					}
 					case 2: {
-						if (wireType == identifier1000.LengthDelimited)
+						if (wireType == WireType.LengthDelimited)
 						Message = reader.ReadString();
-						else throw new identifier1015.identifier1016(2, "Message");
+						else throw new ProtocolException.InvalidWireTypeException(2, "Message");
 						break;
 					}
 					default:
@@ -911,10 +911,10 @@ namespace PlayerIOClient.Internal
 			
 			
 			if (ErrorCode != 0) {
-				size += identifier1021.GetTagSize(1) + identifier1021.GetInt32Size(ErrorCode);
+				size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetInt32Size(ErrorCode);
 			}
 			if (Message != null) {
-				size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(Message);
+				size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Message);
 			}
 				
 			this.cachedSizeId = sizeCacheId;		
@@ -1022,7 +1022,7 @@ namespace PlayerIOClient.Internal
 		
 		
 		
-		public partial class ConnectionSettings: identifier996
+		public partial class ConnectionSettings: IMessage
 		{
 		
 		private 		 string

@@ -10,7 +10,7 @@ namespace PlayerIOClient.Internal
         /// Wire message for one vault item: Id is field 1, ItemKey field 2, PurchaseDate field 3 as
         /// a varint, and each property field 4.
         /// </summary>
-        public class cloudVaultItem : identifier996
+        public class cloudVaultItem : IMessage
         {
             private string _id;
             public string Id
@@ -40,23 +40,23 @@ namespace PlayerIOClient.Internal
                 set { _properties = value; }
             }
             
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if (Id != null)
                 {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Id);
                 }
                 if (ItemKey != null)
                 {
-                    writer.WriteTag(2, identifier1000.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(ItemKey);
                 }
                 // Zero is the protobuf default and is omitted, so a reader sees an unset
                 // PurchaseDate and a zero PurchaseDate the same way.
                 if (PurchaseDate != 0)
                 {
-                    writer.WriteTag(3, identifier1000.Varint);
+                    writer.WriteTag(3, WireType.Varint);
                     writer.WriteInt64(PurchaseDate);
                 }
                 if (Properties != null)
@@ -67,17 +67,17 @@ namespace PlayerIOClient.Internal
                     {
                         if (item != null)
                         {
-                            writer.WriteTag(4, identifier1000.LengthDelimited);
+                            writer.WriteTag(4, WireType.LengthDelimited);
                             writer.WriteMessage(item, sizeCacheId);
                         }
                     }
                 }
             }
             
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int fieldNumber;
-                identifier1000 wireType;
+                WireType wireType;
                 while(reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch(fieldNumber)
@@ -85,25 +85,25 @@ namespace PlayerIOClient.Internal
                         case 1:
                             // A known field number with the wrong wire type is a format error and
                             // aborts the whole read.
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 Id = reader.ReadString();
                             else
-                                throw new identifier1015.identifier1016(1, "Id");
+                                throw new ProtocolException.InvalidWireTypeException(1, "Id");
                             break;
                         case 2:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 ItemKey = reader.ReadString();
                             else
-                                throw new identifier1015.identifier1016(2, "ItemKey");
+                                throw new ProtocolException.InvalidWireTypeException(2, "ItemKey");
                             break;
                         case 3:
-                            if (wireType == identifier1000.Varint)
+                            if (wireType == WireType.Varint)
                                 PurchaseDate = reader.ReadInt64();
                             else
-                                throw new identifier1015.identifier1016(3, "PurchaseDate");
+                                throw new ProtocolException.InvalidWireTypeException(3, "PurchaseDate");
                             break;
                         case 4:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 // The list is created only when the first field 4 arrives, so a
                                 // message with no properties deserializes to a null list, not an
@@ -112,7 +112,7 @@ namespace PlayerIOClient.Internal
                                 Properties.Add(reader.ReadMessage(new identifier228()));
                             }
                             else
-                                throw new identifier1015.identifier1016(4, "Properties");
+                                throw new ProtocolException.InvalidWireTypeException(4, "Properties");
                             break;
                         default:
                             // Unknown field numbers are skipped rather than rejected, so replies
@@ -135,17 +135,17 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if (Id != null)
                 {
-                    size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(Id);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Id);
                 }
                 if (ItemKey != null)
                 {
-                    size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(ItemKey);
+                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(ItemKey);
                 }
                 // This condition must match the one in Serialize, or the length prefix written for
                 // this message will disagree with the bytes actually emitted.
                 if (PurchaseDate != 0)
                 {
-                    size += identifier1021.GetTagSize(3) + identifier1021.GetInt64Size(PurchaseDate);
+                    size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetInt64Size(PurchaseDate);
                 }
                 if (Properties != null)
                 {
@@ -153,7 +153,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (item != null)
                         {
-                            size += identifier1021.GetTagSize(4) + identifier1021.GetMessageSize(item, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetMessageSize(item, sizeCacheId);
                         }
                     }
                 }
@@ -225,7 +225,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Ids is a repeated string field 1; null ids are left out of both the bytes and the size.
         /// </summary>
-        public class cloudVaultLoadMultipleArgs : identifier996
+        public class cloudVaultLoadMultipleArgs : IMessage
         {
             private List<string> _ids;
             public List<string> Ids
@@ -234,7 +234,7 @@ namespace PlayerIOClient.Internal
                 set { _ids = value; }
             }
             
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if (Ids != null)
                 {
@@ -242,31 +242,31 @@ namespace PlayerIOClient.Internal
                     {
                         if (item != null)
                         {
-                            writer.WriteTag(1, identifier1000.LengthDelimited);
+                            writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteString(item);
                         }
                     }
                 }
             }
             
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int fieldNumber;
                 
-                identifier1000 wireType;
+                WireType wireType;
                 while(reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch(fieldNumber)
                     {
                         case 1:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 // Absent ids leave the list null after reading.
                                 if (Ids == null) Ids = new List<string>();
                                 Ids.Add(reader.ReadString());
                             }
                             else
-                                throw new identifier1015.identifier1016(1, "Ids");
+                                throw new ProtocolException.InvalidWireTypeException(1, "Ids");
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -288,7 +288,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (item != null)
                         {
-                            size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(item);
+                            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(item);
                         }
                     }
                 }
@@ -301,7 +301,7 @@ namespace PlayerIOClient.Internal
         /// Reply carrying the vault contents under field 1; a missing field leaves VaultContents
         /// null.
         /// </summary>
-        public class cloudVaultLoadMultipleOutput : identifier996
+        public class cloudVaultLoadMultipleOutput : IMessage
         {
             private identifier328 _vaultContents;
             public identifier328 VaultContents
@@ -310,28 +310,28 @@ namespace PlayerIOClient.Internal
                 set { _vaultContents = value; }
             }
             
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if (VaultContents != null)
                 {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteMessage(VaultContents, sizeCacheId);
                 }
             }
             
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int fieldNumber;
-                identifier1000 wireType;
+                WireType wireType;
                 while(reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch(fieldNumber)
                     {
                         case 1:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 VaultContents = reader.ReadMessage(new identifier328());
                             else
-                                throw new identifier1015.identifier1016(1, "VaultContents");
+                                throw new ProtocolException.InvalidWireTypeException(1, "VaultContents");
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -349,7 +349,7 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if (VaultContents != null)
                 {
-                    size += identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(VaultContents, sizeCacheId);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(VaultContents, sizeCacheId);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -404,7 +404,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Amount is unsigned, so a credit can never be negative; a zero amount writes no field 1.
         /// </summary>
-        public class cloudVaultEarnArgs : identifier996
+        public class cloudVaultEarnArgs : IMessage
         {
             private uint _amount;
             public uint Amount
@@ -420,42 +420,42 @@ namespace PlayerIOClient.Internal
                 set { _reason = value; }
             }
             
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 // With Amount at 0 the field is omitted, so the receiver reads the default 0.
                 if (Amount != 0)
                 {
-                    writer.WriteTag(1, identifier1000.Varint);
+                    writer.WriteTag(1, WireType.Varint);
                     writer.WriteUInt32(Amount);
                 }
                 // A null Reason sends no field 2, while an empty string still sends a tag with
                 // length 0.
                 if (Reason != null)
                 {
-                    writer.WriteTag(2, identifier1000.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(Reason);
                 }
             }
             
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int fieldNumber;
-                identifier1000 wireType;
+                WireType wireType;
                 while(reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch(fieldNumber)
                     {
                         case 1:
-                            if (wireType == identifier1000.Varint)
+                            if (wireType == WireType.Varint)
                                 Amount = reader.ReadUInt32();
                             else
-                                throw new identifier1015.identifier1016(1, "Amount");
+                                throw new ProtocolException.InvalidWireTypeException(1, "Amount");
                             break;
                         case 2:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 Reason = reader.ReadString();
                             else
-                                throw new identifier1015.identifier1016(2, "Reason");
+                                throw new ProtocolException.InvalidWireTypeException(2, "Reason");
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -475,11 +475,11 @@ namespace PlayerIOClient.Internal
                 // bytes.
                 if (Amount != 0)
                 {
-                    size += identifier1021.GetTagSize(1) + identifier1021.GetUInt32Size(Amount);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetUInt32Size(Amount);
                 }
                 if (Reason != null)
                 {
-                    size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(Reason);
+                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Reason);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -489,7 +489,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// The earn reply returns the updated vault contents in field 1.
         /// </summary>
-        public class cloudVaultEarnOutput : identifier996
+        public class cloudVaultEarnOutput : IMessage
         {
             private identifier328 _vaultContents;
             public identifier328 VaultContents
@@ -498,28 +498,28 @@ namespace PlayerIOClient.Internal
                 set { _vaultContents = value; }
             }
             
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if (VaultContents != null)
                 {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteMessage(VaultContents, sizeCacheId);
                 }
             }
             
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int fieldNumber;
-                identifier1000 wireType;
+                WireType wireType;
                 while(reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch(fieldNumber)
                     {
                         case 1:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 VaultContents = reader.ReadMessage(new identifier328());
                             else
-                                throw new identifier1015.identifier1016(1, "VaultContents");
+                                throw new ProtocolException.InvalidWireTypeException(1, "VaultContents");
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -537,7 +537,7 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if (VaultContents != null)
                 {
-                    size += identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(VaultContents, sizeCacheId);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(VaultContents, sizeCacheId);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -594,7 +594,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Same layout as the earn arguments: unsigned Amount in field 1, Reason in field 2.
         /// </summary>
-        public class cloudVaultSpendArgs : identifier996
+        public class cloudVaultSpendArgs : IMessage
         {
             private uint _amount;
             public uint Amount
@@ -610,39 +610,39 @@ namespace PlayerIOClient.Internal
                 set { _reason = value; }
             }
             
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if (Amount != 0)
                 {
-                    writer.WriteTag(1, identifier1000.Varint);
+                    writer.WriteTag(1, WireType.Varint);
                     writer.WriteUInt32(Amount);
                 }
                 if (Reason != null)
                 {
-                    writer.WriteTag(2, identifier1000.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(Reason);
                 }
             }
             
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int fieldNumber;
-                identifier1000 wireType;
+                WireType wireType;
                 while(reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch(fieldNumber)
                     {
                         case 1:
-                            if (wireType == identifier1000.Varint)
+                            if (wireType == WireType.Varint)
                                 Amount = reader.ReadUInt32();
                             else
-                                throw new identifier1015.identifier1016(1, "Amount");
+                                throw new ProtocolException.InvalidWireTypeException(1, "Amount");
                             break;
                         case 2:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 Reason = reader.ReadString();
                             else
-                                throw new identifier1015.identifier1016(2, "Reason");
+                                throw new ProtocolException.InvalidWireTypeException(2, "Reason");
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -660,11 +660,11 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if (Amount != 0)
                 {
-                    size += identifier1021.GetTagSize(1) + identifier1021.GetUInt32Size(Amount);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetUInt32Size(Amount);
                 }
                 if (Reason != null)
                 {
-                    size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(Reason);
+                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Reason);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -674,7 +674,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// The spend reply returns the updated vault contents in field 1.
         /// </summary>
-        public class cloudVaultSpendOutput : identifier996
+        public class cloudVaultSpendOutput : IMessage
         {
             private identifier328 _vaultContents;
             public identifier328 VaultContents
@@ -683,28 +683,28 @@ namespace PlayerIOClient.Internal
                 set { _vaultContents = value; }
             }
             
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if (VaultContents != null)
                 {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteMessage(VaultContents, sizeCacheId);
                 }
             }
             
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int fieldNumber;
-                identifier1000 wireType;
+                WireType wireType;
                 while(reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch(fieldNumber)
                     {
                         case 1:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 VaultContents = reader.ReadMessage(new identifier328());
                             else
-                                throw new identifier1015.identifier1016(1, "VaultContents");
+                                throw new ProtocolException.InvalidWireTypeException(1, "VaultContents");
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -722,7 +722,7 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if (VaultContents != null)
                 {
-                    size += identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(VaultContents, sizeCacheId);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(VaultContents, sizeCacheId);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -779,7 +779,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Purchase request: each item is a repeated field 1 message, and StoreItems is field 2.
         /// </summary>
-        public class cloudVaultUnlockArgs : identifier996
+        public class cloudVaultUnlockArgs : IMessage
         {
             List<cloudVaultUnlockItem> _items;
             public List<cloudVaultUnlockItem> Items
@@ -795,7 +795,7 @@ namespace PlayerIOClient.Internal
                 set { _storeItems = value; }
             }
             
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if (Items != null)
                 {
@@ -803,7 +803,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (item != null)
                         {
-                            writer.WriteTag(1, identifier1000.LengthDelimited);
+                            writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteMessage(item, sizeCacheId);
                         }
                     }
@@ -812,33 +812,33 @@ namespace PlayerIOClient.Internal
                 // wire.
                 if (StoreItems)
                 {
-                    writer.WriteTag(2, identifier1000.Varint);
+                    writer.WriteTag(2, WireType.Varint);
                     writer.WriteBool(StoreItems);
                 }
             }
             
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int fieldNumber;
-                identifier1000 wireType;
+                WireType wireType;
                 while(reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch(fieldNumber)
                     {
                         case 1:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 if (Items == null) Items = new List<cloudVaultUnlockItem>();
                                 Items.Add(reader.ReadMessage(new cloudVaultUnlockItem()));
                             }
                             else
-                                throw new identifier1015.identifier1016(1, "Items");
+                                throw new ProtocolException.InvalidWireTypeException(1, "Items");
                             break;
                         case 2:
-                            if (wireType == identifier1000.Varint)
+                            if (wireType == WireType.Varint)
                                 StoreItems = reader.ReadBool();
                             else
-                                throw new identifier1015.identifier1016(2, "StoreItems");
+                                throw new ProtocolException.InvalidWireTypeException(2, "StoreItems");
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -860,7 +860,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (item != null)
                         {
-                            size += identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(item, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(item, sizeCacheId);
                         }
                     }
                 }
@@ -868,7 +868,7 @@ namespace PlayerIOClient.Internal
                 // bool adds 2 bytes here.
                 if (StoreItems)
                 {
-                    size += identifier1021.GetTagSize(2) + identifier1021.GetBoolSize(StoreItems);
+                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetBoolSize(StoreItems);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -878,7 +878,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// One item to buy: ItemKey in field 1 and its payload properties as repeated field 2.
         /// </summary>
-        public class cloudVaultUnlockItem : identifier996
+        public class cloudVaultUnlockItem : IMessage
         {
             private string _itemKey;
             public string ItemKey
@@ -894,11 +894,11 @@ namespace PlayerIOClient.Internal
                 set { _payload = value; }
             }
             
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if (ItemKey != null)
                 {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(ItemKey);
                 }
                 if (Payload != null)
@@ -907,36 +907,36 @@ namespace PlayerIOClient.Internal
                     {
                         if (item != null)
                         {
-                            writer.WriteTag(2, identifier1000.LengthDelimited);
+                            writer.WriteTag(2, WireType.LengthDelimited);
                             writer.WriteMessage(item, sizeCacheId);
                         }
                     }
                 }
             }
             
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int fieldNumber;
-                identifier1000 wireType;
+                WireType wireType;
                 while(reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch(fieldNumber)
                     {
                         case 1:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 ItemKey = reader.ReadString();
                             else
-                                throw new identifier1015.identifier1016(1, "ItemKey");
+                                throw new ProtocolException.InvalidWireTypeException(1, "ItemKey");
                             break;
                         case 2:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 // A payload with no properties stays null after reading.
                                 if (Payload == null) Payload = new List<identifier228>();
                                 Payload.Add(reader.ReadMessage(new identifier228()));
                             }
                             else
-                                throw new identifier1015.identifier1016(2, "Payload");
+                                throw new ProtocolException.InvalidWireTypeException(2, "Payload");
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -954,7 +954,7 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if (ItemKey != null)
                 {
-                    size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(ItemKey);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(ItemKey);
                 }
                 if (Payload != null)
                 {
@@ -962,7 +962,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (item != null)
                         {
-                            size += identifier1021.GetTagSize(2) + identifier1021.GetMessageSize(item, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(item, sizeCacheId);
                         }
                     }
                 }
@@ -974,7 +974,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// The purchase reply returns the updated vault contents in field 1.
         /// </summary>
-        public class cloudVaultUnlockOutput : identifier996
+        public class cloudVaultUnlockOutput : IMessage
         {
             private identifier328 _vaultContents;
             public identifier328 VaultContents
@@ -983,28 +983,28 @@ namespace PlayerIOClient.Internal
                 set { _vaultContents = value; }
             }
             
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if (VaultContents != null)
                 {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteMessage(VaultContents, sizeCacheId);
                 }
             }
             
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int fieldNumber;
-                identifier1000 wireType;
+                WireType wireType;
                 while(reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch(fieldNumber)
                     {
                         case 1:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 VaultContents = reader.ReadMessage(new identifier328());
                             else
-                                throw new identifier1015.identifier1016(1, "VaultContents");
+                                throw new ProtocolException.InvalidWireTypeException(1, "VaultContents");
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -1022,7 +1022,7 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if (VaultContents != null)
                 {
-                    size += identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(VaultContents, sizeCacheId);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(VaultContents, sizeCacheId);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -1081,7 +1081,7 @@ namespace PlayerIOClient.Internal
         /// Carries only the repeated item list in field 1, using the same item message as the
         /// purchase request.
         /// </summary>
-        public class cloudVaultUnlockedArgs : identifier996
+        public class cloudVaultUnlockedArgs : IMessage
         {
             List<cloudVaultUnlockItem> _items;
             public List<cloudVaultUnlockItem> Items
@@ -1090,7 +1090,7 @@ namespace PlayerIOClient.Internal
                 set { _items = value; }
             }
             
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if (Items != null)
                 {
@@ -1098,24 +1098,24 @@ namespace PlayerIOClient.Internal
                     {
                         if (item != null)
                         {
-                            writer.WriteTag(1, identifier1000.LengthDelimited);
+                            writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteMessage(item, sizeCacheId);
                         }
                     }
                 }
             }
             
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int fieldNumber;
                 
-                identifier1000 wireType;
+                WireType wireType;
                 while(reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch(fieldNumber)
                     {
                         case 1:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 // The list is created on the first item, so a message with no
                                 // items yields a null Items.
@@ -1123,7 +1123,7 @@ namespace PlayerIOClient.Internal
                                 Items.Add(reader.ReadMessage(new cloudVaultUnlockItem()));
                             }
                             else
-                                throw new identifier1015.identifier1016(1, "Items");
+                                throw new ProtocolException.InvalidWireTypeException(1, "Items");
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -1145,7 +1145,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (item != null)
                         {
-                            size += identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(item, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(item, sizeCacheId);
                         }
                     }
                 }

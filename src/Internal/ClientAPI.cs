@@ -5,7 +5,7 @@ using PlayerIOClient.Internal;
 
 namespace PlayerIOClient.Internal {
 public abstract partial class identifier105 {
-	 public partial class identifier601 : identifier996  {
+	 public partial class identifier601 : IMessage  {
 
 		public int CalculateSize(object sizeCacheId) {
 			// The cache is keyed by object identity, not by field values: passing the same
@@ -16,15 +16,15 @@ public abstract partial class identifier105 {
 			}
 			int size = 0;
 			if (identifier602 != null) {
-				size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(identifier602);
+				size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier602);
 			}
 			// Zero ints are omitted from the wire, so a identifier603 of 0 is indistinguishable from an
 			// unset identifier603 to the receiver.
 			if (identifier603 != 0) {
-				size += identifier1021.GetTagSize(2) + identifier1021.GetInt32Size(identifier603);
+				size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(identifier603);
 			}
 			if (identifier604 != 0) {
-				size += identifier1021.GetTagSize(3) + identifier1021.GetInt32Size(identifier604);
+				size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetInt32Size(identifier604);
 			}
 			// The id is stored only after the size is fully computed, so an exception thrown part
 			// way through leaves the previous cached pair intact.
@@ -37,7 +37,7 @@ public abstract partial class identifier105 {
 	}
 	
 	
-	 public class V_GetBackdropResponse : identifier996  {
+	 public class V_GetBackdropResponse : IMessage  {
 		private string _CaptchaKey;
 /// <summary>
 /// Field #1
@@ -56,36 +56,36 @@ public abstract partial class identifier105 {
 			set {_CaptchaImageUrl = value;}
 		}
 		
-		#region identifier996 Members
+		#region IMessage Members
 
-		public void Serialize(identifier1022 writer, object sizeCacheId) {
+		public void Serialize(ProtobufWriter writer, object sizeCacheId) {
 			if (CaptchaKey != null) {
-			    writer.WriteTag(1, identifier1000.LengthDelimited);
+			    writer.WriteTag(1, WireType.LengthDelimited);
 				writer.WriteString(CaptchaKey);
 			}
 			if (CaptchaImageUrl != null) {
-			    writer.WriteTag(2, identifier1000.LengthDelimited);
+			    writer.WriteTag(2, WireType.LengthDelimited);
 				writer.WriteString(CaptchaImageUrl);
 			}
 		}
 
-		public void Deserialize(identifier1020 reader) {
+		public void Deserialize(ProtobufReader reader) {
 			int fieldNumber;
-			identifier1000 wireType;
+			WireType wireType;
 			while (reader.ReadHeader(out fieldNumber, out wireType)) {
 				switch (fieldNumber) {
 					case 1:
-						if (wireType == identifier1000.LengthDelimited) {
+						if (wireType == WireType.LengthDelimited) {
 							CaptchaKey = reader.ReadString();
 						} else {
-							throw new identifier1015.identifier1016(1, "CaptchaKey");
+							throw new ProtocolException.InvalidWireTypeException(1, "CaptchaKey");
 						}
 						break;
 					case 2:
-						if (wireType == identifier1000.LengthDelimited) {
+						if (wireType == WireType.LengthDelimited) {
 							CaptchaImageUrl = reader.ReadString();
 						} else {
-							throw new identifier1015.identifier1016(2, "CaptchaImageUrl");
+							throw new ProtocolException.InvalidWireTypeException(2, "CaptchaImageUrl");
 						}
 						break;
 					default:
@@ -101,10 +101,10 @@ public abstract partial class identifier105 {
 			}
 			int size = 0;
 			if (CaptchaKey != null) {
-				size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(CaptchaKey);
+				size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(CaptchaKey);
 			}
 			if (CaptchaImageUrl != null) {
-				size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(CaptchaImageUrl);
+				size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(CaptchaImageUrl);
 			}
 			cachedSizeId = sizeCacheId;
 			cachedSize = size;
@@ -178,7 +178,7 @@ public abstract partial class identifier105 {
 	}
 	
 	
-	 public class V_InitPlayerInsight : identifier996  {
+	 public class V_InitPlayerInsight : IMessage  {
 		private string _GameId;
 /// <summary>
 /// Field #1
@@ -240,32 +240,32 @@ public abstract partial class identifier105 {
 			}
 			int size = 0;
 			if (GameId != null) {
-				size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(GameId);
+				size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(GameId);
 			}
 			if (AccessToken != null) {
-				size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(AccessToken);
+				size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(AccessToken);
 			}
 			if (PartnerId != null) {
-				size += identifier1021.GetTagSize(3) + identifier1021.GetStringSize(PartnerId);
+				size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(PartnerId);
 			}
 			// Only non-null elements are counted, matching Serialize; a list holding only nulls
 			// adds nothing, just like an empty or null list.
 			if (PlayerInsightSegments != null && PlayerInsightSegments.Count > 0) {
 				foreach (string element in PlayerInsightSegments) {
 					if (element != null) {
-						size += identifier1021.GetTagSize(4) + identifier1021.GetStringSize(element);
+						size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(element);
 					}
 				}
 			}
 			if (ClientAPI != null) {
-				size += identifier1021.GetTagSize(5) + identifier1021.GetStringSize(ClientAPI);
+				size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(ClientAPI);
 			}
 			if (ClientInfo != null && ClientInfo.Count > 0) {
 				foreach (KeyValuePair element in ClientInfo) {
 					if (element != null) {
 						// The nested entry size is computed with the same sizeCacheId, so
 						// WriteMessage during Serialize can reuse it instead of recomputing.
-						size += identifier1021.GetTagSize(6) + identifier1021.GetMessageSize(element, sizeCacheId);
+						size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetMessageSize(element, sizeCacheId);
 					}
 				}
 			}
@@ -276,24 +276,24 @@ public abstract partial class identifier105 {
 		object cachedSizeId = null;
 		int cachedSize = 0;
 		
-		#region identifier996 Members
+		#region IMessage Members
 
 		/// <summary>
 		/// Fields are written in ascending number order and under the same conditions as
 		/// CalculateSize; if the two ever diverge, the length prefix written by an enclosing
 		/// message will not match the bytes.
 		/// </summary>
-		public void Serialize(identifier1022 writer, object sizeCacheId) {
+		public void Serialize(ProtobufWriter writer, object sizeCacheId) {
 			if (GameId != null) {
-			    writer.WriteTag(1, identifier1000.LengthDelimited);
+			    writer.WriteTag(1, WireType.LengthDelimited);
 				writer.WriteString(GameId);
 			}
 			if (AccessToken != null) {
-			    writer.WriteTag(2, identifier1000.LengthDelimited);
+			    writer.WriteTag(2, WireType.LengthDelimited);
 				writer.WriteString(AccessToken);
 			}
 			if (PartnerId != null) {
-			    writer.WriteTag(3, identifier1000.LengthDelimited);
+			    writer.WriteTag(3, WireType.LengthDelimited);
 				writer.WriteString(PartnerId);
 			}
 			if (PlayerInsightSegments != null && PlayerInsightSegments.Count > 0) {
@@ -301,19 +301,19 @@ public abstract partial class identifier105 {
 					// Null elements are dropped silently, so the receiver sees a shorter list with
 					// no gap where the null was.
 					if (element != null) {
-						writer.WriteTag(4, identifier1000.LengthDelimited);
+						writer.WriteTag(4, WireType.LengthDelimited);
 						writer.WriteString(element);
 					}
 				}
 			}
 			if (ClientAPI != null) {
-			    writer.WriteTag(5, identifier1000.LengthDelimited);
+			    writer.WriteTag(5, WireType.LengthDelimited);
 				writer.WriteString(ClientAPI);
 			}
 			if (ClientInfo != null && ClientInfo.Count > 0) {
 				foreach (KeyValuePair element in ClientInfo) {
 					if (element != null) {
-						writer.WriteTag(6, identifier1000.LengthDelimited);
+						writer.WriteTag(6, WireType.LengthDelimited);
 						// Passing sizeCacheId through lets WriteMessage use the length that
 						// CalculateSize cached for this entry during the same pass.
 						writer.WriteMessage(element, sizeCacheId);
@@ -322,37 +322,37 @@ public abstract partial class identifier105 {
 			}
 		}
 
-		public void Deserialize(identifier1020 reader) {
+		public void Deserialize(ProtobufReader reader) {
 			int fieldNumber;
-			identifier1000 wireType;
+			WireType wireType;
 			// ReadHeader returns false at the end of this message's bytes; when a field repeats,
 			// scalar fields keep the last value and list fields append, so decoding the same data
 			// twice into one instance duplicates list entries.
 			while (reader.ReadHeader(out fieldNumber, out wireType)) {
 				switch (fieldNumber) {
 					case 1:
-						if (wireType == identifier1000.LengthDelimited) {
+						if (wireType == WireType.LengthDelimited) {
 							GameId = reader.ReadString();
 						} else {
-							throw new identifier1015.identifier1016(1, "GameId");
+							throw new ProtocolException.InvalidWireTypeException(1, "GameId");
 						}
 						break;
 					case 2:
-						if (wireType == identifier1000.LengthDelimited) {
+						if (wireType == WireType.LengthDelimited) {
 							AccessToken = reader.ReadString();
 						} else {
-							throw new identifier1015.identifier1016(2, "AccessToken");
+							throw new ProtocolException.InvalidWireTypeException(2, "AccessToken");
 						}
 						break;
 					case 3:
-						if (wireType == identifier1000.LengthDelimited) {
+						if (wireType == WireType.LengthDelimited) {
 							PartnerId = reader.ReadString();
 						} else {
-							throw new identifier1015.identifier1016(3, "PartnerId");
+							throw new ProtocolException.InvalidWireTypeException(3, "PartnerId");
 						}
 						break;
 					case 4:
-						if (wireType == identifier1000.LengthDelimited) {
+						if (wireType == WireType.LengthDelimited) {
 							// The list is created lazily, so after decoding it stays null when the
 							// field is absent, never empty.
 							if (PlayerInsightSegments == null) {
@@ -360,18 +360,18 @@ public abstract partial class identifier105 {
 							}
 							PlayerInsightSegments.Add(reader.ReadString());
 						} else {
-							throw new identifier1015.identifier1016(4, "PlayerInsightSegments");
+							throw new ProtocolException.InvalidWireTypeException(4, "PlayerInsightSegments");
 						}
 						break;
 					case 5:
-						if (wireType == identifier1000.LengthDelimited) {
+						if (wireType == WireType.LengthDelimited) {
 							ClientAPI = reader.ReadString();
 						} else {
-							throw new identifier1015.identifier1016(5, "ClientAPI");
+							throw new ProtocolException.InvalidWireTypeException(5, "ClientAPI");
 						}
 						break;
 					case 6:
-						if (wireType == identifier1000.LengthDelimited) {
+						if (wireType == WireType.LengthDelimited) {
 							if (ClientInfo == null) {
 								ClientInfo = new System.Collections.Generic.List<KeyValuePair>();
 							}
@@ -379,7 +379,7 @@ public abstract partial class identifier105 {
 							// as separate entries in arrival order.
 							ClientInfo.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
 						} else {
-							throw new identifier1015.identifier1016(6, "ClientInfo");
+							throw new ProtocolException.InvalidWireTypeException(6, "ClientInfo");
 						}
 						break;
 					default:
@@ -394,7 +394,7 @@ public abstract partial class identifier105 {
 	}
 	
 	
-	 public class V_InitPlayerInsightResponse : identifier996  {
+	 public class V_InitPlayerInsightResponse : IMessage  {
 		private string _Token;
 /// <summary>
 /// Field #1
@@ -465,27 +465,27 @@ public abstract partial class identifier105 {
 			}
 			int size = 0;
 			if (Token != null) {
-				size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(Token);
+				size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Token);
 			}
 			if (UserId != null) {
-				size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(UserId);
+				size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(UserId);
 			}
 			// false is the default and is never written, so a missing field 3 decodes to false,
 			// the same as an explicit false.
 			if (ShowBranding != false) {
-				size += identifier1021.GetTagSize(3) + identifier1021.GetBoolSize(ShowBranding);
+				size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetBoolSize(ShowBranding);
 			}
 			if (GameFSRedirectMap != null) {
-				size += identifier1021.GetTagSize(4) + identifier1021.GetStringSize(GameFSRedirectMap);
+				size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(GameFSRedirectMap);
 			}
 			if (FacebookUserId != null) {
-				size += identifier1021.GetTagSize(5) + identifier1021.GetStringSize(FacebookUserId);
+				size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(FacebookUserId);
 			}
 			if (PartnerId != null) {
-				size += identifier1021.GetTagSize(6) + identifier1021.GetStringSize(PartnerId);
+				size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetStringSize(PartnerId);
 			}
 			if (PlayerInsightState != null) {
-				size += identifier1021.GetTagSize(7) + identifier1021.GetMessageSize(PlayerInsightState, sizeCacheId);
+				size += SizeCalculator.GetTagSize(7) + SizeCalculator.GetMessageSize(PlayerInsightState, sizeCacheId);
 			}
 			cachedSizeId = sizeCacheId;
 			cachedSize = size;
@@ -494,95 +494,95 @@ public abstract partial class identifier105 {
 		object cachedSizeId = null;
 		int cachedSize = 0;
 		
-		#region identifier996 Members
+		#region IMessage Members
 
-		public void Serialize(identifier1022 writer, object sizeCacheId) {
+		public void Serialize(ProtobufWriter writer, object sizeCacheId) {
 			if (Token != null) {
-			    writer.WriteTag(1, identifier1000.LengthDelimited);
+			    writer.WriteTag(1, WireType.LengthDelimited);
 				writer.WriteString(Token);
 			}
 			if (UserId != null) {
-			    writer.WriteTag(2, identifier1000.LengthDelimited);
+			    writer.WriteTag(2, WireType.LengthDelimited);
 				writer.WriteString(UserId);
 			}
 			if (ShowBranding != false) {
 			    // Bools travel as varints; the decoder accepts field 3 only with the Varint wire
 			    // type and throws otherwise.
-			    writer.WriteTag(3, identifier1000.Varint);
+			    writer.WriteTag(3, WireType.Varint);
 				writer.WriteBool(ShowBranding);
 			}
 			if (GameFSRedirectMap != null) {
-			    writer.WriteTag(4, identifier1000.LengthDelimited);
+			    writer.WriteTag(4, WireType.LengthDelimited);
 				writer.WriteString(GameFSRedirectMap);
 			}
 			if (FacebookUserId != null) {
-			    writer.WriteTag(5, identifier1000.LengthDelimited);
+			    writer.WriteTag(5, WireType.LengthDelimited);
 				writer.WriteString(FacebookUserId);
 			}
 			if (PartnerId != null) {
-			    writer.WriteTag(6, identifier1000.LengthDelimited);
+			    writer.WriteTag(6, WireType.LengthDelimited);
 				writer.WriteString(PartnerId);
 			}
 			if (PlayerInsightState != null) {
-			    writer.WriteTag(7, identifier1000.LengthDelimited);
+			    writer.WriteTag(7, WireType.LengthDelimited);
 				writer.WriteMessage(PlayerInsightState, sizeCacheId);
 			}
 		}
 
-		public void Deserialize(identifier1020 reader) {
+		public void Deserialize(ProtobufReader reader) {
 			int fieldNumber;
-			identifier1000 wireType;
+			WireType wireType;
 			while (reader.ReadHeader(out fieldNumber, out wireType)) {
 				switch (fieldNumber) {
 					case 1:
-						if (wireType == identifier1000.LengthDelimited) {
+						if (wireType == WireType.LengthDelimited) {
 							Token = reader.ReadString();
 						} else {
-							throw new identifier1015.identifier1016(1, "Token");
+							throw new ProtocolException.InvalidWireTypeException(1, "Token");
 						}
 						break;
 					case 2:
-						if (wireType == identifier1000.LengthDelimited) {
+						if (wireType == WireType.LengthDelimited) {
 							UserId = reader.ReadString();
 						} else {
-							throw new identifier1015.identifier1016(2, "UserId");
+							throw new ProtocolException.InvalidWireTypeException(2, "UserId");
 						}
 						break;
 					case 3:
-						if (wireType == identifier1000.Varint) {
+						if (wireType == WireType.Varint) {
 							ShowBranding = reader.ReadBool();
 						} else {
-							throw new identifier1015.identifier1016(3, "ShowBranding");
+							throw new ProtocolException.InvalidWireTypeException(3, "ShowBranding");
 						}
 						break;
 					case 4:
-						if (wireType == identifier1000.LengthDelimited) {
+						if (wireType == WireType.LengthDelimited) {
 							GameFSRedirectMap = reader.ReadString();
 						} else {
-							throw new identifier1015.identifier1016(4, "GameFSRedirectMap");
+							throw new ProtocolException.InvalidWireTypeException(4, "GameFSRedirectMap");
 						}
 						break;
 					case 5:
-						if (wireType == identifier1000.LengthDelimited) {
+						if (wireType == WireType.LengthDelimited) {
 							FacebookUserId = reader.ReadString();
 						} else {
-							throw new identifier1015.identifier1016(5, "FacebookUserId");
+							throw new ProtocolException.InvalidWireTypeException(5, "FacebookUserId");
 						}
 						break;
 					case 6:
-						if (wireType == identifier1000.LengthDelimited) {
+						if (wireType == WireType.LengthDelimited) {
 							PartnerId = reader.ReadString();
 						} else {
-							throw new identifier1015.identifier1016(6, "PartnerId");
+							throw new ProtocolException.InvalidWireTypeException(6, "PartnerId");
 						}
 						break;
 					case 7:
-						if (wireType == identifier1000.LengthDelimited) {
+						if (wireType == WireType.LengthDelimited) {
 							// The nested state is decoded into a fresh instance, so a repeated
 							// field 7 replaces the earlier value rather than merging into it.
 							PlayerInsightState = reader.ReadMessage<PlayerInsightState>(new PlayerInsightState());
 						} else {
-							throw new identifier1015.identifier1016(7, "PlayerInsightState");
+							throw new ProtocolException.InvalidWireTypeException(7, "PlayerInsightState");
 						}
 						break;
 					default:
@@ -669,7 +669,7 @@ public abstract partial class identifier105 {
 	 /// Same field layout as V_InitPlayerInsight except that fields 2 and 3 carry the Steam app id
 	 /// and session ticket instead of a token and partner id.
 	 /// </summary>
-	 public class V_SteamConnect : identifier996  {
+	 public class V_SteamConnect : IMessage  {
 		private string _GameId;
 /// <summary>
 /// Field #1
@@ -724,98 +724,98 @@ public abstract partial class identifier105 {
 			set {_ClientInfo = value;}
 		}
 		
-		#region identifier996 Members
+		#region IMessage Members
 
 		/// <summary>
 		/// Must stay in step with CalculateSize below: the same fields, the same null and empty
 		/// checks, and the same skipping of null elements.
 		/// </summary>
-		public void Serialize(identifier1022 writer, object sizeCacheId) {
+		public void Serialize(ProtobufWriter writer, object sizeCacheId) {
 			if (GameId != null) {
-			    writer.WriteTag(1, identifier1000.LengthDelimited);
+			    writer.WriteTag(1, WireType.LengthDelimited);
 				writer.WriteString(GameId);
 			}
 			if (SteamAppId != null) {
-			    writer.WriteTag(2, identifier1000.LengthDelimited);
+			    writer.WriteTag(2, WireType.LengthDelimited);
 				writer.WriteString(SteamAppId);
 			}
 			if (SteamSessionTicket != null) {
-			    writer.WriteTag(3, identifier1000.LengthDelimited);
+			    writer.WriteTag(3, WireType.LengthDelimited);
 				writer.WriteString(SteamSessionTicket);
 			}
 			if (PlayerInsightSegments != null && PlayerInsightSegments.Count > 0) {
 				foreach (string segment in PlayerInsightSegments) {
 					if (segment != null) {
-						writer.WriteTag(4, identifier1000.LengthDelimited);
+						writer.WriteTag(4, WireType.LengthDelimited);
 						writer.WriteString(segment);
 					}
 				}
 			}
 			if (ClientAPI != null) {
-			    writer.WriteTag(5, identifier1000.LengthDelimited);
+			    writer.WriteTag(5, WireType.LengthDelimited);
 				writer.WriteString(ClientAPI);
 			}
 			if (ClientInfo != null && ClientInfo.Count > 0) {
 				foreach (KeyValuePair entry in ClientInfo) {
 					if (entry != null) {
-						writer.WriteTag(6, identifier1000.LengthDelimited);
+						writer.WriteTag(6, WireType.LengthDelimited);
 						writer.WriteMessage(entry, sizeCacheId);
 					}
 				}
 			}
 		}
 
-		public void Deserialize(identifier1020 reader) {
+		public void Deserialize(ProtobufReader reader) {
 			int fieldNumber;
-			identifier1000 wireType;
+			WireType wireType;
 			while (reader.ReadHeader(out fieldNumber, out wireType)) {
 				switch (fieldNumber) {
 					case 1:
-						if (wireType == identifier1000.LengthDelimited) {
+						if (wireType == WireType.LengthDelimited) {
 							GameId = reader.ReadString();
 						} else {
-							throw new identifier1015.identifier1016(1, "GameId");
+							throw new ProtocolException.InvalidWireTypeException(1, "GameId");
 						}
 						break;
 					case 2:
-						if (wireType == identifier1000.LengthDelimited) {
+						if (wireType == WireType.LengthDelimited) {
 							SteamAppId = reader.ReadString();
 						} else {
-							throw new identifier1015.identifier1016(2, "SteamAppId");
+							throw new ProtocolException.InvalidWireTypeException(2, "SteamAppId");
 						}
 						break;
 					case 3:
-						if (wireType == identifier1000.LengthDelimited) {
+						if (wireType == WireType.LengthDelimited) {
 							SteamSessionTicket = reader.ReadString();
 						} else {
-							throw new identifier1015.identifier1016(3, "SteamSessionTicket");
+							throw new ProtocolException.InvalidWireTypeException(3, "SteamSessionTicket");
 						}
 						break;
 					case 4:
-						if (wireType == identifier1000.LengthDelimited) {
+						if (wireType == WireType.LengthDelimited) {
 							if (PlayerInsightSegments == null) {
 								PlayerInsightSegments = new System.Collections.Generic.List<string>();
 							}
 							PlayerInsightSegments.Add(reader.ReadString());
 						} else {
-							throw new identifier1015.identifier1016(4, "PlayerInsightSegments");
+							throw new ProtocolException.InvalidWireTypeException(4, "PlayerInsightSegments");
 						}
 						break;
 					case 5:
-						if (wireType == identifier1000.LengthDelimited) {
+						if (wireType == WireType.LengthDelimited) {
 							ClientAPI = reader.ReadString();
 						} else {
-							throw new identifier1015.identifier1016(5, "ClientAPI");
+							throw new ProtocolException.InvalidWireTypeException(5, "ClientAPI");
 						}
 						break;
 					case 6:
-						if (wireType == identifier1000.LengthDelimited) {
+						if (wireType == WireType.LengthDelimited) {
 							if (ClientInfo == null) {
 								ClientInfo = new System.Collections.Generic.List<KeyValuePair>();
 							}
 							ClientInfo.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
 						} else {
-							throw new identifier1015.identifier1016(6, "ClientInfo");
+							throw new ProtocolException.InvalidWireTypeException(6, "ClientInfo");
 						}
 						break;
 					default:
@@ -831,28 +831,28 @@ public abstract partial class identifier105 {
 			}
 			int size = 0;
 			if (GameId != null) {
-				size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(GameId);
+				size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(GameId);
 			}
 			if (SteamAppId != null) {
-				size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(SteamAppId);
+				size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(SteamAppId);
 			}
 			if (SteamSessionTicket != null) {
-				size += identifier1021.GetTagSize(3) + identifier1021.GetStringSize(SteamSessionTicket);
+				size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(SteamSessionTicket);
 			}
 			if (PlayerInsightSegments != null && PlayerInsightSegments.Count > 0) {
 				foreach (string segment in PlayerInsightSegments) {
 					if (segment != null) {
-						size += identifier1021.GetTagSize(4) + identifier1021.GetStringSize(segment);
+						size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(segment);
 					}
 				}
 			}
 			if (ClientAPI != null) {
-				size += identifier1021.GetTagSize(5) + identifier1021.GetStringSize(ClientAPI);
+				size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(ClientAPI);
 			}
 			if (ClientInfo != null && ClientInfo.Count > 0) {
 				foreach (KeyValuePair entry in ClientInfo) {
 					if (entry != null) {
-						size += identifier1021.GetTagSize(6) + identifier1021.GetMessageSize(entry, sizeCacheId);
+						size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetMessageSize(entry, sizeCacheId);
 					}
 				}
 			}
@@ -870,7 +870,7 @@ public abstract partial class identifier105 {
 	 /// Matches V_InitPlayerInsightResponse except that it has no FacebookUserId, so PartnerId and
 	 /// PlayerInsightState move down to field numbers 5 and 6.
 	 /// </summary>
-	 public class V_SteamConnectResponse : identifier996  {
+	 public class V_SteamConnectResponse : IMessage  {
 		private string _Token;
 /// <summary>
 /// Field #1
@@ -925,83 +925,83 @@ public abstract partial class identifier105 {
 			set {_PlayerInsightState = value;}
 		}
 		
-		#region identifier996 Members
+		#region IMessage Members
 
-		public void Serialize(identifier1022 writer, object sizeCacheId) {
+		public void Serialize(ProtobufWriter writer, object sizeCacheId) {
 			if (Token != null) {
-			    writer.WriteTag(1, identifier1000.LengthDelimited);
+			    writer.WriteTag(1, WireType.LengthDelimited);
 				writer.WriteString(Token);
 			}
 			if (UserId != null) {
-			    writer.WriteTag(2, identifier1000.LengthDelimited);
+			    writer.WriteTag(2, WireType.LengthDelimited);
 				writer.WriteString(UserId);
 			}
 			if (ShowBranding != false) {
-			    writer.WriteTag(3, identifier1000.Varint);
+			    writer.WriteTag(3, WireType.Varint);
 				writer.WriteBool(ShowBranding);
 			}
 			if (GameFSRedirectMap != null) {
-			    writer.WriteTag(4, identifier1000.LengthDelimited);
+			    writer.WriteTag(4, WireType.LengthDelimited);
 				writer.WriteString(GameFSRedirectMap);
 			}
 			if (PartnerId != null) {
-			    writer.WriteTag(5, identifier1000.LengthDelimited);
+			    writer.WriteTag(5, WireType.LengthDelimited);
 				writer.WriteString(PartnerId);
 			}
 			if (PlayerInsightState != null) {
-			    writer.WriteTag(6, identifier1000.LengthDelimited);
+			    writer.WriteTag(6, WireType.LengthDelimited);
 				writer.WriteMessage(PlayerInsightState, sizeCacheId);
 			}
 		}
 
-		public void Deserialize(identifier1020 reader) {
+		public void Deserialize(ProtobufReader reader) {
 			int fieldNumber;
-			identifier1000 wireType;
+			WireType wireType;
 			while (reader.ReadHeader(out fieldNumber, out wireType)) {
 				switch (fieldNumber) {
 					case 1:
-						if (wireType == identifier1000.LengthDelimited) {
+						if (wireType == WireType.LengthDelimited) {
 							Token = reader.ReadString();
 						} else {
-							throw new identifier1015.identifier1016(1, "Token");
+							throw new ProtocolException.InvalidWireTypeException(1, "Token");
 						}
 						break;
 					case 2:
-						if (wireType == identifier1000.LengthDelimited) {
+						if (wireType == WireType.LengthDelimited) {
 							UserId = reader.ReadString();
 						} else {
-							throw new identifier1015.identifier1016(2, "UserId");
+							throw new ProtocolException.InvalidWireTypeException(2, "UserId");
 						}
 						break;
 					case 3:
-						if (wireType == identifier1000.Varint) {
+						if (wireType == WireType.Varint) {
 							ShowBranding = reader.ReadBool();
 						} else {
-							throw new identifier1015.identifier1016(3, "ShowBranding");
+							throw new ProtocolException.InvalidWireTypeException(3, "ShowBranding");
 						}
 						break;
 					case 4:
-						if (wireType == identifier1000.LengthDelimited) {
+						if (wireType == WireType.LengthDelimited) {
 							GameFSRedirectMap = reader.ReadString();
 						} else {
-							throw new identifier1015.identifier1016(4, "GameFSRedirectMap");
+							throw new ProtocolException.InvalidWireTypeException(4, "GameFSRedirectMap");
 						}
 						break;
 					case 5:
-						if (wireType == identifier1000.LengthDelimited) {
+						if (wireType == WireType.LengthDelimited) {
 							PartnerId = reader.ReadString();
 						} else {
-							throw new identifier1015.identifier1016(5, "PartnerId");
+							throw new ProtocolException.InvalidWireTypeException(5, "PartnerId");
 						}
 						break;
 					case 6:
-						if (wireType == identifier1000.LengthDelimited) {
+						if (wireType == WireType.LengthDelimited) {
 							// Field 6 here holds the state message, unlike the response to
 							// InitPlayerInsight where field 6 is PartnerId; mixing up the two
 							// decoders misreads the wire type and throws.
 							PlayerInsightState = reader.ReadMessage<PlayerInsightState>(new PlayerInsightState());
 						} else {
-							throw new identifier1015.identifier1016(6, "PlayerInsightState");
+							throw new ProtocolException.InvalidWireTypeException(6, "PlayerInsightState");
 						}
 						break;
 					default:
@@ -1017,24 +1017,24 @@ public abstract partial class identifier105 {
 			}
 			int size = 0;
 			if (Token != null) {
-				size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(Token);
+				size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Token);
 			}
 			if (UserId != null) {
-				size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(UserId);
+				size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(UserId);
 			}
 			// Must test the same condition as Serialize so that the computed size covers exactly
 			// the bytes that get written.
 			if (ShowBranding != false) {
-				size += identifier1021.GetTagSize(3) + identifier1021.GetBoolSize(ShowBranding);
+				size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetBoolSize(ShowBranding);
 			}
 			if (GameFSRedirectMap != null) {
-				size += identifier1021.GetTagSize(4) + identifier1021.GetStringSize(GameFSRedirectMap);
+				size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(GameFSRedirectMap);
 			}
 			if (PartnerId != null) {
-				size += identifier1021.GetTagSize(5) + identifier1021.GetStringSize(PartnerId);
+				size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(PartnerId);
 			}
 			if (PlayerInsightState != null) {
-				size += identifier1021.GetTagSize(6) + identifier1021.GetMessageSize(PlayerInsightState, sizeCacheId);
+				size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetMessageSize(PlayerInsightState, sizeCacheId);
 			}
 			cachedSizeId = sizeCacheId;
 			cachedSize = size;

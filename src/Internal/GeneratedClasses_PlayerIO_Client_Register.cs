@@ -10,52 +10,52 @@ namespace PlayerIOClient.Internal
 
 public abstract partial class identifier105
 {
-public partial class identifier567 : identifier996
+public partial class identifier567 : IMessage
 {
   /// <summary>
   /// Fields are written in field-number order and only when set. A false flag or a null string
   /// writes nothing, so the decoder leaves its default in place. The same presence tests must stay
   /// matched in CalculateSize, or the cached size will not equal the bytes written.
   /// </summary>
-  public void Serialize(identifier1022 writer, object sizeCacheId)
+  public void Serialize(ProtobufWriter writer, object sizeCacheId)
   {
     if(identifier568 != null)
     {
-      writer.WriteTag(1, identifier1000.LengthDelimited);
+      writer.WriteTag(1, WireType.LengthDelimited);
       writer.WriteString(identifier568);
     }
     if(identifier569 != null)
     {
-      writer.WriteTag(2, identifier1000.LengthDelimited);
+      writer.WriteTag(2, WireType.LengthDelimited);
       writer.WriteString(identifier569);
     }
     if(identifier570)
     {
-      writer.WriteTag(3, identifier1000.Varint);
+      writer.WriteTag(3, WireType.Varint);
       writer.WriteBool(identifier570);
     }
     if(identifier571 != null)
     {
-      writer.WriteTag(4, identifier1000.LengthDelimited);
+      writer.WriteTag(4, WireType.LengthDelimited);
       writer.WriteString(identifier571);
     }
     if(identifier572 != null)
     {
-      writer.WriteTag(5, identifier1000.LengthDelimited);
+      writer.WriteTag(5, WireType.LengthDelimited);
       writer.WriteString(identifier572);
     }
     if(identifier573 != null)
     {
-      writer.WriteTag(6, identifier1000.LengthDelimited);
+      writer.WriteTag(6, WireType.LengthDelimited);
       // The nested message gets the same sizeCacheId, so its size from the sizing pass can be
       // reused here and not worked out again.
       writer.WriteMessage(identifier573, sizeCacheId);
     }
   }
-  public void Deserialize(identifier1020 reader)
+  public void Deserialize(ProtobufReader reader)
   {
     int fieldNumber;
-    identifier1000 wireType;
+    WireType wireType;
     // Reads until the reader reports no more headers. A field repeated in the input overwrites the
     // earlier value, so the last one wins.
     while(reader.ReadHeader(out fieldNumber, out wireType))
@@ -63,7 +63,7 @@ public partial class identifier567 : identifier996
       switch(fieldNumber)
       {
         case 1:
-          if(wireType == identifier1000.LengthDelimited)
+          if(wireType == WireType.LengthDelimited)
           {
             identifier568 = reader.ReadString();
           }
@@ -71,57 +71,57 @@ public partial class identifier567 : identifier996
           {
             // A known field number arriving with an unexpected wire type is rejected instead of
             // skipped. The error carries the field number and name.
-            throw new identifier1015.identifier1016(1, "Token");
+            throw new ProtocolException.InvalidWireTypeException(1, "Token");
           }
           break;
         case 2:
-          if(wireType == identifier1000.LengthDelimited)
+          if(wireType == WireType.LengthDelimited)
           {
             identifier569 = reader.ReadString();
           }
           else
           {
-            throw new identifier1015.identifier1016(2, "UserId");
+            throw new ProtocolException.InvalidWireTypeException(2, "UserId");
           }
           break;
         case 3:
-          if(wireType == identifier1000.Varint)
+          if(wireType == WireType.Varint)
           {
             identifier570 = reader.ReadBool();
           }
           else
           {
-            throw new identifier1015.identifier1016(3, "ShowBranding");
+            throw new ProtocolException.InvalidWireTypeException(3, "ShowBranding");
           }
           break;
         case 4:
-          if(wireType == identifier1000.LengthDelimited)
+          if(wireType == WireType.LengthDelimited)
           {
             identifier571 = reader.ReadString();
           }
           else
           {
-            throw new identifier1015.identifier1016(4, "GameFSRedirectMap");
+            throw new ProtocolException.InvalidWireTypeException(4, "GameFSRedirectMap");
           }
           break;
         case 5:
-          if(wireType == identifier1000.LengthDelimited)
+          if(wireType == WireType.LengthDelimited)
           {
             identifier572 = reader.ReadString();
           }
           else
           {
-            throw new identifier1015.identifier1016(5, "PartnerId");
+            throw new ProtocolException.InvalidWireTypeException(5, "PartnerId");
           }
           break;
         case 6:
-          if(wireType == identifier1000.LengthDelimited)
+          if(wireType == WireType.LengthDelimited)
           {
             identifier573 = reader.ReadMessage<PlayerInsightState>(new PlayerInsightState());
           }
           else
           {
-            throw new identifier1015.identifier1016(6, "PlayerInsightState");
+            throw new ProtocolException.InvalidWireTypeException(6, "PlayerInsightState");
           }
           break;
         // Unknown field numbers are skipped, not rejected, so inputs with extra fields still
@@ -146,29 +146,29 @@ public partial class identifier567 : identifier996
     int size = 0;
     if(identifier568 != null)
     {
-      size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(identifier568);
+      size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier568);
     }
     if(identifier569 != null)
     {
-      size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(identifier569);
+      size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier569);
     }
     // Matches Serialize: the flag counts toward the size only when true, because false is never
     // written.
     if(identifier570)
     {
-      size += identifier1021.GetTagSize(3) + identifier1021.GetBoolSize(identifier570);
+      size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetBoolSize(identifier570);
     }
     if(identifier571 != null)
     {
-      size += identifier1021.GetTagSize(4) + identifier1021.GetStringSize(identifier571);
+      size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(identifier571);
     }
     if(identifier572 != null)
     {
-      size += identifier1021.GetTagSize(5) + identifier1021.GetStringSize(identifier572);
+      size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(identifier572);
     }
     if(identifier573 != null)
     {
-      size += identifier1021.GetTagSize(6) + identifier1021.GetMessageSize(identifier573, sizeCacheId);
+      size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetMessageSize(identifier573, sizeCacheId);
     }
     cachedSizeId = sizeCacheId;
     cachedSize = size;
@@ -186,7 +186,7 @@ public partial class identifier567 : identifier996
 /// Reply carrying an error code, a message and one error text per input that failed. Every field
 /// may be absent; an absent error code reads back as 0.
 /// </summary>
-public class identifier574 : identifier996
+public class identifier574 : IMessage
 {
   int errorCode;
   public int identifier575
@@ -224,106 +224,106 @@ public class identifier574 : identifier996
     get {return captchaError;}
     set {captchaError = value;}
   }
-  public void Serialize(identifier1022 writer, object sizeCacheId)
+  public void Serialize(ProtobufWriter writer, object sizeCacheId)
   {
     // Zero is the unset value here, so an error code of 0 is not written and decodes back as 0.
     if(identifier575 != 0)
     {
-      writer.WriteTag(1, identifier1000.Varint);
+      writer.WriteTag(1, WireType.Varint);
       writer.WriteInt32(identifier575);
     }
     if(identifier576 != null)
     {
-      writer.WriteTag(2, identifier1000.LengthDelimited);
+      writer.WriteTag(2, WireType.LengthDelimited);
       writer.WriteString(identifier576);
     }
     if(identifier577 != null)
     {
-      writer.WriteTag(3, identifier1000.LengthDelimited);
+      writer.WriteTag(3, WireType.LengthDelimited);
       writer.WriteString(identifier577);
     }
     if(identifier578 != null)
     {
-      writer.WriteTag(4, identifier1000.LengthDelimited);
+      writer.WriteTag(4, WireType.LengthDelimited);
       writer.WriteString(identifier578);
     }
     if(identifier579 != null)
     {
-      writer.WriteTag(5, identifier1000.LengthDelimited);
+      writer.WriteTag(5, WireType.LengthDelimited);
       writer.WriteString(identifier579);
     }
     if(identifier580 != null)
     {
-      writer.WriteTag(6, identifier1000.LengthDelimited);
+      writer.WriteTag(6, WireType.LengthDelimited);
       writer.WriteString(identifier580);
     }
   }
-  public void Deserialize(identifier1020 reader)
+  public void Deserialize(ProtobufReader reader)
   {
     int fieldNumber;
-    identifier1000 wireType;
+    WireType wireType;
     while(reader.ReadHeader(out fieldNumber, out wireType))
     {
       switch(fieldNumber)
       {
         case 1:
-          if(wireType == identifier1000.Varint)
+          if(wireType == WireType.Varint)
           {
             identifier575 = reader.ReadInt32();
           }
           else
           {
-            throw new identifier1015.identifier1016(1, "ErrorCode");
+            throw new ProtocolException.InvalidWireTypeException(1, "ErrorCode");
           }
           break;
         case 2:
-          if(wireType == identifier1000.LengthDelimited)
+          if(wireType == WireType.LengthDelimited)
           {
             identifier576 = reader.ReadString();
           }
           else
           {
-            throw new identifier1015.identifier1016(2, "Message");
+            throw new ProtocolException.InvalidWireTypeException(2, "Message");
           }
           break;
         case 3:
-          if(wireType == identifier1000.LengthDelimited)
+          if(wireType == WireType.LengthDelimited)
           {
             identifier577 = reader.ReadString();
           }
           else
           {
-            throw new identifier1015.identifier1016(3, "UsernameError");
+            throw new ProtocolException.InvalidWireTypeException(3, "UsernameError");
           }
           break;
         case 4:
-          if(wireType == identifier1000.LengthDelimited)
+          if(wireType == WireType.LengthDelimited)
           {
             identifier578 = reader.ReadString();
           }
           else
           {
-            throw new identifier1015.identifier1016(4, "PasswordError");
+            throw new ProtocolException.InvalidWireTypeException(4, "PasswordError");
           }
           break;
         case 5:
-          if(wireType == identifier1000.LengthDelimited)
+          if(wireType == WireType.LengthDelimited)
           {
             identifier579 = reader.ReadString();
           }
           else
           {
-            throw new identifier1015.identifier1016(5, "EmailError");
+            throw new ProtocolException.InvalidWireTypeException(5, "EmailError");
           }
           break;
         case 6:
-          if(wireType == identifier1000.LengthDelimited)
+          if(wireType == WireType.LengthDelimited)
           {
             identifier580 = reader.ReadString();
           }
           else
           {
-            throw new identifier1015.identifier1016(6, "CaptchaError");
+            throw new ProtocolException.InvalidWireTypeException(6, "CaptchaError");
           }
           break;
         default:
@@ -341,27 +341,27 @@ public class identifier574 : identifier996
     int size = 0;
     if(identifier575 != 0)
     {
-      size += identifier1021.GetTagSize(1) + identifier1021.GetInt32Size(identifier575);
+      size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetInt32Size(identifier575);
     }
     if(identifier576 != null)
     {
-      size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(identifier576);
+      size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier576);
     }
     if(identifier577 != null)
     {
-      size += identifier1021.GetTagSize(3) + identifier1021.GetStringSize(identifier577);
+      size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(identifier577);
     }
     if(identifier578 != null)
     {
-      size += identifier1021.GetTagSize(4) + identifier1021.GetStringSize(identifier578);
+      size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(identifier578);
     }
     if(identifier579 != null)
     {
-      size += identifier1021.GetTagSize(5) + identifier1021.GetStringSize(identifier579);
+      size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(identifier579);
     }
     if(identifier580 != null)
     {
-      size += identifier1021.GetTagSize(6) + identifier1021.GetStringSize(identifier580);
+      size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetStringSize(identifier580);
     }
     cachedSizeId = sizeCacheId;
     cachedSize = size;
@@ -439,7 +439,7 @@ public abstract class identifier581<T>
 /// Request for call 406 with the game id and a username or email. Each is written only when
 /// non-null.
 /// </summary>
-public class identifier582 : identifier996
+public class identifier582 : IMessage
 {
   string gameId;
   public string identifier583
@@ -453,45 +453,45 @@ public class identifier582 : identifier996
     get {return usernameOrEmail;}
     set {usernameOrEmail = value;}
   }
-  public void Serialize(identifier1022 writer, object sizeCacheId)
+  public void Serialize(ProtobufWriter writer, object sizeCacheId)
   {
     if(identifier583 != null)
     {
-      writer.WriteTag(1, identifier1000.LengthDelimited);
+      writer.WriteTag(1, WireType.LengthDelimited);
       writer.WriteString(identifier583);
     }
     if(identifier584 != null)
     {
-      writer.WriteTag(2, identifier1000.LengthDelimited);
+      writer.WriteTag(2, WireType.LengthDelimited);
       writer.WriteString(identifier584);
     }
   }
-  public void Deserialize(identifier1020 reader)
+  public void Deserialize(ProtobufReader reader)
   {
     int fieldNumber;
-    identifier1000 wireType;
+    WireType wireType;
     while(reader.ReadHeader(out fieldNumber, out wireType))
     {
       switch(fieldNumber)
       {
         case 1:
-          if(wireType == identifier1000.LengthDelimited)
+          if(wireType == WireType.LengthDelimited)
           {
             identifier583 = reader.ReadString();
           }
           else
           {
-            throw new identifier1015.identifier1016(1, "GameId");
+            throw new ProtocolException.InvalidWireTypeException(1, "GameId");
           }
           break;
         case 2:
-          if(wireType == identifier1000.LengthDelimited)
+          if(wireType == WireType.LengthDelimited)
           {
             identifier584 = reader.ReadString();
           }
           else
           {
-            throw new identifier1015.identifier1016(2, "UsernameOrEmail");
+            throw new ProtocolException.InvalidWireTypeException(2, "UsernameOrEmail");
           }
           break;
         default:
@@ -509,11 +509,11 @@ public class identifier582 : identifier996
     int size = 0;
     if(identifier583 != null)
     {
-      size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(identifier583);
+      size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier583);
     }
     if(identifier584 != null)
     {
-      size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(identifier584);
+      size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier584);
     }
     cachedSizeId = sizeCacheId;
     cachedSize = size;
@@ -527,15 +527,15 @@ public class identifier582 : identifier996
 /// Empty reply. Nothing is written and the size is always 0, but every incoming field is still read
 /// and skipped so the reader is fully consumed.
 /// </summary>
-public class identifier585 : identifier996
+public class identifier585 : IMessage
 {
-  public void Serialize(identifier1022 writer, object sizeCacheId)
+  public void Serialize(ProtobufWriter writer, object sizeCacheId)
   {
   }
-  public void Deserialize(identifier1020 reader)
+  public void Deserialize(ProtobufReader reader)
   {
     int fieldNumber;
-    identifier1000 wireType;
+    WireType wireType;
     // Every field is unknown to this message, so each one is skipped and none is rejected.
     while(reader.ReadHeader(out fieldNumber, out wireType))
       reader.Skip(fieldNumber, wireType);
@@ -599,7 +599,7 @@ public class identifier586
 /// Request for call 412. Fields 4 and 6 are repeated: each list element gets its own tag, not one
 /// packed block.
 /// </summary>
-public class identifier587 : identifier996
+public class identifier587 : IMessage
 {
   string gameId;
   public string identifier588
@@ -637,21 +637,21 @@ public class identifier587 : identifier996
     get {return clientInfo;}
     set {clientInfo = value;}
   }
-  public void Serialize(identifier1022 writer, object sizeCacheId)
+  public void Serialize(ProtobufWriter writer, object sizeCacheId)
   {
     if(identifier588 != null)
     {
-      writer.WriteTag(1, identifier1000.LengthDelimited);
+      writer.WriteTag(1, WireType.LengthDelimited);
       writer.WriteString(identifier588);
     }
     if(identifier589 != null)
     {
-      writer.WriteTag(2, identifier1000.LengthDelimited);
+      writer.WriteTag(2, WireType.LengthDelimited);
       writer.WriteString(identifier589);
     }
     if(identifier590 != null)
     {
-      writer.WriteTag(3, identifier1000.LengthDelimited);
+      writer.WriteTag(3, WireType.LengthDelimited);
       writer.WriteString(identifier590);
     }
     // A null or empty list writes nothing. Null elements are skipped silently, so the decoded list
@@ -662,14 +662,14 @@ public class identifier587 : identifier996
       {
         if(segment != null)
         {
-          writer.WriteTag(4, identifier1000.LengthDelimited);
+          writer.WriteTag(4, WireType.LengthDelimited);
           writer.WriteString(segment);
         }
       }
     }
     if(identifier592 != null)
     {
-      writer.WriteTag(5, identifier1000.LengthDelimited);
+      writer.WriteTag(5, WireType.LengthDelimited);
       writer.WriteString(identifier592);
     }
     if(identifier593 != null && identifier593.Count > 0)
@@ -678,52 +678,52 @@ public class identifier587 : identifier996
       {
         if(info != null)
         {
-          writer.WriteTag(6, identifier1000.LengthDelimited);
+          writer.WriteTag(6, WireType.LengthDelimited);
           writer.WriteMessage(info, sizeCacheId);
         }
       }
     }
   }
-  public void Deserialize(identifier1020 reader)
+  public void Deserialize(ProtobufReader reader)
   {
     int fieldNumber;
-    identifier1000 wireType;
+    WireType wireType;
     while(reader.ReadHeader(out fieldNumber, out wireType))
     {
       switch(fieldNumber)
       {
         case 1:
-          if(wireType == identifier1000.LengthDelimited)
+          if(wireType == WireType.LengthDelimited)
           {
             identifier588 = reader.ReadString();
           }
           else
           {
-            throw new identifier1015.identifier1016(1, "GameId");
+            throw new ProtocolException.InvalidWireTypeException(1, "GameId");
           }
           break;
         case 2:
-          if(wireType == identifier1000.LengthDelimited)
+          if(wireType == WireType.LengthDelimited)
           {
             identifier589 = reader.ReadString();
           }
           else
           {
-            throw new identifier1015.identifier1016(2, "UserId");
+            throw new ProtocolException.InvalidWireTypeException(2, "UserId");
           }
           break;
         case 3:
-          if(wireType == identifier1000.LengthDelimited)
+          if(wireType == WireType.LengthDelimited)
           {
             identifier590 = reader.ReadString();
           }
           else
           {
-            throw new identifier1015.identifier1016(3, "GameAuthToken");
+            throw new ProtocolException.InvalidWireTypeException(3, "GameAuthToken");
           }
           break;
         case 4:
-          if(wireType == identifier1000.LengthDelimited)
+          if(wireType == WireType.LengthDelimited)
           {
             // The list is created only when the first element arrives. With no occurrences it
             // stays null, not empty. Decoding into an object that already has a list appends to
@@ -736,21 +736,21 @@ public class identifier587 : identifier996
           }
           else
           {
-            throw new identifier1015.identifier1016(4, "PlayerInsightSegments");
+            throw new ProtocolException.InvalidWireTypeException(4, "PlayerInsightSegments");
           }
           break;
         case 5:
-          if(wireType == identifier1000.LengthDelimited)
+          if(wireType == WireType.LengthDelimited)
           {
             identifier592 = reader.ReadString();
           }
           else
           {
-            throw new identifier1015.identifier1016(5, "ClientAPI");
+            throw new ProtocolException.InvalidWireTypeException(5, "ClientAPI");
           }
           break;
         case 6:
-          if(wireType == identifier1000.LengthDelimited)
+          if(wireType == WireType.LengthDelimited)
           {
             // Same lazy creation as field 4. Each occurrence is a whole nested message appended in
             // arrival order.
@@ -762,7 +762,7 @@ public class identifier587 : identifier996
           }
           else
           {
-            throw new identifier1015.identifier1016(6, "ClientInfo");
+            throw new ProtocolException.InvalidWireTypeException(6, "ClientInfo");
           }
           break;
         default:
@@ -780,15 +780,15 @@ public class identifier587 : identifier996
     int size = 0;
     if(identifier588 != null)
     {
-      size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(identifier588);
+      size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier588);
     }
     if(identifier589 != null)
     {
-      size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(identifier589);
+      size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier589);
     }
     if(identifier590 != null)
     {
-      size += identifier1021.GetTagSize(3) + identifier1021.GetStringSize(identifier590);
+      size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(identifier590);
     }
     // Must skip null elements exactly as Serialize does so the size matches the written bytes.
     // Example: two non-null segments and one null segment add two tag-plus-string sizes.
@@ -798,13 +798,13 @@ public class identifier587 : identifier996
       {
         if(segment != null)
         {
-          size += identifier1021.GetTagSize(4) + identifier1021.GetStringSize(segment);
+          size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(segment);
         }
       }
     }
     if(identifier592 != null)
     {
-      size += identifier1021.GetTagSize(5) + identifier1021.GetStringSize(identifier592);
+      size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(identifier592);
     }
     if(identifier593 != null && identifier593.Count > 0)
     {
@@ -812,7 +812,7 @@ public class identifier587 : identifier996
       {
         if(info != null)
         {
-          size += identifier1021.GetTagSize(6) + identifier1021.GetMessageSize(info, sizeCacheId);
+          size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetMessageSize(info, sizeCacheId);
         }
       }
     }
@@ -828,7 +828,7 @@ public class identifier587 : identifier996
 /// Reply to call 412, with the same layout as identifier567 except that field 5 holds the nested
 /// state and there is no field 6.
 /// </summary>
-public class identifier594 : identifier996
+public class identifier594 : IMessage
 {
   string token;
   public string identifier595
@@ -860,85 +860,85 @@ public class identifier594 : identifier996
     get {return playerInsightState;}
     set {playerInsightState = value;}
   }
-  public void Serialize(identifier1022 writer, object sizeCacheId)
+  public void Serialize(ProtobufWriter writer, object sizeCacheId)
   {
     if(identifier595 != null)
     {
-      writer.WriteTag(1, identifier1000.LengthDelimited);
+      writer.WriteTag(1, WireType.LengthDelimited);
       writer.WriteString(identifier595);
     }
     if(identifier596 != null)
     {
-      writer.WriteTag(2, identifier1000.LengthDelimited);
+      writer.WriteTag(2, WireType.LengthDelimited);
       writer.WriteString(identifier596);
     }
     // Only a true flag is sent. A reader cannot tell an absent flag from false.
     if(identifier597)
     {
-      writer.WriteTag(3, identifier1000.Varint);
+      writer.WriteTag(3, WireType.Varint);
       writer.WriteBool(identifier597);
     }
     if(identifier598 != null)
     {
-      writer.WriteTag(4, identifier1000.LengthDelimited);
+      writer.WriteTag(4, WireType.LengthDelimited);
       writer.WriteString(identifier598);
     }
     if(identifier599 != null)
     {
-      writer.WriteTag(5, identifier1000.LengthDelimited);
+      writer.WriteTag(5, WireType.LengthDelimited);
       writer.WriteMessage(identifier599, sizeCacheId);
     }
   }
-  public void Deserialize(identifier1020 reader)
+  public void Deserialize(ProtobufReader reader)
   {
     int fieldNumber;
-    identifier1000 wireType;
+    WireType wireType;
     while(reader.ReadHeader(out fieldNumber, out wireType))
     {
       switch(fieldNumber)
       {
         case 1:
-          if(wireType == identifier1000.LengthDelimited)
+          if(wireType == WireType.LengthDelimited)
           {
             identifier595 = reader.ReadString();
           }
           else
           {
-            throw new identifier1015.identifier1016(1, "Token");
+            throw new ProtocolException.InvalidWireTypeException(1, "Token");
           }
           break;
         case 2:
-          if(wireType == identifier1000.LengthDelimited)
+          if(wireType == WireType.LengthDelimited)
           {
             identifier596 = reader.ReadString();
           }
           else
           {
-            throw new identifier1015.identifier1016(2, "UserId");
+            throw new ProtocolException.InvalidWireTypeException(2, "UserId");
           }
           break;
         case 3:
-          if(wireType == identifier1000.Varint)
+          if(wireType == WireType.Varint)
           {
             identifier597 = reader.ReadBool();
           }
           else
           {
-            throw new identifier1015.identifier1016(3, "ShowBranding");
+            throw new ProtocolException.InvalidWireTypeException(3, "ShowBranding");
           }
           break;
         case 4:
-          if(wireType == identifier1000.LengthDelimited)
+          if(wireType == WireType.LengthDelimited)
           {
             identifier598 = reader.ReadString();
           }
           else
           {
-            throw new identifier1015.identifier1016(4, "GameFSRedirectMap");
+            throw new ProtocolException.InvalidWireTypeException(4, "GameFSRedirectMap");
           }
           break;
         case 5:
-          if(wireType == identifier1000.LengthDelimited)
+          if(wireType == WireType.LengthDelimited)
           {
             // A fresh nested instance is decoded each time, so a repeated field 5 replaces the
             // earlier state instead of merging with it.
@@ -946,7 +946,7 @@ public class identifier594 : identifier996
           }
           else
           {
-            throw new identifier1015.identifier1016(5, "PlayerInsightState");
+            throw new ProtocolException.InvalidWireTypeException(5, "PlayerInsightState");
           }
           break;
         default:
@@ -964,23 +964,23 @@ public class identifier594 : identifier996
     int size = 0;
     if(identifier595 != null)
     {
-      size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(identifier595);
+      size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier595);
     }
     if(identifier596 != null)
     {
-      size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(identifier596);
+      size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier596);
     }
     if(identifier597)
     {
-      size += identifier1021.GetTagSize(3) + identifier1021.GetBoolSize(identifier597);
+      size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetBoolSize(identifier597);
     }
     if(identifier598 != null)
     {
-      size += identifier1021.GetTagSize(4) + identifier1021.GetStringSize(identifier598);
+      size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(identifier598);
     }
     if(identifier599 != null)
     {
-      size += identifier1021.GetTagSize(5) + identifier1021.GetMessageSize(identifier599, sizeCacheId);
+      size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetMessageSize(identifier599, sizeCacheId);
     }
     cachedSizeId = sizeCacheId;
     cachedSize = size;
@@ -1037,7 +1037,7 @@ public abstract class identifier600<T>
   }
 }
 
-public partial class identifier601 : identifier996
+public partial class identifier601 : IMessage
 {
   string gameId;
   public string identifier602
@@ -1061,44 +1061,44 @@ public partial class identifier601 : identifier996
   /// Width and height of 0 are not written. Sending an explicit zero is therefore the same as not
   /// sending it.
   /// </summary>
-  public void Serialize(identifier1022 writer, object sizeCacheId)
+  public void Serialize(ProtobufWriter writer, object sizeCacheId)
   {
     if(identifier602 != null)
     {
-      writer.WriteTag(1, identifier1000.LengthDelimited);
+      writer.WriteTag(1, WireType.LengthDelimited);
       writer.WriteString(identifier602);
     }
     if(identifier603 != 0)
     {
-      writer.WriteTag(2, identifier1000.Varint);
+      writer.WriteTag(2, WireType.Varint);
       writer.WriteInt32(identifier603);
     }
     if(identifier604 != 0)
     {
-      writer.WriteTag(3, identifier1000.Varint);
+      writer.WriteTag(3, WireType.Varint);
       writer.WriteInt32(identifier604);
     }
   }
-  public void Deserialize(identifier1020 reader)
+  public void Deserialize(ProtobufReader reader)
   {
     int fieldNumber;
-    identifier1000 wireType;
+    WireType wireType;
     while(reader.ReadHeader(out fieldNumber, out wireType))
     {
       switch(fieldNumber)
       {
         case 1:
-          if(wireType == identifier1000.LengthDelimited)
+          if(wireType == WireType.LengthDelimited)
           {
             identifier602 = reader.ReadString();
           }
           else
           {
-            throw new identifier1015.identifier1016(1, "GameId");
+            throw new ProtocolException.InvalidWireTypeException(1, "GameId");
           }
           break;
         case 2:
-          if(wireType == identifier1000.Varint)
+          if(wireType == WireType.Varint)
           {
             // The values are read as Int32 varints, matching WriteInt32 in Serialize. No range
             // check is made on width or height here.
@@ -1106,17 +1106,17 @@ public partial class identifier601 : identifier996
           }
           else
           {
-            throw new identifier1015.identifier1016(2, "Width");
+            throw new ProtocolException.InvalidWireTypeException(2, "Width");
           }
           break;
         case 3:
-          if(wireType == identifier1000.Varint)
+          if(wireType == WireType.Varint)
           {
             identifier604 = reader.ReadInt32();
           }
           else
           {
-            throw new identifier1015.identifier1016(3, "Height");
+            throw new ProtocolException.InvalidWireTypeException(3, "Height");
           }
           break;
         default:

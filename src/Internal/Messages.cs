@@ -9,12 +9,12 @@ namespace PlayerIOClient.Internal
 {
     public abstract partial class identifier105
     {
-        public partial class identifier742 : identifier996
+        public partial class identifier742 : IMessage
         {
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int tagNumber;
-                identifier1000 tagWireType;
+                WireType tagWireType;
                 while (reader.ReadHeader(out tagNumber, out tagWireType))
                 {
                     switch (tagNumber)
@@ -23,13 +23,13 @@ namespace PlayerIOClient.Internal
                         {
                             // A known field number with the wrong wire type is treated as a
                             // protocol error rather than skipped.
-                            if ((tagWireType == identifier1000.LengthDelimited))
+                            if ((tagWireType == WireType.LengthDelimited))
                             {
                                 identifier743 = reader.ReadString();
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016(1, "MachineId");
+                                throw new ProtocolException.InvalidWireTypeException(1, "MachineId");
                             }
                             break;
                         }
@@ -62,7 +62,7 @@ namespace PlayerIOClient.Internal
                 int returnSize = 0;
                 if ((identifier743 != null))
                 {
-                    returnSize += (identifier1021.GetTagSize(1) + identifier1021.GetStringSize(identifier743));
+                    returnSize += (SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier743));
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = returnSize;
@@ -70,12 +70,12 @@ namespace PlayerIOClient.Internal
             }
         }
         
-        public class GetMachineIdOutput : identifier996
+        public class GetMachineIdOutput : IMessage
         {
             
             public List<int> ListenPorts {get; set;}
             
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if (((ListenPorts != null) 
                             && (ListenPorts.Count > 0)))
@@ -85,23 +85,23 @@ namespace PlayerIOClient.Internal
                     // list writes nothing.
                     foreach (int data in ListenPorts)
                     {
-                        writer.WriteTag(1, identifier1000.Varint);
+                        writer.WriteTag(1, WireType.Varint);
                         writer.WriteInt32(data);
                     }
                 }
             }
             
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int tagNumber;
-                identifier1000 tagWireType;
+                WireType tagWireType;
                 while (reader.ReadHeader(out tagNumber, out tagWireType))
                 {
                     switch (tagNumber)
                     {
                         case 1:
                         {
-                            if ((tagWireType == identifier1000.Varint))
+                            if ((tagWireType == WireType.Varint))
                             {
                                 // The list is created only when the first port arrives, so a reply
                                 // with no ports leaves ListenPorts null rather than empty.
@@ -115,7 +115,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016(1, "ListenPorts");
+                                throw new ProtocolException.InvalidWireTypeException(1, "ListenPorts");
                             }
                             break;
                         }
@@ -142,7 +142,7 @@ namespace PlayerIOClient.Internal
                 {
                     foreach (int data in ListenPorts)
                     {
-                        returnSize += (identifier1021.GetTagSize(1) + identifier1021.GetInt32Size(data));
+                        returnSize += (SizeCalculator.GetTagSize(1) + SizeCalculator.GetInt32Size(data));
                     }
                 }
                 this.cachedSizeId = sizeCacheId;
@@ -207,16 +207,16 @@ namespace PlayerIOClient.Internal
             }
         }
         
-        public class GetMyProfileOperation : identifier996
+        public class GetMyProfileOperation : IMessage
         {
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
             }
             
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int tagNumber;
-                identifier1000 tagWireType;
+                WireType tagWireType;
                 // This operation has no known fields, so every incoming field is skipped.
                 while (reader.ReadHeader(out tagNumber, out tagWireType))
                 {
@@ -240,7 +240,7 @@ namespace PlayerIOClient.Internal
             }
         }
         
-        public class GetMyProfileOutput : identifier996
+        public class GetMyProfileOutput : IMessage
         {
             
             public PlayerProfile MyProfile {get; set;}
@@ -249,12 +249,12 @@ namespace PlayerIOClient.Internal
             
             public List<string> Blocked {get; set;}
             
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if ((MyProfile != null))
                 {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
-                    writer.WriteMessage((identifier996)MyProfile, sizeCacheId);
+                    writer.WriteTag(1, WireType.LengthDelimited);
+                    writer.WriteMessage((IMessage)MyProfile, sizeCacheId);
                 }
                 if (((Friends != null) 
                             && (Friends.Count > 0)))
@@ -265,8 +265,8 @@ namespace PlayerIOClient.Internal
                         // drops them in the same way, so the two stay consistent.
                         if ((data != null))
                         {
-                            writer.WriteTag(2, identifier1000.LengthDelimited);
-                            writer.WriteMessage((identifier996)data, sizeCacheId);
+                            writer.WriteTag(2, WireType.LengthDelimited);
+                            writer.WriteMessage((IMessage)data, sizeCacheId);
                         }
                     }
                 }
@@ -277,24 +277,24 @@ namespace PlayerIOClient.Internal
                     {
                         if ((data != null))
                         {
-                            writer.WriteTag(3, identifier1000.LengthDelimited);
+                            writer.WriteTag(3, WireType.LengthDelimited);
                             writer.WriteString(data);
                         }
                     }
                 }
             }
             
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int tagNumber;
-                identifier1000 tagWireType;
+                WireType tagWireType;
                 while (reader.ReadHeader(out tagNumber, out tagWireType))
                 {
                     switch (tagNumber)
                     {
                         case 1:
                         {
-                            if ((tagWireType == identifier1000.LengthDelimited))
+                            if ((tagWireType == WireType.LengthDelimited))
                             {
                                 // A repeated tag 1 replaces MyProfile with the last one read,
                                 // while tags 2 and 3 accumulate into lists.
@@ -302,13 +302,13 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016(1, "MyProfile");
+                                throw new ProtocolException.InvalidWireTypeException(1, "MyProfile");
                             }
                             break;
                         }
                         case 2:
                         {
-                            if ((tagWireType == identifier1000.LengthDelimited))
+                            if ((tagWireType == WireType.LengthDelimited))
                             {
                                 if ((this.Friends == null))
                                 {
@@ -318,13 +318,13 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016(2, "Friends");
+                                throw new ProtocolException.InvalidWireTypeException(2, "Friends");
                             }
                             break;
                         }
                         case 3:
                         {
-                            if ((tagWireType == identifier1000.LengthDelimited))
+                            if ((tagWireType == WireType.LengthDelimited))
                             {
                                 if ((this.Blocked == null))
                                 {
@@ -334,7 +334,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016(3, "Blocked");
+                                throw new ProtocolException.InvalidWireTypeException(3, "Blocked");
                             }
                             break;
                         }
@@ -360,7 +360,7 @@ namespace PlayerIOClient.Internal
                 {
                     // Nested message sizes use the same cache id, which lets one serialization
                     // pass reuse each child's cached size.
-                    returnSize += (identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(MyProfile, sizeCacheId));
+                    returnSize += (SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(MyProfile, sizeCacheId));
                 }
                 if (((Friends != null) 
                             && (Friends.Count > 0)))
@@ -369,7 +369,7 @@ namespace PlayerIOClient.Internal
                     {
                         if ((data != null))
                         {
-                            returnSize += (identifier1021.GetTagSize(2) + identifier1021.GetMessageSize(data, sizeCacheId));
+                            returnSize += (SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(data, sizeCacheId));
                         }
                     }
                 }
@@ -380,7 +380,7 @@ namespace PlayerIOClient.Internal
                     {
                         if ((data != null))
                         {
-                            returnSize += (identifier1021.GetTagSize(3) + identifier1021.GetStringSize(data));
+                            returnSize += (SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(data));
                         }
                     }
                 }
@@ -390,7 +390,7 @@ namespace PlayerIOClient.Internal
             }
         }
         
-        public class PlayerProfile : identifier996
+        public class PlayerProfile : IMessage
         {
             
             public string UserId {get; set;}
@@ -403,102 +403,102 @@ namespace PlayerIOClient.Internal
             
             public string CountryCode {get; set;}
             
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if ((UserId != null))
                 {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(UserId);
                 }
                 if ((DisplayName != null))
                 {
-                    writer.WriteTag(2, identifier1000.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(DisplayName);
                 }
                 if ((AvatarUrl != null))
                 {
-                    writer.WriteTag(3, identifier1000.LengthDelimited);
+                    writer.WriteTag(3, WireType.LengthDelimited);
                     writer.WriteString(AvatarUrl);
                 }
                 // A LastOnline of zero is treated as unset and is not written. This means a real
                 // zero cannot be sent, and a reader sees 0 either way.
                 if ((LastOnline != 0))
                 {
-                    writer.WriteTag(4, identifier1000.Varint);
+                    writer.WriteTag(4, WireType.Varint);
                     writer.WriteInt64(LastOnline);
                 }
                 if ((CountryCode != null))
                 {
-                    writer.WriteTag(5, identifier1000.LengthDelimited);
+                    writer.WriteTag(5, WireType.LengthDelimited);
                     writer.WriteString(CountryCode);
                 }
             }
             
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int tagNumber;
-                identifier1000 tagWireType;
+                WireType tagWireType;
                 while (reader.ReadHeader(out tagNumber, out tagWireType))
                 {
                     switch (tagNumber)
                     {
                         case 1:
                         {
-                            if ((tagWireType == identifier1000.LengthDelimited))
+                            if ((tagWireType == WireType.LengthDelimited))
                             {
                                 UserId = reader.ReadString();
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016(1, "UserId");
+                                throw new ProtocolException.InvalidWireTypeException(1, "UserId");
                             }
                             break;
                         }
                         case 2:
                         {
-                            if ((tagWireType == identifier1000.LengthDelimited))
+                            if ((tagWireType == WireType.LengthDelimited))
                             {
                                 DisplayName = reader.ReadString();
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016(2, "DisplayName");
+                                throw new ProtocolException.InvalidWireTypeException(2, "DisplayName");
                             }
                             break;
                         }
                         case 3:
                         {
-                            if ((tagWireType == identifier1000.LengthDelimited))
+                            if ((tagWireType == WireType.LengthDelimited))
                             {
                                 AvatarUrl = reader.ReadString();
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016(3, "AvatarUrl");
+                                throw new ProtocolException.InvalidWireTypeException(3, "AvatarUrl");
                             }
                             break;
                         }
                         case 4:
                         {
-                            if ((tagWireType == identifier1000.Varint))
+                            if ((tagWireType == WireType.Varint))
                             {
                                 LastOnline = reader.ReadInt64();
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016(4, "LastOnline");
+                                throw new ProtocolException.InvalidWireTypeException(4, "LastOnline");
                             }
                             break;
                         }
                         case 5:
                         {
-                            if ((tagWireType == identifier1000.LengthDelimited))
+                            if ((tagWireType == WireType.LengthDelimited))
                             {
                                 CountryCode = reader.ReadString();
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016(5, "CountryCode");
+                                throw new ProtocolException.InvalidWireTypeException(5, "CountryCode");
                             }
                             break;
                         }
@@ -522,25 +522,25 @@ namespace PlayerIOClient.Internal
                 int returnSize = 0;
                 if ((UserId != null))
                 {
-                    returnSize += (identifier1021.GetTagSize(1) + identifier1021.GetStringSize(UserId));
+                    returnSize += (SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(UserId));
                 }
                 if ((DisplayName != null))
                 {
-                    returnSize += (identifier1021.GetTagSize(2) + identifier1021.GetStringSize(DisplayName));
+                    returnSize += (SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(DisplayName));
                 }
                 if ((AvatarUrl != null))
                 {
-                    returnSize += (identifier1021.GetTagSize(3) + identifier1021.GetStringSize(AvatarUrl));
+                    returnSize += (SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(AvatarUrl));
                 }
                 // This must mirror the zero check in Serialize, or the computed size will disagree
                 // with the bytes that are actually written.
                 if ((LastOnline != 0))
                 {
-                    returnSize += (identifier1021.GetTagSize(4) + identifier1021.GetInt64Size(LastOnline));
+                    returnSize += (SizeCalculator.GetTagSize(4) + SizeCalculator.GetInt64Size(LastOnline));
                 }
                 if ((CountryCode != null))
                 {
-                    returnSize += (identifier1021.GetTagSize(5) + identifier1021.GetStringSize(CountryCode));
+                    returnSize += (SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(CountryCode));
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = returnSize;
@@ -594,12 +594,12 @@ namespace PlayerIOClient.Internal
             }
         }
         
-        public class GetPlayerProfilesOperation : identifier996
+        public class GetPlayerProfilesOperation : IMessage
         {
             
             public List<string> UserIds {get; set;}
             
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if (((UserIds != null) 
                             && (UserIds.Count > 0)))
@@ -610,24 +610,24 @@ namespace PlayerIOClient.Internal
                         // list produces an empty body.
                         if ((data != null))
                         {
-                            writer.WriteTag(1, identifier1000.LengthDelimited);
+                            writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteString(data);
                         }
                     }
                 }
             }
             
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int tagNumber;
-                identifier1000 tagWireType;
+                WireType tagWireType;
                 while (reader.ReadHeader(out tagNumber, out tagWireType))
                 {
                     switch (tagNumber)
                     {
                         case 1:
                         {
-                            if ((tagWireType == identifier1000.LengthDelimited))
+                            if ((tagWireType == WireType.LengthDelimited))
                             {
                                 if ((this.UserIds == null))
                                 {
@@ -637,7 +637,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016(1, "UserIds");
+                                throw new ProtocolException.InvalidWireTypeException(1, "UserIds");
                             }
                             break;
                         }
@@ -666,7 +666,7 @@ namespace PlayerIOClient.Internal
                     {
                         if ((data != null))
                         {
-                            returnSize += (identifier1021.GetTagSize(1) + identifier1021.GetStringSize(data));
+                            returnSize += (SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(data));
                         }
                     }
                 }
@@ -676,12 +676,12 @@ namespace PlayerIOClient.Internal
             }
         }
         
-        public class GetPlayerProfilesOutput : identifier996
+        public class GetPlayerProfilesOutput : IMessage
         {
             
             public List<PlayerProfile> Profiles {get; set;}
             
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if (((Profiles != null) 
                             && (Profiles.Count > 0)))
@@ -690,24 +690,24 @@ namespace PlayerIOClient.Internal
                     {
                         if ((data != null))
                         {
-                            writer.WriteTag(1, identifier1000.LengthDelimited);
-                            writer.WriteMessage((identifier996)data, sizeCacheId);
+                            writer.WriteTag(1, WireType.LengthDelimited);
+                            writer.WriteMessage((IMessage)data, sizeCacheId);
                         }
                     }
                 }
             }
             
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int tagNumber;
-                identifier1000 tagWireType;
+                WireType tagWireType;
                 while (reader.ReadHeader(out tagNumber, out tagWireType))
                 {
                     switch (tagNumber)
                     {
                         case 1:
                         {
-                            if ((tagWireType == identifier1000.LengthDelimited))
+                            if ((tagWireType == WireType.LengthDelimited))
                             {
                                 if ((this.Profiles == null))
                                 {
@@ -719,7 +719,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016(1, "Profiles");
+                                throw new ProtocolException.InvalidWireTypeException(1, "Profiles");
                             }
                             break;
                         }
@@ -748,7 +748,7 @@ namespace PlayerIOClient.Internal
                     {
                         if ((data != null))
                         {
-                            returnSize += (identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(data, sizeCacheId));
+                            returnSize += (SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(data, sizeCacheId));
                         }
                     }
                 }
@@ -842,11 +842,11 @@ namespace PlayerIOClient.Internal
                 }
             }
             
-            private WWW getRequest<A>(int method, identifier996 args) where A : identifier996, new()
+            private WWW getRequest<A>(int method, IMessage args) where A : IMessage, new()
             {
                 try
                 {
-                    byte[] data = identifier1023.Serialize(args);
+                    byte[] data = MessageSerializer.Serialize(args);
                     // The URL is the endpoint followed by "/" and the numeric method, such as
                     // ".../601". An empty serialized body is replaced by a single zero byte, which
                     // keeps a body on the request. An empty message such as GetMyProfileOperation
@@ -878,7 +878,7 @@ namespace PlayerIOClient.Internal
                 MainThreadUtil.Enqueue(this.call(method, args, success, error));
             }
             
-            private IEnumerator call<A, O, E>(int method, A args, Callback<O> success, Callback<E> error) where A : identifier996, new() where O : identifier996, new() where E : Exception
+            private IEnumerator call<A, O, E>(int method, A args, Callback<O> success, Callback<E> error) where A : IMessage, new() where O : IMessage, new() where E : Exception
             {
                 WWW www = this.getRequest<A>(method, args);
                 // The coroutine yields until the WWW request completes. Everything after this line
@@ -895,7 +895,7 @@ namespace PlayerIOClient.Internal
                             {
                                 if ((success != null))
                                 {
-                                    success(identifier1023.Deserialize<O>(memStream));
+                                    success(MessageSerializer.Deserialize<O>(memStream));
                                 }
                             }
                             else

@@ -4,7 +4,7 @@ namespace PlayerIOClient.Internal {
 
     public abstract partial class identifier105 {
         
-        public class VaultBuyOutput : identifier996 {
+        public class VaultBuyOutput : IMessage {
             private identifier328 vaultContents;
             
             public identifier328 VaultContents {
@@ -16,9 +16,9 @@ namespace PlayerIOClient.Internal {
             /// Field 1 is written only when VaultContents is set, so an absent value and a null
             /// value look the same on the wire.
             /// </summary>
-            public void Serialize(identifier1022 writer, object sizeCacheId) {
+            public void Serialize(ProtobufWriter writer, object sizeCacheId) {
                 if (VaultContents != null) {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteMessage(VaultContents, sizeCacheId);
                 }
             }
@@ -28,18 +28,18 @@ namespace PlayerIOClient.Internal {
             /// know is skipped, so newer senders with extra fields still parse. A known field
             /// number with the wrong wire type throws.
             /// </summary>
-            public void Deserialize(identifier1020 reader) {
+            public void Deserialize(ProtobufReader reader) {
                 int fieldNum;
-                identifier1000 tag;
+                WireType tag;
                 while (reader.ReadHeader(out fieldNum, out tag)) {
                     switch (fieldNum) {
                         case 1:
-                            if (tag == identifier1000.LengthDelimited) {
+                            if (tag == WireType.LengthDelimited) {
                                 // If field 1 appears more than once, the last occurrence wins;
                                 // earlier contents are replaced, not merged.
                                 vaultContents = reader.ReadMessage<identifier328>(new identifier328());
                             } else {
-                                throw new identifier1015.identifier1016(1, "VaultContents");
+                                throw new ProtocolException.InvalidWireTypeException(1, "VaultContents");
                             }
                             break;
                         default: reader.Skip(fieldNum, tag); break;
@@ -72,7 +72,7 @@ namespace PlayerIOClient.Internal {
                 // Kept in step with Serialize: a null VaultContents adds nothing, just as nothing
                 // is written for it.
                 if (VaultContents != null) {
-                    size += identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(VaultContents, sizeCacheId);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(VaultContents, sizeCacheId);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -142,7 +142,7 @@ namespace PlayerIOClient.Internal {
         /// Request body for paying through an external provider for specific items. Provider is
         /// field 1, ProviderArguments is a repeated field 2, and Items is a repeated field 3.
         /// </summary>
-        public class VaultBuyPaymentInput : identifier996 {
+        public class VaultBuyPaymentInput : IMessage {
             private string provider;
             private List<KeyValuePair> providerArguments;
             private List<cloudVaultUnlockItem> items;
@@ -162,9 +162,9 @@ namespace PlayerIOClient.Internal {
                 set { items = value; }
             }
             
-            public void Serialize(identifier1022 writer, object sizeCacheId) {
+            public void Serialize(ProtobufWriter writer, object sizeCacheId) {
                 if (Provider != null) {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Provider);
                 }
                 // Null list entries are skipped one by one. The list [a, null, b] goes on the wire
@@ -172,7 +172,7 @@ namespace PlayerIOClient.Internal {
                 if (ProviderArguments != null && ProviderArguments.Count > 0) {
                     foreach (KeyValuePair element in ProviderArguments) {
                         if (element != null) {
-                            writer.WriteTag(2, identifier1000.LengthDelimited);
+                            writer.WriteTag(2, WireType.LengthDelimited);
                             writer.WriteMessage(element, sizeCacheId);
                         }
                     }
@@ -182,27 +182,27 @@ namespace PlayerIOClient.Internal {
                 if (Items != null && Items.Count > 0) {
                     foreach (cloudVaultUnlockItem element in Items) {
                         if (element != null) {
-                            writer.WriteTag(3, identifier1000.LengthDelimited);
+                            writer.WriteTag(3, WireType.LengthDelimited);
                             writer.WriteMessage(element, sizeCacheId);
                         }
                     }
                 }
             }
             
-            public void Deserialize(identifier1020 reader) {
+            public void Deserialize(ProtobufReader reader) {
                 int fieldNum;
-                identifier1000 tag;
+                WireType tag;
                 while (reader.ReadHeader(out fieldNum, out tag)) {
                     switch (fieldNum) {
                         case 1:
-                            if (tag == identifier1000.LengthDelimited) {
+                            if (tag == WireType.LengthDelimited) {
                                 Provider = reader.ReadString();
                             } else {
-                                throw new identifier1015.identifier1016(1, "Provider");
+                                throw new ProtocolException.InvalidWireTypeException(1, "Provider");
                             }
                             break;
                         case 2:
-                            if (tag == identifier1000.LengthDelimited) {
+                            if (tag == WireType.LengthDelimited) {
                                 // Repeated fields are appended to the list. Calling Deserialize on
                                 // an instance that already holds entries adds to them instead of
                                 // replacing them.
@@ -214,17 +214,17 @@ namespace PlayerIOClient.Internal {
                                 // The error label here reads "PurchaseArguments" although the
                                 // field is ProviderArguments. It matches the caller's parameter
                                 // name, not this property.
-                                throw new identifier1015.identifier1016(2, "PurchaseArguments");
+                                throw new ProtocolException.InvalidWireTypeException(2, "PurchaseArguments");
                             }
                             break;
                         case 3:
-                            if (tag == identifier1000.LengthDelimited) {
+                            if (tag == WireType.LengthDelimited) {
                                 if (Items == null) {
                                     Items = new List<cloudVaultUnlockItem>();
                                 }
                                 Items.Add(reader.ReadMessage<cloudVaultUnlockItem>(new cloudVaultUnlockItem()));
                             } else {
-                                throw new identifier1015.identifier1016(3, "Items");
+                                throw new ProtocolException.InvalidWireTypeException(3, "Items");
                             }
                             break;
                         default: reader.Skip(fieldNum, tag); break;
@@ -242,21 +242,21 @@ namespace PlayerIOClient.Internal {
                 }
                 int size = 0;
                 if (Provider != null) {
-                    size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(Provider);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Provider);
                 }
                 // Mirrors Serialize: null entries add nothing, and each entry that is present
                 // costs its own tag plus the length-prefixed message.
                 if (ProviderArguments != null && ProviderArguments.Count > 0) {
                     foreach (KeyValuePair element in ProviderArguments) {
                         if (element != null) {
-                            size += identifier1021.GetTagSize(2) + identifier1021.GetMessageSize(element, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(element, sizeCacheId);
                         }
                     }
                 }
                 if (Items != null && Items.Count > 0) {
                     foreach (cloudVaultUnlockItem element in Items) {
                         if (element != null) {
-                            size += identifier1021.GetTagSize(3) + identifier1021.GetMessageSize(element, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(element, sizeCacheId);
                         }
                     }
                 }
@@ -270,7 +270,7 @@ namespace PlayerIOClient.Internal {
         /// Response to the provider payment request. It holds only the provider's key/value
         /// arguments as a repeated field 1, with no vault contents.
         /// </summary>
-        public class VaultBuyPaymentOutput : identifier996 {
+        public class VaultBuyPaymentOutput : IMessage {
             private List<KeyValuePair> providerArguments;
             
             public List<KeyValuePair> ProviderArguments {
@@ -278,30 +278,30 @@ namespace PlayerIOClient.Internal {
                 set { providerArguments = value; }
             }
             
-            public void Serialize(identifier1022 writer, object sizeCacheId) {
+            public void Serialize(ProtobufWriter writer, object sizeCacheId) {
                 if (ProviderArguments != null && ProviderArguments.Count > 0) {
                     foreach (KeyValuePair element in ProviderArguments) {
                         if (element != null) {
-                            writer.WriteTag(1, identifier1000.LengthDelimited);
+                            writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteMessage(element, sizeCacheId);
                         }
                     }
                 }
             }
             
-            public void Deserialize(identifier1020 reader) {
+            public void Deserialize(ProtobufReader reader) {
                 int fieldNum;
-                identifier1000 tag;
+                WireType tag;
                 while (reader.ReadHeader(out fieldNum, out tag)) {
                     switch (fieldNum) {
                         case 1:
-                            if (tag == identifier1000.LengthDelimited) {
+                            if (tag == WireType.LengthDelimited) {
                                 if (ProviderArguments == null) {
                                     ProviderArguments = new List<KeyValuePair>();
                                 }
                                 ProviderArguments.Add(reader.ReadMessage(new KeyValuePair()));
                             } else {
-                                throw new identifier1015.identifier1016(1, "ProviderArguments");
+                                throw new ProtocolException.InvalidWireTypeException(1, "ProviderArguments");
                             }
                             break;
                         default: reader.Skip(fieldNum, tag); break;
@@ -321,7 +321,7 @@ namespace PlayerIOClient.Internal {
                 if (ProviderArguments != null && ProviderArguments.Count > 0) {
                     foreach (KeyValuePair element in ProviderArguments) {
                         if (element != null) {
-                            size += identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(element, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(element, sizeCacheId);
                         }
                     }
                 }
@@ -389,7 +389,7 @@ namespace PlayerIOClient.Internal {
         /// Request body for paying for inventory through a provider. It holds only Provider as
         /// field 1 and a repeated ProviderArguments as field 2, with no item list.
         /// </summary>
-        public class VaultInventoryPaymentInput : identifier996 {
+        public class VaultInventoryPaymentInput : IMessage {
             private string provider;
             private List<KeyValuePair> providerArguments;
             
@@ -403,41 +403,41 @@ namespace PlayerIOClient.Internal {
                 set { providerArguments = value; }
             }
             
-            public void Serialize(identifier1022 writer, object sizeCacheId) {
+            public void Serialize(ProtobufWriter writer, object sizeCacheId) {
                 if (Provider != null) {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Provider);
                 }
                 if (ProviderArguments != null && ProviderArguments.Count > 0) {
                     foreach (KeyValuePair element in ProviderArguments) {
                         if (element != null) {
-                            writer.WriteTag(2, identifier1000.LengthDelimited);
+                            writer.WriteTag(2, WireType.LengthDelimited);
                             writer.WriteMessage(element, sizeCacheId);
                         }
                     }
                 }
             }
             
-            public void Deserialize(identifier1020 reader) {
+            public void Deserialize(ProtobufReader reader) {
                 int fieldNum;
-                identifier1000 tag;
+                WireType tag;
                 while (reader.ReadHeader(out fieldNum, out tag)) {
                     switch (fieldNum) {
                         case 1:
-                            if (tag == identifier1000.LengthDelimited) {
+                            if (tag == WireType.LengthDelimited) {
                                 Provider = reader.ReadString();
                             } else {
-                                throw new identifier1015.identifier1016(1, "Provider");
+                                throw new ProtocolException.InvalidWireTypeException(1, "Provider");
                             }
                             break;
                         case 2:
-                            if (tag == identifier1000.LengthDelimited) {
+                            if (tag == WireType.LengthDelimited) {
                                 if (ProviderArguments == null) {
                                     ProviderArguments = new List<KeyValuePair>();
                                 }
                                 ProviderArguments.Add(reader.ReadMessage(new KeyValuePair()));
                             } else {
-                                throw new identifier1015.identifier1016(2, "ProviderArguments");
+                                throw new ProtocolException.InvalidWireTypeException(2, "ProviderArguments");
                             }
                             break;
                         default: reader.Skip(fieldNum, tag); break;
@@ -455,12 +455,12 @@ namespace PlayerIOClient.Internal {
                 }
                 int size = 0;
                 if (Provider != null) {
-                    size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(Provider);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Provider);
                 }
                 if (ProviderArguments != null && ProviderArguments.Count > 0) {
                     foreach (KeyValuePair element in ProviderArguments) {
                         if (element != null) {
-                            size += identifier1021.GetTagSize(2) + identifier1021.GetMessageSize(element, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(element, sizeCacheId);
                         }
                     }
                 }
@@ -475,7 +475,7 @@ namespace PlayerIOClient.Internal {
         /// contents as field 2. Either one may be absent, in which case the list stays null or
         /// VaultContents stays null.
         /// </summary>
-        public class VaultInventoryPaymentOutput : identifier996 {
+        public class VaultInventoryPaymentOutput : IMessage {
             private List<KeyValuePair> providerResults;
             private identifier328 vaultContents;
             
@@ -489,43 +489,43 @@ namespace PlayerIOClient.Internal {
                 set { vaultContents = value; }
             }
             
-            public void Serialize(identifier1022 writer, object sizeCacheId) {
+            public void Serialize(ProtobufWriter writer, object sizeCacheId) {
                 if (ProviderResults != null && ProviderResults.Count > 0) {
                     foreach (KeyValuePair element in ProviderResults) {
                         if (element != null) {
-                            writer.WriteTag(1, identifier1000.LengthDelimited);
+                            writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteMessage(element, sizeCacheId);
                         }
                     }
                 }
                 if (VaultContents != null) {
-                    writer.WriteTag(2, identifier1000.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteMessage(VaultContents, sizeCacheId);
                 }
             }
             
-            public void Deserialize(identifier1020 reader) {
+            public void Deserialize(ProtobufReader reader) {
                 int fieldNum;
-                identifier1000 tag;
+                WireType tag;
                 while (reader.ReadHeader(out fieldNum, out tag)) {
                     switch (fieldNum) {
                         case 1:
-                            if (tag == identifier1000.LengthDelimited) {
+                            if (tag == WireType.LengthDelimited) {
                                 if (ProviderResults == null) {
                                     ProviderResults = new List<KeyValuePair>();
                                 }
                                 ProviderResults.Add(reader.ReadMessage(new KeyValuePair()));
                             } else {
-                                throw new identifier1015.identifier1016(1, "ProviderResults");
+                                throw new ProtocolException.InvalidWireTypeException(1, "ProviderResults");
                             }
                             break;
                         case 2:
-                            if (tag == identifier1000.LengthDelimited) {
+                            if (tag == WireType.LengthDelimited) {
                                 // A repeated field 2 replaces the earlier contents; only the last
                                 // one is kept.
                                 vaultContents = reader.ReadMessage<identifier328>(new identifier328());
                             } else {
-                                throw new identifier1015.identifier1016(2, "VaultContents");
+                                throw new ProtocolException.InvalidWireTypeException(2, "VaultContents");
                             }
                             break;
                         default: reader.Skip(fieldNum, tag); break;
@@ -545,12 +545,12 @@ namespace PlayerIOClient.Internal {
                 if (ProviderResults != null && ProviderResults.Count > 0) {
                     foreach (KeyValuePair element in ProviderResults) {
                         if (element != null) {
-                            size += identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(element, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(element, sizeCacheId);
                         }
                     }
                 }
                 if (VaultContents != null) {
-                    size += identifier1021.GetTagSize(2) + identifier1021.GetMessageSize(VaultContents, sizeCacheId);
+                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(VaultContents, sizeCacheId);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -610,7 +610,7 @@ namespace PlayerIOClient.Internal {
         /// Request body for the service call: Key is a string in field 1, and Count is an unsigned
         /// varint in field 2.
         /// </summary>
-        public class VaultServiceMessage : identifier996 {
+        public class VaultServiceMessage : IMessage {
             private string key;
             private uint count;
             
@@ -624,40 +624,40 @@ namespace PlayerIOClient.Internal {
                 set { count = value; }
             }
             
-            public void Serialize(identifier1022 writer, object sizeCacheId) {
+            public void Serialize(ProtobufWriter writer, object sizeCacheId) {
                 if (Key != null) {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Key);
                 }
                 // A Count of zero is not written at all, so the receiver cannot tell 0 from an
                 // omitted count. A decoded message with no field 2 leaves Count at 0.
                 if (Count != 0) {
-                    writer.WriteTag(2, identifier1000.Varint);
+                    writer.WriteTag(2, WireType.Varint);
                     // As a varint, small counts take few bytes. For example, 5 takes 1 byte and
                     // 300 takes 2 bytes, plus 1 tag byte for field 2.
                     writer.WriteUInt32(Count);
                 }
             }
             
-            public void Deserialize(identifier1020 reader) {
+            public void Deserialize(ProtobufReader reader) {
                 int fieldNum;
-                identifier1000 tag;
+                WireType tag;
                 while (reader.ReadHeader(out fieldNum, out tag)) {
                     switch (fieldNum) {
                         case 1:
-                            if (tag == identifier1000.LengthDelimited) {
+                            if (tag == WireType.LengthDelimited) {
                                 Key = reader.ReadString();
                             } else {
-                                throw new identifier1015.identifier1016(1, "Key");
+                                throw new ProtocolException.InvalidWireTypeException(1, "Key");
                             }
                             break;
                         case 2:
                             // Count must arrive as a varint. A length-delimited or fixed-width
                             // field 2 throws instead of being converted.
-                            if (tag == identifier1000.Varint) {
+                            if (tag == WireType.Varint) {
                                 Count = reader.ReadUInt32();
                             } else {
-                                throw new identifier1015.identifier1016(2, "Count");
+                                throw new ProtocolException.InvalidWireTypeException(2, "Count");
                             }
                             break;
                         default: reader.Skip(fieldNum, tag); break;
@@ -675,10 +675,10 @@ namespace PlayerIOClient.Internal {
                 }
                 int size = 0;
                 if (Key != null) {
-                    size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(Key);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Key);
                 }
                 if (Count != 0) {
-                    size += identifier1021.GetTagSize(2) + identifier1021.GetUInt32Size(Count);
+                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetUInt32Size(Count);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -689,13 +689,13 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// An empty response: every field is skipped on read, and it always has size 0.
         /// </summary>
-        public class VaultInventoryWantsServiceOutput : identifier996 {
-            public void Serialize(identifier1022 writer, object sizeCacheId) {
+        public class VaultInventoryWantsServiceOutput : IMessage {
+            public void Serialize(ProtobufWriter writer, object sizeCacheId) {
             }
             
-            public void Deserialize(identifier1020 reader) {
+            public void Deserialize(ProtobufReader reader) {
                 int fieldNum;
-                identifier1000 tag;
+                WireType tag;
                 while (reader.ReadHeader(out fieldNum, out tag)) {
                     switch (fieldNum) {
                         default: reader.Skip(fieldNum, tag); break;
@@ -768,7 +768,7 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Request body for refreshing a partner vault. A null PartnerId sends an empty message.
         /// </summary>
-        public class PayVaultRefreshInput : identifier996 {
+        public class PayVaultRefreshInput : IMessage {
             private string partnerId;
             
             public string PartnerId {
@@ -776,23 +776,23 @@ namespace PlayerIOClient.Internal {
                 set { partnerId = value; }
             }
             
-            public void Serialize(identifier1022 writer, object sizeCacheId) {
+            public void Serialize(ProtobufWriter writer, object sizeCacheId) {
                 if (PartnerId != null) {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(PartnerId);
                 }
             }
             
-            public void Deserialize(identifier1020 reader) {
+            public void Deserialize(ProtobufReader reader) {
                 int fieldNum;
-                identifier1000 tag;
+                WireType tag;
                 while (reader.ReadHeader(out fieldNum, out tag)) {
                     switch (fieldNum) {
                         case 1:
-                            if (tag == identifier1000.LengthDelimited) {
+                            if (tag == WireType.LengthDelimited) {
                                 PartnerId = reader.ReadString();
                             } else {
-                                throw new identifier1015.identifier1016(1, "PartnerId");
+                                throw new ProtocolException.InvalidWireTypeException(1, "PartnerId");
                             }
                             break;
                         default: reader.Skip(fieldNum, tag); break;
@@ -810,7 +810,7 @@ namespace PlayerIOClient.Internal {
                 }
                 int size = 0;
                 if (PartnerId != null) {
-                    size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(PartnerId);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(PartnerId);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -818,13 +818,13 @@ namespace PlayerIOClient.Internal {
             }
         }
         
-        public class PayVaultRefreshOutput : identifier996 {
-            public void Serialize(identifier1022 writer, object sizeCacheId) {
+        public class PayVaultRefreshOutput : IMessage {
+            public void Serialize(ProtobufWriter writer, object sizeCacheId) {
             }
             
-            public void Deserialize(identifier1020 reader) {
+            public void Deserialize(ProtobufReader reader) {
                 int fieldNum;
-                identifier1000 tag;
+                WireType tag;
                 while (reader.ReadHeader(out fieldNum, out tag)) {
                     switch (fieldNum) {
                         default: reader.Skip(fieldNum, tag); break;
@@ -894,7 +894,7 @@ namespace PlayerIOClient.Internal {
         /// Request for the provider endpoint list. LastVersion is sent only when it is not null, so
         /// leaving it null sends an empty request body.
         /// </summary>
-        public class PaymentProvidersRequest : identifier996 {
+        public class PaymentProvidersRequest : IMessage {
             private string lastVersion;
             
             public string LastVersion {
@@ -902,23 +902,23 @@ namespace PlayerIOClient.Internal {
                 set { lastVersion = value; }
             }
             
-            public void Serialize(identifier1022 writer, object sizeCacheId) {
+            public void Serialize(ProtobufWriter writer, object sizeCacheId) {
                 if (LastVersion != null) {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(LastVersion);
                 }
             }
             
-            public void Deserialize(identifier1020 reader) {
+            public void Deserialize(ProtobufReader reader) {
                 int fieldNum;
-                identifier1000 tag;
+                WireType tag;
                 while (reader.ReadHeader(out fieldNum, out tag)) {
                     switch (fieldNum) {
                         case 1:
-                            if (tag == identifier1000.LengthDelimited) {
+                            if (tag == WireType.LengthDelimited) {
                                 LastVersion = reader.ReadString();
                             } else {
-                                throw new identifier1015.identifier1016(1, "LastVersion");
+                                throw new ProtocolException.InvalidWireTypeException(1, "LastVersion");
                             }
                             break;
                         default: reader.Skip(fieldNum, tag); break;
@@ -936,7 +936,7 @@ namespace PlayerIOClient.Internal {
                 }
                 int size = 0;
                 if (LastVersion != null) {
-                    size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(LastVersion);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(LastVersion);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -948,7 +948,7 @@ namespace PlayerIOClient.Internal {
         /// Version is field 1, and Endpoints is a repeated field 2. Endpoints stays null when the
         /// response has no field-2 entries.
         /// </summary>
-        public class PaymentProvidersResponse : identifier996 {
+        public class PaymentProvidersResponse : IMessage {
             private string version;
             private List<PaymentProviderEndpoint> endpoints;
             
@@ -962,35 +962,35 @@ namespace PlayerIOClient.Internal {
                 set { endpoints = value; }
             }
             
-            public void Serialize(identifier1022 writer, object sizeCacheId) {
+            public void Serialize(ProtobufWriter writer, object sizeCacheId) {
                 if (Version != null) {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Version);
                 }
                 if (Endpoints != null && Endpoints.Count > 0) {
                     foreach (PaymentProviderEndpoint element in Endpoints) {
                         if (element != null) {
-                            writer.WriteTag(2, identifier1000.LengthDelimited);
+                            writer.WriteTag(2, WireType.LengthDelimited);
                             writer.WriteMessage(element, sizeCacheId);
                         }
                     }
                 }
             }
             
-            public void Deserialize(identifier1020 reader) {
+            public void Deserialize(ProtobufReader reader) {
                 int fieldNum;
-                identifier1000 tag;
+                WireType tag;
                 while (reader.ReadHeader(out fieldNum, out tag)) {
                     switch (fieldNum) {
                         case 1:
-                            if (tag == identifier1000.LengthDelimited) {
+                            if (tag == WireType.LengthDelimited) {
                                 Version = reader.ReadString();
                             } else {
-                                throw new identifier1015.identifier1016(1, "Version");
+                                throw new ProtocolException.InvalidWireTypeException(1, "Version");
                             }
                             break;
                         case 2:
-                            if (tag == identifier1000.LengthDelimited) {
+                            if (tag == WireType.LengthDelimited) {
                                 if (Endpoints == null) {
                                     Endpoints = new List<PaymentProviderEndpoint>();
                                 }
@@ -998,7 +998,7 @@ namespace PlayerIOClient.Internal {
                                 // wire.
                                 Endpoints.Add(reader.ReadMessage(new PaymentProviderEndpoint()));
                             } else {
-                                throw new identifier1015.identifier1016(2, "Endpoints");
+                                throw new ProtocolException.InvalidWireTypeException(2, "Endpoints");
                             }
                             break;
                         default: reader.Skip(fieldNum, tag); break;
@@ -1016,12 +1016,12 @@ namespace PlayerIOClient.Internal {
                 }
                 int size = 0;
                 if (Version != null) {
-                    size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(Version);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Version);
                 }
                 if (Endpoints != null && Endpoints.Count > 0) {
                     foreach (PaymentProviderEndpoint element in Endpoints) {
                         if (element != null) {
-                            size += identifier1021.GetTagSize(2) + identifier1021.GetMessageSize(element, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(element, sizeCacheId);
                         }
                     }
                 }
@@ -1031,7 +1031,7 @@ namespace PlayerIOClient.Internal {
             }
         }
         
-        public partial class PaymentProviderEndpoint : identifier996 {
+        public partial class PaymentProviderEndpoint : IMessage {
             /// <summary>
             /// This part of the partial class only declares the data fields. Its Serialize,
             /// Deserialize and CalculateSize come from another part of the same class, and that

@@ -3,12 +3,12 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// This is the empty reply message for method 314.
         /// </summary>
-        public class identifier535 : PlayerIOClient.Internal.identifier996 {
-            public void Serialize(PlayerIOClient.Internal.identifier1022 writer, object sizeCacheId) {
+        public class identifier535 : PlayerIOClient.Internal.IMessage {
+            public void Serialize(PlayerIOClient.Internal.ProtobufWriter writer, object sizeCacheId) {
             }
-            public void Deserialize(PlayerIOClient.Internal.identifier1020 reader) {
+            public void Deserialize(PlayerIOClient.Internal.ProtobufReader reader) {
                 int tag;
-                PlayerIOClient.Internal.identifier1000 wireType;
+                PlayerIOClient.Internal.WireType wireType;
 
                 while (reader.ReadHeader(out tag, out wireType)) reader.Skip(tag, wireType);
             }
@@ -74,12 +74,12 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// This is the empty request message for method 317.
         /// </summary>
-        public class identifier537 : PlayerIOClient.Internal.identifier996 {
-            public void Serialize(PlayerIOClient.Internal.identifier1022 writer, object sizeCacheId) {
+        public class identifier537 : PlayerIOClient.Internal.IMessage {
+            public void Serialize(PlayerIOClient.Internal.ProtobufWriter writer, object sizeCacheId) {
             }
-            public void Deserialize(PlayerIOClient.Internal.identifier1020 reader) {
+            public void Deserialize(PlayerIOClient.Internal.ProtobufReader reader) {
                 int tag;
-                PlayerIOClient.Internal.identifier1000 wireType;
+                PlayerIOClient.Internal.WireType wireType;
 
                 while (reader.ReadHeader(out tag, out wireType)) reader.Skip(tag, wireType);
             }
@@ -100,12 +100,12 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// This is the empty reply message for method 317.
         /// </summary>
-        public class identifier538 : PlayerIOClient.Internal.identifier996 {
-            public void Serialize(PlayerIOClient.Internal.identifier1022 writer, object sizeCacheId) {
+        public class identifier538 : PlayerIOClient.Internal.IMessage {
+            public void Serialize(PlayerIOClient.Internal.ProtobufWriter writer, object sizeCacheId) {
             }
-            public void Deserialize(PlayerIOClient.Internal.identifier1020 reader) {
+            public void Deserialize(PlayerIOClient.Internal.ProtobufReader reader) {
                 int tag;
-                PlayerIOClient.Internal.identifier1000 wireType;
+                PlayerIOClient.Internal.WireType wireType;
                 while (reader.ReadHeader(out tag, out wireType)) reader.Skip(tag, wireType);
             }
             public int CalculateSize(object sizeCacheId) {
@@ -150,7 +150,7 @@ namespace PlayerIOClient.Internal {
         /// This is the request message for method 400. Strings go in fields 1, 2, 3 and 5, repeated
         /// strings in field 4, and repeated nested messages in field 6.
         /// </summary>
-        public class identifier540 : PlayerIOClient.Internal.identifier996 {
+        public class identifier540 : PlayerIOClient.Internal.IMessage {
             public string identifier541 { get; set; }
 
             public string identifier542 { get; set; }
@@ -163,19 +163,19 @@ namespace PlayerIOClient.Internal {
 
             public System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.KeyValuePair> identifier546 { get; set; }
 
-            public void Serialize(PlayerIOClient.Internal.identifier1022 writer, object sizeCacheId) {
+            public void Serialize(PlayerIOClient.Internal.ProtobufWriter writer, object sizeCacheId) {
                 // A null string is left out entirely, while an empty string is still written as a
                 // tag followed by a zero length.
                 if (identifier541 != null) {
-                    writer.WriteTag(1, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteTag(1, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteString(identifier541);
                 }
                 if (identifier542 != null) {
-                    writer.WriteTag(2, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteTag(2, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteString(identifier542);
                 }
                 if (identifier543 != null) {
-                    writer.WriteTag(3, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteTag(3, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteString(identifier543);
                 }
                 if (identifier544 != null && identifier544.Count > 0)
@@ -183,49 +183,49 @@ namespace PlayerIOClient.Internal {
                         // A null entry is dropped without an error, so a list of three with one
                         // null sends two repeated field-4 entries.
                         if (item != null) {
-                            writer.WriteTag(4, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                            writer.WriteTag(4, PlayerIOClient.Internal.WireType.LengthDelimited);
                             writer.WriteString(item);
                         }
                     }
                 if (identifier545 != null) {
-                    writer.WriteTag(5, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteTag(5, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteString(identifier545);
                 }
                 if (identifier546 != null && identifier546.Count > 0)
                     foreach (PlayerIOClient.Internal.identifier105.KeyValuePair item in identifier546) {
                         if (item != null) {
-                            writer.WriteTag(6, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                            writer.WriteTag(6, PlayerIOClient.Internal.WireType.LengthDelimited);
                             // Passing the same sizeCacheId that was used for sizing lets the child
                             // reuse the length computed in CalculateSize.
                             writer.WriteMessage(item, sizeCacheId);
                         }
                     }
             }
-            public void Deserialize(PlayerIOClient.Internal.identifier1020 reader) {
+            public void Deserialize(PlayerIOClient.Internal.ProtobufReader reader) {
                 int tag;
-                PlayerIOClient.Internal.identifier1000 wireType;
+                PlayerIOClient.Internal.WireType wireType;
 
                 while (reader.ReadHeader(out tag, out wireType)) {
                     switch (tag) {
                         case 1:
-                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                            if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
                                 // If a scalar field appears more than once, the last value read
                                 // wins.
                                 identifier541 = reader.ReadString();
-                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(1, "GameId");
+                            } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1, "GameId");
                             break;
                         case 2:
-                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                            if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
                                 identifier542 = reader.ReadString();
-                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(2, "UsernameOrEmail");
+                            } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(2, "UsernameOrEmail");
                             break;
                         case 3:
-                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                            if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
                                 identifier543 = reader.ReadString();
-                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(3, "Password");
+                            } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(3, "Password");
                             break;
                         case 4:
-                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                            if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
                                 // The list is created on the first field-4 entry and appended to
                                 // after that. Each repeated entry adds one item, and an existing
                                 // list on a reused instance keeps its old items.
@@ -233,15 +233,15 @@ namespace PlayerIOClient.Internal {
                                     identifier544 = new System.Collections.Generic.List<string>();
                                 }
                                 identifier544.Add(reader.ReadString());
-                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(4, "PlayerInsightSegments");
+                            } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(4, "PlayerInsightSegments");
                             break;
                         case 5:
-                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                            if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
                                 identifier545 = reader.ReadString();
-                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(5, "ClientAPI");
+                            } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(5, "ClientAPI");
                             break;
                         case 6:
-                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                            if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
                                 // Each field-6 entry is read into a new identifier116 and
                                 // appended. On a reused instance, the entries from an earlier read
                                 // stay in front.
@@ -250,7 +250,7 @@ namespace PlayerIOClient.Internal {
                                 }
                                 identifier546.Add(reader.ReadMessage<PlayerIOClient.Internal.identifier105.KeyValuePair>
                                     (new PlayerIOClient.Internal.identifier105.KeyValuePair { }));
-                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(6, "ClientInfo");
+                            } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(6, "ClientInfo");
                             break;
                         default:
                             // Unknown tag numbers are skipped, so replies that carry extra fields
@@ -269,16 +269,16 @@ namespace PlayerIOClient.Internal {
                     // null and empty rules. This total is what the writer relies on for this
                     // message's length.
                     if (identifier541 != null) {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(1)
-                            + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier541);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(1)
+                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier541);
                     }
                     if (identifier542 != null) {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(2)
-                            + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier542);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(2)
+                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier542);
                     }
                     if (identifier543 != null) {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(3)
-                            + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier543);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(3)
+                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier543);
                     }
                     if (identifier544 != null && identifier544.Count > 0)
                         foreach (string item in identifier544) {
@@ -286,13 +286,13 @@ namespace PlayerIOClient.Internal {
                             // side stops skipping, the size computed for this message no longer
                             // matches what is written.
                             if (item != null) {
-                                size += PlayerIOClient.Internal.identifier1021.GetTagSize(4)
-                                    + PlayerIOClient.Internal.identifier1021.GetStringSize(item);
+                                size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(4)
+                                    + PlayerIOClient.Internal.SizeCalculator.GetStringSize(item);
                             }
                         }
                     if (identifier545 != null) {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(5)
-                            + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier545);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(5)
+                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier545);
                     }
                     if (identifier546 != null && identifier546.Count > 0)
                         foreach (PlayerIOClient.Internal.identifier105.KeyValuePair item in identifier546) {
@@ -300,8 +300,8 @@ namespace PlayerIOClient.Internal {
                                 // Nested messages are sized with the same sizeCacheId. Each
                                 // child's cached size is then reused when Serialize calls
                                 // WriteMessage with that id.
-                                size += PlayerIOClient.Internal.identifier1021.GetTagSize(6)
-                                    + PlayerIOClient.Internal.identifier1021.GetMessageSize(item, sizeCacheId);
+                                size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(6)
+                                    + PlayerIOClient.Internal.SizeCalculator.GetMessageSize(item, sizeCacheId);
                             }
                         }
                     cachedSizeId = sizeCacheId;
@@ -317,7 +317,7 @@ namespace PlayerIOClient.Internal {
         /// This is the reply message for method 400. Fields 1 to 6 hold strings, a bool and a
         /// nested identifier126.
         /// </summary>
-        public class identifier547 : PlayerIOClient.Internal.identifier996 {
+        public class identifier547 : PlayerIOClient.Internal.IMessage {
             private string token;
             public string identifier548 {
                 get { return token; }
@@ -356,72 +356,72 @@ namespace PlayerIOClient.Internal {
             /// Only non-null fields are written, plus the bool when it is true. An instance with
             /// nothing set writes nothing.
             /// </summary>
-            public void Serialize(PlayerIOClient.Internal.identifier1022 writer, object sizeCacheId) {
+            public void Serialize(PlayerIOClient.Internal.ProtobufWriter writer, object sizeCacheId) {
                 if (identifier548 != null) {
-                    writer.WriteTag(1, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteTag(1, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteString(identifier548);
                 }
                 if (identifier549 != null) {
-                    writer.WriteTag(2, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteTag(2, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteString(identifier549);
                 }
                 // A false value is never sent. The reader then keeps the field at its default of
                 // false, so false and absent read back the same.
                 if (identifier550 == true) {
-                    writer.WriteTag(3, PlayerIOClient.Internal.identifier1000.Varint);
+                    writer.WriteTag(3, PlayerIOClient.Internal.WireType.Varint);
                     writer.WriteBool(identifier550);
                 }
                 if (identifier551 != null) {
-                    writer.WriteTag(4, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteTag(4, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteString(identifier551);
                 }
                 if (identifier552 != null) {
-                    writer.WriteTag(5, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteTag(5, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteString(identifier552);
                 }
                 if (identifier553 != null) {
-                    writer.WriteTag(6, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteTag(6, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteMessage(identifier553, sizeCacheId);
                 }
             }
-            public void Deserialize(PlayerIOClient.Internal.identifier1020 reader) {
+            public void Deserialize(PlayerIOClient.Internal.ProtobufReader reader) {
                 int tag;
-                PlayerIOClient.Internal.identifier1000 wireType;
+                PlayerIOClient.Internal.WireType wireType;
 
                 while (reader.ReadHeader(out tag, out wireType)) {
                     switch (tag) {
                         case 1:
-                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                            if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
                                 identifier548 = reader.ReadString();
-                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(1, "Token");
+                            } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1, "Token");
                             break;
                         case 2:
-                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                            if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
                                 identifier549 = reader.ReadString();
-                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(2, "UserId");
+                            } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(2, "UserId");
                             break;
                         case 3:
-                            if (wireType == PlayerIOClient.Internal.identifier1000.Varint) {
+                            if (wireType == PlayerIOClient.Internal.WireType.Varint) {
                                 identifier550 = reader.ReadBool();
-                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(3, "ShowBranding");
+                            } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(3, "ShowBranding");
                             break;
                         case 4:
-                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                            if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
                                 identifier551 = reader.ReadString();
-                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(4, "GameFSRedirectMap");
+                            } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(4, "GameFSRedirectMap");
                             break;
                         case 5:
-                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                            if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
                                 identifier552 = reader.ReadString();
-                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(5, "PartnerId");
+                            } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(5, "PartnerId");
                             break;
                         case 6:
-                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                            if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
                                 // The nested message is read into a new identifier126, so a
                                 // repeated field 6 replaces the earlier value instead of merging
                                 // with it.
                                 identifier553 = reader.ReadMessage<PlayerInsightState>(new PlayerInsightState { });
-                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(6, "PlayerInsightState");
+                            } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(6, "PlayerInsightState");
                             break;
                         default:
                             reader.Skip(tag, wireType); /* skip unknown field */
@@ -435,33 +435,33 @@ namespace PlayerIOClient.Internal {
                 } else {
                     int size = 0;
                     if (identifier548 != null) {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(1)
-                            + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier548);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(1)
+                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier548);
                     }
                     if (identifier549 != null) {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(2)
-                            + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier549);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(2)
+                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier549);
                     }
                     // This condition must match the one in Serialize. A false value adds no bytes,
                     // just as Serialize writes nothing for it. If the two disagree, the cached
                     // size no longer matches the bytes written.
                     if (identifier550 == true) {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(3)
-                            + PlayerIOClient.Internal.identifier1021.GetBoolSize(identifier550);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(3)
+                            + PlayerIOClient.Internal.SizeCalculator.GetBoolSize(identifier550);
                     }
                     if (identifier551 != null) {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(4)
-                            + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier551);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(4)
+                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier551);
                     }
                     if (identifier552 != null) {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(5)
-                            + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier552);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(5)
+                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier552);
                     }
                     // The nested message's size is taken with the same sizeCacheId, so Serialize
                     // can reuse it.
                     if (identifier553 != null) {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(6)
-                            + PlayerIOClient.Internal.identifier1021.GetMessageSize(identifier553, sizeCacheId);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(6)
+                            + PlayerIOClient.Internal.SizeCalculator.GetMessageSize(identifier553, sizeCacheId);
                     }
                     cachedSizeId = sizeCacheId;
                     cachedSize = size;
@@ -530,7 +530,7 @@ namespace PlayerIOClient.Internal {
         /// This is a request message with tags 1 to 11. Fields 5, 9 and 11 are repeated, and fields
         /// 5 and 11 hold identifier116 messages.
         /// </summary>
-        public class identifier555 : PlayerIOClient.Internal.identifier996 {
+        public class identifier555 : PlayerIOClient.Internal.IMessage {
             public string identifier556 { get; set; }
 
             public string identifier557 { get; set; }
@@ -550,21 +550,21 @@ namespace PlayerIOClient.Internal {
 
             public System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.KeyValuePair> identifier566 { get; set; }
 
-            public void Serialize(PlayerIOClient.Internal.identifier1022 writer, object sizeCacheId) {
+            public void Serialize(PlayerIOClient.Internal.ProtobufWriter writer, object sizeCacheId) {
                 if (identifier556 != null) {
-                    writer.WriteTag(1, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteTag(1, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteString(identifier556);
                 }
                 if (identifier557 != null) {
-                    writer.WriteTag(2, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteTag(2, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteString(identifier557);
                 }
                 if (identifier558 != null) {
-                    writer.WriteTag(3, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteTag(3, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteString(identifier558);
                 }
                 if (identifier559 != null) {
-                    writer.WriteTag(4, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteTag(4, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteString(identifier559);
                 }
                 if (identifier560 != null) {
@@ -572,22 +572,22 @@ namespace PlayerIOClient.Internal {
                     // Deserialize matches by tag in a switch and accepts any order, and
                     // CalculateSize only sums sizes, so this order can change without breaking
                     // either side.
-                    writer.WriteTag(6, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteTag(6, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteString(identifier560);
                 }
                 if (identifier561 != null) {
-                    writer.WriteTag(7, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteTag(7, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteString(identifier561);
                 }
                 if (identifier562 != null && identifier562.Count > 0)
                     foreach (PlayerIOClient.Internal.identifier105.KeyValuePair item in identifier562) {
                         if (item != null) {
-                            writer.WriteTag(5, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                            writer.WriteTag(5, PlayerIOClient.Internal.WireType.LengthDelimited);
                             writer.WriteMessage(item, sizeCacheId);
                         }
                     }
                 if (identifier563 != null) {
-                    writer.WriteTag(8, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteTag(8, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteString(identifier563);
                 }
                 // Null entries are skipped in this list as well. CalculateSize applies the same
@@ -595,62 +595,62 @@ namespace PlayerIOClient.Internal {
                 if (identifier564 != null && identifier564.Count > 0)
                     foreach (string item in identifier564) {
                         if (item != null) {
-                            writer.WriteTag(9, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                            writer.WriteTag(9, PlayerIOClient.Internal.WireType.LengthDelimited);
                             writer.WriteString(item);
                         }
                     }
                 if (identifier565 != null) {
-                    writer.WriteTag(10, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteTag(10, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteString(identifier565);
                 }
                 if (identifier566 != null && identifier566.Count > 0)
                     foreach (PlayerIOClient.Internal.identifier105.KeyValuePair item in identifier566) {
                         if (item != null) {
-                            writer.WriteTag(11, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                            writer.WriteTag(11, PlayerIOClient.Internal.WireType.LengthDelimited);
                             writer.WriteMessage(item, sizeCacheId);
                         }
                     }
             }
-            public void Deserialize(PlayerIOClient.Internal.identifier1020 reader) {
+            public void Deserialize(PlayerIOClient.Internal.ProtobufReader reader) {
                 int tag;
-                PlayerIOClient.Internal.identifier1000 wireType;
+                PlayerIOClient.Internal.WireType wireType;
 
                 while (reader.ReadHeader(out tag, out wireType)) {
                     switch (tag) {
                         case 1:
-                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                            if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
                                 identifier556 = reader.ReadString();
-                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(1, "GameId");
+                            } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1, "GameId");
                             break;
                         case 2:
-                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                            if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
                                 identifier557 = reader.ReadString();
-                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(2, "Username");
+                            } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(2, "Username");
                             break;
                         case 3:
-                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                            if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
                                 identifier558 = reader.ReadString();
-                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(3, "Password");
+                            } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(3, "Password");
                             break;
                         case 4:
-                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                            if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
                                 identifier559 = reader.ReadString();
-                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(4, "Email");
+                            } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(4, "Email");
                             break;
                         case 6:
-                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                            if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
                                 identifier560 = reader.ReadString();
-                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(6, "CaptchaKey");
+                            } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(6, "CaptchaKey");
                             break;
                         case 7:
-                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                            if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
                                 identifier561 = reader.ReadString();
-                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(7, "CaptchaValue");
+                            } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(7, "CaptchaValue");
                             break;
                         // Case 5 is placed after cases 6 and 7 to mirror the write order. Switch
                         // case order has no effect on how fields are matched.
                         case 5:
-                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                            if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
                                 // Repeated entries for field 5 are appended in the order they
                                 // arrive. The list is created only when the first entry is read.
                                 if (identifier562 == null) {
@@ -658,34 +658,34 @@ namespace PlayerIOClient.Internal {
                                 }
                                 identifier562.Add(reader.ReadMessage<PlayerIOClient.Internal.identifier105.KeyValuePair>
                                     (new PlayerIOClient.Internal.identifier105.KeyValuePair { }));
-                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(5, "ExtraData");
+                            } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(5, "ExtraData");
                             break;
                         case 8:
-                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                            if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
                                 identifier563 = reader.ReadString();
-                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(8, "PartnerId");
+                            } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(8, "PartnerId");
                             break;
                         case 9:
-                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                            if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
                                 if (identifier564 == null) {
                                     identifier564 = new System.Collections.Generic.List<string>();
                                 }
                                 identifier564.Add(reader.ReadString());
-                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(9, "PlayerInsightSegments");
+                            } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(9, "PlayerInsightSegments");
                             break;
                         case 10:
-                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                            if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
                                 identifier565 = reader.ReadString();
-                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(10, "ClientAPI");
+                            } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(10, "ClientAPI");
                             break;
                         case 11:
-                            if (wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+                            if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
                                 if (identifier566 == null) {
                                     identifier566 = new System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.KeyValuePair>();
                                 }
                                 identifier566.Add(reader.ReadMessage<PlayerIOClient.Internal.identifier105.KeyValuePair>
                                     (new PlayerIOClient.Internal.identifier105.KeyValuePair { }));
-                            } else throw new PlayerIOClient.Internal.identifier1015.identifier1016(11, "ClientInfo");
+                            } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(11, "ClientInfo");
                             break;
                         default:
                             reader.Skip(tag, wireType); /* skip unknown field */
@@ -699,58 +699,58 @@ namespace PlayerIOClient.Internal {
                 } else {
                     int size = 0;
                     if (identifier556 != null) {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(1)
-                            + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier556);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(1)
+                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier556);
                     }
                     if (identifier557 != null) {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(2)
-                            + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier557);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(2)
+                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier557);
                     }
                     if (identifier558 != null) {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(3)
-                            + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier558);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(3)
+                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier558);
                     }
                     if (identifier559 != null) {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(4)
-                            + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier559);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(4)
+                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier559);
                     }
                     if (identifier560 != null) {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(6)
-                            + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier560);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(6)
+                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier560);
                     }
                     if (identifier561 != null) {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(7)
-                            + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier561);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(7)
+                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier561);
                     }
                     // The size of field 5 is counted here, in the same position as in Serialize.
                     // Only the set of counted fields has to match; the order does not.
                     if (identifier562 != null && identifier562.Count > 0)
                         foreach (PlayerIOClient.Internal.identifier105.KeyValuePair item in identifier562) {
                             if (item != null) {
-                                size += PlayerIOClient.Internal.identifier1021.GetTagSize(5)
-                                    + PlayerIOClient.Internal.identifier1021.GetMessageSize(item, sizeCacheId);
+                                size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(5)
+                                    + PlayerIOClient.Internal.SizeCalculator.GetMessageSize(item, sizeCacheId);
                             }
                         }
                     if (identifier563 != null) {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(8)
-                            + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier563);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(8)
+                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier563);
                     }
                     if (identifier564 != null && identifier564.Count > 0)
                         foreach (string item in identifier564) {
                             if (item != null) {
-                                size += PlayerIOClient.Internal.identifier1021.GetTagSize(9)
-                                    + PlayerIOClient.Internal.identifier1021.GetStringSize(item);
+                                size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(9)
+                                    + PlayerIOClient.Internal.SizeCalculator.GetStringSize(item);
                             }
                         }
                     if (identifier565 != null) {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(10)
-                            + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier565);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(10)
+                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier565);
                     }
                     if (identifier566 != null && identifier566.Count > 0)
                         foreach (PlayerIOClient.Internal.identifier105.KeyValuePair item in identifier566) {
                             if (item != null) {
-                                size += PlayerIOClient.Internal.identifier1021.GetTagSize(11)
-                                    + PlayerIOClient.Internal.identifier1021.GetMessageSize(item, sizeCacheId);
+                                size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(11)
+                                    + PlayerIOClient.Internal.SizeCalculator.GetMessageSize(item, sizeCacheId);
                             }
                         }
                     cachedSizeId = sizeCacheId;
@@ -762,7 +762,7 @@ namespace PlayerIOClient.Internal {
             private object cachedSizeId = null;
             private int cachedSize = 0;
         }
-        public partial class identifier567 : PlayerIOClient.Internal.identifier996 {
+        public partial class identifier567 : PlayerIOClient.Internal.IMessage {
             private string token;
             public string identifier568 {
                 get { return token; }

@@ -2,7 +2,7 @@ namespace PlayerIOClient.Internal
 {
     public abstract partial class identifier105 
     {
-        public partial class FairLoginPositionRpcRequest : identifier996 
+        public partial class FairLoginPositionRpcRequest : IMessage 
         {
             private object cachedSizeId = null;
             private int cachedSize = 0;
@@ -12,11 +12,11 @@ namespace PlayerIOClient.Internal
             /// bytes, and the reader then keeps its defaults. CalculateSize must skip exactly the
             /// same fields, or the length it gives will not match these bytes.
             /// </summary>
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if (RoomId != null)
                 {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(RoomId);
                 }
                 // Each Metadata entry gets its own tag-2 record, so n non-null entries become n
@@ -26,7 +26,7 @@ namespace PlayerIOClient.Internal
                 {
                     if (c != null)
                     {
-                        writer.WriteTag(2, identifier1000.LengthDelimited);
+                        writer.WriteTag(2, WireType.LengthDelimited);
                         // The same sizeCacheId is passed down so that nested messages reuse the
                         // size measured for this pass.
                         writer.WriteMessage(c, sizeCacheId);
@@ -34,7 +34,7 @@ namespace PlayerIOClient.Internal
                 }}
                 if (IsDevRoom)
                 {
-                    writer.WriteTag(3, identifier1000.Varint);
+                    writer.WriteTag(3, WireType.Varint);
                     writer.WriteBool(IsDevRoom);
                 }
             }
@@ -43,26 +43,26 @@ namespace PlayerIOClient.Internal
             /// type throws. An unknown tag is skipped, so fields added later on the sending side do
             /// not break this reader.
             /// </summary>
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int tag;
-                identifier1000 type;
+                WireType type;
                 while (reader.ReadHeader(out tag,out type))
                 {
                     switch (tag)
                     {
                         case 1:
-                            if (type == identifier1000.LengthDelimited)
+                            if (type == WireType.LengthDelimited)
                             {
                                 // A repeated tag overwrites the field, so the last value read
                                 // wins.
                                 this.RoomId = reader.ReadString();
                             } else {
-                                throw new identifier1015.identifier1016(1, "RoomId");
+                                throw new ProtocolException.InvalidWireTypeException(1, "RoomId");
                             }
                             break;
                         case 2:
-                            if (type == identifier1000.LengthDelimited)
+                            if (type == WireType.LengthDelimited)
                             {
                                 // The list is created only when the first entry arrives. With no
                                 // entries it stays as it was: null on a new object. Records are
@@ -74,15 +74,15 @@ namespace PlayerIOClient.Internal
                                 }
                                 this.JoinData.Add(reader.ReadMessage<global::PlayerIOClient.Internal.identifier105.KeyValuePair>(new global::PlayerIOClient.Internal.identifier105.KeyValuePair()));
                             } else {
-                                throw new identifier1015.identifier1016(2, "JoinData");
+                                throw new ProtocolException.InvalidWireTypeException(2, "JoinData");
                             }
                             break;
                         case 3:
-                            if (type == identifier1000.Varint)
+                            if (type == WireType.Varint)
                             {
                                 this.IsDevRoom = reader.ReadBool();
                             } else {
-                                throw new identifier1015.identifier1016(3, "IsDevRoom");
+                                throw new ProtocolException.InvalidWireTypeException(3, "IsDevRoom");
                             }
                             break;
                         default:
@@ -111,18 +111,18 @@ namespace PlayerIOClient.Internal
                 int num = 0;
                 if (RoomId != null)
                 {
-                    num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(1) + global::PlayerIOClient.Internal.identifier1021.GetStringSize(RoomId));
+                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(RoomId));
                 }
                 if (JoinData != null&&JoinData.Count > 0) {foreach (identifier105.KeyValuePair f in JoinData)
                 {
                     if (f != null)
                     {
-                        num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(2) + global::PlayerIOClient.Internal.identifier1021.GetMessageSize(f,sizeCacheId));
+                        num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(f,sizeCacheId));
                     }
                 }}
                 if (IsDevRoom)
                 {
-                    num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(3) + global::PlayerIOClient.Internal.identifier1021.GetBoolSize(IsDevRoom));
+                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(3) + global::PlayerIOClient.Internal.SizeCalculator.GetBoolSize(IsDevRoom));
                 }
                 // The id and the size are stored together, so a later call with the same id
                 // returns this value without measuring again.
@@ -135,7 +135,7 @@ namespace PlayerIOClient.Internal
         /// Reply to request 24: a join key plus any number of endpoints. Fields absent on the wire
         /// keep their defaults: JoinKey null, Endpoints null.
         /// </summary>
-        public class JoinData : identifier996 
+        public class JoinData : IMessage 
         {
             #region "Fields and Properties"
             private string _JoinKey;
@@ -163,18 +163,18 @@ namespace PlayerIOClient.Internal
             /// A null JoinKey and an empty or null Endpoints list write nothing. Null endpoints are
             /// skipped here and in CalculateSize alike.
             /// </summary>
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if (JoinKey != null)
                 {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(JoinKey);
                 }
                 if (Endpoints != null&&Endpoints.Count > 0) {foreach (identifier105.Endpoint c in Endpoints)
                 {
                     if (c != null)
                     {
-                        writer.WriteTag(2, identifier1000.LengthDelimited);
+                        writer.WriteTag(2, WireType.LengthDelimited);
                         writer.WriteMessage(c, sizeCacheId);
                     }
                 }}
@@ -183,24 +183,24 @@ namespace PlayerIOClient.Internal
             /// Endpoints accumulate one entry per tag-2 record, in wire order. The list stays null
             /// when no record is present.
             /// </summary>
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int tag;
-                identifier1000 type;
+                WireType type;
                 while (reader.ReadHeader(out tag, out type))
                 {
                     switch (tag)
                     {
                         case 1:
-                            if (type == identifier1000.LengthDelimited)
+                            if (type == WireType.LengthDelimited)
                             {
                                 this.JoinKey = reader.ReadString();
                             } else {
-                                throw new identifier1015.identifier1016(1, "JoinKey");
+                                throw new ProtocolException.InvalidWireTypeException(1, "JoinKey");
                             }
                             break;
                         case 2:
-                            if (type == identifier1000.LengthDelimited)
+                            if (type == WireType.LengthDelimited)
                             {
                                 if (this.Endpoints == null)
                                 {
@@ -208,7 +208,7 @@ namespace PlayerIOClient.Internal
                                 }
                                 this.Endpoints.Add(reader.ReadMessage<global::PlayerIOClient.Internal.identifier105.Endpoint>(new global::PlayerIOClient.Internal.identifier105.Endpoint()));
                             } else {
-                                throw new identifier1015.identifier1016(2, "Endpoints");
+                                throw new ProtocolException.InvalidWireTypeException(2, "Endpoints");
                             }
                             break;
                         default:
@@ -230,13 +230,13 @@ namespace PlayerIOClient.Internal
                 int num = 0;
                 if (JoinKey != null)
                 {
-                    num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(1) + global::PlayerIOClient.Internal.identifier1021.GetStringSize(JoinKey));
+                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(JoinKey));
                 }
                 if (Endpoints != null&&Endpoints.Count > 0) {foreach (identifier105.Endpoint f in Endpoints)
                 {
                     if (f != null)
                     {
-                        num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(2) + global::PlayerIOClient.Internal.identifier1021.GetMessageSize(f, sizeCacheId));
+                        num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(f, sizeCacheId));
                     }
                 }}
                 this.cachedSizeId = sizeCacheId;
@@ -248,7 +248,7 @@ namespace PlayerIOClient.Internal
         /// A single address and port pair. Port 0 is not written, so a zero port and a missing port
         /// read back the same.
         /// </summary>
-        public class Endpoint : identifier996 
+        public class Endpoint : IMessage 
         {
             #region "Fields and Properties"
             private string _Address;
@@ -275,43 +275,43 @@ namespace PlayerIOClient.Internal
             /// <summary>
             /// Address is written only when non-null, and Port only when non-zero.
             /// </summary>
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if (Address != null)
                 {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Address);
                 }
                 if ((Port != 0))
                 {
-                    writer.WriteTag(2, identifier1000.Varint);
+                    writer.WriteTag(2, WireType.Varint);
                     // WriteInt32 is a varint, so the bytes this takes vary with the port value.
                     // GetInt32Size in CalculateSize must agree with it.
                     writer.WriteInt32(Port);
                 }
             }
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int tag;
-                identifier1000 type;
+                WireType type;
                 while (reader.ReadHeader(out tag,out type))
                 {
                     switch (tag)
                     {
                         case 1:
-                            if (type == identifier1000.LengthDelimited)
+                            if (type == WireType.LengthDelimited)
                             {
                                 this.Address = reader.ReadString();
                             } else {
-                                throw new identifier1015.identifier1016(1, "Address");
+                                throw new ProtocolException.InvalidWireTypeException(1, "Address");
                             }
                             break;
                         case 2:
-                            if (type == identifier1000.Varint)
+                            if (type == WireType.Varint)
                             {
                                 this.Port = reader.ReadInt32();
                             } else {
-                                throw new identifier1015.identifier1016(2, "Port");
+                                throw new ProtocolException.InvalidWireTypeException(2, "Port");
                             }
                             break;
                         default:
@@ -333,11 +333,11 @@ namespace PlayerIOClient.Internal
                 int num = 0;
                 if (Address != null)
                 {
-                    num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(1) + global::PlayerIOClient.Internal.identifier1021.GetStringSize(Address));
+                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(Address));
                 }
                 if ((Port != 0))
                 {
-                    num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(2) + global::PlayerIOClient.Internal.identifier1021.GetInt32Size(Port));
+                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + global::PlayerIOClient.Internal.SizeCalculator.GetInt32Size(Port));
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = num;
@@ -410,7 +410,7 @@ namespace PlayerIOClient.Internal
         /// Request 27 sent by CreateJoinRoomCaller. Tags 1 to 6 follow field order, and RoomData
         /// and JoinData are repeated Metadata records under tags 4 and 5.
         /// </summary>
-        public class JoinRoomRpcRequest : identifier996 
+        public class JoinRoomRpcRequest : IMessage 
         {
             #region "Fields and Properties"
             private string _RoomId;
@@ -475,21 +475,21 @@ namespace PlayerIOClient.Internal
             /// null lists. A false Visible therefore cannot be told apart from an unset one on the
             /// wire.
             /// </summary>
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if (RoomId != null)
                 {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(RoomId);
                 }
                 if (RoomType != null)
                 {
-                    writer.WriteTag(2, identifier1000.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(RoomType);
                 }
                 if (Visible)
                 {
-                    writer.WriteTag(3, identifier1000.Varint);
+                    writer.WriteTag(3, WireType.Varint);
                     writer.WriteBool(Visible);
                 }
                 // RoomData entries go under tag 4 and JoinData under tag 5. The tags keep the two
@@ -498,7 +498,7 @@ namespace PlayerIOClient.Internal
                 {
                     if (c != null)
                     {
-                        writer.WriteTag(4, identifier1000.LengthDelimited);
+                        writer.WriteTag(4, WireType.LengthDelimited);
                         writer.WriteMessage(c, sizeCacheId);
                     }
                 }}
@@ -506,13 +506,13 @@ namespace PlayerIOClient.Internal
                 {
                     if (c != null)
                     {
-                        writer.WriteTag(5, identifier1000.LengthDelimited);
+                        writer.WriteTag(5, WireType.LengthDelimited);
                         writer.WriteMessage(c, sizeCacheId);
                     }
                 }}
                 if (IsDevRoom)
                 {
-                    writer.WriteTag(6, identifier1000.Varint);
+                    writer.WriteTag(6, WireType.Varint);
                     writer.WriteBool(IsDevRoom);
                 }
             }
@@ -520,40 +520,40 @@ namespace PlayerIOClient.Internal
             /// Tags 4 and 5 each append to their own list. Scalar tags repeated in the input keep
             /// the last value read.
             /// </summary>
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int tag;
-                identifier1000 type;
+                WireType type;
                 while (reader.ReadHeader(out tag,out type))
                 {
                     switch (tag)
                     {
                         case 1:
-                            if (type == identifier1000.LengthDelimited)
+                            if (type == WireType.LengthDelimited)
                             {
                                 this.RoomId = reader.ReadString();
                             } else {
-                                throw new identifier1015.identifier1016(1, "RoomId");
+                                throw new ProtocolException.InvalidWireTypeException(1, "RoomId");
                             }
                             break;
                         case 2:
-                            if (type == identifier1000.LengthDelimited)
+                            if (type == WireType.LengthDelimited)
                             {
                                 this.RoomType = reader.ReadString();
                             } else {
-                                throw new identifier1015.identifier1016(2, "RoomType");
+                                throw new ProtocolException.InvalidWireTypeException(2, "RoomType");
                             }
                             break;
                         case 3:
-                            if (type == identifier1000.Varint)
+                            if (type == WireType.Varint)
                             {
                                 this.Visible = reader.ReadBool();
                             } else {
-                                throw new identifier1015.identifier1016(3, "Visible");
+                                throw new ProtocolException.InvalidWireTypeException(3, "Visible");
                             }
                             break;
                         case 4:
-                            if (type == identifier1000.LengthDelimited)
+                            if (type == WireType.LengthDelimited)
                             {
                                 if (this.RoomData == null)
                                 {
@@ -561,11 +561,11 @@ namespace PlayerIOClient.Internal
                                 }
                                 this.RoomData.Add(reader.ReadMessage<global::PlayerIOClient.Internal.identifier105.KeyValuePair>(new global::PlayerIOClient.Internal.identifier105.KeyValuePair()));
                             } else {
-                                throw new identifier1015.identifier1016(4, "RoomData");
+                                throw new ProtocolException.InvalidWireTypeException(4, "RoomData");
                             }
                             break;
                         case 5:
-                            if (type == identifier1000.LengthDelimited)
+                            if (type == WireType.LengthDelimited)
                             {
                                 if (this.JoinData == null)
                                 {
@@ -573,15 +573,15 @@ namespace PlayerIOClient.Internal
                                 }
                                 this.JoinData.Add(reader.ReadMessage<global::PlayerIOClient.Internal.identifier105.KeyValuePair>(new global::PlayerIOClient.Internal.identifier105.KeyValuePair()));
                             } else {
-                                throw new identifier1015.identifier1016(5, "JoinData");
+                                throw new ProtocolException.InvalidWireTypeException(5, "JoinData");
                             }
                             break;
                         case 6:
-                            if (type == identifier1000.Varint)
+                            if (type == WireType.Varint)
                             {
                                 this.IsDevRoom = reader.ReadBool();
                             } else {
-                                throw new identifier1015.identifier1016(6, "IsDevRoom");
+                                throw new ProtocolException.InvalidWireTypeException(6, "IsDevRoom");
                             }
                             break;
                         default:
@@ -603,33 +603,33 @@ namespace PlayerIOClient.Internal
                 int num = 0;
                 if (RoomId != null)
                 {
-                    num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(1) + global::PlayerIOClient.Internal.identifier1021.GetStringSize(RoomId));
+                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(RoomId));
                 }
                 if (RoomType != null)
                 {
-                    num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(2) + global::PlayerIOClient.Internal.identifier1021.GetStringSize(RoomType));
+                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(RoomType));
                 }
                 if (Visible)
                 {
-                    num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(3) + global::PlayerIOClient.Internal.identifier1021.GetBoolSize(Visible));
+                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(3) + global::PlayerIOClient.Internal.SizeCalculator.GetBoolSize(Visible));
                 }
                 if (RoomData != null&&RoomData.Count > 0) {foreach (identifier105.KeyValuePair k in RoomData)
                 {
                     if (k != null)
                     {
-                        num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(4) + global::PlayerIOClient.Internal.identifier1021.GetMessageSize(k,sizeCacheId));
+                        num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(4) + global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(k,sizeCacheId));
                     }
                 }}
                 if (JoinData != null&&JoinData.Count > 0) {foreach (identifier105.KeyValuePair item in JoinData)
                 {
                     if (item != null)
                     {
-                        num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(5) + global::PlayerIOClient.Internal.identifier1021.GetMessageSize(item,sizeCacheId));
+                        num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(5) + global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(item,sizeCacheId));
                     }
                 }}
                 if (IsDevRoom)
                 {
-                    num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(6) + global::PlayerIOClient.Internal.identifier1021.GetBoolSize(IsDevRoom));
+                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(6) + global::PlayerIOClient.Internal.SizeCalculator.GetBoolSize(IsDevRoom));
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = num;
@@ -640,7 +640,7 @@ namespace PlayerIOClient.Internal
         /// Reply to request 27: the room id along with the same join key and endpoints as JoinData,
         /// but with Endpoints under tag 3 instead of 2.
         /// </summary>
-        public class EncodedResponse : identifier996 
+        public class EncodedResponse : IMessage 
         {
             #region "Fields and Properties"
             private string _RoomId;
@@ -677,23 +677,23 @@ namespace PlayerIOClient.Internal
             /// Fields are written in tag order. Null strings and empty or null endpoint lists are
             /// omitted.
             /// </summary>
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if (RoomId != null)
                 {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(RoomId);
                 }
                 if (JoinKey != null)
                 {
-                    writer.WriteTag(2, identifier1000.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(JoinKey);
                 }
                 if (Endpoints != null&&Endpoints.Count > 0) {foreach (identifier105.Endpoint c in Endpoints)
                 {
                     if (c != null)
                     {
-                        writer.WriteTag(3, identifier1000.LengthDelimited);
+                        writer.WriteTag(3, WireType.LengthDelimited);
                         writer.WriteMessage(c, sizeCacheId);
                     }
                 }}
@@ -702,32 +702,32 @@ namespace PlayerIOClient.Internal
             /// Unknown tags are skipped. A known tag with the wrong wire type throws, naming the
             /// field.
             /// </summary>
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int tag;
-                identifier1000 type;
+                WireType type;
                 while (reader.ReadHeader(out tag,out type))
                 {
                     switch (tag)
                     {
                         case 1:
-                            if (type == identifier1000.LengthDelimited)
+                            if (type == WireType.LengthDelimited)
                             {
                                 this.RoomId = reader.ReadString();
                             } else {
-                                throw new identifier1015.identifier1016(1, "RoomId");
+                                throw new ProtocolException.InvalidWireTypeException(1, "RoomId");
                             }
                             break;
                         case 2:
-                            if (type == identifier1000.LengthDelimited)
+                            if (type == WireType.LengthDelimited)
                             {
                                 this.JoinKey = reader.ReadString();
                             } else {
-                                throw new identifier1015.identifier1016(2, "JoinKey");
+                                throw new ProtocolException.InvalidWireTypeException(2, "JoinKey");
                             }
                             break;
                         case 3:
-                            if (type == identifier1000.LengthDelimited)
+                            if (type == WireType.LengthDelimited)
                             {
                                 if (this.Endpoints == null)
                                 {
@@ -735,7 +735,7 @@ namespace PlayerIOClient.Internal
                                 }
                                 this.Endpoints.Add(reader.ReadMessage<identifier105.Endpoint>(new identifier105.Endpoint()));
                             } else {
-                                throw new identifier1015.identifier1016(3, "Endpoints");
+                                throw new ProtocolException.InvalidWireTypeException(3, "Endpoints");
                             }
                             break;
                         default:
@@ -757,17 +757,17 @@ namespace PlayerIOClient.Internal
                 int num = 0;
                 if (RoomId != null)
                 {
-                    num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(1) + global::PlayerIOClient.Internal.identifier1021.GetStringSize(RoomId));
+                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(RoomId));
                 }
                 if (JoinKey != null)
                 {
-                    num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(2) + global::PlayerIOClient.Internal.identifier1021.GetStringSize(JoinKey));
+                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(JoinKey));
                 }
                 if (Endpoints != null&&Endpoints.Count > 0) {foreach (identifier105.Endpoint c in Endpoints)
                 {
                     if (c != null)
                     {
-                        num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(3) + global::PlayerIOClient.Internal.identifier1021.GetMessageSize(c,sizeCacheId));
+                        num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(3) + global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(c,sizeCacheId));
                     }
                 }}
                 this.cachedSizeId = sizeCacheId;
@@ -835,7 +835,7 @@ namespace PlayerIOClient.Internal
         /// Search request. A ResultLimit or ResultOffset of 0 is not written, so on the wire 0
         /// means the field is unset.
         /// </summary>
-        public class RoomSearch : identifier996 
+        public class RoomSearch : IMessage 
         {
             #region "Fields and Properties"
             private string _RoomType;
@@ -890,18 +890,18 @@ namespace PlayerIOClient.Internal
             /// Only non-default fields are written: a non-null RoomType, non-null criteria,
             /// non-zero limit and offset, and OnlyDevRooms when true.
             /// </summary>
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if (RoomType != null)
                 {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(RoomType);
                 }
                 if (SearchCriteria != null&&SearchCriteria.Count > 0) {foreach (identifier105.KeyValuePair c in SearchCriteria)
                 {
                     if (c != null)
                     {
-                        writer.WriteTag(2, identifier1000.LengthDelimited);
+                        writer.WriteTag(2, WireType.LengthDelimited);
                         writer.WriteMessage(c, sizeCacheId);
                     }
                 }}
@@ -909,41 +909,41 @@ namespace PlayerIOClient.Internal
                 // values included.
                 if ((ResultLimit != 0))
                 {
-                    writer.WriteTag(3, identifier1000.Varint);
+                    writer.WriteTag(3, WireType.Varint);
                     writer.WriteInt32(ResultLimit);
                 }
                 if ((ResultOffset != 0))
                 {
-                    writer.WriteTag(4, identifier1000.Varint);
+                    writer.WriteTag(4, WireType.Varint);
                     writer.WriteInt32(ResultOffset);
                 }
                 if (OnlyDevRooms)
                 {
-                    writer.WriteTag(5, identifier1000.Varint);
+                    writer.WriteTag(5, WireType.Varint);
                     writer.WriteBool(OnlyDevRooms);
                 }
             }
             /// <summary>
             /// Each criterion arrives as its own tag-2 record and is appended in order.
             /// </summary>
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int tag;
-                identifier1000 type;
+                WireType type;
                 while (reader.ReadHeader(out tag, out type))
                 {
                     switch (tag)
                     {
                         case 1:
-                            if (type == identifier1000.LengthDelimited)
+                            if (type == WireType.LengthDelimited)
                             {
                                 this.RoomType = reader.ReadString();
                             } else {
-                                throw new identifier1015.identifier1016(1, "RoomType");
+                                throw new ProtocolException.InvalidWireTypeException(1, "RoomType");
                             }
                             break;
                         case 2:
-                            if (type == identifier1000.LengthDelimited)
+                            if (type == WireType.LengthDelimited)
                             {
                                 if (this.SearchCriteria == null)
                                 {
@@ -951,31 +951,31 @@ namespace PlayerIOClient.Internal
                                 }
                                 this.SearchCriteria.Add(reader.ReadMessage<identifier105.KeyValuePair>(new identifier105.KeyValuePair()));
                             } else {
-                                throw new identifier1015.identifier1016(2, "SearchCriteria");
+                                throw new ProtocolException.InvalidWireTypeException(2, "SearchCriteria");
                             }
                             break;
                         case 3:
-                            if (type == identifier1000.Varint)
+                            if (type == WireType.Varint)
                             {
                                 this.ResultLimit = reader.ReadInt32();
                             } else {
-                                throw new identifier1015.identifier1016(3, "ResultLimit");
+                                throw new ProtocolException.InvalidWireTypeException(3, "ResultLimit");
                             }
                             break;
                         case 4:
-                            if (type == identifier1000.Varint)
+                            if (type == WireType.Varint)
                             {
                                 this.ResultOffset = reader.ReadInt32();
                             } else {
-                                throw new identifier1015.identifier1016(4, "ResultOffset");
+                                throw new ProtocolException.InvalidWireTypeException(4, "ResultOffset");
                             }
                             break;
                         case 5:
-                            if (type == identifier1000.Varint)
+                            if (type == WireType.Varint)
                             {
                                 this.OnlyDevRooms = reader.ReadBool();
                             } else {
-                                throw new identifier1015.identifier1016(5, "OnlyDevRooms");
+                                throw new ProtocolException.InvalidWireTypeException(5, "OnlyDevRooms");
                             }
                             break;
                         default:
@@ -998,26 +998,26 @@ namespace PlayerIOClient.Internal
                 int num = 0;
                 if (RoomType != null)
                 {
-                    num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(1) + global::PlayerIOClient.Internal.identifier1021.GetStringSize(RoomType));
+                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(RoomType));
                 }
                 if (SearchCriteria != null&&SearchCriteria.Count > 0) {foreach (identifier105.KeyValuePair criterion in SearchCriteria)
                 {
                     if (criterion != null)
                     {
-                        num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(2) + global::PlayerIOClient.Internal.identifier1021.GetMessageSize(criterion,sizeCacheId));
+                        num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(criterion,sizeCacheId));
                     }
                 }}
                 if ((ResultLimit != 0))
                 {
-                    num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(3) + global::PlayerIOClient.Internal.identifier1021.GetInt32Size(ResultLimit));
+                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(3) + global::PlayerIOClient.Internal.SizeCalculator.GetInt32Size(ResultLimit));
                 }
                 if ((ResultOffset != 0))
                 {
-                    num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(4) + global::PlayerIOClient.Internal.identifier1021.GetInt32Size(ResultOffset));
+                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(4) + global::PlayerIOClient.Internal.SizeCalculator.GetInt32Size(ResultOffset));
                 }
                 if (OnlyDevRooms)
                 {
-                    num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(5) + global::PlayerIOClient.Internal.identifier1021.GetBoolSize(OnlyDevRooms));
+                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(5) + global::PlayerIOClient.Internal.SizeCalculator.GetBoolSize(OnlyDevRooms));
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = num;
@@ -1028,7 +1028,7 @@ namespace PlayerIOClient.Internal
         /// Search result: one tag-1 record per room. An empty result leaves Rooms null after
         /// deserializing, not an empty list.
         /// </summary>
-        public class EncodedRooms : identifier996 
+        public class EncodedRooms : IMessage 
         {
             #region "Fields and Properties"
             private System.Collections.Generic.List<identifier105.PlayerIOProtocol_EncodedResponseItem> _Rooms;
@@ -1043,7 +1043,7 @@ namespace PlayerIOClient.Internal
             #endregion
             private object cachedSizeId = null;
             private int cachedSize = 0;
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 // Null rooms are skipped here and in CalculateSize alike, so the count and the
                 // size stay consistent.
@@ -1051,21 +1051,21 @@ namespace PlayerIOClient.Internal
                 {
                     if (c != null)
                     {
-                        writer.WriteTag(1, identifier1000.LengthDelimited);
+                        writer.WriteTag(1, WireType.LengthDelimited);
                         writer.WriteMessage(c, sizeCacheId);
                     }
                 }}
             }
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int tag;
-                identifier1000 type;
+                WireType type;
                 while (reader.ReadHeader(out tag,out type))
                 {
                     switch (tag)
                     {
                         case 1:
-                            if (type == identifier1000.LengthDelimited)
+                            if (type == WireType.LengthDelimited)
                             {
                                 if (Rooms == null)
                                 {
@@ -1073,7 +1073,7 @@ namespace PlayerIOClient.Internal
                                 }
                                 Rooms.Add(reader.ReadMessage<global::PlayerIOClient.Internal.identifier105.PlayerIOProtocol_EncodedResponseItem>(new global::PlayerIOClient.Internal.identifier105.PlayerIOProtocol_EncodedResponseItem()));
                             } else {
-                                throw new identifier1015.identifier1016(1, "Rooms");
+                                throw new ProtocolException.InvalidWireTypeException(1, "Rooms");
                             }
                             break;
                         default:
@@ -1096,7 +1096,7 @@ namespace PlayerIOClient.Internal
                 {
                     if (f != null)
                     {
-                        num += (global::PlayerIOClient.Internal.identifier1021.GetTagSize(1) + global::PlayerIOClient.Internal.identifier1021.GetMessageSize(f,sizeCacheId));
+                        num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(f,sizeCacheId));
                     }
                 }}
                 this.cachedSizeId = sizeCacheId;
@@ -1104,7 +1104,7 @@ namespace PlayerIOClient.Internal
                 return num;
             }
         }
-        public partial class PlayerIOProtocol_EncodedResponseItem : identifier996 
+        public partial class PlayerIOProtocol_EncodedResponseItem : IMessage 
         {
             #region "Fields and Properties"
             private string _RoomId;
@@ -1148,21 +1148,21 @@ namespace PlayerIOClient.Internal
             /// Fields are written in tag order 1 to 4. A zero OnlineUsers and null or empty values
             /// are omitted, so they read back as defaults.
             /// </summary>
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if (RoomId != null)
                 {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(RoomId);
                 }
                 if (RoomType != null)
                 {
-                    writer.WriteTag(2, identifier1000.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(RoomType);
                 }
                 if ((OnlineUsers != 0))
                 {
-                    writer.WriteTag(3, identifier1000.Varint);
+                    writer.WriteTag(3, WireType.Varint);
                     writer.WriteInt32(OnlineUsers);
                 }
                 // Each Metadata entry is its own tag-4 record, and null entries are skipped.
@@ -1170,7 +1170,7 @@ namespace PlayerIOClient.Internal
                 {
                     if (c != null)
                     {
-                        writer.WriteTag(4, identifier1000.LengthDelimited);
+                        writer.WriteTag(4, WireType.LengthDelimited);
                         writer.WriteMessage(c, sizeCacheId);
                     }
                 }}

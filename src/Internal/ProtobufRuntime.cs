@@ -7,17 +7,17 @@ namespace PlayerIOClient.Internal
 	/// <summary>
 	/// A protobuf message: it writes its fields, reads them back, and reports its encoded size.
 	/// </summary>
-	public interface identifier996
+	public interface IMessage
 	{
-		void Serialize(identifier1022 writer, object sizeCacheId);
-		void Deserialize(identifier1020 reader);
+		void Serialize(ProtobufWriter writer, object sizeCacheId);
+		void Deserialize(ProtobufReader reader);
 		int CalculateSize(object sizeCacheId);
 	}
 
 	/// <summary>
 	/// The protobuf wire types the messages use.
 	/// </summary>
-	public enum identifier1000
+	public enum WireType
 	{
 		Varint = 0,
 		Fixed64 = 1,
@@ -25,16 +25,16 @@ namespace PlayerIOClient.Internal
 		Fixed32 = 5
 	}
 
-	public class identifier1015 : IOException
+	public class ProtocolException : IOException
 	{
-		protected identifier1015(string message) : base(message) { }
+		protected ProtocolException(string message) : base(message) { }
 
 		/// <summary>
 		/// A known field arrived with a wire type other than the one it is declared with.
 		/// </summary>
-		public class identifier1016 : identifier1015
+		public class InvalidWireTypeException : ProtocolException
 		{
-			public identifier1016(int field, string name)
+			public InvalidWireTypeException(int field, string name)
 				: base("Field " + field + " (" + name + ") arrived with the wrong wire type") { }
 		}
 	}
@@ -42,13 +42,13 @@ namespace PlayerIOClient.Internal
 	/// <summary>
 	/// Reads protobuf fields from a stream, up to the end of the current message.
 	/// </summary>
-	public class identifier1020
+	public class ProtobufReader
 	{
 		private readonly Stream stream;
 		private long position;
 		private long limit = long.MaxValue;
 
-		public identifier1020(Stream stream)
+		public ProtobufReader(Stream stream)
 		{
 			this.stream = stream;
 		}
@@ -57,10 +57,10 @@ namespace PlayerIOClient.Internal
 		/// Reads the next field header; false at the end of the message. A zero tag also ends it:
 		/// MessageSocket sends a single zero byte for a message with no fields.
 		/// </summary>
-		public bool ReadHeader(out int fieldNumber, out identifier1000 wireType)
+		public bool ReadHeader(out int fieldNumber, out WireType wireType)
 		{
 			fieldNumber = 0;
-			wireType = identifier1000.Varint;
+			wireType = WireType.Varint;
 			if (position >= limit)
 				return false;
 			int first = stream.ReadByte();
@@ -74,17 +74,17 @@ namespace PlayerIOClient.Internal
 			if ((first & 0x80) != 0)
 				tag |= ReadVarint(7);
 			fieldNumber = (int)(tag >> 3);
-			wireType = (identifier1000)(int)(tag & 7);
+			wireType = (WireType)(int)(tag & 7);
 			return tag != 0;
 		}
 
-		public void Skip(int fieldNumber, identifier1000 wireType)
+		public void Skip(int fieldNumber, WireType wireType)
 		{
 			switch (wireType) {
-				case identifier1000.Varint: ReadVarint(0); break;
-				case identifier1000.Fixed64: ReadRaw(8); break;
-				case identifier1000.Fixed32: ReadRaw(4); break;
-				case identifier1000.LengthDelimited: ReadRaw(ReadLength()); break;
+				case WireType.Varint: ReadVarint(0); break;
+				case WireType.Fixed64: ReadRaw(8); break;
+				case WireType.Fixed32: ReadRaw(4); break;
+				case WireType.LengthDelimited: ReadRaw(ReadLength()); break;
 				default: throw new InvalidDataException("Field " + fieldNumber + " has unknown wire type " + (int)wireType);
 			}
 		}
@@ -110,7 +110,7 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// Reads a length-prefixed message into the given instance and returns it.
 		/// </summary>
-		public T ReadMessage<T>(T message) where T : identifier996
+		public T ReadMessage<T>(T message) where T : IMessage
 		{
 			int length = ReadLength();
 			long outer = limit;
@@ -179,9 +179,9 @@ namespace PlayerIOClient.Internal
 	}
 
 	/// <summary>
-	/// Encoded sizes of tags and values, matching what identifier1022 writes.
+	/// Encoded sizes of tags and values, matching what ProtobufWriter writes.
 	/// </summary>
-	public static class identifier1021
+	public static class SizeCalculator
 	{
 		public static int GetTagSize(int fieldNumber) { return GetVarintSize((ulong)fieldNumber << 3); }
 		public static int GetInt32Size(int value) { return value < 0 ? 10 : GetVarintSize((ulong)value); }
@@ -193,7 +193,7 @@ namespace PlayerIOClient.Internal
 		public static int GetStringSize(string value) { return GetLengthDelimitedSize(Encoding.UTF8.GetByteCount(value)); }
 		public static int GetBytesSize(byte[] value) { return GetLengthDelimitedSize(value.Length); }
 
-		public static int GetMessageSize(identifier996 message, object sizeCacheId)
+		public static int GetMessageSize(IMessage message, object sizeCacheId)
 		{
 			return GetLengthDelimitedSize(message.CalculateSize(sizeCacheId));
 		}
@@ -212,22 +212,22 @@ namespace PlayerIOClient.Internal
 	/// <summary>
 	/// Writes protobuf fields to a stream.
 	/// </summary>
-	public class identifier1022
+	public class ProtobufWriter
 	{
 		private readonly Stream stream;
 
-		public identifier1022(Stream stream)
+		public ProtobufWriter(Stream stream)
 		{
 			this.stream = stream;
 		}
 
-		public void WriteTag(int fieldNumber, identifier1000 wireType) { WriteVarint(((ulong)fieldNumber << 3) | (ulong)wireType); }
+		public void WriteTag(int fieldNumber, WireType wireType) { WriteVarint(((ulong)fieldNumber << 3) | (ulong)wireType); }
 		public void WriteInt32(int value) { WriteVarint((ulong)(long)value); }
 		public void WriteUInt32(uint value) { WriteVarint(value); }
 		public void WriteInt64(long value) { WriteVarint((ulong)value); }
 		public void WriteBool(bool value) { WriteVarint(value ? 1UL : 0UL); }
-		public void WriteFloat(float value) { WriteRaw(identifier1020.LittleEndian(BitConverter.GetBytes(value))); }
-		public void WriteDouble(double value) { WriteRaw(identifier1020.LittleEndian(BitConverter.GetBytes(value))); }
+		public void WriteFloat(float value) { WriteRaw(ProtobufReader.LittleEndian(BitConverter.GetBytes(value))); }
+		public void WriteDouble(double value) { WriteRaw(ProtobufReader.LittleEndian(BitConverter.GetBytes(value))); }
 		public void WriteString(string value) { WriteBytes(Encoding.UTF8.GetBytes(value)); }
 
 		public void WriteBytes(byte[] value)
@@ -240,7 +240,7 @@ namespace PlayerIOClient.Internal
 		/// Writes a message with its length first; the length comes from CalculateSize with the
 		/// same sizeCacheId.
 		/// </summary>
-		public void WriteMessage(identifier996 message, object sizeCacheId)
+		public void WriteMessage(IMessage message, object sizeCacheId)
 		{
 			WriteVarint((ulong)message.CalculateSize(sizeCacheId));
 			message.Serialize(this, sizeCacheId);
@@ -264,14 +264,14 @@ namespace PlayerIOClient.Internal
 	/// <summary>
 	/// Whole messages to and from bytes.
 	/// </summary>
-	public static class identifier1023
+	public static class MessageSerializer
 	{
-		public static byte[] Serialize(identifier996 message)
+		public static byte[] Serialize(IMessage message)
 		{
 			object sizeCacheId = new object();
 			message.CalculateSize(sizeCacheId);
 			using (MemoryStream stream = new MemoryStream()) {
-				message.Serialize(new identifier1022(stream), sizeCacheId);
+				message.Serialize(new ProtobufWriter(stream), sizeCacheId);
 				return stream.ToArray();
 			}
 		}
@@ -279,10 +279,10 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// Reads a message that runs to the end of the stream.
 		/// </summary>
-		public static T Deserialize<T>(Stream stream) where T : identifier996, new()
+		public static T Deserialize<T>(Stream stream) where T : IMessage, new()
 		{
 			T message = new T();
-			message.Deserialize(new identifier1020(stream));
+			message.Deserialize(new ProtobufReader(stream));
 			return message;
 		}
 	}

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 namespace PlayerIOClient.Internal {
   public abstract partial class identifier105 {
-    public partial class identifier660 : identifier996
+    public partial class identifier660 : IMessage
     {
       private object cachedSizeId = null;
       private int cachedSize = 0;
@@ -20,27 +20,27 @@ namespace PlayerIOClient.Internal {
         if (identifier661 != null) {
           // String size includes a length prefix before the UTF-8 bytes. For example, "abc" costs
           // 1 tag byte, 1 length byte and 3 data bytes, which is 5 in total.
-          size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(identifier661);
+          size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier661);
         }
         if (identifier662 != null) {
-          size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(identifier662);
+          size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier662);
         }
         if (identifier663 != 0) {
           // A uint is written as a varint carrying 7 bits per byte. For example, 100 takes 1 byte
           // and 300 takes 2 bytes.
-          size += identifier1021.GetTagSize(3) + identifier1021.GetUInt32Size(identifier663);
+          size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetUInt32Size(identifier663);
         }
         if (identifier664 != 0) {
-          size += identifier1021.GetTagSize(4) + identifier1021.GetUInt32Size(identifier664);
+          size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetUInt32Size(identifier664);
         }
         if (identifier665 != 0) {
-          size += identifier1021.GetTagSize(5) + identifier1021.GetUInt32Size(identifier665);
+          size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetUInt32Size(identifier665);
         }
         if (identifier666 != false) {
-          size += identifier1021.GetTagSize(6) + identifier1021.GetBoolSize(identifier666);
+          size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetBoolSize(identifier666);
         }
         if (identifier667 != null) {
-          size += identifier1021.GetTagSize(7) + identifier1021.GetBytesSize(identifier667);
+          size += SizeCalculator.GetTagSize(7) + SizeCalculator.GetBytesSize(identifier667);
         }
         if (identifier668 != null) {
           // A repeated message field adds one tag and one length-prefixed body per element. Null
@@ -48,42 +48,42 @@ namespace PlayerIOClient.Internal {
           // size and the output agree.
           foreach (global::PlayerIOClient.Internal.identifier105.Endpoint element in identifier668) {
             if (element != null) {
-              size += identifier1021.GetTagSize(8) + identifier1021.GetMessageSize(element, sizeCacheId);
+              size += SizeCalculator.GetTagSize(8) + SizeCalculator.GetMessageSize(element, sizeCacheId);
             }
           }
         }
         if (identifier669 != null) {
-          size += identifier1021.GetTagSize(9) + identifier1021.GetStringSize(identifier669);
+          size += SizeCalculator.GetTagSize(9) + SizeCalculator.GetStringSize(identifier669);
         }
         if (identifier670 != null) {
-          size += identifier1021.GetTagSize(10) + identifier1021.GetStringSize(identifier670);
+          size += SizeCalculator.GetTagSize(10) + SizeCalculator.GetStringSize(identifier670);
         }
         if (identifier671 != null) {
-          size += identifier1021.GetTagSize(11) + identifier1021.GetStringSize(identifier671);
+          size += SizeCalculator.GetTagSize(11) + SizeCalculator.GetStringSize(identifier671);
         }
         if (identifier672 != null) {
-          size += identifier1021.GetTagSize(12) + identifier1021.GetStringSize(identifier672);
+          size += SizeCalculator.GetTagSize(12) + SizeCalculator.GetStringSize(identifier672);
         }
         if (identifier673 != null) {
           foreach (string element in identifier673) {
             if (element != null) {
-              size += identifier1021.GetTagSize(13) + identifier1021.GetStringSize(element);
+              size += SizeCalculator.GetTagSize(13) + SizeCalculator.GetStringSize(element);
             }
           }
         }
         if (identifier674 != 0) {
           // Tags for field numbers 1 to 15 fit in 1 byte. From 16 upward, as here, the tag takes 2
           // bytes.
-          size += identifier1021.GetTagSize(14) + identifier1021.GetUInt32Size(identifier674);
+          size += SizeCalculator.GetTagSize(14) + SizeCalculator.GetUInt32Size(identifier674);
         }
         if (identifier675 != null) {
-          size += identifier1021.GetTagSize(15) + identifier1021.GetStringSize(identifier675);
+          size += SizeCalculator.GetTagSize(15) + SizeCalculator.GetStringSize(identifier675);
         }
         if (identifier676 != null) {
-          size += identifier1021.GetTagSize(16) + identifier1021.GetStringSize(identifier676);
+          size += SizeCalculator.GetTagSize(16) + SizeCalculator.GetStringSize(identifier676);
         }
         if (identifier677 != null) {
-          size += identifier1021.GetTagSize(17) + identifier1021.GetStringSize(identifier677);
+          size += SizeCalculator.GetTagSize(17) + SizeCalculator.GetStringSize(identifier677);
         }
         // The id and the size are stored only after the full sum is computed. An exception partway
         // through therefore leaves the previous cache entry intact.
@@ -169,7 +169,7 @@ namespace PlayerIOClient.Internal {
     /// This is the load report message. Field numbers start at 2, and 10 is not used, so they must
     /// match the numbers the receiving side expects.
     /// </summary>
-    public class identifier679 : identifier996
+    public class identifier679 : IMessage
     {
       private string serverId;
       private int appDomains;
@@ -277,39 +277,39 @@ namespace PlayerIOClient.Internal {
       /// rules as CalculateSize. Any change here must be mirrored there, or the length prefixes
       /// written by a parent message will be wrong.
       /// </summary>
-      public void Serialize(identifier1022 writer, object sizeCacheId) {
+      public void Serialize(ProtobufWriter writer, object sizeCacheId) {
         if (identifier680 != null) {
-          writer.WriteTag(2, identifier1000.LengthDelimited);
+          writer.WriteTag(2, WireType.LengthDelimited);
           writer.WriteString(identifier680);
         }
         if (identifier681 != 0) {
-          writer.WriteTag(3, identifier1000.Varint);
+          writer.WriteTag(3, WireType.Varint);
           // A negative int32 is written as a 10-byte varint, because it is sign-extended to 64
           // bits. Zero is not written at all.
           writer.WriteInt32(identifier681);
         }
         if (identifier682 != 0) {
-          writer.WriteTag(4, identifier1000.Varint);
+          writer.WriteTag(4, WireType.Varint);
           writer.WriteInt32(identifier682);
         }
         if (identifier683 != 0) {
-          writer.WriteTag(5, identifier1000.Varint);
+          writer.WriteTag(5, WireType.Varint);
           writer.WriteInt32(identifier683);
         }
         if (identifier684 != 0) {
-          writer.WriteTag(6, identifier1000.Varint);
+          writer.WriteTag(6, WireType.Varint);
           writer.WriteInt32(identifier684);
         }
         if (identifier685 != 0) {
-          writer.WriteTag(7, identifier1000.Varint);
+          writer.WriteTag(7, WireType.Varint);
           writer.WriteInt32(identifier685);
         }
         if (identifier686 != 0) {
-          writer.WriteTag(8, identifier1000.Varint);
+          writer.WriteTag(8, WireType.Varint);
           writer.WriteInt32(identifier686);
         }
         if (identifier687 != 0) {
-          writer.WriteTag(9, identifier1000.Varint);
+          writer.WriteTag(9, WireType.Varint);
           writer.WriteInt32(identifier687);
         }
         if (identifier688 != null) {
@@ -317,7 +317,7 @@ namespace PlayerIOClient.Internal {
             if (element != null) {
               // Each element becomes its own field-11 entry. On read these entries are appended in
               // order, so the list order is preserved.
-              writer.WriteTag(11, identifier1000.LengthDelimited);
+              writer.WriteTag(11, WireType.LengthDelimited);
               writer.WriteMessage(element, sizeCacheId);
             }
           }
@@ -325,45 +325,45 @@ namespace PlayerIOClient.Internal {
         if (identifier689 != null) {
           foreach (global::PlayerIOClient.Internal.identifier105.identifier703 element in identifier689) {
             if (element != null) {
-              writer.WriteTag(12, identifier1000.LengthDelimited);
+              writer.WriteTag(12, WireType.LengthDelimited);
               writer.WriteMessage(element, sizeCacheId);
             }
           }
         }
         if (identifier690 != 0) {
-          writer.WriteTag(13, identifier1000.Varint);
+          writer.WriteTag(13, WireType.Varint);
           writer.WriteUInt32(identifier690);
         }
         if (identifier691 != 0) {
-          writer.WriteTag(14, identifier1000.Varint);
+          writer.WriteTag(14, WireType.Varint);
           writer.WriteUInt32(identifier691);
         }
         if (identifier692 != 0) {
-          writer.WriteTag(15, identifier1000.Varint);
+          writer.WriteTag(15, WireType.Varint);
           writer.WriteUInt32(identifier692);
         }
         if (identifier693 != 0) {
-          writer.WriteTag(16, identifier1000.Varint);
+          writer.WriteTag(16, WireType.Varint);
           writer.WriteUInt32(identifier693);
         }
         if (identifier694 != 0) {
-          writer.WriteTag(17, identifier1000.Varint);
+          writer.WriteTag(17, WireType.Varint);
           writer.WriteUInt32(identifier694);
         }
         if (identifier695 != 0) {
-          writer.WriteTag(18, identifier1000.Varint);
+          writer.WriteTag(18, WireType.Varint);
           writer.WriteUInt32(identifier695);
         }
         if (identifier696 != 0) {
-          writer.WriteTag(19, identifier1000.Varint);
+          writer.WriteTag(19, WireType.Varint);
           // The int64 is written as a plain varint, not zigzag-encoded. For example, 1 takes 1
           // byte, and any negative value takes 10 bytes.
           writer.WriteInt64(identifier696);
         }
       }
-      public void Deserialize(identifier1020 reader) {
+      public void Deserialize(ProtobufReader reader) {
         int num;
-        identifier1000 wireType;
+        WireType wireType;
         // The loop reads until the reader reports no further header. Fields may arrive in any
         // order, and a scalar field that appears twice keeps its last value.
         while (reader.ReadHeader(out num, out wireType)) {
@@ -371,143 +371,143 @@ namespace PlayerIOClient.Internal {
             case 2: {
                 // A known field number with an unexpected wire type is rejected with an exception
                 // that names the field, rather than being skipped.
-                if (wireType == identifier1000.LengthDelimited) {
+                if (wireType == WireType.LengthDelimited) {
                   identifier680 = reader.ReadString();
                 } else {
-                  throw new identifier1015.identifier1016(2, "ServerId");
+                  throw new ProtocolException.InvalidWireTypeException(2, "ServerId");
                 }
                 break;
               }
             case 3: {
-                if (wireType == identifier1000.Varint) {
+                if (wireType == WireType.Varint) {
                   identifier681 = reader.ReadInt32();
                 } else {
-                  throw new identifier1015.identifier1016(3, "AppDomains");
+                  throw new ProtocolException.InvalidWireTypeException(3, "AppDomains");
                 }
                 break;
               }
             case 4: {
-                if (wireType == identifier1000.Varint) {
+                if (wireType == WireType.Varint) {
                   identifier682 = reader.ReadInt32();
                 } else {
-                  throw new identifier1015.identifier1016(4, "ServerTypes");
+                  throw new ProtocolException.InvalidWireTypeException(4, "ServerTypes");
                 }
                 break;
               }
             case 5: {
-                if (wireType == identifier1000.Varint) {
+                if (wireType == WireType.Varint) {
                   identifier683 = reader.ReadInt32();
                 } else {
-                  throw new identifier1015.identifier1016(5, "MachineCPU");
+                  throw new ProtocolException.InvalidWireTypeException(5, "MachineCPU");
                 }
                 break;
               }
             case 6: {
-                if (wireType == identifier1000.Varint) {
+                if (wireType == WireType.Varint) {
                   identifier684 = reader.ReadInt32();
                 } else {
-                  throw new identifier1015.identifier1016(6, "ProcessCPU");
+                  throw new ProtocolException.InvalidWireTypeException(6, "ProcessCPU");
                 }
                 break;
               }
             case 7: {
-                if (wireType == identifier1000.Varint) {
+                if (wireType == WireType.Varint) {
                   identifier685 = reader.ReadInt32();
                 } else {
-                  throw new identifier1015.identifier1016(7, "MemoryUsage");
+                  throw new ProtocolException.InvalidWireTypeException(7, "MemoryUsage");
                 }
                 break;
               }
             case 8: {
-                if (wireType == identifier1000.Varint) {
+                if (wireType == WireType.Varint) {
                   identifier686 = reader.ReadInt32();
                 } else {
-                  throw new identifier1015.identifier1016(8, "AvaliableMemory");
+                  throw new ProtocolException.InvalidWireTypeException(8, "AvaliableMemory");
                 }
                 break;
               }
             case 9: {
-                if (wireType == identifier1000.Varint) {
+                if (wireType == WireType.Varint) {
                   identifier687 = reader.ReadInt32();
                 } else {
-                  throw new identifier1015.identifier1016(9, "FreeMemory");
+                  throw new ProtocolException.InvalidWireTypeException(9, "FreeMemory");
                 }
                 break;
               }
             case 11: {
-                if (wireType == identifier1000.LengthDelimited) {
+                if (wireType == WireType.LengthDelimited) {
                   // The list is created only when the first element arrives. An absent field
                   // therefore leaves the property null, not empty, and reading into an object that
                   // already holds a list appends to it.
                   if (identifier688 == null) identifier688 = new System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.identifier697>();
                   identifier688.Add(reader.ReadMessage(new global::PlayerIOClient.Internal.identifier105.identifier697()));
                 } else {
-                  throw new identifier1015.identifier1016(11, "RunningRooms");
+                  throw new ProtocolException.InvalidWireTypeException(11, "RunningRooms");
                 }
                 break;
               }
             case 12: {
-                if (wireType == identifier1000.LengthDelimited) {
+                if (wireType == WireType.LengthDelimited) {
                   if (identifier689 == null) identifier689 = new System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.identifier703>();
                   identifier689.Add(reader.ReadMessage(new global::PlayerIOClient.Internal.identifier105.identifier703()));
                 } else {
-                  throw new identifier1015.identifier1016(12, "UsedResources");
+                  throw new ProtocolException.InvalidWireTypeException(12, "UsedResources");
                 }
                 break;
               }
             case 13: {
-                if (wireType == identifier1000.Varint) {
+                if (wireType == WireType.Varint) {
                   identifier690 = reader.ReadUInt32();
                 } else {
-                  throw new identifier1015.identifier1016(13, "APIRequests");
+                  throw new ProtocolException.InvalidWireTypeException(13, "APIRequests");
                 }
                 break;
               }
             case 14: {
-                if (wireType == identifier1000.Varint) {
+                if (wireType == WireType.Varint) {
                   identifier691 = reader.ReadUInt32();
                 } else {
-                  throw new identifier1015.identifier1016(14, "APIRequestsError");
+                  throw new ProtocolException.InvalidWireTypeException(14, "APIRequestsError");
                 }
                 break;
               }
             case 15: {
-                if (wireType == identifier1000.Varint) {
+                if (wireType == WireType.Varint) {
                   identifier692 = reader.ReadUInt32();
                 } else {
-                  throw new identifier1015.identifier1016(15, "APIRequestsFailed");
+                  throw new ProtocolException.InvalidWireTypeException(15, "APIRequestsFailed");
                 }
                 break;
               }
             case 16: {
-                if (wireType == identifier1000.Varint) {
+                if (wireType == WireType.Varint) {
                   identifier693 = reader.ReadUInt32();
                 } else {
-                  throw new identifier1015.identifier1016(16, "APIRequestsExecuting");
+                  throw new ProtocolException.InvalidWireTypeException(16, "APIRequestsExecuting");
                 }
                 break;
               }
             case 17: {
-                if (wireType == identifier1000.Varint) {
+                if (wireType == WireType.Varint) {
                   identifier694 = reader.ReadUInt32();
                 } else {
-                  throw new identifier1015.identifier1016(17, "APIRequestsQueued");
+                  throw new ProtocolException.InvalidWireTypeException(17, "APIRequestsQueued");
                 }
                 break;
               }
             case 18: {
-                if (wireType == identifier1000.Varint) {
+                if (wireType == WireType.Varint) {
                   identifier695 = reader.ReadUInt32();
                 } else {
-                  throw new identifier1015.identifier1016(18, "APIRequestsTime");
+                  throw new ProtocolException.InvalidWireTypeException(18, "APIRequestsTime");
                 }
                 break;
               }
             case 19: {
-                if (wireType == identifier1000.Varint) {
+                if (wireType == WireType.Varint) {
                   identifier696 = reader.ReadInt64();
                 } else {
-                  throw new identifier1015.identifier1016(19, "ServerUnixTimeUtc");
+                  throw new ProtocolException.InvalidWireTypeException(19, "ServerUnixTimeUtc");
                 }
                 break;
               }
@@ -529,65 +529,65 @@ namespace PlayerIOClient.Internal {
         if (cachedSizeId == sizeCacheId) return cachedSize;
         int size = 0;
         if (identifier680 != null) {
-          size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(identifier680);
+          size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier680);
         }
         if (identifier681 != 0) {
-          size += identifier1021.GetTagSize(3) + identifier1021.GetInt32Size(identifier681);
+          size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetInt32Size(identifier681);
         }
         if (identifier682 != 0) {
-          size += identifier1021.GetTagSize(4) + identifier1021.GetInt32Size(identifier682);
+          size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetInt32Size(identifier682);
         }
         if (identifier683 != 0) {
-          size += identifier1021.GetTagSize(5) + identifier1021.GetInt32Size(identifier683);
+          size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetInt32Size(identifier683);
         }
         if (identifier684 != 0) {
-          size += identifier1021.GetTagSize(6) + identifier1021.GetInt32Size(identifier684);
+          size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetInt32Size(identifier684);
         }
         if (identifier685 != 0) {
-          size += identifier1021.GetTagSize(7) + identifier1021.GetInt32Size(identifier685);
+          size += SizeCalculator.GetTagSize(7) + SizeCalculator.GetInt32Size(identifier685);
         }
         if (identifier686 != 0) {
-          size += identifier1021.GetTagSize(8) + identifier1021.GetInt32Size(identifier686);
+          size += SizeCalculator.GetTagSize(8) + SizeCalculator.GetInt32Size(identifier686);
         }
         if (identifier687 != 0) {
-          size += identifier1021.GetTagSize(9) + identifier1021.GetInt32Size(identifier687);
+          size += SizeCalculator.GetTagSize(9) + SizeCalculator.GetInt32Size(identifier687);
         }
         if (identifier688 != null) {
           foreach (global::PlayerIOClient.Internal.identifier105.identifier697 element in identifier688) {
             if (element != null) {
-              size += identifier1021.GetTagSize(11) + identifier1021.GetMessageSize(element, sizeCacheId);
+              size += SizeCalculator.GetTagSize(11) + SizeCalculator.GetMessageSize(element, sizeCacheId);
             }
           }
         }
         if (identifier689 != null) {
           foreach (global::PlayerIOClient.Internal.identifier105.identifier703 element in identifier689) {
             if (element != null) {
-              size += identifier1021.GetTagSize(12) + identifier1021.GetMessageSize(element, sizeCacheId);
+              size += SizeCalculator.GetTagSize(12) + SizeCalculator.GetMessageSize(element, sizeCacheId);
             }
           }
         }
         if (identifier690 != 0) {
-          size += identifier1021.GetTagSize(13) + identifier1021.GetUInt32Size(identifier690);
+          size += SizeCalculator.GetTagSize(13) + SizeCalculator.GetUInt32Size(identifier690);
         }
         if (identifier691 != 0) {
-          size += identifier1021.GetTagSize(14) + identifier1021.GetUInt32Size(identifier691);
+          size += SizeCalculator.GetTagSize(14) + SizeCalculator.GetUInt32Size(identifier691);
         }
         if (identifier692 != 0) {
-          size += identifier1021.GetTagSize(15) + identifier1021.GetUInt32Size(identifier692);
+          size += SizeCalculator.GetTagSize(15) + SizeCalculator.GetUInt32Size(identifier692);
         }
         if (identifier693 != 0) {
-          size += identifier1021.GetTagSize(16) + identifier1021.GetUInt32Size(identifier693);
+          size += SizeCalculator.GetTagSize(16) + SizeCalculator.GetUInt32Size(identifier693);
         }
         if (identifier694 != 0) {
-          size += identifier1021.GetTagSize(17) + identifier1021.GetUInt32Size(identifier694);
+          size += SizeCalculator.GetTagSize(17) + SizeCalculator.GetUInt32Size(identifier694);
         }
         if (identifier695 != 0) {
-          size += identifier1021.GetTagSize(18) + identifier1021.GetUInt32Size(identifier695);
+          size += SizeCalculator.GetTagSize(18) + SizeCalculator.GetUInt32Size(identifier695);
         }
         if (identifier696 != 0) {
           // A negative value costs 10 bytes here, matching the unzigzagged varint written by
           // Serialize.
-          size += identifier1021.GetTagSize(19) + identifier1021.GetInt64Size(identifier696);
+          size += SizeCalculator.GetTagSize(19) + SizeCalculator.GetInt64Size(identifier696);
         }
         cachedSizeId = sizeCacheId;
         cachedSize = size;
@@ -600,7 +600,7 @@ namespace PlayerIOClient.Internal {
     /// This describes one running room. The user id list and the token list are separate repeated
     /// fields, so nothing in this message ties their lengths together.
     /// </summary>
-    public class identifier697 : identifier996
+    public class identifier697 : IMessage
     {
       private string extendedRoomId;
       private int onlineCount;
@@ -631,19 +631,19 @@ namespace PlayerIOClient.Internal {
         get { return onlinePlayerTokens; }
         set { onlinePlayerTokens = value; }
       }
-      public void Serialize(identifier1022 writer, object sizeCacheId) {
+      public void Serialize(ProtobufWriter writer, object sizeCacheId) {
         if (identifier698 != null) {
-          writer.WriteTag(1, identifier1000.LengthDelimited);
+          writer.WriteTag(1, WireType.LengthDelimited);
           writer.WriteString(identifier698);
         }
         if (identifier699 != 0) {
-          writer.WriteTag(2, identifier1000.Varint);
+          writer.WriteTag(2, WireType.Varint);
           writer.WriteInt32(identifier699);
         }
         if (identifier700 != null) {
           foreach (global::PlayerIOClient.Internal.identifier105.KeyValuePair element in identifier700) {
             if (element != null) {
-              writer.WriteTag(3, identifier1000.LengthDelimited);
+              writer.WriteTag(3, WireType.LengthDelimited);
               writer.WriteMessage(element, sizeCacheId);
             }
           }
@@ -652,7 +652,7 @@ namespace PlayerIOClient.Internal {
           // The uint elements cannot be null, so every element is written, including zeros. Each
           // one gets its own tag, because the values are not packed.
           foreach (uint element in identifier701) {
-            writer.WriteTag(4, identifier1000.Varint);
+            writer.WriteTag(4, WireType.Varint);
             writer.WriteUInt32(element);
           }
         }
@@ -661,59 +661,59 @@ namespace PlayerIOClient.Internal {
             // Null tokens are dropped on write, so after a round trip the list can be shorter than
             // it was.
             if (element != null) {
-              writer.WriteTag(5, identifier1000.LengthDelimited);
+              writer.WriteTag(5, WireType.LengthDelimited);
               writer.WriteString(element);
             }
           }
         }
       }
-      public void Deserialize(identifier1020 reader) {
+      public void Deserialize(ProtobufReader reader) {
         int num;
-        identifier1000 wireType;
+        WireType wireType;
         while (reader.ReadHeader(out num, out wireType)) {
           switch (num) {
             case 1: {
-                if (wireType == identifier1000.LengthDelimited) {
+                if (wireType == WireType.LengthDelimited) {
                   identifier698 = reader.ReadString();
                 } else {
-                  throw new identifier1015.identifier1016(1, "ExtendedRoomId");
+                  throw new ProtocolException.InvalidWireTypeException(1, "ExtendedRoomId");
                 }
                 break;
               }
             case 2: {
-                if (wireType == identifier1000.Varint) {
+                if (wireType == WireType.Varint) {
                   identifier699 = reader.ReadInt32();
                 } else {
-                  throw new identifier1015.identifier1016(2, "OnlineCount");
+                  throw new ProtocolException.InvalidWireTypeException(2, "OnlineCount");
                 }
                 break;
               }
             case 3: {
-                if (wireType == identifier1000.LengthDelimited) {
+                if (wireType == WireType.LengthDelimited) {
                   if (identifier700 == null) identifier700 = new System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.KeyValuePair>();
                   identifier700.Add(reader.ReadMessage(new global::PlayerIOClient.Internal.identifier105.KeyValuePair()));
                 } else {
-                  throw new identifier1015.identifier1016(3, "RoomData");
+                  throw new ProtocolException.InvalidWireTypeException(3, "RoomData");
                 }
                 break;
               }
             case 4: {
-                if (wireType == identifier1000.Varint) {
+                if (wireType == WireType.Varint) {
                   // Each varint field-4 entry adds one id. A packed, length-delimited encoding of
                   // this field is rejected by the wire-type check.
                   if (identifier701 == null) identifier701 = new System.Collections.Generic.List<uint>();
                   identifier701.Add(reader.ReadUInt32());
                 } else {
-                  throw new identifier1015.identifier1016(4, "OnlineUserIds");
+                  throw new ProtocolException.InvalidWireTypeException(4, "OnlineUserIds");
                 }
                 break;
               }
             case 5: {
-                if (wireType == identifier1000.LengthDelimited) {
+                if (wireType == WireType.LengthDelimited) {
                   if (identifier702 == null) identifier702 = new System.Collections.Generic.List<string>();
                   identifier702.Add(reader.ReadString());
                 } else {
-                  throw new identifier1015.identifier1016(5, "OnlinePlayerTokens");
+                  throw new ProtocolException.InvalidWireTypeException(5, "OnlinePlayerTokens");
                 }
                 break;
               }
@@ -729,28 +729,28 @@ namespace PlayerIOClient.Internal {
         if (cachedSizeId == sizeCacheId) return cachedSize;
         int size = 0;
         if (identifier698 != null) {
-          size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(identifier698);
+          size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier698);
         }
         if (identifier699 != 0) {
-          size += identifier1021.GetTagSize(2) + identifier1021.GetInt32Size(identifier699);
+          size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(identifier699);
         }
         if (identifier700 != null) {
           foreach (global::PlayerIOClient.Internal.identifier105.KeyValuePair element in identifier700) {
             if (element != null) {
-              size += identifier1021.GetTagSize(3) + identifier1021.GetMessageSize(element, sizeCacheId);
+              size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(element, sizeCacheId);
             }
           }
         }
         if (identifier701 != null) {
           foreach (uint element in identifier701) {
             // Each id costs 1 tag byte plus its varint. For example, id 200 takes 1 + 2 = 3 bytes.
-            size += identifier1021.GetTagSize(4) + identifier1021.GetUInt32Size(element);
+            size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetUInt32Size(element);
           }
         }
         if (identifier702 != null) {
           foreach (string element in identifier702) {
             if (element != null) {
-              size += identifier1021.GetTagSize(5) + identifier1021.GetStringSize(element);
+              size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(element);
             }
           }
         }
@@ -762,7 +762,7 @@ namespace PlayerIOClient.Internal {
       private int cachedSize = 0;
     }
 
-    public partial class identifier703 : identifier996
+    public partial class identifier703 : IMessage
     {
       /// <summary>
       /// This message holds plain value fields exposed through get/set properties. value705 is the

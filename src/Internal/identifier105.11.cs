@@ -5,7 +5,7 @@ namespace PlayerIOClient.Internal
 
 
         
-        public partial class identifier703 : identifier996
+        public partial class identifier703 : IMessage
         {
             #region Properties
             public uint identifier717
@@ -34,101 +34,101 @@ namespace PlayerIOClient.Internal
             /// accepts any order. A field equal to zero is left out entirely, so a reader cannot
             /// tell zero from never set.
             /// </summary>
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if ((identifier704 != 0))
                 {
-                    writer.WriteTag(1, PlayerIOClient.Internal.identifier1000.Varint);
+                    writer.WriteTag(1, PlayerIOClient.Internal.WireType.Varint);
                     writer.WriteUInt32(identifier704);
                 }
                 
                 if ((identifier705 != 0))
                 {
-                    writer.WriteTag(2, PlayerIOClient.Internal.identifier1000.Varint);
+                    writer.WriteTag(2, PlayerIOClient.Internal.WireType.Varint);
                     writer.WriteInt64(identifier705);
                 }
                 
                 if ((identifier706 != 0))
                 {
-                    writer.WriteTag(3, PlayerIOClient.Internal.identifier1000.Varint);
+                    writer.WriteTag(3, PlayerIOClient.Internal.WireType.Varint);
                     writer.WriteUInt32(identifier706);
                 }
                 
                 if ((identifier707 != 0))
                 {
-                    writer.WriteTag(4, PlayerIOClient.Internal.identifier1000.Varint);
+                    writer.WriteTag(4, PlayerIOClient.Internal.WireType.Varint);
                     writer.WriteUInt32(identifier707);
                 }
                 
                 if ((identifier708 != 0))
                 {
-                    writer.WriteTag(10, PlayerIOClient.Internal.identifier1000.Varint);
+                    writer.WriteTag(10, PlayerIOClient.Internal.WireType.Varint);
                     writer.WriteUInt32(identifier708);
                 }
                 
                 if ((identifier709 != 0))
                 {
-                    writer.WriteTag(11, PlayerIOClient.Internal.identifier1000.Varint);
+                    writer.WriteTag(11, PlayerIOClient.Internal.WireType.Varint);
                     writer.WriteUInt32(identifier709);
                 }
                 
                 if ((identifier710 != 0))
                 {
-                    writer.WriteTag(5, PlayerIOClient.Internal.identifier1000.Varint);
+                    writer.WriteTag(5, PlayerIOClient.Internal.WireType.Varint);
                     writer.WriteUInt32(identifier710);
                 }
                 
                 if ((identifier711 != 0))
                 {
-                    writer.WriteTag(6, PlayerIOClient.Internal.identifier1000.Varint);
+                    writer.WriteTag(6, PlayerIOClient.Internal.WireType.Varint);
                     writer.WriteUInt32(identifier711);
                 }
                 
                 if ((identifier712 != 0))
                 {
-                    writer.WriteTag(14, PlayerIOClient.Internal.identifier1000.Varint);
+                    writer.WriteTag(14, PlayerIOClient.Internal.WireType.Varint);
                     writer.WriteUInt32(identifier712);
                 }
                 
                 if ((identifier713 != 0))
                 {
-                    writer.WriteTag(15, PlayerIOClient.Internal.identifier1000.Varint);
+                    writer.WriteTag(15, PlayerIOClient.Internal.WireType.Varint);
                     writer.WriteUInt32(identifier713);
                 }
                 
                 if ((identifier714 != 0))
                 {
-                    writer.WriteTag(16, PlayerIOClient.Internal.identifier1000.Varint);
+                    writer.WriteTag(16, PlayerIOClient.Internal.WireType.Varint);
                     writer.WriteUInt32(identifier714);
                 }
                 
                 if ((identifier715 != 0))
                 {
-                    writer.WriteTag(17, PlayerIOClient.Internal.identifier1000.Varint);
+                    writer.WriteTag(17, PlayerIOClient.Internal.WireType.Varint);
                     writer.WriteUInt32(identifier715);
                 }
                 
                 if ((identifier716 != 0))
                 {
-                    writer.WriteTag(7, PlayerIOClient.Internal.identifier1000.Varint);
+                    writer.WriteTag(7, PlayerIOClient.Internal.WireType.Varint);
                     writer.WriteUInt32(identifier716);
                 }
                 
                 if ((identifier717 != 0))
                 {
-                    writer.WriteTag(8, PlayerIOClient.Internal.identifier1000.Varint);
+                    writer.WriteTag(8, PlayerIOClient.Internal.WireType.Varint);
                     writer.WriteUInt32(identifier717);
                 }
                 
                 if ((identifier718 != 0))
                 {
-                    writer.WriteTag(12, PlayerIOClient.Internal.identifier1000.Varint);
+                    writer.WriteTag(12, PlayerIOClient.Internal.WireType.Varint);
                     writer.WriteUInt32(identifier718);
                 }
                 
                 if ((identifier719 != 0))
                 {
-                    writer.WriteTag(9, PlayerIOClient.Internal.identifier1000.Varint);
+                    writer.WriteTag(9, PlayerIOClient.Internal.WireType.Varint);
                     writer.WriteUInt32(identifier719);
                 }
                 
@@ -141,14 +141,14 @@ namespace PlayerIOClient.Internal
             /// match the write call and size helper used for the same field number. Otherwise a
             /// value written by one side reads back wrong on the other.
             /// </summary>
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int fieldNumber;
-                identifier1000 wireType;
+                WireType wireType;
                 // Fields missing from the input keep the value the instance already held, because
                 // nothing is reset before the loop. Reusing an instance can therefore mix values
                 // from two messages. A known field number with the wrong wire type throws
-                // identifier1016 with that number and the field's name. Unknown numbers go to
+                // InvalidWireTypeException with that number and the field's name. Unknown numbers go to
                 // Skip, so input that carries extra fields still reads.
                 while (reader.ReadHeader(out fieldNumber, out wireType))
                 {
@@ -156,193 +156,193 @@ namespace PlayerIOClient.Internal
                     {
                         case 1:
                             {
-                                if ((wireType == PlayerIOClient.Internal.identifier1000.Varint))
+                                if ((wireType == PlayerIOClient.Internal.WireType.Varint))
                                 {
                                     identifier704 = reader.ReadUInt32();
                                 }
                                 else
                                 {
-                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(1, "GameId");
+                                    throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1, "GameId");
                                 }
                                 break;
                             }
                         case 2:
                             {
-                                if ((wireType == PlayerIOClient.Internal.identifier1000.Varint))
+                                if ((wireType == PlayerIOClient.Internal.WireType.Varint))
                                 {
                                     identifier705 = reader.ReadInt64();
                                 }
                                 else
                                 {
-                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(2, "CodeTicks");
+                                    throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(2, "CodeTicks");
                                 }
                                 break;
                             }
                         case 3:
                             {
-                                if ((wireType == PlayerIOClient.Internal.identifier1000.Varint))
+                                if ((wireType == PlayerIOClient.Internal.WireType.Varint))
                                 {
                                     identifier706 = reader.ReadUInt32();
                                 }
                                 else
                                 {
-                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(3, "ServerToClientBytesSent");
+                                    throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(3, "ServerToClientBytesSent");
                                 }
                                 break;
                             }
                         case 4:
                             {
-                                if ((wireType == PlayerIOClient.Internal.identifier1000.Varint))
+                                if ((wireType == PlayerIOClient.Internal.WireType.Varint))
                                 {
                                     identifier707 = reader.ReadUInt32();
                                 }
                                 else
                                 {
-                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(4, "ServerToClientBytesReceived");
+                                    throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(4, "ServerToClientBytesReceived");
                                 }
                                 break;
                             }
                         case 10:
                             {
-                                if ((wireType == PlayerIOClient.Internal.identifier1000.Varint))
+                                if ((wireType == PlayerIOClient.Internal.WireType.Varint))
                                 {
                                     identifier708 = reader.ReadUInt32();
                                 }
                                 else
                                 {
-                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(10, "ServerToClientMessagesSent");
+                                    throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(10, "ServerToClientMessagesSent");
                                 }
                                 break;
                             }
                         case 11:
                             {
-                                if ((wireType == PlayerIOClient.Internal.identifier1000.Varint))
+                                if ((wireType == PlayerIOClient.Internal.WireType.Varint))
                                 {
                                     identifier709 = reader.ReadUInt32();
                                 }
                                 else
                                 {
-                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(11, "ServerToClientMessagesReceived");
+                                    throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(11, "ServerToClientMessagesReceived");
                                 }
                                 break;
                             }
                         case 5:
                             {
-                                if ((wireType == PlayerIOClient.Internal.identifier1000.Varint))
+                                if ((wireType == PlayerIOClient.Internal.WireType.Varint))
                                 {
                                     identifier710 = reader.ReadUInt32();
                                 }
                                 else
                                 {
-                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(5, "ServerToWebserviceBytesSent");
+                                    throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(5, "ServerToWebserviceBytesSent");
                                 }
                                 break;
                             }
                         case 6:
                             {
-                                if ((wireType == PlayerIOClient.Internal.identifier1000.Varint))
+                                if ((wireType == PlayerIOClient.Internal.WireType.Varint))
                                 {
                                     identifier711 = reader.ReadUInt32();
                                 }
                                 else
                                 {
-                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(6, "ServerToWebserviceBytesReceived");
+                                    throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(6, "ServerToWebserviceBytesReceived");
                                 }
                                 break;
                             }
                         case 14:
                             {
-                                if ((wireType == PlayerIOClient.Internal.identifier1000.Varint))
+                                if ((wireType == PlayerIOClient.Internal.WireType.Varint))
                                 {
                                     identifier712 = reader.ReadUInt32();
                                 }
                                 else
                                 {
-                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(14, "ServerToWebserviceRequests");
+                                    throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(14, "ServerToWebserviceRequests");
                                 }
                                 break;
                             }
                         case 15:
                             {
-                                if ((wireType == PlayerIOClient.Internal.identifier1000.Varint))
+                                if ((wireType == PlayerIOClient.Internal.WireType.Varint))
                                 {
                                     identifier713 = reader.ReadUInt32();
                                 }
                                 else
                                 {
-                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(15, "ServerToWebserviceRequestsError");
+                                    throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(15, "ServerToWebserviceRequestsError");
                                 }
                                 break;
                             }
                         case 16:
                             {
-                                if ((wireType == PlayerIOClient.Internal.identifier1000.Varint))
+                                if ((wireType == PlayerIOClient.Internal.WireType.Varint))
                                 {
                                     identifier714 = reader.ReadUInt32();
                                 }
                                 else
                                 {
-                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(16, "ServerToWebserviceRequestsFailed");
+                                    throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(16, "ServerToWebserviceRequestsFailed");
                                 }
                                 break;
                             }
                         case 17:
                             {
-                                if ((wireType == PlayerIOClient.Internal.identifier1000.Varint))
+                                if ((wireType == PlayerIOClient.Internal.WireType.Varint))
                                 {
                                     identifier715 = reader.ReadUInt32();
                                 }
                                 else
                                 {
-                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(17, "ServerToWebserviceRequestsTime");
+                                    throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(17, "ServerToWebserviceRequestsTime");
                                 }
                                 break;
                             }
                         case 7:
                             {
-                                if ((wireType == PlayerIOClient.Internal.identifier1000.Varint))
+                                if ((wireType == PlayerIOClient.Internal.WireType.Varint))
                                 {
                                     identifier716 = reader.ReadUInt32();
                                 }
                                 else
                                 {
-                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(7, "ServerToExternalSiteBytesSent");
+                                    throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(7, "ServerToExternalSiteBytesSent");
                                 }
                                 break;
                             }
                         case 8:
                             {
-                                if ((wireType == PlayerIOClient.Internal.identifier1000.Varint))
+                                if ((wireType == PlayerIOClient.Internal.WireType.Varint))
                                 {
                                     identifier717 = reader.ReadUInt32();
                                 }
                                 else
                                 {
-                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(8, "ServerToExternalSiteBytesReceived");
+                                    throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(8, "ServerToExternalSiteBytesReceived");
                                 }
                                 break;
                             }
                         case 12:
                             {
-                                if ((wireType == PlayerIOClient.Internal.identifier1000.Varint))
+                                if ((wireType == PlayerIOClient.Internal.WireType.Varint))
                                 {
                                     identifier718 = reader.ReadUInt32();
                                 }
                                 else
                                 {
-                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(12, "ServerToExternalSiteRequests");
+                                    throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(12, "ServerToExternalSiteRequests");
                                 }
                                 break;
                             }
                         case 9:
                             {
-                                if ((wireType == PlayerIOClient.Internal.identifier1000.Varint))
+                                if ((wireType == PlayerIOClient.Internal.WireType.Varint))
                                 {
                                     identifier719 = reader.ReadUInt32();
                                 }
                                 else
                                 {
-                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(9, "ServerCPUAborts");
+                                    throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(9, "ServerCPUAborts");
                                 }
                                 break;
                             }
@@ -379,7 +379,7 @@ namespace PlayerIOClient.Internal
                     // needs two varint bytes. So identifier704 = 300 adds 3 to the size.
                     if ((identifier704 != 0))
                     {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(1) + PlayerIOClient.Internal.identifier1021.GetUInt32Size(identifier704);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(identifier704);
                     }
                     
                     if ((identifier705 != 0))
@@ -387,47 +387,47 @@ namespace PlayerIOClient.Internal
                         // Field 2 is the only 64-bit value in this message. Its size must come
                         // from the Int64 helper, matching WriteInt64 in Serialize and ReadInt64 in
                         // Deserialize. If its type changes, all three places must change together.
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(2) + PlayerIOClient.Internal.identifier1021.GetInt64Size(identifier705);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + PlayerIOClient.Internal.SizeCalculator.GetInt64Size(identifier705);
                     }
                     
                     if ((identifier706 != 0))
                     {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(3) + PlayerIOClient.Internal.identifier1021.GetUInt32Size(identifier706);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(3) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(identifier706);
                     }
                     
                     if ((identifier707 != 0))
                     {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(4) + PlayerIOClient.Internal.identifier1021.GetUInt32Size(identifier707);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(4) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(identifier707);
                     }
                     
                     if ((identifier708 != 0))
                     {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(10) + PlayerIOClient.Internal.identifier1021.GetUInt32Size(identifier708);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(10) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(identifier708);
                     }
                     
                     if ((identifier709 != 0))
                     {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(11) + PlayerIOClient.Internal.identifier1021.GetUInt32Size(identifier709);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(11) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(identifier709);
                     }
                     
                     if ((identifier710 != 0))
                     {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(5) + PlayerIOClient.Internal.identifier1021.GetUInt32Size(identifier710);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(5) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(identifier710);
                     }
                     
                     if ((identifier711 != 0))
                     {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(6) + PlayerIOClient.Internal.identifier1021.GetUInt32Size(identifier711);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(6) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(identifier711);
                     }
                     
                     if ((identifier712 != 0))
                     {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(14) + PlayerIOClient.Internal.identifier1021.GetUInt32Size(identifier712);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(14) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(identifier712);
                     }
                     
                     if ((identifier713 != 0))
                     {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(15) + PlayerIOClient.Internal.identifier1021.GetUInt32Size(identifier713);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(15) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(identifier713);
                     }
                     
                     if ((identifier714 != 0))
@@ -435,32 +435,32 @@ namespace PlayerIOClient.Internal
                         // Field 16 has tag value 16 << 3 = 128, which no longer fits in seven
                         // bits. Tags for fields 16 and 17 therefore cost two bytes, while fields 1
                         // to 15 cost one (field 15 gives 120).
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(16) + PlayerIOClient.Internal.identifier1021.GetUInt32Size(identifier714);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(16) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(identifier714);
                     }
                     
                     if ((identifier715 != 0))
                     {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(17) + PlayerIOClient.Internal.identifier1021.GetUInt32Size(identifier715);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(17) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(identifier715);
                     }
                     
                     if ((identifier716 != 0))
                     {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(7) + PlayerIOClient.Internal.identifier1021.GetUInt32Size(identifier716);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(7) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(identifier716);
                     }
                     
                     if ((identifier717 != 0))
                     {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(8) + PlayerIOClient.Internal.identifier1021.GetUInt32Size(identifier717);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(8) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(identifier717);
                     }
                     
                     if ((identifier718 != 0))
                     {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(12) + PlayerIOClient.Internal.identifier1021.GetUInt32Size(identifier718);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(12) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(identifier718);
                     }
                     
                     if ((identifier719 != 0))
                     {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(9) + PlayerIOClient.Internal.identifier1021.GetUInt32Size(identifier719);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(9) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(identifier719);
                     }
                     
                     cachedSizeId = sizeCacheId;
@@ -478,7 +478,7 @@ namespace PlayerIOClient.Internal
         /// Reply message: string field 1 and repeated string field 2, both length-delimited. A null
         /// State is omitted on write and stays null on read if the field is absent.
         /// </summary>
-        public class identifier720 : identifier996
+        public class identifier720 : IMessage
         {
             
             #region Fields
@@ -500,13 +500,13 @@ namespace PlayerIOClient.Internal
             
             #endregion
             #region Methods
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 // A null State writes nothing. Any non-null string is written with its tag and
                 // length prefix.
                 if ((identifier721 != null))
                 {
-                    writer.WriteTag(1, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteTag(1, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteString(identifier721);
                 }
                 
@@ -521,7 +521,7 @@ namespace PlayerIOClient.Internal
                     {
                         if ((element != null))
                         {
-                            writer.WriteTag(2, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                            writer.WriteTag(2, PlayerIOClient.Internal.WireType.LengthDelimited);
                             writer.WriteString(element);
                         }
                     }
@@ -531,10 +531,10 @@ namespace PlayerIOClient.Internal
             
             private object cachedSizeId = null;
             private int cachedSize = 0;
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int fieldNumber;
-                identifier1000 wireType;
+                WireType wireType;
                 // Field 1 overwrites, and field 2 appends. If field 1 appears twice, the last
                 // value read wins.
                 while (reader.ReadHeader(out fieldNumber, out wireType))
@@ -543,19 +543,19 @@ namespace PlayerIOClient.Internal
                     {
                         case 1:
                             {
-                                if ((wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited))
+                                if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited))
                                 {
                                     identifier721 = reader.ReadString();
                                 }
                                 else
                                 {
-                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(1, "State");
+                                    throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1, "State");
                                 }
                                 break;
                             }
                         case 2:
                             {
-                                if ((wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited))
+                                if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited))
                                 {
                                     // The list is created only when the first element arrives, so
                                     // repeated entries are appended in wire order. Reading into an
@@ -570,7 +570,7 @@ namespace PlayerIOClient.Internal
                                 }
                                 else
                                 {
-                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(2, "APIEndpoints");
+                                    throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(2, "APIEndpoints");
                                 }
                                 
                                 break;
@@ -600,7 +600,7 @@ namespace PlayerIOClient.Internal
                     {
                         // One tag byte for field 1 plus the length-delimited string size. A null
                         // State contributes nothing, matching Serialize.
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(1) + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier721);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier721);
                     }
                     
                     if (((identifier722 != null) 
@@ -614,7 +614,7 @@ namespace PlayerIOClient.Internal
                                 // ones, each with its own tag. Worked example in the
                                 // length-delimited format: three 5-character ASCII strings come to
                                 // 3 × (1 tag + 1 length + 5) = 21 bytes.
-                                size += (PlayerIOClient.Internal.identifier1021.GetTagSize(2) + PlayerIOClient.Internal.identifier1021.GetStringSize(element));
+                                size += (PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + PlayerIOClient.Internal.SizeCalculator.GetStringSize(element));
                             }
                         }
                     }
@@ -761,7 +761,7 @@ namespace PlayerIOClient.Internal
         /// string is left out of the output, and the reader keeps its earlier value for any field
         /// that is absent.
         /// </summary>
-        public class identifier724 : identifier996
+        public class identifier724 : IMessage
         {
             
             #region Fields
@@ -790,25 +790,25 @@ namespace PlayerIOClient.Internal
             
             #endregion
             #region Methods
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 // Each string is written only when non-null. The order 1, 2, 3 here must match the
                 // null checks in CalculateSize so that both produce the same byte count.
                 if ((identifier725 != null))
                 {
-                    writer.WriteTag(1, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteTag(1, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteString(identifier725);
                 }
                 
                 if ((identifier726 != null))
                 {
-                    writer.WriteTag(2, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteTag(2, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteString(identifier726);
                 }
                 
                 if ((identifier727 != null))
                 {
-                    writer.WriteTag(3, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteTag(3, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteString(identifier727);
                 }
                 
@@ -816,47 +816,47 @@ namespace PlayerIOClient.Internal
             
             private object cachedSizeId = null;
             private int cachedSize = 0;
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int fieldNumber;
-                identifier1000 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch (fieldNumber)
                     {
                         case 1:
                             {
-                                if ((wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited))
+                                if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited))
                                 {
                                     identifier725 = reader.ReadString();
                                 }
                                 else
                                 {
-                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(1, "ClusterAccessKey");
+                                    throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1, "ClusterAccessKey");
                                 }
                                 break;
                             }
                         case 2:
                             {
-                                if ((wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited))
+                                if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited))
                                 {
                                     identifier726 = reader.ReadString();
                                 }
                                 else
                                 {
-                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(2, "GameCodeId");
+                                    throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(2, "GameCodeId");
                                 }
                                 break;
                             }
                         case 3:
                             {
-                                if ((wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited))
+                                if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited))
                                 {
                                     identifier727 = reader.ReadString();
                                 }
                                 else
                                 {
-                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(3, "MachineId");
+                                    throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(3, "MachineId");
                                 }
                                 break;
                             }
@@ -885,17 +885,17 @@ namespace PlayerIOClient.Internal
                     // tag byte plus the length-delimited string size.
                     if ((identifier725 != null))
                     {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(1) + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier725);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier725);
                     }
                     
                     if ((identifier726 != null))
                     {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(2) + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier726);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier726);
                     }
                     
                     if ((identifier727 != null))
                     {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(3) + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier727);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(3) + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier727);
                     }
                     
                     cachedSizeId = sizeCacheId;
@@ -914,7 +914,7 @@ namespace PlayerIOClient.Internal
         /// Reply message holding only repeated string field 1. An empty list and a null list encode
         /// the same way, as zero bytes.
         /// </summary>
-        public class identifier728 : identifier996
+        public class identifier728 : IMessage
         {
             
             #region Fields
@@ -929,7 +929,7 @@ namespace PlayerIOClient.Internal
             
             #endregion
             #region Methods
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if (((identifier729 != null) 
                             && (identifier729.Count > 0)))
@@ -940,7 +940,7 @@ namespace PlayerIOClient.Internal
                     {
                         if ((element != null))
                         {
-                            writer.WriteTag(1, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                            writer.WriteTag(1, PlayerIOClient.Internal.WireType.LengthDelimited);
                             writer.WriteString(element);
                         }
                     }
@@ -950,17 +950,17 @@ namespace PlayerIOClient.Internal
             
             private object cachedSizeId = null;
             private int cachedSize = 0;
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int fieldNumber;
-                identifier1000 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch (fieldNumber)
                     {
                         case 1:
                             {
-                                if ((wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited))
+                                if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited))
                                 {
                                     // Same lazy creation as in the reply with APIEndpoints. If
                                     // field 1 never appears, identifier729 stays null. Repeated
@@ -975,7 +975,7 @@ namespace PlayerIOClient.Internal
                                 }
                                 else
                                 {
-                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(1, "FileUrls");
+                                    throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1, "FileUrls");
                                 }
                                 
                                 break;
@@ -1010,7 +1010,7 @@ namespace PlayerIOClient.Internal
                             {
                                 // Kept in step with Serialize: only non-null elements are counted,
                                 // and each one carries its own one-byte tag for field 1.
-                                size += (PlayerIOClient.Internal.identifier1021.GetTagSize(1) + PlayerIOClient.Internal.identifier1021.GetStringSize(element));
+                                size += (PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + PlayerIOClient.Internal.SizeCalculator.GetStringSize(element));
                             }
                         }
                     }
@@ -1093,7 +1093,7 @@ namespace PlayerIOClient.Internal
         /// Request message with string fields 1 and 2. A null value is omitted, so the reader
         /// cannot tell it from a field that was never set.
         /// </summary>
-        public class identifier731 : identifier996
+        public class identifier731 : IMessage
         {
             
             #region Fields
@@ -1119,17 +1119,17 @@ namespace PlayerIOClient.Internal
             /// Writes fields 1 and 2 only when non-null. CalculateSize must apply the same two
             /// checks.
             /// </summary>
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if ((identifier732 != null))
                 {
-                    writer.WriteTag(1, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteTag(1, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteString(identifier732);
                 }
                 
                 if ((identifier733 != null))
                 {
-                    writer.WriteTag(2, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteTag(2, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteString(identifier733);
                 }
                 
@@ -1137,35 +1137,35 @@ namespace PlayerIOClient.Internal
             
             private object cachedSizeId = null;
             private int cachedSize = 0;
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int fieldNumber;
-                identifier1000 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch (fieldNumber)
                     {
                         case 1:
                             {
-                                if ((wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited))
+                                if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited))
                                 {
                                     identifier732 = reader.ReadString();
                                 }
                                 else
                                 {
-                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(1, "Username");
+                                    throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1, "Username");
                                 }
                                 break;
                             }
                         case 2:
                             {
-                                if ((wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited))
+                                if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited))
                                 {
                                     identifier733 = reader.ReadString();
                                 }
                                 else
                                 {
-                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(2, "Password");
+                                    throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(2, "Password");
                                 }
                                 break;
                             }
@@ -1192,12 +1192,12 @@ namespace PlayerIOClient.Internal
                     int size = 0;
                     if ((identifier732 != null))
                     {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(1) + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier732);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier732);
                     }
                     
                     if ((identifier733 != null))
                     {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(2) + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier733);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier733);
                     }
                     
                     cachedSizeId = sizeCacheId;
@@ -1216,7 +1216,7 @@ namespace PlayerIOClient.Internal
         /// Reply message with string fields 1 and 2, each length-delimited. Missing fields keep the
         /// value the instance already held.
         /// </summary>
-        public class identifier734 : identifier996
+        public class identifier734 : IMessage
         {
             
             #region Fields
@@ -1241,17 +1241,17 @@ namespace PlayerIOClient.Internal
             /// <summary>
             /// Null fields write nothing. The checks here must stay in step with CalculateSize.
             /// </summary>
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if ((identifier735 != null))
                 {
-                    writer.WriteTag(1, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteTag(1, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteString(identifier735);
                 }
                 
                 if ((identifier736 != null))
                 {
-                    writer.WriteTag(2, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteTag(2, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteString(identifier736);
                 }
                 
@@ -1260,38 +1260,38 @@ namespace PlayerIOClient.Internal
             private object cachedSizeId = null;
             private int cachedSize = 0;
             /// <summary>
-            /// Field 1 or 2 with any wire type other than length-delimited throws identifier1016
+            /// Field 1 or 2 with any wire type other than length-delimited throws InvalidWireTypeException
             /// naming that field. Other field numbers are skipped.
             /// </summary>
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int fieldNumber;
-                identifier1000 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch (fieldNumber)
                     {
                         case 1:
                             {
-                                if ((wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited))
+                                if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited))
                                 {
                                     identifier735 = reader.ReadString();
                                 }
                                 else
                                 {
-                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(1, "ClusterAccessKey");
+                                    throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1, "ClusterAccessKey");
                                 }
                                 break;
                             }
                         case 2:
                             {
-                                if ((wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited))
+                                if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited))
                                 {
                                     identifier736 = reader.ReadString();
                                 }
                                 else
                                 {
-                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(2, "Username");
+                                    throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(2, "Username");
                                 }
                                 break;
                             }
@@ -1318,12 +1318,12 @@ namespace PlayerIOClient.Internal
                     int size = 0;
                     if ((identifier735 != null))
                     {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(1) + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier735);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier735);
                     }
                     
                     if ((identifier736 != null))
                     {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(2) + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier736);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier736);
                     }
                     
                     cachedSizeId = sizeCacheId;
@@ -1395,7 +1395,7 @@ namespace PlayerIOClient.Internal
         /// Request message with no fields. It always serializes to nothing and ignores every field
         /// it reads.
         /// </summary>
-        public class identifier738 : identifier996
+        public class identifier738 : IMessage
         {
             
             #region Methods
@@ -1403,7 +1403,7 @@ namespace PlayerIOClient.Internal
             /// Writes nothing. An instance of this message always encodes to zero bytes, which
             /// matches CalculateSize.
             /// </summary>
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
             }
             
@@ -1413,10 +1413,10 @@ namespace PlayerIOClient.Internal
             /// This message declares no fields, so every header read is skipped. The loop still
             /// consumes the whole input rather than stopping at the first unknown field.
             /// </summary>
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int fieldNumber;
-                identifier1000 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     reader.Skip(fieldNumber, wireType);
@@ -1451,7 +1451,7 @@ namespace PlayerIOClient.Internal
         /// Reply message with a single string field 1. A null value is omitted on write and remains
         /// null after reading input that lacks field 1.
         /// </summary>
-        public class identifier739 : identifier996
+        public class identifier739 : IMessage
         {
             
             #region Fields
@@ -1466,11 +1466,11 @@ namespace PlayerIOClient.Internal
             
             #endregion
             #region Methods
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if ((identifier740 != null))
                 {
-                    writer.WriteTag(1, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteTag(1, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteString(identifier740);
                 }
                 
@@ -1479,26 +1479,26 @@ namespace PlayerIOClient.Internal
             private object cachedSizeId = null;
             private int cachedSize = 0;
             /// <summary>
-            /// A field 1 that is not length-delimited throws identifier1016 with the name
+            /// A field 1 that is not length-delimited throws InvalidWireTypeException with the name
             /// "Message". Every other field number is skipped.
             /// </summary>
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int fieldNumber;
-                identifier1000 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch (fieldNumber)
                     {
                         case 1:
                             {
-                                if ((wireType == PlayerIOClient.Internal.identifier1000.LengthDelimited))
+                                if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited))
                                 {
                                     identifier740 = reader.ReadString();
                                 }
                                 else
                                 {
-                                    throw new PlayerIOClient.Internal.identifier1015.identifier1016(1, "Message");
+                                    throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1, "Message");
                                 }
                                 break;
                             }
@@ -1527,7 +1527,7 @@ namespace PlayerIOClient.Internal
                     // matches the check in Serialize.
                     if ((identifier740 != null))
                     {
-                        size += PlayerIOClient.Internal.identifier1021.GetTagSize(1) + PlayerIOClient.Internal.identifier1021.GetStringSize(identifier740);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier740);
                     }
                     
                     cachedSizeId = sizeCacheId;
@@ -1592,7 +1592,7 @@ namespace PlayerIOClient.Internal
         
 
         
-        public partial class identifier742 : identifier996
+        public partial class identifier742 : IMessage
         {
             
             #region Fields
@@ -1611,11 +1611,11 @@ namespace PlayerIOClient.Internal
             /// A null text writes nothing, so the whole message is then zero bytes. Otherwise field
             /// 1 goes out as a length-delimited string.
             /// </summary>
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if ((identifier743 != null))
                 {
-                    writer.WriteTag(1, PlayerIOClient.Internal.identifier1000.LengthDelimited);
+                    writer.WriteTag(1, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteString(identifier743);
                 }
                 

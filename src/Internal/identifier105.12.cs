@@ -19,7 +19,7 @@ namespace PlayerIOClient.Internal
 			NoLocks = 0
 		}
 
-		public partial class identifier403 : identifier996
+		public partial class identifier403 : IMessage
 		{
 			private string field1;
 			private List<PaymentProviderEndpoint> field2;
@@ -35,36 +35,36 @@ namespace PlayerIOClient.Internal
 				set { field2 = value; }
 			}
 
-			public void Serialize(identifier1022 writer, object sizeCacheId)
+			public void Serialize(ProtobufWriter writer, object sizeCacheId)
 			{
 				if (identifier404 != null) {
-					writer.WriteTag(1, identifier1000.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(identifier404);
 				}
 				if (identifier405 != null && identifier405.Count > 0) {
 					foreach (var value in identifier405) {
 						if (value != null) {
-							writer.WriteTag(2, identifier1000.LengthDelimited);
+							writer.WriteTag(2, WireType.LengthDelimited);
 							writer.WriteMessage(value, sizeCacheId);
 						}
 					}
 				}
 			}
 
-			public void Deserialize(identifier1020 reader)
+			public void Deserialize(ProtobufReader reader)
 			{
 				int fieldNumber;
-				identifier1000 wireType;
+				WireType wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType)) {
 					switch (fieldNumber) {
 						case 1:
-							if (wireType != identifier1000.LengthDelimited)
-								throw new identifier1015.identifier1016(1, "identifier404");
+							if (wireType != WireType.LengthDelimited)
+								throw new ProtocolException.InvalidWireTypeException(1, "identifier404");
 							identifier404 = reader.ReadString();
 							break;
 						case 2:
-							if (wireType != identifier1000.LengthDelimited)
-								throw new identifier1015.identifier1016(2, "identifier405");
+							if (wireType != WireType.LengthDelimited)
+								throw new ProtocolException.InvalidWireTypeException(2, "identifier405");
 							if (identifier405 == null)
 								identifier405 = new List<PaymentProviderEndpoint>();
 							identifier405.Add(reader.ReadMessage(new PaymentProviderEndpoint()));
@@ -85,11 +85,11 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				int size = 0;
 				if (identifier404 != null)
-					size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(identifier404);
+					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier404);
 				if (identifier405 != null && identifier405.Count > 0) {
 					foreach (var value in identifier405) {
 						if (value != null)
-							size += identifier1021.GetTagSize(2) + identifier1021.GetMessageSize(value, sizeCacheId);
+							size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(value, sizeCacheId);
 					}
 				}
 				cachedSizeId = sizeCacheId;
@@ -98,7 +98,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public partial class identifier406 : identifier996
+		public partial class identifier406 : IMessage
 		{
 			private string field1;
 			private List<PaymentProviderEndpoint> field2;
@@ -114,36 +114,36 @@ namespace PlayerIOClient.Internal
 				set { field2 = value; }
 			}
 
-			public void Serialize(identifier1022 writer, object sizeCacheId)
+			public void Serialize(ProtobufWriter writer, object sizeCacheId)
 			{
 				if (identifier407 != null) {
-					writer.WriteTag(1, identifier1000.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(identifier407);
 				}
 				if (identifier408 != null && identifier408.Count > 0) {
 					foreach (var value in identifier408) {
 						if (value != null) {
-							writer.WriteTag(2, identifier1000.LengthDelimited);
+							writer.WriteTag(2, WireType.LengthDelimited);
 							writer.WriteMessage(value, sizeCacheId);
 						}
 					}
 				}
 			}
 
-			public void Deserialize(identifier1020 reader)
+			public void Deserialize(ProtobufReader reader)
 			{
 				int fieldNumber;
-				identifier1000 wireType;
+				WireType wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType)) {
 					switch (fieldNumber) {
 						case 1:
-							if (wireType != identifier1000.LengthDelimited)
-								throw new identifier1015.identifier1016(1, "identifier407");
+							if (wireType != WireType.LengthDelimited)
+								throw new ProtocolException.InvalidWireTypeException(1, "identifier407");
 							identifier407 = reader.ReadString();
 							break;
 						case 2:
-							if (wireType != identifier1000.LengthDelimited)
-								throw new identifier1015.identifier1016(2, "identifier408");
+							if (wireType != WireType.LengthDelimited)
+								throw new ProtocolException.InvalidWireTypeException(2, "identifier408");
 							if (identifier408 == null)
 								identifier408 = new List<PaymentProviderEndpoint>();
 							identifier408.Add(reader.ReadMessage(new PaymentProviderEndpoint()));
@@ -164,11 +164,11 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				int size = 0;
 				if (identifier407 != null)
-					size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(identifier407);
+					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier407);
 				if (identifier408 != null && identifier408.Count > 0) {
 					foreach (var value in identifier408) {
 						if (value != null)
-							size += identifier1021.GetTagSize(2) + identifier1021.GetMessageSize(value, sizeCacheId);
+							size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(value, sizeCacheId);
 					}
 				}
 				cachedSizeId = sizeCacheId;
@@ -177,7 +177,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public partial class identifier410 : identifier996
+		public partial class identifier410 : IMessage
 		{
 			private List<identifier412> field1;
 
@@ -187,27 +187,27 @@ namespace PlayerIOClient.Internal
 				set { field1 = value; }
 			}
 
-			public void Serialize(identifier1022 writer, object sizeCacheId)
+			public void Serialize(ProtobufWriter writer, object sizeCacheId)
 			{
 				if (identifier411 != null && identifier411.Count > 0) {
 					foreach (var value in identifier411) {
 						if (value != null) {
-							writer.WriteTag(1, identifier1000.LengthDelimited);
+							writer.WriteTag(1, WireType.LengthDelimited);
 							writer.WriteMessage(value, sizeCacheId);
 						}
 					}
 				}
 			}
 
-			public void Deserialize(identifier1020 reader)
+			public void Deserialize(ProtobufReader reader)
 			{
 				int fieldNumber;
-				identifier1000 wireType;
+				WireType wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType)) {
 					switch (fieldNumber) {
 						case 1:
-							if (wireType != identifier1000.LengthDelimited)
-								throw new identifier1015.identifier1016(1, "identifier411");
+							if (wireType != WireType.LengthDelimited)
+								throw new ProtocolException.InvalidWireTypeException(1, "identifier411");
 							if (identifier411 == null)
 								identifier411 = new List<identifier412>();
 							identifier411.Add(reader.ReadMessage(new identifier412()));
@@ -230,7 +230,7 @@ namespace PlayerIOClient.Internal
 				if (identifier411 != null && identifier411.Count > 0) {
 					foreach (var value in identifier411) {
 						if (value != null)
-							size += identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(value, sizeCacheId);
+							size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(value, sizeCacheId);
 					}
 				}
 				cachedSizeId = sizeCacheId;
@@ -239,7 +239,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public partial class identifier412 : identifier996
+		public partial class identifier412 : IMessage
 		{
 			private string field1;
 			private string field2;
@@ -267,54 +267,54 @@ namespace PlayerIOClient.Internal
 				set { field4 = value; }
 			}
 
-			public void Serialize(identifier1022 writer, object sizeCacheId)
+			public void Serialize(ProtobufWriter writer, object sizeCacheId)
 			{
 				if (identifier413 != null) {
-					writer.WriteTag(1, identifier1000.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(identifier413);
 				}
 				if (identifier414 != null) {
-					writer.WriteTag(2, identifier1000.LengthDelimited);
+					writer.WriteTag(2, WireType.LengthDelimited);
 					writer.WriteString(identifier414);
 				}
 				if (identifier415 != null) {
-					writer.WriteTag(3, identifier1000.LengthDelimited);
+					writer.WriteTag(3, WireType.LengthDelimited);
 					writer.WriteString(identifier415);
 				}
 				if (identifier416 != null && identifier416.Count > 0) {
 					foreach (var value in identifier416) {
 						if (value != null) {
-							writer.WriteTag(4, identifier1000.LengthDelimited);
+							writer.WriteTag(4, WireType.LengthDelimited);
 							writer.WriteMessage(value, sizeCacheId);
 						}
 					}
 				}
 			}
 
-			public void Deserialize(identifier1020 reader)
+			public void Deserialize(ProtobufReader reader)
 			{
 				int fieldNumber;
-				identifier1000 wireType;
+				WireType wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType)) {
 					switch (fieldNumber) {
 						case 1:
-							if (wireType != identifier1000.LengthDelimited)
-								throw new identifier1015.identifier1016(1, "identifier413");
+							if (wireType != WireType.LengthDelimited)
+								throw new ProtocolException.InvalidWireTypeException(1, "identifier413");
 							identifier413 = reader.ReadString();
 							break;
 						case 2:
-							if (wireType != identifier1000.LengthDelimited)
-								throw new identifier1015.identifier1016(2, "identifier414");
+							if (wireType != WireType.LengthDelimited)
+								throw new ProtocolException.InvalidWireTypeException(2, "identifier414");
 							identifier414 = reader.ReadString();
 							break;
 						case 3:
-							if (wireType != identifier1000.LengthDelimited)
-								throw new identifier1015.identifier1016(3, "identifier415");
+							if (wireType != WireType.LengthDelimited)
+								throw new ProtocolException.InvalidWireTypeException(3, "identifier415");
 							identifier415 = reader.ReadString();
 							break;
 						case 4:
-							if (wireType != identifier1000.LengthDelimited)
-								throw new identifier1015.identifier1016(4, "identifier416");
+							if (wireType != WireType.LengthDelimited)
+								throw new ProtocolException.InvalidWireTypeException(4, "identifier416");
 							if (identifier416 == null)
 								identifier416 = new List<identifier228>();
 							identifier416.Add(reader.ReadMessage(new identifier228()));
@@ -335,15 +335,15 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				int size = 0;
 				if (identifier413 != null)
-					size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(identifier413);
+					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier413);
 				if (identifier414 != null)
-					size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(identifier414);
+					size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier414);
 				if (identifier415 != null)
-					size += identifier1021.GetTagSize(3) + identifier1021.GetStringSize(identifier415);
+					size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(identifier415);
 				if (identifier416 != null && identifier416.Count > 0) {
 					foreach (var value in identifier416) {
 						if (value != null)
-							size += identifier1021.GetTagSize(4) + identifier1021.GetMessageSize(value, sizeCacheId);
+							size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetMessageSize(value, sizeCacheId);
 					}
 				}
 				cachedSizeId = sizeCacheId;
@@ -352,18 +352,18 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public partial class identifier417 : identifier996
+		public partial class identifier417 : IMessage
 		{
 
 
-			public void Serialize(identifier1022 writer, object sizeCacheId)
+			public void Serialize(ProtobufWriter writer, object sizeCacheId)
 			{
 			}
 
-			public void Deserialize(identifier1020 reader)
+			public void Deserialize(ProtobufReader reader)
 			{
 				int fieldNumber;
-				identifier1000 wireType;
+				WireType wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType)) {
 					switch (fieldNumber) {
 						default:
@@ -387,7 +387,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public partial class identifier419 : identifier996
+		public partial class identifier419 : IMessage
 		{
 			private string field1;
 			private List<identifier423> field2;
@@ -409,47 +409,47 @@ namespace PlayerIOClient.Internal
 				set { field3 = value; }
 			}
 
-			public void Serialize(identifier1022 writer, object sizeCacheId)
+			public void Serialize(ProtobufWriter writer, object sizeCacheId)
 			{
 				if (identifier420 != null) {
-					writer.WriteTag(1, identifier1000.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(identifier420);
 				}
 				if (identifier421 != null && identifier421.Count > 0) {
 					foreach (var value in identifier421) {
 						if (value != null) {
-							writer.WriteTag(2, identifier1000.LengthDelimited);
+							writer.WriteTag(2, WireType.LengthDelimited);
 							writer.WriteMessage(value, sizeCacheId);
 						}
 					}
 				}
 				if (identifier422) {
-					writer.WriteTag(3, identifier1000.Varint);
+					writer.WriteTag(3, WireType.Varint);
 					writer.WriteBool(identifier422);
 				}
 			}
 
-			public void Deserialize(identifier1020 reader)
+			public void Deserialize(ProtobufReader reader)
 			{
 				int fieldNumber;
-				identifier1000 wireType;
+				WireType wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType)) {
 					switch (fieldNumber) {
 						case 1:
-							if (wireType != identifier1000.LengthDelimited)
-								throw new identifier1015.identifier1016(1, "identifier420");
+							if (wireType != WireType.LengthDelimited)
+								throw new ProtocolException.InvalidWireTypeException(1, "identifier420");
 							identifier420 = reader.ReadString();
 							break;
 						case 2:
-							if (wireType != identifier1000.LengthDelimited)
-								throw new identifier1015.identifier1016(2, "identifier421");
+							if (wireType != WireType.LengthDelimited)
+								throw new ProtocolException.InvalidWireTypeException(2, "identifier421");
 							if (identifier421 == null)
 								identifier421 = new List<identifier423>();
 							identifier421.Add(reader.ReadMessage(new identifier423()));
 							break;
 						case 3:
-							if (wireType != identifier1000.Varint)
-								throw new identifier1015.identifier1016(3, "identifier422");
+							if (wireType != WireType.Varint)
+								throw new ProtocolException.InvalidWireTypeException(3, "identifier422");
 							identifier422 = reader.ReadBool();
 							break;
 						default:
@@ -468,22 +468,22 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				int size = 0;
 				if (identifier420 != null)
-					size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(identifier420);
+					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier420);
 				if (identifier421 != null && identifier421.Count > 0) {
 					foreach (var value in identifier421) {
 						if (value != null)
-							size += identifier1021.GetTagSize(2) + identifier1021.GetMessageSize(value, sizeCacheId);
+							size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(value, sizeCacheId);
 					}
 				}
 				if (identifier422)
-					size += identifier1021.GetTagSize(3) + identifier1021.GetBoolSize(identifier422);
+					size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetBoolSize(identifier422);
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
 				return size;
 			}
 		}
 
-		public partial class identifier423 : identifier996
+		public partial class identifier423 : IMessage
 		{
 			private string field1;
 			private string field2;
@@ -499,32 +499,32 @@ namespace PlayerIOClient.Internal
 				set { field2 = value; }
 			}
 
-			public void Serialize(identifier1022 writer, object sizeCacheId)
+			public void Serialize(ProtobufWriter writer, object sizeCacheId)
 			{
 				if (identifier424 != null) {
-					writer.WriteTag(1, identifier1000.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(identifier424);
 				}
 				if (identifier425 != null) {
-					writer.WriteTag(2, identifier1000.LengthDelimited);
+					writer.WriteTag(2, WireType.LengthDelimited);
 					writer.WriteString(identifier425);
 				}
 			}
 
-			public void Deserialize(identifier1020 reader)
+			public void Deserialize(ProtobufReader reader)
 			{
 				int fieldNumber;
-				identifier1000 wireType;
+				WireType wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType)) {
 					switch (fieldNumber) {
 						case 1:
-							if (wireType != identifier1000.LengthDelimited)
-								throw new identifier1015.identifier1016(1, "identifier424");
+							if (wireType != WireType.LengthDelimited)
+								throw new ProtocolException.InvalidWireTypeException(1, "identifier424");
 							identifier424 = reader.ReadString();
 							break;
 						case 2:
-							if (wireType != identifier1000.LengthDelimited)
-								throw new identifier1015.identifier1016(2, "identifier425");
+							if (wireType != WireType.LengthDelimited)
+								throw new ProtocolException.InvalidWireTypeException(2, "identifier425");
 							identifier425 = reader.ReadString();
 							break;
 						default:
@@ -543,16 +543,16 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				int size = 0;
 				if (identifier424 != null)
-					size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(identifier424);
+					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier424);
 				if (identifier425 != null)
-					size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(identifier425);
+					size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier425);
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
 				return size;
 			}
 		}
 
-		public partial class identifier426 : identifier996
+		public partial class identifier426 : IMessage
 		{
 			private string field1;
 			private List<PaymentProviderEndpoint> field2;
@@ -568,36 +568,36 @@ namespace PlayerIOClient.Internal
 				set { field2 = value; }
 			}
 
-			public void Serialize(identifier1022 writer, object sizeCacheId)
+			public void Serialize(ProtobufWriter writer, object sizeCacheId)
 			{
 				if (identifier427 != null) {
-					writer.WriteTag(1, identifier1000.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(identifier427);
 				}
 				if (identifier428 != null && identifier428.Count > 0) {
 					foreach (var value in identifier428) {
 						if (value != null) {
-							writer.WriteTag(2, identifier1000.LengthDelimited);
+							writer.WriteTag(2, WireType.LengthDelimited);
 							writer.WriteMessage(value, sizeCacheId);
 						}
 					}
 				}
 			}
 
-			public void Deserialize(identifier1020 reader)
+			public void Deserialize(ProtobufReader reader)
 			{
 				int fieldNumber;
-				identifier1000 wireType;
+				WireType wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType)) {
 					switch (fieldNumber) {
 						case 1:
-							if (wireType != identifier1000.LengthDelimited)
-								throw new identifier1015.identifier1016(1, "identifier427");
+							if (wireType != WireType.LengthDelimited)
+								throw new ProtocolException.InvalidWireTypeException(1, "identifier427");
 							identifier427 = reader.ReadString();
 							break;
 						case 2:
-							if (wireType != identifier1000.LengthDelimited)
-								throw new identifier1015.identifier1016(2, "identifier428");
+							if (wireType != WireType.LengthDelimited)
+								throw new ProtocolException.InvalidWireTypeException(2, "identifier428");
 							if (identifier428 == null)
 								identifier428 = new List<PaymentProviderEndpoint>();
 							identifier428.Add(reader.ReadMessage(new PaymentProviderEndpoint()));
@@ -618,11 +618,11 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				int size = 0;
 				if (identifier427 != null)
-					size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(identifier427);
+					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier427);
 				if (identifier428 != null && identifier428.Count > 0) {
 					foreach (var value in identifier428) {
 						if (value != null)
-							size += identifier1021.GetTagSize(2) + identifier1021.GetMessageSize(value, sizeCacheId);
+							size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(value, sizeCacheId);
 					}
 				}
 				cachedSizeId = sizeCacheId;
@@ -631,58 +631,58 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public partial class PaymentProviderEndpoint : identifier996
+		public partial class PaymentProviderEndpoint : IMessage
 		{
-			public void Serialize(identifier1022 writer, object sizeCacheId)
+			public void Serialize(ProtobufWriter writer, object sizeCacheId)
 			{
 				if (Id != null) {
-					writer.WriteTag(1, identifier1000.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(Id);
 				}
 				if (Type != null) {
-					writer.WriteTag(2, identifier1000.LengthDelimited);
+					writer.WriteTag(2, WireType.LengthDelimited);
 					writer.WriteString(Type);
 				}
 				if (Arguments != null && Arguments.Count > 0) {
 					foreach (var value in Arguments) {
 						if (value != null) {
-							writer.WriteTag(3, identifier1000.LengthDelimited);
+							writer.WriteTag(3, WireType.LengthDelimited);
 							writer.WriteMessage(value, sizeCacheId);
 						}
 					}
 				}
 				if (IsOctotyped) {
-					writer.WriteTag(4, identifier1000.Varint);
+					writer.WriteTag(4, WireType.Varint);
 					writer.WriteBool(IsOctotyped);
 				}
 			}
 
-			public void Deserialize(identifier1020 reader)
+			public void Deserialize(ProtobufReader reader)
 			{
 				int fieldNumber;
-				identifier1000 wireType;
+				WireType wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType)) {
 					switch (fieldNumber) {
 						case 1:
-							if (wireType != identifier1000.LengthDelimited)
-								throw new identifier1015.identifier1016(1, "Id");
+							if (wireType != WireType.LengthDelimited)
+								throw new ProtocolException.InvalidWireTypeException(1, "Id");
 							Id = reader.ReadString();
 							break;
 						case 2:
-							if (wireType != identifier1000.LengthDelimited)
-								throw new identifier1015.identifier1016(2, "Type");
+							if (wireType != WireType.LengthDelimited)
+								throw new ProtocolException.InvalidWireTypeException(2, "Type");
 							Type = reader.ReadString();
 							break;
 						case 3:
-							if (wireType != identifier1000.LengthDelimited)
-								throw new identifier1015.identifier1016(3, "Arguments");
+							if (wireType != WireType.LengthDelimited)
+								throw new ProtocolException.InvalidWireTypeException(3, "Arguments");
 							if (Arguments == null)
 								Arguments = new List<KeyValuePair>();
 							Arguments.Add(reader.ReadMessage(new KeyValuePair()));
 							break;
 						case 4:
-							if (wireType != identifier1000.Varint)
-								throw new identifier1015.identifier1016(4, "IsOctotyped");
+							if (wireType != WireType.Varint)
+								throw new ProtocolException.InvalidWireTypeException(4, "IsOctotyped");
 							IsOctotyped = reader.ReadBool();
 							break;
 						default:
@@ -701,39 +701,39 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				int size = 0;
 				if (Id != null)
-					size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(Id);
+					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Id);
 				if (Type != null)
-					size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(Type);
+					size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Type);
 				if (Arguments != null && Arguments.Count > 0) {
 					foreach (var value in Arguments) {
 						if (value != null)
-							size += identifier1021.GetTagSize(3) + identifier1021.GetMessageSize(value, sizeCacheId);
+							size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(value, sizeCacheId);
 					}
 				}
 				if (IsOctotyped)
-					size += identifier1021.GetTagSize(4) + identifier1021.GetBoolSize(IsOctotyped);
+					size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetBoolSize(IsOctotyped);
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
 				return size;
 			}
 		}
 
-		public partial class ConnectionSettings : identifier996
+		public partial class ConnectionSettings : IMessage
 		{
-			public void Serialize(identifier1022 writer, object sizeCacheId)
+			public void Serialize(ProtobufWriter writer, object sizeCacheId)
 			{
 				if (version != null) {
-					writer.WriteTag(1, identifier1000.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(version);
 				}
 				if (gameClientVersion != null) {
-					writer.WriteTag(2, identifier1000.LengthDelimited);
+					writer.WriteTag(2, WireType.LengthDelimited);
 					writer.WriteString(gameClientVersion);
 				}
 				if (clientInfo != null && clientInfo.Count > 0) {
 					foreach (var value in clientInfo) {
 						if (value != null) {
-							writer.WriteTag(3, identifier1000.LengthDelimited);
+							writer.WriteTag(3, WireType.LengthDelimited);
 							writer.WriteMessage(value, sizeCacheId);
 						}
 					}
@@ -741,19 +741,19 @@ namespace PlayerIOClient.Internal
 				if (hosts != null && hosts.Count > 0) {
 					foreach (var value in hosts) {
 						if (value != null) {
-							writer.WriteTag(4, identifier1000.LengthDelimited);
+							writer.WriteTag(4, WireType.LengthDelimited);
 							writer.WriteString(value);
 						}
 					}
 				}
 				if (primaryServerUrl != null) {
-					writer.WriteTag(5, identifier1000.LengthDelimited);
+					writer.WriteTag(5, WireType.LengthDelimited);
 					writer.WriteString(primaryServerUrl);
 				}
 				if (firewallPorts != null && firewallPorts.Count > 0) {
 					foreach (var value in firewallPorts) {
 						if (value != null) {
-							writer.WriteTag(6, identifier1000.LengthDelimited);
+							writer.WriteTag(6, WireType.LengthDelimited);
 							writer.WriteMessage(value, sizeCacheId);
 						}
 					}
@@ -761,58 +761,58 @@ namespace PlayerIOClient.Internal
 				if (matchmakeAddress != null && matchmakeAddress.Count > 0) {
 					foreach (var value in matchmakeAddress) {
 						if (value != null) {
-							writer.WriteTag(7, identifier1000.LengthDelimited);
+							writer.WriteTag(7, WireType.LengthDelimited);
 							writer.WriteString(value);
 						}
 					}
 				}
 			}
 
-			public void Deserialize(identifier1020 reader)
+			public void Deserialize(ProtobufReader reader)
 			{
 				int fieldNumber;
-				identifier1000 wireType;
+				WireType wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType)) {
 					switch (fieldNumber) {
 						case 1:
-							if (wireType != identifier1000.LengthDelimited)
-								throw new identifier1015.identifier1016(1, "version");
+							if (wireType != WireType.LengthDelimited)
+								throw new ProtocolException.InvalidWireTypeException(1, "version");
 							version = reader.ReadString();
 							break;
 						case 2:
-							if (wireType != identifier1000.LengthDelimited)
-								throw new identifier1015.identifier1016(2, "gameClientVersion");
+							if (wireType != WireType.LengthDelimited)
+								throw new ProtocolException.InvalidWireTypeException(2, "gameClientVersion");
 							gameClientVersion = reader.ReadString();
 							break;
 						case 3:
-							if (wireType != identifier1000.LengthDelimited)
-								throw new identifier1015.identifier1016(3, "clientInfo");
+							if (wireType != WireType.LengthDelimited)
+								throw new ProtocolException.InvalidWireTypeException(3, "clientInfo");
 							if (clientInfo == null)
 								clientInfo = new List<KeyValuePair>();
 							clientInfo.Add(reader.ReadMessage(new KeyValuePair()));
 							break;
 						case 4:
-							if (wireType != identifier1000.LengthDelimited)
-								throw new identifier1015.identifier1016(4, "hosts");
+							if (wireType != WireType.LengthDelimited)
+								throw new ProtocolException.InvalidWireTypeException(4, "hosts");
 							if (hosts == null)
 								hosts = new List<string>();
 							hosts.Add(reader.ReadString());
 							break;
 						case 5:
-							if (wireType != identifier1000.LengthDelimited)
-								throw new identifier1015.identifier1016(5, "primaryServerUrl");
+							if (wireType != WireType.LengthDelimited)
+								throw new ProtocolException.InvalidWireTypeException(5, "primaryServerUrl");
 							primaryServerUrl = reader.ReadString();
 							break;
 						case 6:
-							if (wireType != identifier1000.LengthDelimited)
-								throw new identifier1015.identifier1016(6, "firewallPorts");
+							if (wireType != WireType.LengthDelimited)
+								throw new ProtocolException.InvalidWireTypeException(6, "firewallPorts");
 							if (firewallPorts == null)
 								firewallPorts = new List<KeyValuePair>();
 							firewallPorts.Add(reader.ReadMessage(new KeyValuePair()));
 							break;
 						case 7:
-							if (wireType != identifier1000.LengthDelimited)
-								throw new identifier1015.identifier1016(7, "matchmakeAddress");
+							if (wireType != WireType.LengthDelimited)
+								throw new ProtocolException.InvalidWireTypeException(7, "matchmakeAddress");
 							if (matchmakeAddress == null)
 								matchmakeAddress = new List<string>();
 							matchmakeAddress.Add(reader.ReadString());
@@ -833,33 +833,33 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				int size = 0;
 				if (version != null)
-					size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(version);
+					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(version);
 				if (gameClientVersion != null)
-					size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(gameClientVersion);
+					size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(gameClientVersion);
 				if (clientInfo != null && clientInfo.Count > 0) {
 					foreach (var value in clientInfo) {
 						if (value != null)
-							size += identifier1021.GetTagSize(3) + identifier1021.GetMessageSize(value, sizeCacheId);
+							size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(value, sizeCacheId);
 					}
 				}
 				if (hosts != null && hosts.Count > 0) {
 					foreach (var value in hosts) {
 						if (value != null)
-							size += identifier1021.GetTagSize(4) + identifier1021.GetStringSize(value);
+							size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(value);
 					}
 				}
 				if (primaryServerUrl != null)
-					size += identifier1021.GetTagSize(5) + identifier1021.GetStringSize(primaryServerUrl);
+					size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(primaryServerUrl);
 				if (firewallPorts != null && firewallPorts.Count > 0) {
 					foreach (var value in firewallPorts) {
 						if (value != null)
-							size += identifier1021.GetTagSize(6) + identifier1021.GetMessageSize(value, sizeCacheId);
+							size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetMessageSize(value, sizeCacheId);
 					}
 				}
 				if (matchmakeAddress != null && matchmakeAddress.Count > 0) {
 					foreach (var value in matchmakeAddress) {
 						if (value != null)
-							size += identifier1021.GetTagSize(7) + identifier1021.GetStringSize(value);
+							size += SizeCalculator.GetTagSize(7) + SizeCalculator.GetStringSize(value);
 					}
 				}
 				cachedSizeId = sizeCacheId;

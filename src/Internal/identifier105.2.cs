@@ -12,46 +12,46 @@ namespace PlayerIOClient.Internal {
 
     #region Nested types
 
-    public partial class PlayerIOProtocol_EncodedResponseItem : identifier996 {
+    public partial class PlayerIOProtocol_EncodedResponseItem : IMessage {
 
       /// <summary>
       /// Reads fields until ReadHeader reports no more. Fields may arrive in any order. A repeated
       /// scalar field keeps the last value read.
       /// </summary>
-      public void Deserialize(identifier1020 reader) {
+      public void Deserialize(ProtobufReader reader) {
         int field_number;
-        identifier1000 wire_type;
+        WireType wire_type;
         while (reader.ReadHeader(out field_number, out wire_type)) {
           switch (field_number) {
             case 1: {
               // A known field number with the wrong wire type throws rather than being skipped.
               // Only unknown field numbers are tolerated.
-              if (wire_type == identifier1000.LengthDelimited) {
+              if (wire_type == WireType.LengthDelimited) {
                 RoomId = reader.ReadString();
-              } else throw new identifier1015.identifier1016(1, "Id");
+              } else throw new ProtocolException.InvalidWireTypeException(1, "Id");
               break;
             }
             case 2: {
-              if (wire_type == identifier1000.LengthDelimited) {
+              if (wire_type == WireType.LengthDelimited) {
                 RoomType = reader.ReadString();
-              } else throw new identifier1015.identifier1016(2, "RoomType");
+              } else throw new ProtocolException.InvalidWireTypeException(2, "RoomType");
               break;
             }
             case 3: {
-              if (wire_type == identifier1000.Varint) {
+              if (wire_type == WireType.Varint) {
                 OnlineUsers = reader.ReadInt32();
-              } else throw new identifier1015.identifier1016(3, "OnlineUsers");
+              } else throw new ProtocolException.InvalidWireTypeException(3, "OnlineUsers");
               break;
             }
             case 4: {
-              if (wire_type == identifier1000.LengthDelimited) {
+              if (wire_type == WireType.LengthDelimited) {
                 // The list is created only when the first element arrives. A message with no
                 // field-4 entries leaves it null, not empty, so readers must handle null.
                 if (RoomData == null) RoomData = new scg::List<identifier105.KeyValuePair>();
                 // Each field-4 entry appends one element, so repeated entries accumulate in
                 // arrival order rather than replacing the list.
                 RoomData.Add(reader.ReadMessage<identifier105.KeyValuePair>(new identifier105.KeyValuePair()));
-              } else throw new identifier1015.identifier1016(4, "RoomData");
+              } else throw new ProtocolException.InvalidWireTypeException(4, "RoomData");
               break;
             }
             default: {
@@ -84,18 +84,18 @@ namespace PlayerIOClient.Internal {
         } else {
           int size = 0;
           if (RoomId != null) {
-            size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(RoomId);
+            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(RoomId);
           }
           if (RoomType != null) {
-            size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(RoomType);
+            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(RoomType);
           }
           if (OnlineUsers != 0) {
-            size += identifier1021.GetTagSize(3) + identifier1021.GetInt32Size(OnlineUsers);
+            size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetInt32Size(OnlineUsers);
           }
           if (RoomData != null && RoomData.Count > 0) {
             foreach (identifier105.KeyValuePair element in RoomData) {
               if (element != null) {
-                size += identifier1021.GetTagSize(4) + identifier1021.GetMessageSize(element, sizeCacheId);
+                size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetMessageSize(element, sizeCacheId);
               }
             }
           }
@@ -155,7 +155,7 @@ namespace PlayerIOClient.Internal {
       }
     }
 
-    public class identifier201 : identifier996 {
+    public class identifier201 : IMessage {
       private string extendedRoomId;
       private int newPlayerCount;
       private bool closed;
@@ -181,45 +181,45 @@ namespace PlayerIOClient.Internal {
       /// unset. For example, NewPlayerCount = 0 and Closed = false give an output containing only
       /// field 1.
       /// </summary>
-      public void Serialize(identifier1022 writer, object sizeCacheId) {
+      public void Serialize(ProtobufWriter writer, object sizeCacheId) {
         if (identifier202 != null) {
-          writer.WriteTag(1, identifier1000.LengthDelimited);
+          writer.WriteTag(1, WireType.LengthDelimited);
           writer.WriteString(identifier202);
         }
         // Because zero is omitted, an explicit count of zero cannot be told apart from "not sent"
         // on the receiving side.
         if (identifier203 != 0) {
-          writer.WriteTag(2, identifier1000.Varint);
+          writer.WriteTag(2, WireType.Varint);
           writer.WriteInt32(identifier203);
         }
         // Only true is written. False is the value a reader gets when field 3 is absent.
         if (identifier204 != false) {
-          writer.WriteTag(3, identifier1000.Varint);
+          writer.WriteTag(3, WireType.Varint);
           writer.WriteBool(identifier204);
         }
       }
 
-      public void Deserialize(identifier1020 reader) {
+      public void Deserialize(ProtobufReader reader) {
         int field_number;
-        identifier1000 wire_type;
+        WireType wire_type;
         while (reader.ReadHeader(out field_number, out wire_type)) {
           switch (field_number) {
             case 1: {
-              if (wire_type == identifier1000.LengthDelimited) {
+              if (wire_type == WireType.LengthDelimited) {
                 identifier202 = reader.ReadString();
-              } else throw new identifier1015.identifier1016(1, "ExtendedRoomId");
+              } else throw new ProtocolException.InvalidWireTypeException(1, "ExtendedRoomId");
               break;
             }
             case 2: {
-              if (wire_type == identifier1000.Varint) {
+              if (wire_type == WireType.Varint) {
                 identifier203 = reader.ReadInt32();
-              } else throw new identifier1015.identifier1016(2, "NewPlayerCount");
+              } else throw new ProtocolException.InvalidWireTypeException(2, "NewPlayerCount");
               break;
             }
             case 3: {
-              if (wire_type == identifier1000.Varint) {
+              if (wire_type == WireType.Varint) {
                 identifier204 = reader.ReadBool();
-              } else throw new identifier1015.identifier1016(3, "Closed");
+              } else throw new ProtocolException.InvalidWireTypeException(3, "Closed");
               break;
             }
             default: {
@@ -245,13 +245,13 @@ namespace PlayerIOClient.Internal {
         } else {
           int size = 0;
           if (identifier202 != null) {
-            size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(identifier202);
+            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier202);
           }
           if (identifier203 != 0) {
-            size += identifier1021.GetTagSize(2) + identifier1021.GetInt32Size(identifier203);
+            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(identifier203);
           }
           if (identifier204 != false) {
-            size += identifier1021.GetTagSize(3) + identifier1021.GetBoolSize(identifier204);
+            size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetBoolSize(identifier204);
           }
           cachedSizeId = sizeCacheId;
           cachedSize = size;
@@ -262,7 +262,7 @@ namespace PlayerIOClient.Internal {
       #endregion
     }
 
-    public class identifier205 : identifier996 {
+    public class identifier205 : IMessage {
 
       /// <summary>
       /// Order rule for every CalculateSize here: the cached total is reused whenever the same
@@ -270,15 +270,15 @@ namespace PlayerIOClient.Internal {
       /// must not change between a size pass and the write that uses the same id. Otherwise the
       /// cached length and the bytes actually written will disagree.
       /// </summary>
-      public void Serialize(identifier1022 writer, object sizeCacheId) {
+      public void Serialize(ProtobufWriter writer, object sizeCacheId) {
       }
 
       /// <summary>
       /// Every field is skipped, but the loop still has to consume the whole message body.
       /// </summary>
-      public void Deserialize(identifier1020 reader) {
+      public void Deserialize(ProtobufReader reader) {
         int field_number;
-        identifier1000 wire_type;
+        WireType wire_type;
         while (reader.ReadHeader(out field_number, out wire_type)) {
           reader.Skip(field_number, wire_type);
         }
@@ -342,7 +342,7 @@ namespace PlayerIOClient.Internal {
       }
     }
 
-    public class identifier207 : identifier996 {
+    public class identifier207 : IMessage {
       private string source;
       private string error;
       private string details;
@@ -378,21 +378,21 @@ namespace PlayerIOClient.Internal {
       /// Field order on the wire is 1 to 5. Within field 5, list order is kept. Null strings are
       /// omitted, so an empty string is sent but null is not.
       /// </summary>
-      public void Serialize(identifier1022 writer, object sizeCacheId) {
+      public void Serialize(ProtobufWriter writer, object sizeCacheId) {
         if (identifier208 != null) {
-          writer.WriteTag(1, identifier1000.LengthDelimited);
+          writer.WriteTag(1, WireType.LengthDelimited);
           writer.WriteString(identifier208);
         }
         if (identifier209 != null) {
-          writer.WriteTag(2, identifier1000.LengthDelimited);
+          writer.WriteTag(2, WireType.LengthDelimited);
           writer.WriteString(identifier209);
         }
         if (identifier210 != null) {
-          writer.WriteTag(3, identifier1000.LengthDelimited);
+          writer.WriteTag(3, WireType.LengthDelimited);
           writer.WriteString(identifier210);
         }
         if (identifier211 != null) {
-          writer.WriteTag(4, identifier1000.LengthDelimited);
+          writer.WriteTag(4, WireType.LengthDelimited);
           writer.WriteString(identifier211);
         }
         // Null entries in the extra-data list are skipped here and in CalculateSize alike, which
@@ -400,48 +400,48 @@ namespace PlayerIOClient.Internal {
         if (identifier212 != null && identifier212.Count > 0) {
           foreach (identifier105.KeyValuePair element in identifier212) {
             if (element != null) {
-              writer.WriteTag(5, identifier1000.LengthDelimited);
+              writer.WriteTag(5, WireType.LengthDelimited);
               writer.WriteMessage(element, sizeCacheId);
             }
           }
         }
       }
 
-      public void Deserialize(identifier1020 reader) {
+      public void Deserialize(ProtobufReader reader) {
         int field_number;
-        identifier1000 wire_type;
+        WireType wire_type;
         while (reader.ReadHeader(out field_number, out wire_type)) {
           switch (field_number) {
             case 1: {
-              if (wire_type == identifier1000.LengthDelimited) {
+              if (wire_type == WireType.LengthDelimited) {
                 identifier208 = reader.ReadString();
-              } else throw new identifier1015.identifier1016(1, "Source");
+              } else throw new ProtocolException.InvalidWireTypeException(1, "Source");
               break;
             }
             case 2: {
-              if (wire_type == identifier1000.LengthDelimited) {
+              if (wire_type == WireType.LengthDelimited) {
                 identifier209 = reader.ReadString();
-              } else throw new identifier1015.identifier1016(2, "Error");
+              } else throw new ProtocolException.InvalidWireTypeException(2, "Error");
               break;
             }
             case 3: {
-              if (wire_type == identifier1000.LengthDelimited) {
+              if (wire_type == WireType.LengthDelimited) {
                 identifier210 = reader.ReadString();
-              } else throw new identifier1015.identifier1016(3, "Details");
+              } else throw new ProtocolException.InvalidWireTypeException(3, "Details");
               break;
             }
             case 4: {
-              if (wire_type == identifier1000.LengthDelimited) {
+              if (wire_type == WireType.LengthDelimited) {
                 identifier211 = reader.ReadString();
-              } else throw new identifier1015.identifier1016(4, "Stacktrace");
+              } else throw new ProtocolException.InvalidWireTypeException(4, "Stacktrace");
               break;
             }
             case 5: {
-              if (wire_type == identifier1000.LengthDelimited) {
+              if (wire_type == WireType.LengthDelimited) {
                 // The extra-data list stays null when no field-5 entries arrive.
                 if (identifier212 == null) identifier212 = new scg::List<identifier105.KeyValuePair>();
                 identifier212.Add(reader.ReadMessage<identifier105.KeyValuePair>(new identifier105.KeyValuePair()));
-              } else throw new identifier1015.identifier1016(5, "ExtraData");
+              } else throw new ProtocolException.InvalidWireTypeException(5, "ExtraData");
               break;
             }
             default: {
@@ -467,21 +467,21 @@ namespace PlayerIOClient.Internal {
         } else {
           int size = 0;
           if (identifier208 != null) {
-            size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(identifier208);
+            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier208);
           }
           if (identifier209 != null) {
-            size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(identifier209);
+            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier209);
           }
           if (identifier210 != null) {
-            size += identifier1021.GetTagSize(3) + identifier1021.GetStringSize(identifier210);
+            size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(identifier210);
           }
           if (identifier211 != null) {
-            size += identifier1021.GetTagSize(4) + identifier1021.GetStringSize(identifier211);
+            size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(identifier211);
           }
           if (identifier212 != null && identifier212.Count > 0) {
             foreach (identifier105.KeyValuePair element in identifier212) {
               if (element != null) {
-                size += identifier1021.GetTagSize(5) + identifier1021.GetMessageSize(element, sizeCacheId);
+                size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetMessageSize(element, sizeCacheId);
               }
             }
           }
@@ -494,14 +494,14 @@ namespace PlayerIOClient.Internal {
       #endregion
     }
 
-    public class identifier213 : identifier996 {
+    public class identifier213 : IMessage {
 
-      public void Serialize(identifier1022 writer, object sizeCacheId) {
+      public void Serialize(ProtobufWriter writer, object sizeCacheId) {
       }
 
-      public void Deserialize(identifier1020 reader) {
+      public void Deserialize(ProtobufReader reader) {
         int field_number;
-        identifier1000 wire_type;
+        WireType wire_type;
         while (reader.ReadHeader(out field_number, out wire_type)) {
           reader.Skip(field_number, wire_type);
         }
@@ -563,7 +563,7 @@ namespace PlayerIOClient.Internal {
       }
     }
 
-    public class identifier215 : identifier996 {
+    public class identifier215 : IMessage {
       private string extendedRoomId;
       private int visible;
       private scg::List<identifier105.KeyValuePair> roomData;
@@ -587,50 +587,50 @@ namespace PlayerIOClient.Internal {
       /// Visible is an int, not a bool. Only non-zero values are written, so 0 and "absent" read
       /// back the same.
       /// </summary>
-      public void Serialize(identifier1022 writer, object sizeCacheId) {
+      public void Serialize(ProtobufWriter writer, object sizeCacheId) {
         if (identifier216 != null) {
-          writer.WriteTag(1, identifier1000.LengthDelimited);
+          writer.WriteTag(1, WireType.LengthDelimited);
           writer.WriteString(identifier216);
         }
         if (identifier217 != 0) {
-          writer.WriteTag(2, identifier1000.Varint);
+          writer.WriteTag(2, WireType.Varint);
           writer.WriteInt32(identifier217);
         }
         // Each non-null room-data entry becomes its own field-3 record.
         if (identifier218 != null && identifier218.Count > 0) {
           foreach (identifier105.KeyValuePair element in identifier218) {
             if (element != null) {
-              writer.WriteTag(3, identifier1000.LengthDelimited);
+              writer.WriteTag(3, WireType.LengthDelimited);
               writer.WriteMessage(element, sizeCacheId);
             }
           }
         }
       }
 
-      public void Deserialize(identifier1020 reader) {
+      public void Deserialize(ProtobufReader reader) {
         int field_number;
-        identifier1000 wire_type;
+        WireType wire_type;
         while (reader.ReadHeader(out field_number, out wire_type)) {
           switch (field_number) {
             case 1: {
-              if (wire_type == identifier1000.LengthDelimited) {
+              if (wire_type == WireType.LengthDelimited) {
                 identifier216 = reader.ReadString();
-              } else throw new identifier1015.identifier1016(1, "ExtendedRoomId");
+              } else throw new ProtocolException.InvalidWireTypeException(1, "ExtendedRoomId");
               break;
             }
             case 2: {
-              if (wire_type == identifier1000.Varint) {
+              if (wire_type == WireType.Varint) {
                 identifier217 = reader.ReadInt32();
-              } else throw new identifier1015.identifier1016(2, "Visible");
+              } else throw new ProtocolException.InvalidWireTypeException(2, "Visible");
               break;
             }
             case 3: {
-              if (wire_type == identifier1000.LengthDelimited) {
+              if (wire_type == WireType.LengthDelimited) {
                 // The room-data list is created lazily and stays null if the message has no
                 // field-3 records.
                 if (identifier218 == null) identifier218 = new scg::List<identifier105.KeyValuePair>();
                 identifier218.Add(reader.ReadMessage<identifier105.KeyValuePair>(new identifier105.KeyValuePair()));
-              } else throw new identifier1015.identifier1016(3, "RoomData");
+              } else throw new ProtocolException.InvalidWireTypeException(3, "RoomData");
               break;
             }
             default: {
@@ -656,15 +656,15 @@ namespace PlayerIOClient.Internal {
         } else {
           int size = 0;
           if (identifier216 != null) {
-            size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(identifier216);
+            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier216);
           }
           if (identifier217 != 0) {
-            size += identifier1021.GetTagSize(2) + identifier1021.GetInt32Size(identifier217);
+            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(identifier217);
           }
           if (identifier218 != null && identifier218.Count > 0) {
             foreach (identifier105.KeyValuePair element in identifier218) {
               if (element != null) {
-                size += identifier1021.GetTagSize(3) + identifier1021.GetMessageSize(element, sizeCacheId);
+                size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(element, sizeCacheId);
               }
             }
           }
@@ -677,14 +677,14 @@ namespace PlayerIOClient.Internal {
       #endregion
     }
 
-    public class identifier219 : identifier996 {
+    public class identifier219 : IMessage {
 
-      public void Serialize(identifier1022 writer, object sizeCacheId) {
+      public void Serialize(ProtobufWriter writer, object sizeCacheId) {
       }
 
-      public void Deserialize(identifier1020 reader) {
+      public void Deserialize(ProtobufReader reader) {
         int field_number;
-        identifier1000 wire_type;
+        WireType wire_type;
         while (reader.ReadHeader(out field_number, out wire_type)) {
           reader.Skip(field_number, wire_type);
         }
@@ -744,7 +744,7 @@ namespace PlayerIOClient.Internal {
       }
     }
 
-    public class identifier221 : identifier996 {
+    public class identifier221 : IMessage {
       private scg::List<identifier105.identifier224> objects;
       private bool loadExisting;
 
@@ -762,38 +762,38 @@ namespace PlayerIOClient.Internal {
       /// Objects are written first as repeated field 1. The flag is written after them as field 2,
       /// and only when true.
       /// </summary>
-      public void Serialize(identifier1022 writer, object sizeCacheId) {
+      public void Serialize(ProtobufWriter writer, object sizeCacheId) {
         if (identifier222 != null && identifier222.Count > 0) {
           foreach (identifier105.identifier224 element in identifier222) {
             if (element != null) {
-              writer.WriteTag(1, identifier1000.LengthDelimited);
+              writer.WriteTag(1, WireType.LengthDelimited);
               writer.WriteMessage(element, sizeCacheId);
             }
           }
         }
         if (identifier223 != false) {
-          writer.WriteTag(2, identifier1000.Varint);
+          writer.WriteTag(2, WireType.Varint);
           writer.WriteBool(identifier223);
         }
       }
 
-      public void Deserialize(identifier1020 reader) {
+      public void Deserialize(ProtobufReader reader) {
         int field_number;
-        identifier1000 wire_type;
+        WireType wire_type;
         while (reader.ReadHeader(out field_number, out wire_type)) {
           switch (field_number) {
             case 1: {
-              if (wire_type == identifier1000.LengthDelimited) {
+              if (wire_type == WireType.LengthDelimited) {
                 // Objects accumulate in arrival order. The list stays null when none are present.
                 if (identifier222 == null) identifier222 = new scg::List<identifier105.identifier224>();
                 identifier222.Add(reader.ReadMessage<identifier105.identifier224>(new identifier105.identifier224()));
-              } else throw new identifier1015.identifier1016(1, "Objects");
+              } else throw new ProtocolException.InvalidWireTypeException(1, "Objects");
               break;
             }
             case 2: {
-              if (wire_type == identifier1000.Varint) {
+              if (wire_type == WireType.Varint) {
                 identifier223 = reader.ReadBool();
-              } else throw new identifier1015.identifier1016(2, "LoadExisting");
+              } else throw new ProtocolException.InvalidWireTypeException(2, "LoadExisting");
               break;
             }
             default: {
@@ -821,12 +821,12 @@ namespace PlayerIOClient.Internal {
           if (identifier222 != null && identifier222.Count > 0) {
             foreach (identifier105.identifier224 element in identifier222) {
               if (element != null) {
-                size += identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(element, sizeCacheId);
+                size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(element, sizeCacheId);
               }
             }
           }
           if (identifier223 != false) {
-            size += identifier1021.GetTagSize(2) + identifier1021.GetBoolSize(identifier223);
+            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetBoolSize(identifier223);
           }
           cachedSizeId = sizeCacheId;
           cachedSize = size;
@@ -837,7 +837,7 @@ namespace PlayerIOClient.Internal {
       #endregion
     }
 
-    public class identifier224 : identifier996 {
+    public class identifier224 : IMessage {
       private string table;
       private string key;
       private scg::List<identifier105.identifier228> properties;
@@ -861,49 +861,49 @@ namespace PlayerIOClient.Internal {
       /// Table and key are each omitted when null. Properties are written as repeated field 3,
       /// skipping null entries.
       /// </summary>
-      public void Serialize(identifier1022 writer, object sizeCacheId) {
+      public void Serialize(ProtobufWriter writer, object sizeCacheId) {
         if (identifier225 != null) {
-          writer.WriteTag(1, identifier1000.LengthDelimited);
+          writer.WriteTag(1, WireType.LengthDelimited);
           writer.WriteString(identifier225);
         }
         if (identifier226 != null) {
-          writer.WriteTag(2, identifier1000.LengthDelimited);
+          writer.WriteTag(2, WireType.LengthDelimited);
           writer.WriteString(identifier226);
         }
         if (identifier227 != null && identifier227.Count > 0) {
           foreach (identifier105.identifier228 element in identifier227) {
             if (element != null) {
-              writer.WriteTag(3, identifier1000.LengthDelimited);
+              writer.WriteTag(3, WireType.LengthDelimited);
               writer.WriteMessage(element, sizeCacheId);
             }
           }
         }
       }
 
-      public void Deserialize(identifier1020 reader) {
+      public void Deserialize(ProtobufReader reader) {
         int field_number;
-        identifier1000 wire_type;
+        WireType wire_type;
         while (reader.ReadHeader(out field_number, out wire_type)) {
           switch (field_number) {
             case 1: {
-              if (wire_type == identifier1000.LengthDelimited) {
+              if (wire_type == WireType.LengthDelimited) {
                 identifier225 = reader.ReadString();
-              } else throw new identifier1015.identifier1016(1, "Table");
+              } else throw new ProtocolException.InvalidWireTypeException(1, "Table");
               break;
             }
             case 2: {
-              if (wire_type == identifier1000.LengthDelimited) {
+              if (wire_type == WireType.LengthDelimited) {
                 identifier226 = reader.ReadString();
-              } else throw new identifier1015.identifier1016(2, "Key");
+              } else throw new ProtocolException.InvalidWireTypeException(2, "Key");
               break;
             }
             case 3: {
-              if (wire_type == identifier1000.LengthDelimited) {
+              if (wire_type == WireType.LengthDelimited) {
                 // The property list is created lazily and stays null when the message has no
                 // field-3 records.
                 if (identifier227 == null) identifier227 = new scg::List<identifier105.identifier228>();
                 identifier227.Add(reader.ReadMessage<identifier105.identifier228>(new identifier105.identifier228()));
-              } else throw new identifier1015.identifier1016(3, "Properties");
+              } else throw new ProtocolException.InvalidWireTypeException(3, "Properties");
               break;
             }
             default: {
@@ -929,15 +929,15 @@ namespace PlayerIOClient.Internal {
         } else {
           int size = 0;
           if (identifier225 != null) {
-            size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(identifier225);
+            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier225);
           }
           if (identifier226 != null) {
-            size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(identifier226);
+            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier226);
           }
           if (identifier227 != null && identifier227.Count > 0) {
             foreach (identifier105.identifier228 element in identifier227) {
               if (element != null) {
-                size += identifier1021.GetTagSize(3) + identifier1021.GetMessageSize(element, sizeCacheId);
+                size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(element, sizeCacheId);
               }
             }
           }
@@ -950,7 +950,7 @@ namespace PlayerIOClient.Internal {
       #endregion
     }
 
-    public class identifier228 : identifier996 {
+    public class identifier228 : IMessage {
       private string name;
       private identifier105.identifier231 propertyValue;
 
@@ -964,36 +964,36 @@ namespace PlayerIOClient.Internal {
         set { propertyValue = value; }
       }
 
-      public void Serialize(identifier1022 writer, object sizeCacheId) {
+      public void Serialize(ProtobufWriter writer, object sizeCacheId) {
         if (identifier229 != null) {
-          writer.WriteTag(1, identifier1000.LengthDelimited);
+          writer.WriteTag(1, WireType.LengthDelimited);
           writer.WriteString(identifier229);
         }
         // The value is a nested message written only when it is set. A null value sends the name
         // alone.
         if (identifier230 != null) {
-          writer.WriteTag(2, identifier1000.LengthDelimited);
+          writer.WriteTag(2, WireType.LengthDelimited);
           writer.WriteMessage(identifier230, sizeCacheId);
         }
       }
 
-      public void Deserialize(identifier1020 reader) {
+      public void Deserialize(ProtobufReader reader) {
         int field_number;
-        identifier1000 wire_type;
+        WireType wire_type;
         while (reader.ReadHeader(out field_number, out wire_type)) {
           switch (field_number) {
             case 1: {
-              if (wire_type == identifier1000.LengthDelimited) {
+              if (wire_type == WireType.LengthDelimited) {
                 identifier229 = reader.ReadString();
-              } else throw new identifier1015.identifier1016(1, "Name");
+              } else throw new ProtocolException.InvalidWireTypeException(1, "Name");
               break;
             }
             case 2: {
-              if (wire_type == identifier1000.LengthDelimited) {
+              if (wire_type == WireType.LengthDelimited) {
                 // A new instance is read for each field-2 record, so a repeated field 2 replaces
                 // the earlier value rather than merging with it.
                 identifier230 = reader.ReadMessage<identifier105.identifier231>(new identifier105.identifier231());
-              } else throw new identifier1015.identifier1016(2, "Value");
+              } else throw new ProtocolException.InvalidWireTypeException(2, "Value");
               break;
             }
             default: {
@@ -1019,12 +1019,12 @@ namespace PlayerIOClient.Internal {
         } else {
           int size = 0;
           if (identifier229 != null) {
-            size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(identifier229);
+            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier229);
           }
           if (identifier230 != null) {
             // The nested value's size is computed with the same cache id, so its own cache is
             // filled under this pass as well.
-            size += identifier1021.GetTagSize(2) + identifier1021.GetMessageSize(identifier230, sizeCacheId);
+            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(identifier230, sizeCacheId);
           }
           cachedSizeId = sizeCacheId;
           cachedSize = size;

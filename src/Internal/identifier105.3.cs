@@ -6,7 +6,7 @@ namespace PlayerIOClient.Internal
 {
     public abstract partial class identifier105
     {
-        public class identifier231 : identifier996
+        public class identifier231 : IMessage
         {
             private identifier105.identifier254 valueType;
             private string stringValue;
@@ -34,19 +34,19 @@ namespace PlayerIOClient.Internal
             public List<identifier105.identifier244> identifier242 { get { return arrayProperties; } set { arrayProperties = value; } }
             public List<identifier105.identifier228> identifier243 { get { return objectProperties; } set { objectProperties = value; } }
 
-            public void Serialize( identifier1022 writer, object sizeCacheId )
+            public void Serialize( ProtobufWriter writer, object sizeCacheId )
             {
                 // The value type is sent only when it differs from String, so String acts as the
                 // default: a reader that sees no field 1 keeps whatever the type's default is, and
                 // this writer relies on that matching String.
                 if( identifier232 != identifier105.identifier254.String )
                 {
-                    writer.WriteTag( 1, identifier1000.Varint );
+                    writer.WriteTag( 1, WireType.Varint );
                     writer.WriteInt32( (int)identifier232 );
                 }
                 if( identifier233 != null )
                 {
-                    writer.WriteTag( 2, identifier1000.LengthDelimited );
+                    writer.WriteTag( 2, WireType.LengthDelimited );
                     writer.WriteString( identifier233 );
                 }
                 // Zero values are never written, so after a round trip a zero int reads back as
@@ -54,46 +54,46 @@ namespace PlayerIOClient.Internal
                 // numeric and bool field below.
                 if( identifier234 != 0 )
                 {
-                    writer.WriteTag( 3, identifier1000.Varint );
+                    writer.WriteTag( 3, WireType.Varint );
                     writer.WriteInt32( identifier234 );
                 }
                 if( identifier235 != 0 )
                 {
-                    writer.WriteTag( 4, identifier1000.Varint );
+                    writer.WriteTag( 4, WireType.Varint );
                     writer.WriteUInt32( identifier235 );
                 }
                 if( identifier236 != 0 )
                 {
-                    writer.WriteTag( 5, identifier1000.Varint );
+                    writer.WriteTag( 5, WireType.Varint );
                     writer.WriteInt64( identifier236 );
                 }
                 if( identifier237 != false )
                 {
-                    writer.WriteTag( 6, identifier1000.Varint );
+                    writer.WriteTag( 6, WireType.Varint );
                     writer.WriteBool( identifier237 );
                 }
                 // Comparing with 0f means negative zero is also skipped, since -0f == 0f; it reads
                 // back as positive zero. NaN is not equal to zero, so it is written.
                 if( identifier238 != 0f )
                 {
-                    writer.WriteTag( 7, identifier1000.Fixed32 );
+                    writer.WriteTag( 7, WireType.Fixed32 );
                     writer.WriteFloat( identifier238 );
                 }
                 if( identifier239 != 0D )
                 {
-                    writer.WriteTag( 8, identifier1000.Fixed64 );
+                    writer.WriteTag( 8, WireType.Fixed64 );
                     writer.WriteDouble( identifier239 );
                 }
                 // A null array is omitted, but an empty non-null array is written with zero length
                 // and reads back as an empty array, not null.
                 if( identifier240 != null )
                 {
-                    writer.WriteTag( 9, identifier1000.LengthDelimited );
+                    writer.WriteTag( 9, WireType.LengthDelimited );
                     writer.WriteBytes( identifier240 );
                 }
                 if( identifier241 != 0 )
                 {
-                    writer.WriteTag( 10, identifier1000.Varint );
+                    writer.WriteTag( 10, WireType.Varint );
                     writer.WriteInt64( identifier241 );
                 }
                 // Each non-null element becomes its own field 11 entry; null elements are dropped
@@ -105,7 +105,7 @@ namespace PlayerIOClient.Internal
                     {
                         if( arrayProperty != null )
                         {
-                            writer.WriteTag( 11, identifier1000.LengthDelimited );
+                            writer.WriteTag( 11, WireType.LengthDelimited );
                             // The same sizeCacheId is passed down so nested messages reuse the
                             // sizes measured by CalculateSize for this id; Serialize and
                             // CalculateSize must agree on which fields and elements are emitted or
@@ -120,7 +120,7 @@ namespace PlayerIOClient.Internal
                     {
                         if( objectProperty != null )
                         {
-                            writer.WriteTag( 12, identifier1000.LengthDelimited );
+                            writer.WriteTag( 12, WireType.LengthDelimited );
                             writer.WriteMessage( objectProperty, sizeCacheId );
                         }
                     }
@@ -132,16 +132,16 @@ namespace PlayerIOClient.Internal
             /// the wrong wire type throws rather than being skipped, while unknown field numbers
             /// are skipped so newer senders stay readable.
             /// </summary>
-            public void Deserialize( identifier1020 reader )
+            public void Deserialize( ProtobufReader reader )
             {
                 int fieldNumber;
-                identifier1000 tag;
+                WireType tag;
                 while( reader.ReadHeader( out fieldNumber, out tag ) )
                 {
                     switch( fieldNumber )
                     {
                         case 1:
-                            if( tag == identifier1000.Varint )
+                            if( tag == WireType.Varint )
                             {
                                 // The integer is cast to the enum without range checking, so an
                                 // unknown value from the wire is kept as an undefined enum value.
@@ -149,101 +149,101 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016( 1, "ValueType" );
+                                throw new ProtocolException.InvalidWireTypeException( 1, "ValueType" );
                             }
                             break;
                         case 2:
-                            if( tag == identifier1000.LengthDelimited )
+                            if( tag == WireType.LengthDelimited )
                             {
                                 identifier233 = reader.ReadString();
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016( 2, "String" );
+                                throw new ProtocolException.InvalidWireTypeException( 2, "String" );
                             }
                             break;
                         case 3:
-                            if( tag == identifier1000.Varint )
+                            if( tag == WireType.Varint )
                             {
                                 identifier234 = reader.ReadInt32();
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016( 3, "Int" );
+                                throw new ProtocolException.InvalidWireTypeException( 3, "Int" );
                             }
                             break;
                         case 4:
-                            if( tag == identifier1000.Varint )
+                            if( tag == WireType.Varint )
                             {
                                 identifier235 = reader.ReadUInt32();
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016( 4, "UInt" );
+                                throw new ProtocolException.InvalidWireTypeException( 4, "UInt" );
                             }
                             break;
                         case 5:
-                            if( tag == identifier1000.Varint )
+                            if( tag == WireType.Varint )
                             {
                                 identifier236 = reader.ReadInt64();
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016( 5, "Long" );
+                                throw new ProtocolException.InvalidWireTypeException( 5, "Long" );
                             }
                             break;
                         case 6:
-                            if( tag == identifier1000.Varint )
+                            if( tag == WireType.Varint )
                             {
                                 identifier237 = reader.ReadBool();
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016( 6, "Bool" );
+                                throw new ProtocolException.InvalidWireTypeException( 6, "Bool" );
                             }
                             break;
                         case 7:
-                            if( tag == identifier1000.Fixed32 )
+                            if( tag == WireType.Fixed32 )
                             {
                                 identifier238 = reader.ReadFloat();
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016( 7, "Float" );
+                                throw new ProtocolException.InvalidWireTypeException( 7, "Float" );
                             }
                             break;
                         case 8:
-                            if( tag == identifier1000.Fixed64 )
+                            if( tag == WireType.Fixed64 )
                             {
                                 identifier239 = reader.ReadDouble();
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016( 8, "Double" );
+                                throw new ProtocolException.InvalidWireTypeException( 8, "Double" );
                             }
                             break;
                         case 9:
-                            if( tag == identifier1000.LengthDelimited )
+                            if( tag == WireType.LengthDelimited )
                             {
                                 identifier240 = reader.ReadBytes();
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016( 9, "ByteArray" );
+                                throw new ProtocolException.InvalidWireTypeException( 9, "ByteArray" );
                             }
                             break;
                         case 10:
-                            if( tag == identifier1000.Varint )
+                            if( tag == WireType.Varint )
                             {
                                 identifier241 = reader.ReadInt64();
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016( 10, "DateTime" );
+                                throw new ProtocolException.InvalidWireTypeException( 10, "DateTime" );
                             }
                             break;
                         case 11:
-                            if( tag == identifier1000.LengthDelimited )
+                            if( tag == WireType.LengthDelimited )
                             {
                                 // Repeated fields append, so the list grows across entries; the
                                 // list is created lazily and stays null when no entry arrives,
@@ -253,18 +253,18 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016( 11, "ArrayProperties" );
+                                throw new ProtocolException.InvalidWireTypeException( 11, "ArrayProperties" );
                             }
                             break;
                         case 12:
-                            if( tag == identifier1000.LengthDelimited )
+                            if( tag == WireType.LengthDelimited )
                             {
                                 if( identifier243 == null ) identifier243 = new List<identifier105.identifier228>();
                                 identifier243.Add( reader.ReadMessage( new identifier105.identifier228() ) );
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016( 12, "ObjectProperties" );
+                                throw new ProtocolException.InvalidWireTypeException( 12, "ObjectProperties" );
                             }
                             break;
                         default:
@@ -290,43 +290,43 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if( identifier232 != identifier105.identifier254.String )
                 {
-                    size += identifier1021.GetTagSize( 1 ) + identifier1021.GetInt32Size( (int)identifier232 );
+                    size += SizeCalculator.GetTagSize( 1 ) + SizeCalculator.GetInt32Size( (int)identifier232 );
                 }
                 if( identifier233 != null )
                 {
-                    size += identifier1021.GetTagSize( 2 ) + identifier1021.GetStringSize( identifier233 );
+                    size += SizeCalculator.GetTagSize( 2 ) + SizeCalculator.GetStringSize( identifier233 );
                 }
                 if( identifier234 != 0 )
                 {
-                    size += identifier1021.GetTagSize( 3 ) + identifier1021.GetInt32Size( identifier234 );
+                    size += SizeCalculator.GetTagSize( 3 ) + SizeCalculator.GetInt32Size( identifier234 );
                 }
                 if( identifier235 != 0 )
                 {
-                    size += identifier1021.GetTagSize( 4 ) + identifier1021.GetUInt32Size( identifier235 );
+                    size += SizeCalculator.GetTagSize( 4 ) + SizeCalculator.GetUInt32Size( identifier235 );
                 }
                 if( identifier236 != 0 )
                 {
-                    size += identifier1021.GetTagSize( 5 ) + identifier1021.GetInt64Size( identifier236 );
+                    size += SizeCalculator.GetTagSize( 5 ) + SizeCalculator.GetInt64Size( identifier236 );
                 }
                 if( identifier237 != false )
                 {
-                    size += identifier1021.GetTagSize( 6 ) + identifier1021.GetBoolSize( identifier237 );
+                    size += SizeCalculator.GetTagSize( 6 ) + SizeCalculator.GetBoolSize( identifier237 );
                 }
                 if( identifier238 != 0f )
                 {
-                    size += identifier1021.GetTagSize( 7 ) + identifier1021.GetFloatSize( identifier238 );
+                    size += SizeCalculator.GetTagSize( 7 ) + SizeCalculator.GetFloatSize( identifier238 );
                 }
                 if( identifier239 != 0D )
                 {
-                    size += identifier1021.GetTagSize( 8 ) + identifier1021.GetDoubleSize( identifier239 );
+                    size += SizeCalculator.GetTagSize( 8 ) + SizeCalculator.GetDoubleSize( identifier239 );
                 }
                 if( identifier240 != null )
                 {
-                    size += identifier1021.GetTagSize( 9 ) + identifier1021.GetBytesSize( identifier240 );
+                    size += SizeCalculator.GetTagSize( 9 ) + SizeCalculator.GetBytesSize( identifier240 );
                 }
                 if( identifier241 != 0 )
                 {
-                    size += identifier1021.GetTagSize( 10 ) + identifier1021.GetInt64Size( identifier241 );
+                    size += SizeCalculator.GetTagSize( 10 ) + SizeCalculator.GetInt64Size( identifier241 );
                 }
                 if( identifier242 != null && identifier242.Count > 0 )
                 {
@@ -334,7 +334,7 @@ namespace PlayerIOClient.Internal
                     {
                         if( arrayProperty != null )
                         {
-                            size += identifier1021.GetTagSize( 11 ) + identifier1021.GetMessageSize( arrayProperty, sizeCacheId );
+                            size += SizeCalculator.GetTagSize( 11 ) + SizeCalculator.GetMessageSize( arrayProperty, sizeCacheId );
                         }
                     }
                 }
@@ -344,7 +344,7 @@ namespace PlayerIOClient.Internal
                     {
                         if( objectProperty != null )
                         {
-                            size += identifier1021.GetTagSize( 12 ) + identifier1021.GetMessageSize( objectProperty, sizeCacheId );
+                            size += SizeCalculator.GetTagSize( 12 ) + SizeCalculator.GetMessageSize( objectProperty, sizeCacheId );
                         }
                     }
                 }
@@ -359,7 +359,7 @@ namespace PlayerIOClient.Internal
         /// Array entry: an index paired with a nested value. Index 0 is not written and reads back
         /// as 0, so an entry at index 0 carries only its value on the wire.
         /// </summary>
-        public class identifier244 : identifier996
+        public class identifier244 : IMessage
         {
             private int index;
             private identifier105.identifier231 value;
@@ -367,40 +367,40 @@ namespace PlayerIOClient.Internal
             public int identifier245 { get { return index; } set { index = value; } }
             public identifier105.identifier231 identifier246 { get { return this.value; } set { this.value = value; } }
 
-            public void Serialize( identifier1022 writer, object sizeCacheId )
+            public void Serialize( ProtobufWriter writer, object sizeCacheId )
             {
                 if( identifier245 != 0 )
                 {
-                    writer.WriteTag( 1, identifier1000.Varint );
+                    writer.WriteTag( 1, WireType.Varint );
                     writer.WriteInt32( identifier245 );
                 }
                 if( identifier246 != null )
                 {
-                    writer.WriteTag( 2, identifier1000.LengthDelimited );
+                    writer.WriteTag( 2, WireType.LengthDelimited );
                     writer.WriteMessage( identifier246, sizeCacheId );
                 }
             }
 
-            public void Deserialize( identifier1020 reader )
+            public void Deserialize( ProtobufReader reader )
             {
                 int fieldNumber;
-                identifier1000 tag;
+                WireType tag;
                 while( reader.ReadHeader( out fieldNumber, out tag ) )
                 {
                     switch( fieldNumber )
                     {
                         case 1:
-                            if( tag == identifier1000.Varint )
+                            if( tag == WireType.Varint )
                             {
                                 identifier245 = reader.ReadInt32();
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016( 1, "Index" );
+                                throw new ProtocolException.InvalidWireTypeException( 1, "Index" );
                             }
                             break;
                         case 2:
-                            if( tag == identifier1000.LengthDelimited )
+                            if( tag == WireType.LengthDelimited )
                             {
                                 // A repeated field 2 replaces the earlier value rather than
                                 // merging with it.
@@ -408,7 +408,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016( 2, "Value" );
+                                throw new ProtocolException.InvalidWireTypeException( 2, "Value" );
                             }
                             break;
                         default:
@@ -428,11 +428,11 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if( identifier245 != 0 )
                 {
-                    size += identifier1021.GetTagSize( 1 ) + identifier1021.GetInt32Size( identifier245 );
+                    size += SizeCalculator.GetTagSize( 1 ) + SizeCalculator.GetInt32Size( identifier245 );
                 }
                 if( identifier246 != null )
                 {
-                    size += identifier1021.GetTagSize( 2 ) + identifier1021.GetMessageSize( identifier246, sizeCacheId );
+                    size += SizeCalculator.GetTagSize( 2 ) + SizeCalculator.GetMessageSize( identifier246, sizeCacheId );
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -442,13 +442,13 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// List of stored objects, each written as a separate field 1 entry with nulls dropped.
         /// </summary>
-        public class identifier247 : identifier996
+        public class identifier247 : IMessage
         {
             private List<identifier105.identifier249> objects;
 
             public List<identifier105.identifier249> identifier248 { get { return objects; } set { objects = value; } }
 
-            public void Serialize( identifier1022 writer, object sizeCacheId )
+            public void Serialize( ProtobufWriter writer, object sizeCacheId )
             {
                 if( identifier248 != null && identifier248.Count > 0 )
                 {
@@ -456,17 +456,17 @@ namespace PlayerIOClient.Internal
                     {
                         if( entry != null )
                         {
-                            writer.WriteTag( 1, identifier1000.LengthDelimited );
+                            writer.WriteTag( 1, WireType.LengthDelimited );
                             writer.WriteMessage( entry, sizeCacheId );
                         }
                     }
                 }
             }
 
-            public void Deserialize( identifier1020 reader )
+            public void Deserialize( ProtobufReader reader )
             {
                 int fieldNumber;
-                identifier1000 tag;
+                WireType tag;
                 while( reader.ReadHeader( out fieldNumber, out tag ) )
                 {
                     // Only field 1 is known here; any other field number is skipped whatever its
@@ -474,14 +474,14 @@ namespace PlayerIOClient.Internal
                     var field = fieldNumber;
                     if( field == 1 )
                     {
-                        if( tag == identifier1000.LengthDelimited )
+                        if( tag == WireType.LengthDelimited )
                         {
                             if( identifier248 == null ) identifier248 = new List<identifier105.identifier249>();
                             identifier248.Add( reader.ReadMessage( new identifier105.identifier249() ) );
                         }
                         else
                         {
-                            throw new identifier1015.identifier1016( 1, "Objects" );
+                            throw new ProtocolException.InvalidWireTypeException( 1, "Objects" );
                         }
                     }
                     else
@@ -503,7 +503,7 @@ namespace PlayerIOClient.Internal
                     {
                         if( entry != null )
                         {
-                            size += identifier1021.GetTagSize( 1 ) + identifier1021.GetMessageSize( entry, sizeCacheId );
+                            size += SizeCalculator.GetTagSize( 1 ) + SizeCalculator.GetMessageSize( entry, sizeCacheId );
                         }
                     }
                 }
@@ -516,7 +516,7 @@ namespace PlayerIOClient.Internal
         /// Stored object with key, version, properties and creator. Creator 0 is not written, so a
         /// creator of 0 cannot be told apart from an absent one after a round trip.
         /// </summary>
-        public class identifier249 : identifier996
+        public class identifier249 : IMessage
         {
             private string key;
             private string version;
@@ -528,16 +528,16 @@ namespace PlayerIOClient.Internal
             public List<identifier105.identifier228> identifier252 { get { return properties; } set { properties = value; } }
             public uint identifier253 { get { return creator; } set { creator = value; } }
 
-            public void Serialize( identifier1022 writer, object sizeCacheId )
+            public void Serialize( ProtobufWriter writer, object sizeCacheId )
             {
                 if( identifier250 != null )
                 {
-                    writer.WriteTag( 1, identifier1000.LengthDelimited );
+                    writer.WriteTag( 1, WireType.LengthDelimited );
                     writer.WriteString( identifier250 );
                 }
                 if( identifier251 != null )
                 {
-                    writer.WriteTag( 2, identifier1000.LengthDelimited );
+                    writer.WriteTag( 2, WireType.LengthDelimited );
                     writer.WriteString( identifier251 );
                 }
                 // Properties keep their list order on the wire, and Deserialize appends in arrival
@@ -548,65 +548,65 @@ namespace PlayerIOClient.Internal
                     {
                         if( property != null )
                         {
-                            writer.WriteTag( 3, identifier1000.LengthDelimited );
+                            writer.WriteTag( 3, WireType.LengthDelimited );
                             writer.WriteMessage(property, sizeCacheId );
                         }
                     }
                 }
                 if( identifier253 != 0 )
                 {
-                    writer.WriteTag( 4, identifier1000.Varint );
+                    writer.WriteTag( 4, WireType.Varint );
                     writer.WriteUInt32( identifier253 );
                 }
             }
 
-            public void Deserialize( identifier1020 reader )
+            public void Deserialize( ProtobufReader reader )
             {
                 int fieldNumber;
-                identifier1000 tag;
+                WireType tag;
                 while( reader.ReadHeader( out fieldNumber, out tag ) )
                 {
                     switch( fieldNumber )
                     {
                         case 1:
-                            if( tag == identifier1000.LengthDelimited )
+                            if( tag == WireType.LengthDelimited )
                             {
                                 identifier250 = reader.ReadString();
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016( 1, "Key" );
+                                throw new ProtocolException.InvalidWireTypeException( 1, "Key" );
                             }
                             break;
                         case 2:
-                            if( tag == identifier1000.LengthDelimited )
+                            if( tag == WireType.LengthDelimited )
                             {
                                 identifier251 = reader.ReadString();
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016( 2, "Version" );
+                                throw new ProtocolException.InvalidWireTypeException( 2, "Version" );
                             }
                             break;
                         case 3:
-                            if( tag == identifier1000.LengthDelimited )
+                            if( tag == WireType.LengthDelimited )
                             {
                                 if( identifier252 == null ) identifier252 = new List<identifier105.identifier228>();
                                 identifier252.Add( reader.ReadMessage( new identifier105.identifier228() ) );
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016( 3, "Properties" );
+                                throw new ProtocolException.InvalidWireTypeException( 3, "Properties" );
                             }
                             break;
                         case 4:
-                            if( tag == identifier1000.Varint )
+                            if( tag == WireType.Varint )
                             {
                                 identifier253 = reader.ReadUInt32();
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016( 4, "Creator" );
+                                throw new ProtocolException.InvalidWireTypeException( 4, "Creator" );
                             }
                             break;
                         default:
@@ -624,11 +624,11 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if( identifier250 != null )
                 {
-                    size += identifier1021.GetTagSize( 1 ) + identifier1021.GetStringSize( identifier250 );
+                    size += SizeCalculator.GetTagSize( 1 ) + SizeCalculator.GetStringSize( identifier250 );
                 }
                 if( identifier251 != null )
                 {
-                    size += identifier1021.GetTagSize( 2 ) + identifier1021.GetStringSize( identifier251 );
+                    size += SizeCalculator.GetTagSize( 2 ) + SizeCalculator.GetStringSize( identifier251 );
                 }
                 if( identifier252 != null && identifier252.Count > 0 )
                 {
@@ -636,13 +636,13 @@ namespace PlayerIOClient.Internal
                     {
                         if( property != null )
                         {
-                            size += identifier1021.GetTagSize( 3 ) + identifier1021.GetMessageSize( property, sizeCacheId );
+                            size += SizeCalculator.GetTagSize( 3 ) + SizeCalculator.GetMessageSize( property, sizeCacheId );
                         }
                     }
                 }
                 if( identifier253 != 0 )
                 {
-                    size += identifier1021.GetTagSize( 4 ) + identifier1021.GetUInt32Size( identifier253 );
+                    size += SizeCalculator.GetTagSize( 4 ) + SizeCalculator.GetUInt32Size( identifier253 );
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -715,13 +715,13 @@ namespace PlayerIOClient.Internal
         /// Request listing object ids to look up; each non-null id becomes a separate field 1
         /// entry.
         /// </summary>
-        public class identifier256 : identifier996
+        public class identifier256 : IMessage
         {
             private List<identifier105.identifier258> objectIds;
 
             public List<identifier105.identifier258> identifier257 { get { return objectIds; } set { objectIds = value; } }
 
-            public void Serialize( identifier1022 writer, object sizeCacheId )
+            public void Serialize( ProtobufWriter writer, object sizeCacheId )
             {
                 if( identifier257 != null && identifier257.Count > 0 )
                 {
@@ -729,30 +729,30 @@ namespace PlayerIOClient.Internal
                     {
                         if( objectId != null )
                         {
-                            writer.WriteTag( 1, identifier1000.LengthDelimited );
+                            writer.WriteTag( 1, WireType.LengthDelimited );
                             writer.WriteMessage( objectId, sizeCacheId );
                         }
                     }
                 }
             }
 
-            public void Deserialize( identifier1020 reader )
+            public void Deserialize( ProtobufReader reader )
             {
                 int fieldNumber;
-                identifier1000 tag;
+                WireType tag;
                 while( reader.ReadHeader( out fieldNumber, out tag ) )
                 {
                     var field = fieldNumber;
                     if( field == 1 )
                     {
-                        if( tag == identifier1000.LengthDelimited )
+                        if( tag == WireType.LengthDelimited )
                         {
                             if( identifier257 == null ) identifier257 = new List<identifier105.identifier258>();
                             identifier257.Add( reader.ReadMessage( new identifier105.identifier258() ) );
                         }
                         else
                         {
-                            throw new identifier1015.identifier1016( 1, "ObjectIds" );
+                            throw new ProtocolException.InvalidWireTypeException( 1, "ObjectIds" );
                         }
                     }
                     else
@@ -774,7 +774,7 @@ namespace PlayerIOClient.Internal
                     {
                         if( objectId != null )
                         {
-                            size += identifier1021.GetTagSize( 1 ) + identifier1021.GetMessageSize( objectId, sizeCacheId );
+                            size += SizeCalculator.GetTagSize( 1 ) + SizeCalculator.GetMessageSize( objectId, sizeCacheId );
                         }
                     }
                 }
@@ -787,7 +787,7 @@ namespace PlayerIOClient.Internal
         /// Object id made of a table name and a list of keys. Null keys are dropped when writing,
         /// so the key count on the receiving side can be smaller than the local list.
         /// </summary>
-        public class identifier258 : identifier996
+        public class identifier258 : IMessage
         {
             private string table;
             private List<string> keys;
@@ -795,11 +795,11 @@ namespace PlayerIOClient.Internal
             public string identifier259 { get { return table; } set { table = value; } }
             public List<string> identifier260 { get { return keys; } set { keys = value; } }
 
-            public void Serialize( identifier1022 writer, object sizeCacheId )
+            public void Serialize( ProtobufWriter writer, object sizeCacheId )
             {
                 if( identifier259 != null )
                 {
-                    writer.WriteTag( 1, identifier1000.LengthDelimited );
+                    writer.WriteTag( 1, WireType.LengthDelimited );
                     writer.WriteString( identifier259 );
                 }
                 if( identifier260 != null && identifier260.Count > 0 )
@@ -808,33 +808,33 @@ namespace PlayerIOClient.Internal
                     {
                         if( key != null )
                         {
-                            writer.WriteTag( 2, identifier1000.LengthDelimited );
+                            writer.WriteTag( 2, WireType.LengthDelimited );
                             writer.WriteString( key );
                         }
                     }
                 }
             }
 
-            public void Deserialize( identifier1020 reader )
+            public void Deserialize( ProtobufReader reader )
             {
                 int fieldNumber;
-                identifier1000 tag;
+                WireType tag;
                 while( reader.ReadHeader( out fieldNumber, out tag ) )
                 {
                     switch( fieldNumber )
                     {
                         case 1:
-                            if( tag == identifier1000.LengthDelimited )
+                            if( tag == WireType.LengthDelimited )
                             {
                                 identifier259 = reader.ReadString();
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016( 1, "Table" );
+                                throw new ProtocolException.InvalidWireTypeException( 1, "Table" );
                             }
                             break;
                         case 2:
-                            if( tag == identifier1000.LengthDelimited )
+                            if( tag == WireType.LengthDelimited )
                             {
                                 // Each field 2 entry adds one key in arrival order; the list stays
                                 // null when none arrive.
@@ -843,7 +843,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016( 2, "Keys" );
+                                throw new ProtocolException.InvalidWireTypeException( 2, "Keys" );
                             }
                             break;
                         default:
@@ -861,7 +861,7 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if( identifier259 != null )
                 {
-                    size += identifier1021.GetTagSize( 1 ) + identifier1021.GetStringSize( identifier259 );
+                    size += SizeCalculator.GetTagSize( 1 ) + SizeCalculator.GetStringSize( identifier259 );
                 }
                 if( identifier260 != null && identifier260.Count > 0 )
                 {
@@ -869,7 +869,7 @@ namespace PlayerIOClient.Internal
                     {
                         if( key != null )
                         {
-                            size += identifier1021.GetTagSize( 2 ) + identifier1021.GetStringSize( key );
+                            size += SizeCalculator.GetTagSize( 2 ) + SizeCalculator.GetStringSize( key );
                         }
                     }
                 }
@@ -881,13 +881,13 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Response holding the looked-up stored objects as repeated field 1 entries.
         /// </summary>
-        public class identifier261 : identifier996
+        public class identifier261 : IMessage
         {
             private List<identifier105.identifier249> objects;
 
             public List<identifier105.identifier249> identifier262 { get { return objects; } set { objects = value; } }
 
-            public void Serialize( identifier1022 writer, object sizeCacheId )
+            public void Serialize( ProtobufWriter writer, object sizeCacheId )
             {
                 if( identifier262 != null && identifier262.Count > 0 )
                 {
@@ -895,30 +895,30 @@ namespace PlayerIOClient.Internal
                     {
                         if( entry != null )
                         {
-                            writer.WriteTag( 1, identifier1000.LengthDelimited );
+                            writer.WriteTag( 1, WireType.LengthDelimited );
                             writer.WriteMessage( entry, sizeCacheId );
                         }
                     }
                 }
             }
 
-            public void Deserialize( identifier1020 reader )
+            public void Deserialize( ProtobufReader reader )
             {
                 int fieldNumber;
-                identifier1000 tag;
+                WireType tag;
                 while( reader.ReadHeader( out fieldNumber, out tag ) )
                 {
                     var field = fieldNumber;
                     if( field == 1 )
                     {
-                        if( tag == identifier1000.LengthDelimited )
+                        if( tag == WireType.LengthDelimited )
                         {
                             if( identifier262 == null ) identifier262 = new List<identifier105.identifier249>();
                             identifier262.Add( reader.ReadMessage( new identifier105.identifier249() ) );
                         }
                         else
                         {
-                            throw new identifier1015.identifier1016( 1, "Objects" );
+                            throw new ProtocolException.InvalidWireTypeException( 1, "Objects" );
                         }
                     }
                     else
@@ -940,7 +940,7 @@ namespace PlayerIOClient.Internal
                     {
                         if( entry != null )
                         {
-                            size += identifier1021.GetTagSize( 1 ) + identifier1021.GetMessageSize( entry, sizeCacheId );
+                            size += SizeCalculator.GetTagSize( 1 ) + SizeCalculator.GetMessageSize( entry, sizeCacheId );
                         }
                     }
                 }
@@ -1001,7 +1001,7 @@ namespace PlayerIOClient.Internal
 
             private bool inUse = false;
         }
-        public partial class identifier264 : identifier996
+        public partial class identifier264 : IMessage
         {
             private identifier105.identifier276 item;
             private List<identifier105.Changeset> entries;

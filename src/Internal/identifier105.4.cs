@@ -5,7 +5,7 @@ namespace PlayerIOClient.Internal
 {
     public abstract partial class identifier105
     {
-        public partial class identifier264 : identifier996
+        public partial class identifier264 : IMessage
         {
             private object cachedSizeId = null;
             private int cachedSize = 0;
@@ -14,13 +14,13 @@ namespace PlayerIOClient.Internal
             /// Must write exactly the fields CalculateSize counts, with the same conditions, or a
             /// length prefix computed from the cached size will disagree with the bytes written.
             /// </summary>
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 // NoLocks is the default and is omitted from the wire; a reader that sees no field
                 // 1 leaves the lock type at its default, so omitting it round-trips.
                 if (identifier265 != identifier276.NoLocks)
                 {
-                    writer.WriteTag(1, identifier1000.Varint);
+                    writer.WriteTag(1, WireType.Varint);
                     writer.WriteInt32((int)identifier265);
                 }
                 // Null entries in the list are skipped both here and in CalculateSize; keep the
@@ -31,7 +31,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            writer.WriteTag(2, identifier1000.LengthDelimited);
+                            writer.WriteTag(2, WireType.LengthDelimited);
                             // The same sizeCacheId is passed down so nested messages reuse sizes
                             // already computed for this write pass.
                             writer.WriteMessage(element, sizeCacheId);
@@ -42,7 +42,7 @@ namespace PlayerIOClient.Internal
                 // save bytes.
                 if (identifier267)
                 {
-                    writer.WriteTag(3, identifier1000.Varint);
+                    writer.WriteTag(3, WireType.Varint);
                     writer.WriteBool(identifier267);
                 }
             }
@@ -51,16 +51,16 @@ namespace PlayerIOClient.Internal
             /// Fields may arrive in any order and repeated fields accumulate; unknown field numbers
             /// are skipped so newer senders stay readable.
             /// </summary>
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int field;
-                identifier1000 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out field, out wireType))
                 {
                     switch (field)
                     {
                         case 1:
-                            if (wireType == identifier1000.Varint)
+                            if (wireType == WireType.Varint)
                             {
                                 identifier265 = (identifier276)reader.ReadInt32();
                             }
@@ -68,11 +68,11 @@ namespace PlayerIOClient.Internal
                             {
                                 // A known field with the wrong wire type is treated as corrupt
                                 // input rather than skipped.
-                                throw new identifier1015.identifier1016(1, "LockType");
+                                throw new ProtocolException.InvalidWireTypeException(1, "LockType");
                             }
                             break;
                         case 2:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 // The list is created lazily on the first element, so a message
                                 // with no changesets leaves the property null, not empty.
@@ -84,17 +84,17 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016(2, "Changesets");
+                                throw new ProtocolException.InvalidWireTypeException(2, "Changesets");
                             }
                             break;
                         case 3:
-                            if (wireType == identifier1000.Varint)
+                            if (wireType == WireType.Varint)
                             {
                                 identifier267 = reader.ReadBool();
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016(3, "CreateIfMissing");
+                                throw new ProtocolException.InvalidWireTypeException(3, "CreateIfMissing");
                             }
                             break;
                         default:
@@ -121,7 +121,7 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if (identifier265 != identifier276.NoLocks)
                 {
-                    size += identifier1021.GetTagSize(1) + identifier1021.GetInt32Size((int)identifier265);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetInt32Size((int)identifier265);
                 }
                 if (identifier266 != null && identifier266.Count > 0)
                 {
@@ -129,13 +129,13 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            size += identifier1021.GetTagSize(2) + identifier1021.GetMessageSize(element, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(element, sizeCacheId);
                         }
                     }
                 }
                 if (identifier267)
                 {
-                    size += identifier1021.GetTagSize(3) + identifier1021.GetBoolSize(identifier267);
+                    size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetBoolSize(identifier267);
                 }
                 // The token and size are stored together so a later call with the same token skips
                 // the walk over nested messages.
@@ -149,7 +149,7 @@ namespace PlayerIOClient.Internal
         /// One object's changes within a save batch: target table and key, an optional version
         /// precondition, and the list of property changes.
         /// </summary>
-        public class Changeset : identifier996
+        public class Changeset : IMessage
         {
             private string table;
             private string key;
@@ -189,23 +189,23 @@ namespace PlayerIOClient.Internal
                 set { fullOverwrite = value; }
             }
 
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if (Table != null)
                 {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Table);
                 }
                 if (Key != null)
                 {
-                    writer.WriteTag(2, identifier1000.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(Key);
                 }
                 // A null version is omitted entirely; an empty string is still written, so null
                 // and empty are distinct on the wire.
                 if (OnlyIfVersion != null)
                 {
-                    writer.WriteTag(3, identifier1000.LengthDelimited);
+                    writer.WriteTag(3, WireType.LengthDelimited);
                     writer.WriteString(OnlyIfVersion);
                 }
                 if (Changes != null && Changes.Count > 0)
@@ -214,7 +214,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            writer.WriteTag(4, identifier1000.LengthDelimited);
+                            writer.WriteTag(4, WireType.LengthDelimited);
                             writer.WriteMessage(element, sizeCacheId);
                         }
                     }
@@ -223,51 +223,51 @@ namespace PlayerIOClient.Internal
                 // the wire.
                 if (FullOverwrite)
                 {
-                    writer.WriteTag(5, identifier1000.Varint);
+                    writer.WriteTag(5, WireType.Varint);
                     writer.WriteBool(FullOverwrite);
                 }
             }
 
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int field;
-                identifier1000 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out field, out wireType))
                 {
                     switch (field)
                     {
                         case 1:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 Table = reader.ReadString();
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016(1, "Table");
+                                throw new ProtocolException.InvalidWireTypeException(1, "Table");
                             }
                             break;
                         case 2:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 Key = reader.ReadString();
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016(2, "Key");
+                                throw new ProtocolException.InvalidWireTypeException(2, "Key");
                             }
                             break;
                         case 3:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 OnlyIfVersion = reader.ReadString();
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016(3, "OnlyIfVersion");
+                                throw new ProtocolException.InvalidWireTypeException(3, "OnlyIfVersion");
                             }
                             break;
                         case 4:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 if (Changes == null)
                                 {
@@ -279,17 +279,17 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016(4, "Changes");
+                                throw new ProtocolException.InvalidWireTypeException(4, "Changes");
                             }
                             break;
                         case 5:
-                            if (wireType == identifier1000.Varint)
+                            if (wireType == WireType.Varint)
                             {
                                 FullOverwrite = reader.ReadBool();
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016(5, "FullOverwrite");
+                                throw new ProtocolException.InvalidWireTypeException(5, "FullOverwrite");
                             }
                             break;
                         default:
@@ -311,15 +311,15 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if (Table != null)
                 {
-                    size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(Table);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Table);
                 }
                 if (Key != null)
                 {
-                    size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(Key);
+                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Key);
                 }
                 if (OnlyIfVersion != null)
                 {
-                    size += identifier1021.GetTagSize(3) + identifier1021.GetStringSize(OnlyIfVersion);
+                    size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(OnlyIfVersion);
                 }
                 if (Changes != null && Changes.Count > 0)
                 {
@@ -327,13 +327,13 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            size += identifier1021.GetTagSize(4) + identifier1021.GetMessageSize(element, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetMessageSize(element, sizeCacheId);
                         }
                     }
                 }
                 if (FullOverwrite)
                 {
-                    size += identifier1021.GetTagSize(5) + identifier1021.GetBoolSize(FullOverwrite);
+                    size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetBoolSize(FullOverwrite);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -344,7 +344,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Result of a save: one version string per entry, in wire order.
         /// </summary>
-        public class SaveChangesOutput : identifier996
+        public class SaveChangesOutput : IMessage
         {
             private List<string> versions;
             private object cachedSizeId = null;
@@ -356,7 +356,7 @@ namespace PlayerIOClient.Internal
                 set { versions = value; }
             }
 
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if (Versions != null && Versions.Count > 0)
                 {
@@ -366,22 +366,22 @@ namespace PlayerIOClient.Internal
                         // Versions.Count; CalculateSize skips the same entries.
                         if (element != null)
                         {
-                            writer.WriteTag(1, identifier1000.LengthDelimited);
+                            writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteString(element);
                         }
                     }
                 }
             }
 
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int field;
-                identifier1000 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out field, out wireType))
                 {
                     if (field == 1)
                     {
-                        if (wireType == identifier1000.LengthDelimited)
+                        if (wireType == WireType.LengthDelimited)
                         {
                             if (Versions == null)
                             {
@@ -391,7 +391,7 @@ namespace PlayerIOClient.Internal
                         }
                         else
                         {
-                            throw new identifier1015.identifier1016(1, "Versions");
+                            throw new ProtocolException.InvalidWireTypeException(1, "Versions");
                         }
                     }
                     else
@@ -415,7 +415,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(element);
+                            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(element);
                         }
                     }
                 }
@@ -497,7 +497,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Request body carrying a list of object ids, each sent as a repeated field 1 message.
         /// </summary>
-        public class ObjectIdsArgs : identifier996
+        public class ObjectIdsArgs : IMessage
         {
             private List<identifier258> objectIds;
             private object cachedSizeId = null;
@@ -509,7 +509,7 @@ namespace PlayerIOClient.Internal
                 set { objectIds = value; }
             }
 
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if (ObjectIds != null && ObjectIds.Count > 0)
                 {
@@ -517,22 +517,22 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            writer.WriteTag(1, identifier1000.LengthDelimited);
+                            writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteMessage(element, sizeCacheId);
                         }
                     }
                 }
             }
 
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int field;
-                identifier1000 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out field, out wireType))
                 {
                     if (field == 1)
                     {
-                        if (wireType == identifier1000.LengthDelimited)
+                        if (wireType == WireType.LengthDelimited)
                         {
                             if (ObjectIds == null)
                             {
@@ -542,7 +542,7 @@ namespace PlayerIOClient.Internal
                         }
                         else
                         {
-                            throw new identifier1015.identifier1016(1, "ObjectIds");
+                            throw new ProtocolException.InvalidWireTypeException(1, "ObjectIds");
                         }
                     }
                     else
@@ -566,7 +566,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            size += identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(element, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(element, sizeCacheId);
                         }
                     }
                 }
@@ -580,19 +580,19 @@ namespace PlayerIOClient.Internal
         /// Message with no fields; deserialization reads and discards everything so any reply body
         /// is accepted.
         /// </summary>
-        public class EmptyOutput : identifier996
+        public class EmptyOutput : IMessage
         {
             private object cachedSizeId = null;
             private int cachedSize = 0;
 
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
             }
 
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int field;
-                identifier1000 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out field, out wireType))
                 {
                     reader.Skip(field, wireType);
@@ -666,7 +666,7 @@ namespace PlayerIOClient.Internal
         /// Request for objects whose index equals the given value, which may be a multi-part value
         /// with one entry per index property.
         /// </summary>
-        public class LoadIndexArgs : identifier996
+        public class LoadIndexArgs : IMessage
         {
             private string table;
             private string index;
@@ -699,16 +699,16 @@ namespace PlayerIOClient.Internal
                 set { limit = value; }
             }
 
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if (Table != null)
                 {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Table);
                 }
                 if (Index != null)
                 {
-                    writer.WriteTag(2, identifier1000.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(Index);
                 }
                 // Index value parts are written in list order; reordering the list changes which
@@ -719,7 +719,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            writer.WriteTag(3, identifier1000.LengthDelimited);
+                            writer.WriteTag(3, WireType.LengthDelimited);
                             writer.WriteMessage(element, sizeCacheId);
                         }
                     }
@@ -728,41 +728,41 @@ namespace PlayerIOClient.Internal
                 // receiver.
                 if (Limit != 0)
                 {
-                    writer.WriteTag(4, identifier1000.Varint);
+                    writer.WriteTag(4, WireType.Varint);
                     writer.WriteInt32(Limit);
                 }
             }
 
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int field;
-                identifier1000 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out field, out wireType))
                 {
                     switch (field)
                     {
                         case 1:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 Table = reader.ReadString();
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016(1, "Table");
+                                throw new ProtocolException.InvalidWireTypeException(1, "Table");
                             }
                             break;
                         case 2:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 Index = reader.ReadString();
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016(2, "Index");
+                                throw new ProtocolException.InvalidWireTypeException(2, "Index");
                             }
                             break;
                         case 3:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 if (IndexValue == null)
                                 {
@@ -772,17 +772,17 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016(3, "IndexValue");
+                                throw new ProtocolException.InvalidWireTypeException(3, "IndexValue");
                             }
                             break;
                         case 4:
-                            if (wireType == identifier1000.Varint)
+                            if (wireType == WireType.Varint)
                             {
                                 Limit = reader.ReadInt32();
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016(4, "Limit");
+                                throw new ProtocolException.InvalidWireTypeException(4, "Limit");
                             }
                             break;
                         default:
@@ -802,11 +802,11 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if (Table != null)
                 {
-                    size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(Table);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Table);
                 }
                 if (Index != null)
                 {
-                    size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(Index);
+                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Index);
                 }
                 if (IndexValue != null && IndexValue.Count > 0)
                 {
@@ -814,13 +814,13 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            size += identifier1021.GetTagSize(3) + identifier1021.GetMessageSize(element, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(element, sizeCacheId);
                         }
                     }
                 }
                 if (Limit != 0)
                 {
-                    size += identifier1021.GetTagSize(4) + identifier1021.GetInt32Size(Limit);
+                    size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetInt32Size(Limit);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -831,7 +831,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Objects returned for an index lookup, in the order they appear on the wire.
         /// </summary>
-        public class LoadIndexOutput : identifier996
+        public class LoadIndexOutput : IMessage
         {
             private List<identifier249> objects;
             private object cachedSizeId = null;
@@ -843,7 +843,7 @@ namespace PlayerIOClient.Internal
                 set { objects = value; }
             }
 
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if (Objects != null && Objects.Count > 0)
                 {
@@ -851,22 +851,22 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            writer.WriteTag(1, identifier1000.LengthDelimited);
+                            writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteMessage(element, sizeCacheId);
                         }
                     }
                 }
             }
 
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int field;
-                identifier1000 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out field, out wireType))
                 {
                     if (field == 1)
                     {
-                        if (wireType == identifier1000.LengthDelimited)
+                        if (wireType == WireType.LengthDelimited)
                         {
                             if (Objects == null)
                             {
@@ -876,7 +876,7 @@ namespace PlayerIOClient.Internal
                         }
                         else
                         {
-                            throw new identifier1015.identifier1016(1, "Objects");
+                            throw new ProtocolException.InvalidWireTypeException(1, "Objects");
                         }
                     }
                     else
@@ -900,7 +900,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            size += identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(element, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(element, sizeCacheId);
                         }
                     }
                 }
@@ -971,7 +971,7 @@ namespace PlayerIOClient.Internal
         /// Request for objects whose index value lies between a start and a stop value, each
         /// possibly multi-part.
         /// </summary>
-        public class LoadIndexRangeArgs : identifier996
+        public class LoadIndexRangeArgs : IMessage
         {
             private string table;
             private string index;
@@ -1011,16 +1011,16 @@ namespace PlayerIOClient.Internal
                 set { limit = value; }
             }
 
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if (Table != null)
                 {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Table);
                 }
                 if (Index != null)
                 {
-                    writer.WriteTag(2, identifier1000.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(Index);
                 }
                 // Start parts go in field 3 and stop parts in field 4; a null or empty list omits
@@ -1031,7 +1031,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            writer.WriteTag(3, identifier1000.LengthDelimited);
+                            writer.WriteTag(3, WireType.LengthDelimited);
                             writer.WriteMessage(element, sizeCacheId);
                         }
                     }
@@ -1042,7 +1042,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            writer.WriteTag(4, identifier1000.LengthDelimited);
+                            writer.WriteTag(4, WireType.LengthDelimited);
                             writer.WriteMessage(element, sizeCacheId);
                         }
                     }
@@ -1050,41 +1050,41 @@ namespace PlayerIOClient.Internal
                 // As with the exact lookup, zero means the limit field is left out.
                 if (Limit != 0)
                 {
-                    writer.WriteTag(5, identifier1000.Varint);
+                    writer.WriteTag(5, WireType.Varint);
                     writer.WriteInt32(Limit);
                 }
             }
 
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int field;
-                identifier1000 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out field, out wireType))
                 {
                     switch (field)
                     {
                         case 1:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 Table = reader.ReadString();
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016(1, "Table");
+                                throw new ProtocolException.InvalidWireTypeException(1, "Table");
                             }
                             break;
                         case 2:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 Index = reader.ReadString();
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016(2, "Index");
+                                throw new ProtocolException.InvalidWireTypeException(2, "Index");
                             }
                             break;
                         case 3:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 if (StartIndexValue == null)
                                 {
@@ -1094,11 +1094,11 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016(3, "StartIndexValue");
+                                throw new ProtocolException.InvalidWireTypeException(3, "StartIndexValue");
                             }
                             break;
                         case 4:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 if (StopIndexValue == null)
                                 {
@@ -1108,17 +1108,17 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016(4, "StopIndexValue");
+                                throw new ProtocolException.InvalidWireTypeException(4, "StopIndexValue");
                             }
                             break;
                         case 5:
-                            if (wireType == identifier1000.Varint)
+                            if (wireType == WireType.Varint)
                             {
                                 Limit = reader.ReadInt32();
                             }
                             else
                             {
-                                throw new identifier1015.identifier1016(5, "Limit");
+                                throw new ProtocolException.InvalidWireTypeException(5, "Limit");
                             }
                             break;
                         default:
@@ -1142,11 +1142,11 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if (Table != null)
                 {
-                    size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(Table);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Table);
                 }
                 if (Index != null)
                 {
-                    size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(Index);
+                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Index);
                 }
                 if (StartIndexValue != null && StartIndexValue.Count > 0)
                 {
@@ -1154,7 +1154,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            size += identifier1021.GetTagSize(3) + identifier1021.GetMessageSize(element, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(element, sizeCacheId);
                         }
                     }
                 }
@@ -1164,13 +1164,13 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            size += identifier1021.GetTagSize(4) + identifier1021.GetMessageSize(element, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetMessageSize(element, sizeCacheId);
                         }
                     }
                 }
                 if (Limit != 0)
                 {
-                    size += identifier1021.GetTagSize(5) + identifier1021.GetInt32Size(Limit);
+                    size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetInt32Size(Limit);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -1181,7 +1181,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Objects returned for an index range lookup; layout matches the exact-lookup output.
         /// </summary>
-        public class LoadIndexRangeOutput : identifier996
+        public class LoadIndexRangeOutput : IMessage
         {
             private List<identifier249> objects;
             private object cachedSizeId = null;
@@ -1193,7 +1193,7 @@ namespace PlayerIOClient.Internal
                 set { objects = value; }
             }
 
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if (Objects != null && Objects.Count > 0)
                 {
@@ -1201,22 +1201,22 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            writer.WriteTag(1, identifier1000.LengthDelimited);
+                            writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteMessage(element, sizeCacheId);
                         }
                     }
                 }
             }
 
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int field;
-                identifier1000 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out field, out wireType))
                 {
                     if (field == 1)
                     {
-                        if (wireType == identifier1000.LengthDelimited)
+                        if (wireType == WireType.LengthDelimited)
                         {
                             if (Objects == null)
                             {
@@ -1226,7 +1226,7 @@ namespace PlayerIOClient.Internal
                         }
                         else
                         {
-                            throw new identifier1015.identifier1016(1, "Objects");
+                            throw new ProtocolException.InvalidWireTypeException(1, "Objects");
                         }
                     }
                     else
@@ -1250,7 +1250,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            size += identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(element, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(element, sizeCacheId);
                         }
                     }
                 }

@@ -68,7 +68,7 @@ namespace PlayerIOClient.Internal {
         /// are field 3 and the stop values are field 4. Both lists are repeated, with one tag per
         /// element.
         /// </summary>
-        public class identifier299 : identifier996 {
+        public class identifier299 : IMessage {
             private string _Table;
             private string _Index;
             private List<identifier231> _StartIndexValue;
@@ -109,13 +109,13 @@ namespace PlayerIOClient.Internal {
             /// A null or empty field is left off the wire, so a receiver cannot tell null from
             /// absent. Tags go out in ascending field order.
             /// </summary>
-            public void Serialize(identifier1022 writer, object sizeCacheId) {
+            public void Serialize(ProtobufWriter writer, object sizeCacheId) {
                 if (_Table != null) {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(_Table);
                 }
                 if (_Index != null) {
-                    writer.WriteTag(2, identifier1000.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(_Index);
                 }
                 // Null elements inside the list are dropped silently. A list such as [a, null, b]
@@ -123,14 +123,14 @@ namespace PlayerIOClient.Internal {
                 if (_StartIndexValue != null && _StartIndexValue.Count > 0)
                     foreach (identifier231 value in _StartIndexValue) {
                         if (value != null) {
-                            writer.WriteTag(3, identifier1000.LengthDelimited);
+                            writer.WriteTag(3, WireType.LengthDelimited);
                             writer.WriteMessage(value, sizeCacheId);
                         }
                     }
                 if (_StopIndexValue != null && _StopIndexValue.Count > 0)
                     foreach (identifier231 value2 in _StopIndexValue) {
                         if (value2 != null) {
-                            writer.WriteTag(4, identifier1000.LengthDelimited);
+                            writer.WriteTag(4, WireType.LengthDelimited);
                             writer.WriteMessage(value2, sizeCacheId);
                         }
                     }
@@ -139,23 +139,23 @@ namespace PlayerIOClient.Internal {
             /// Unknown field numbers are skipped so newer senders can add fields. A known field
             /// with the wrong wire type throws instead of being skipped.
             /// </summary>
-            public void Deserialize(identifier1020 reader) {
+            public void Deserialize(ProtobufReader reader) {
                 while (reader.ReadHeader(out var fieldNumber, out var wireType))
                     switch (fieldNumber) {
                         case 1:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 _Table = reader.ReadString();
                             else
-                                throw new identifier1015.identifier1016(1, "Table");
+                                throw new ProtocolException.InvalidWireTypeException(1, "Table");
                             break;
                         case 2:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 _Index = reader.ReadString();
                             else
-                                throw new identifier1015.identifier1016(2, "Index");
+                                throw new ProtocolException.InvalidWireTypeException(2, "Index");
                             break;
                         case 3:
-                            if (wireType == identifier1000.LengthDelimited) {
+                            if (wireType == WireType.LengthDelimited) {
                                 // The lists are created lazily and appended to, never replaced.
                                 // Deserializing into an instance that already holds values adds to
                                 // the old entries rather than clearing them. A message with no
@@ -164,15 +164,15 @@ namespace PlayerIOClient.Internal {
                                     _StartIndexValue = new List<identifier231>();
                                 _StartIndexValue.Add(reader.ReadMessage(new identifier231()));
                             } else
-                                throw new identifier1015.identifier1016(3, "StartIndexValue");
+                                throw new ProtocolException.InvalidWireTypeException(3, "StartIndexValue");
                             break;
                         case 4:
-                            if (wireType == identifier1000.LengthDelimited) {
+                            if (wireType == WireType.LengthDelimited) {
                                 if (_StopIndexValue == null)
                                     _StopIndexValue = new List<identifier231>();
                                 _StopIndexValue.Add(reader.ReadMessage(new identifier231()));
                             } else
-                                throw new identifier1015.identifier1016(4, "StopIndexValue");
+                                throw new ProtocolException.InvalidWireTypeException(4, "StopIndexValue");
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -189,20 +189,20 @@ namespace PlayerIOClient.Internal {
                     return cachedSize;
                 int num = 0;
                 if (_Table != null)
-                    num += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(_Table);
+                    num += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(_Table);
                 if (_Index != null)
-                    num += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(_Index);
+                    num += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(_Index);
                 // This must skip nulls exactly as Serialize does. Otherwise the computed size
                 // would not match the bytes written.
                 if (_StartIndexValue != null && _StartIndexValue.Count > 0)
                     foreach (identifier231 startIndexValue in _StartIndexValue) {
                         if (startIndexValue != null)
-                            num += identifier1021.GetTagSize(3) + identifier1021.GetMessageSize(startIndexValue, sizeCacheId);
+                            num += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(startIndexValue, sizeCacheId);
                     }
                 if (_StopIndexValue != null && _StopIndexValue.Count > 0)
                     foreach (identifier231 stopIndexValue in _StopIndexValue) {
                         if (stopIndexValue != null)
-                            num += identifier1021.GetTagSize(4) + identifier1021.GetMessageSize(stopIndexValue, sizeCacheId);
+                            num += SizeCalculator.GetTagSize(4) + SizeCalculator.GetMessageSize(stopIndexValue, sizeCacheId);
                     }
                 cachedSizeId = sizeCacheId;
                 cachedSize = num;
@@ -215,10 +215,10 @@ namespace PlayerIOClient.Internal {
         /// Empty reply for call id 100. It writes nothing, skips every field it reads, and always
         /// reports size 0.
         /// </summary>
-        public class identifier304 : identifier996 {
-            public void Serialize(identifier1022 writer, object sizeCacheId) {
+        public class identifier304 : IMessage {
+            public void Serialize(ProtobufWriter writer, object sizeCacheId) {
             }
-            public void Deserialize(identifier1020 reader) {
+            public void Deserialize(ProtobufReader reader) {
                 while (reader.ReadHeader(out var fieldNumber, out var wireType)) reader.Skip(fieldNumber, wireType);
             }
             public int CalculateSize(object sizeCacheId) {
@@ -286,10 +286,10 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Empty request for call id 103. Its serialized form is zero bytes.
         /// </summary>
-        public class identifier306 : identifier996 {
-            public void Serialize(identifier1022 writer, object sizeCacheId) {
+        public class identifier306 : IMessage {
+            public void Serialize(ProtobufWriter writer, object sizeCacheId) {
             }
-            public void Deserialize(identifier1020 reader) {
+            public void Deserialize(ProtobufReader reader) {
                 while (reader.ReadHeader(out var fieldNumber, out var wireType)) reader.Skip(fieldNumber, wireType);
             }
             public int CalculateSize(object sizeCacheId) {
@@ -308,7 +308,7 @@ namespace PlayerIOClient.Internal {
         /// message. When that field is absent the property stays null, so Convert implementations
         /// must allow null.
         /// </summary>
-        public class identifier307 : identifier996 {
+        public class identifier307 : IMessage {
             private identifier249 _PlayerObject;
             public identifier249 identifier308 {
                 get {
@@ -318,9 +318,9 @@ namespace PlayerIOClient.Internal {
                     _PlayerObject = value;
                 }
             }
-            public void Serialize(identifier1022 writer, object sizeCacheId) {
+            public void Serialize(ProtobufWriter writer, object sizeCacheId) {
                 if (_PlayerObject != null) {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteMessage(_PlayerObject, sizeCacheId);
                 }
             }
@@ -328,14 +328,14 @@ namespace PlayerIOClient.Internal {
             /// If field 1 appears more than once, the last occurrence wins, because each read
             /// replaces _PlayerObject.
             /// </summary>
-            public void Deserialize(identifier1020 reader) {
+            public void Deserialize(ProtobufReader reader) {
                 while (reader.ReadHeader(out var fieldNumber, out var wireType))
                     switch (fieldNumber) {
                         case 1:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 _PlayerObject = reader.ReadMessage(new identifier249());
                             else
-                                throw new identifier1015.identifier1016(1, "PlayerObject");
+                                throw new ProtocolException.InvalidWireTypeException(1, "PlayerObject");
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -347,7 +347,7 @@ namespace PlayerIOClient.Internal {
                     return cachedSize;
                 int num = 0;
                 if (_PlayerObject != null)
-                    num += identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(_PlayerObject, sizeCacheId);
+                    num += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(_PlayerObject, sizeCacheId);
                 cachedSizeId = sizeCacheId;
                 cachedSize = num;
                 return num;
@@ -389,7 +389,7 @@ namespace PlayerIOClient.Internal {
         /// Request for call id 160, carrying Page and PageSize as unsigned varints in fields 1 and
         /// 2.
         /// </summary>
-        public class identifier310 : identifier996 {
+        public class identifier310 : IMessage {
             private uint _Page;
             private uint _PageSize;
             public uint identifier311 {
@@ -414,13 +414,13 @@ namespace PlayerIOClient.Internal {
             /// Page = 2 and PageSize = 10 give two fields. If the tag and value sizes are 1 byte
             /// each, the message totals 4 bytes.
             /// </summary>
-            public void Serialize(identifier1022 writer, object sizeCacheId) {
+            public void Serialize(ProtobufWriter writer, object sizeCacheId) {
                 if (_Page != 0) {
-                    writer.WriteTag(1, identifier1000.Varint);
+                    writer.WriteTag(1, WireType.Varint);
                     writer.WriteUInt32(_Page);
                 }
                 if (_PageSize != 0) {
-                    writer.WriteTag(2, identifier1000.Varint);
+                    writer.WriteTag(2, WireType.Varint);
                     writer.WriteUInt32(_PageSize);
                 }
             }
@@ -428,20 +428,20 @@ namespace PlayerIOClient.Internal {
             /// Reading a message that omits a field leaves that field at its current value, which
             /// is 0 on a new instance.
             /// </summary>
-            public void Deserialize(identifier1020 reader) {
+            public void Deserialize(ProtobufReader reader) {
                 while (reader.ReadHeader(out var fieldNumber, out var wireType))
                     switch (fieldNumber) {
                         case 1:
-                            if (wireType == identifier1000.Varint)
+                            if (wireType == WireType.Varint)
                                 _Page = reader.ReadUInt32();
                             else
-                                throw new identifier1015.identifier1016(1, "Page");
+                                throw new ProtocolException.InvalidWireTypeException(1, "Page");
                             break;
                         case 2:
-                            if (wireType == identifier1000.Varint)
+                            if (wireType == WireType.Varint)
                                 _PageSize = reader.ReadUInt32();
                             else
-                                throw new identifier1015.identifier1016(2, "PageSize");
+                                throw new ProtocolException.InvalidWireTypeException(2, "PageSize");
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -453,9 +453,9 @@ namespace PlayerIOClient.Internal {
                     return cachedSize;
                 int num = 0;
                 if (_Page != 0)
-                    num += identifier1021.GetTagSize(1) + identifier1021.GetUInt32Size(_Page);
+                    num += SizeCalculator.GetTagSize(1) + SizeCalculator.GetUInt32Size(_Page);
                 if (_PageSize != 0)
-                    num += identifier1021.GetTagSize(2) + identifier1021.GetUInt32Size(_PageSize);
+                    num += SizeCalculator.GetTagSize(2) + SizeCalculator.GetUInt32Size(_PageSize);
                 cachedSizeId = sizeCacheId;
                 cachedSize = num;
                 return num;
@@ -467,7 +467,7 @@ namespace PlayerIOClient.Internal {
         /// Reply for call id 160. Each entry is one repeated field-1 message. An empty page leaves
         /// the list null, not empty.
         /// </summary>
-        public class identifier313 : identifier996 {
+        public class identifier313 : IMessage {
             private List<identifier315> _Entries;
             public List<identifier315> identifier314 {
                 get {
@@ -477,11 +477,11 @@ namespace PlayerIOClient.Internal {
                     _Entries = value;
                 }
             }
-            public void Serialize(identifier1022 writer, object sizeCacheId) {
+            public void Serialize(ProtobufWriter writer, object sizeCacheId) {
                 if (_Entries != null && _Entries.Count > 0)
                     foreach (identifier315 value in _Entries) {
                         if (value != null) {
-                            writer.WriteTag(1, identifier1000.LengthDelimited);
+                            writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteMessage(value, sizeCacheId);
                         }
                     }
@@ -490,16 +490,16 @@ namespace PlayerIOClient.Internal {
             /// Entries are appended in the order they arrive on the wire, so the list keeps the
             /// sender's ordering.
             /// </summary>
-            public void Deserialize(identifier1020 reader) {
+            public void Deserialize(ProtobufReader reader) {
                 while (reader.ReadHeader(out var fieldNumber, out var wireType))
                     switch (fieldNumber) {
                         case 1:
-                            if (wireType == identifier1000.LengthDelimited) {
+                            if (wireType == WireType.LengthDelimited) {
                                 if (_Entries == null)
                                     _Entries = new List<identifier315>();
                                 _Entries.Add(reader.ReadMessage(new identifier315()));
                             } else
-                                throw new identifier1015.identifier1016(1, "Entries");
+                                throw new ProtocolException.InvalidWireTypeException(1, "Entries");
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -513,7 +513,7 @@ namespace PlayerIOClient.Internal {
                 if (_Entries != null && _Entries.Count > 0)
                     foreach (identifier315 entries in _Entries) {
                         if (entries != null)
-                            num += identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(entries, sizeCacheId);
+                            num += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(entries, sizeCacheId);
                     }
                 cachedSizeId = sizeCacheId;
                 cachedSize = num;
@@ -527,7 +527,7 @@ namespace PlayerIOClient.Internal {
         /// ProviderTransactionId and ProviderPrice are fields 1 through 7. ProviderPrice travels as
         /// a string, not a number.
         /// </summary>
-        public class identifier315 : identifier996 {
+        public class identifier315 : IMessage {
             private int _Amount;
             private string _Type;
             private long _Timestamp;
@@ -596,17 +596,17 @@ namespace PlayerIOClient.Internal {
             /// fresh instance and cannot be told apart from a missing field. Negative values are
             /// still written.
             /// </summary>
-            public void Serialize(identifier1022 writer, object sizeCacheId) {
+            public void Serialize(ProtobufWriter writer, object sizeCacheId) {
                 if (_Amount != 0) {
-                    writer.WriteTag(1, identifier1000.Varint);
+                    writer.WriteTag(1, WireType.Varint);
                     writer.WriteInt32(_Amount);
                 }
                 if (_Type != null) {
-                    writer.WriteTag(2, identifier1000.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(_Type);
                 }
                 if (_Timestamp != 0L) {
-                    writer.WriteTag(3, identifier1000.Varint);
+                    writer.WriteTag(3, WireType.Varint);
                     writer.WriteInt64(_Timestamp);
                 }
                 // Null item keys are dropped, as in the other repeated fields. Duplicate keys are
@@ -614,71 +614,71 @@ namespace PlayerIOClient.Internal {
                 if (_ItemKeys != null && _ItemKeys.Count > 0)
                     foreach (string itemKey in _ItemKeys) {
                         if (itemKey != null) {
-                            writer.WriteTag(4, identifier1000.LengthDelimited);
+                            writer.WriteTag(4, WireType.LengthDelimited);
                             writer.WriteString(itemKey);
                         }
                     }
                 if (_Reason != null) {
-                    writer.WriteTag(5, identifier1000.LengthDelimited);
+                    writer.WriteTag(5, WireType.LengthDelimited);
                     writer.WriteString(_Reason);
                 }
                 if (_ProviderTransactionId != null) {
-                    writer.WriteTag(6, identifier1000.LengthDelimited);
+                    writer.WriteTag(6, WireType.LengthDelimited);
                     writer.WriteString(_ProviderTransactionId);
                 }
                 if (_ProviderPrice != null) {
-                    writer.WriteTag(7, identifier1000.LengthDelimited);
+                    writer.WriteTag(7, WireType.LengthDelimited);
                     writer.WriteString(_ProviderPrice);
                 }
             }
-            public void Deserialize(identifier1020 reader) {
+            public void Deserialize(ProtobufReader reader) {
                 while (reader.ReadHeader(out var fieldNumber, out var wireType))
                     switch (fieldNumber) {
                         case 1:
-                            if (wireType == identifier1000.Varint)
+                            if (wireType == WireType.Varint)
                                 _Amount = reader.ReadInt32();
                             else
-                                throw new identifier1015.identifier1016(1, "Amount");
+                                throw new ProtocolException.InvalidWireTypeException(1, "Amount");
                             break;
                         case 2:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 _Type = reader.ReadString();
                             else
-                                throw new identifier1015.identifier1016(2, "Type");
+                                throw new ProtocolException.InvalidWireTypeException(2, "Type");
                             break;
                         case 3:
                             // Timestamp is read as a signed 64-bit varint. It must use the same
                             // encoding as WriteInt64, or values will not round-trip.
-                            if (wireType == identifier1000.Varint)
+                            if (wireType == WireType.Varint)
                                 _Timestamp = reader.ReadInt64();
                             else
-                                throw new identifier1015.identifier1016(3, "Timestamp");
+                                throw new ProtocolException.InvalidWireTypeException(3, "Timestamp");
                             break;
                         case 4:
-                            if (wireType == identifier1000.LengthDelimited) {
+                            if (wireType == WireType.LengthDelimited) {
                                 if (_ItemKeys == null)
                                     _ItemKeys = new List<string>();
                                 _ItemKeys.Add(reader.ReadString());
                             } else
-                                throw new identifier1015.identifier1016(4, "ItemKeys");
+                                throw new ProtocolException.InvalidWireTypeException(4, "ItemKeys");
                             break;
                         case 5:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 _Reason = reader.ReadString();
                             else
-                                throw new identifier1015.identifier1016(5, "Reason");
+                                throw new ProtocolException.InvalidWireTypeException(5, "Reason");
                             break;
                         case 6:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 _ProviderTransactionId = reader.ReadString();
                             else
-                                throw new identifier1015.identifier1016(6, "ProviderTransactionId");
+                                throw new ProtocolException.InvalidWireTypeException(6, "ProviderTransactionId");
                             break;
                         case 7:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 _ProviderPrice = reader.ReadString();
                             else
-                                throw new identifier1015.identifier1016(7, "ProviderPrice");
+                                throw new ProtocolException.InvalidWireTypeException(7, "ProviderPrice");
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -694,22 +694,22 @@ namespace PlayerIOClient.Internal {
                     return cachedSize;
                 int num = 0;
                 if (_Amount != 0)
-                    num += identifier1021.GetTagSize(1) + identifier1021.GetInt32Size(_Amount);
+                    num += SizeCalculator.GetTagSize(1) + SizeCalculator.GetInt32Size(_Amount);
                 if (_Type != null)
-                    num += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(_Type);
+                    num += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(_Type);
                 if (_Timestamp != 0L)
-                    num += identifier1021.GetTagSize(3) + identifier1021.GetInt64Size(_Timestamp);
+                    num += SizeCalculator.GetTagSize(3) + SizeCalculator.GetInt64Size(_Timestamp);
                 if (_ItemKeys != null && _ItemKeys.Count > 0)
                     foreach (string itemKey in _ItemKeys) {
                         if (itemKey != null)
-                            num += identifier1021.GetTagSize(4) + identifier1021.GetStringSize(itemKey);
+                            num += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(itemKey);
                     }
                 if (_Reason != null)
-                    num += identifier1021.GetTagSize(5) + identifier1021.GetStringSize(_Reason);
+                    num += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(_Reason);
                 if (_ProviderTransactionId != null)
-                    num += identifier1021.GetTagSize(6) + identifier1021.GetStringSize(_ProviderTransactionId);
+                    num += SizeCalculator.GetTagSize(6) + SizeCalculator.GetStringSize(_ProviderTransactionId);
                 if (_ProviderPrice != null)
-                    num += identifier1021.GetTagSize(7) + identifier1021.GetStringSize(_ProviderPrice);
+                    num += SizeCalculator.GetTagSize(7) + SizeCalculator.GetStringSize(_ProviderPrice);
                 cachedSizeId = sizeCacheId;
                 cachedSize = num;
                 return num;
@@ -756,7 +756,7 @@ namespace PlayerIOClient.Internal {
         /// Request for call id 161 is not shown here. This message carries a single string,
         /// LastVersion, in field 1, and a null LastVersion sends an empty message.
         /// </summary>
-        public class identifier324 : identifier996 {
+        public class identifier324 : IMessage {
             private string _LastVersion;
             public string identifier325 {
                 get {
@@ -766,22 +766,22 @@ namespace PlayerIOClient.Internal {
                     _LastVersion = value;
                 }
             }
-            public void Serialize(identifier1022 writer, object sizeCacheId) {
+            public void Serialize(ProtobufWriter writer, object sizeCacheId) {
                 // Only null is treated as absent. A non-null empty string is still written as
                 // field 1 with zero length.
                 if (_LastVersion != null) {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(_LastVersion);
                 }
             }
-            public void Deserialize(identifier1020 reader) {
+            public void Deserialize(ProtobufReader reader) {
                 while (reader.ReadHeader(out var fieldNumber, out var wireType))
                     switch (fieldNumber) {
                         case 1:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 _LastVersion = reader.ReadString();
                             else
-                                throw new identifier1015.identifier1016(1, "LastVersion");
+                                throw new ProtocolException.InvalidWireTypeException(1, "LastVersion");
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -793,7 +793,7 @@ namespace PlayerIOClient.Internal {
                     return cachedSize;
                 int num = 0;
                 if (_LastVersion != null)
-                    num += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(_LastVersion);
+                    num += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(_LastVersion);
                 cachedSizeId = sizeCacheId;
                 cachedSize = num;
                 return num;
@@ -805,7 +805,7 @@ namespace PlayerIOClient.Internal {
         /// Reply that holds the vault contents as a nested message in field 1. When that field is
         /// missing, VaultContents stays null.
         /// </summary>
-        public class identifier326 : identifier996 {
+        public class identifier326 : IMessage {
             private identifier328 _VaultContents;
             public identifier328 identifier327 {
                 get {
@@ -815,20 +815,20 @@ namespace PlayerIOClient.Internal {
                     _VaultContents = value;
                 }
             }
-            public void Serialize(identifier1022 writer, object sizeCacheId) {
+            public void Serialize(ProtobufWriter writer, object sizeCacheId) {
                 if (_VaultContents != null) {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteMessage(_VaultContents, sizeCacheId);
                 }
             }
-            public void Deserialize(identifier1020 reader) {
+            public void Deserialize(ProtobufReader reader) {
                 while (reader.ReadHeader(out var fieldNumber, out var wireType))
                     switch (fieldNumber) {
                         case 1:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 _VaultContents = reader.ReadMessage(new identifier328());
                             else
-                                throw new identifier1015.identifier1016(1, "VaultContents");
+                                throw new ProtocolException.InvalidWireTypeException(1, "VaultContents");
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -840,7 +840,7 @@ namespace PlayerIOClient.Internal {
                     return cachedSize;
                 int num = 0;
                 if (_VaultContents != null)
-                    num += identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(_VaultContents, sizeCacheId);
+                    num += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(_VaultContents, sizeCacheId);
                 cachedSizeId = sizeCacheId;
                 cachedSize = num;
                 return num;
@@ -852,7 +852,7 @@ namespace PlayerIOClient.Internal {
         /// Vault contents: Version (field 1), Coins (field 2) and Items (field 3, repeated nested
         /// messages).
         /// </summary>
-        public class identifier328 : identifier996 {
+        public class identifier328 : IMessage {
             private string _Version;
             private int _Coins;
             private List<cloudVaultItem> _Items;
@@ -880,21 +880,21 @@ namespace PlayerIOClient.Internal {
                     _Items = value;
                 }
             }
-            public void Serialize(identifier1022 writer, object sizeCacheId) {
+            public void Serialize(ProtobufWriter writer, object sizeCacheId) {
                 if (_Version != null) {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(_Version);
                 }
                 // A coin count of 0 is not written. On reading, a missing field 2 leaves Coins at
                 // 0, so an empty balance and an omitted one look the same.
                 if (_Coins != 0) {
-                    writer.WriteTag(2, identifier1000.Varint);
+                    writer.WriteTag(2, WireType.Varint);
                     writer.WriteInt32(_Coins);
                 }
                 if (_Items != null && _Items.Count > 0)
                     foreach (cloudVaultItem value in _Items) {
                         if (value != null) {
-                            writer.WriteTag(3, identifier1000.LengthDelimited);
+                            writer.WriteTag(3, WireType.LengthDelimited);
                             writer.WriteMessage(value, sizeCacheId);
                         }
                     }
@@ -903,28 +903,28 @@ namespace PlayerIOClient.Internal {
             /// Items are appended to any list already present. A fresh instance is needed to get a
             /// vault that matches only this message.
             /// </summary>
-            public void Deserialize(identifier1020 reader) {
+            public void Deserialize(ProtobufReader reader) {
                 while (reader.ReadHeader(out var fieldNumber, out var wireType))
                     switch (fieldNumber) {
                         case 1:
-                            if (wireType == identifier1000.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 _Version = reader.ReadString();
                             else
-                                throw new identifier1015.identifier1016(1, "Version");
+                                throw new ProtocolException.InvalidWireTypeException(1, "Version");
                             break;
                         case 2:
-                            if (wireType == identifier1000.Varint)
+                            if (wireType == WireType.Varint)
                                 _Coins = reader.ReadInt32();
                             else
-                                throw new identifier1015.identifier1016(2, "Coins");
+                                throw new ProtocolException.InvalidWireTypeException(2, "Coins");
                             break;
                         case 3:
-                            if (wireType == identifier1000.LengthDelimited) {
+                            if (wireType == WireType.LengthDelimited) {
                                 if (_Items == null)
                                     _Items = new List<cloudVaultItem>();
                                 _Items.Add(reader.ReadMessage(new cloudVaultItem()));
                             } else
-                                throw new identifier1015.identifier1016(3, "Items");
+                                throw new ProtocolException.InvalidWireTypeException(3, "Items");
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -940,13 +940,13 @@ namespace PlayerIOClient.Internal {
                     return cachedSize;
                 int num = 0;
                 if (_Version != null)
-                    num += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(_Version);
+                    num += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(_Version);
                 if (_Coins != 0)
-                    num += identifier1021.GetTagSize(2) + identifier1021.GetInt32Size(_Coins);
+                    num += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(_Coins);
                 if (_Items != null && _Items.Count > 0)
                     foreach (cloudVaultItem items in _Items) {
                         if (items != null)
-                            num += identifier1021.GetTagSize(3) + identifier1021.GetMessageSize(items, sizeCacheId);
+                            num += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(items, sizeCacheId);
                     }
                 cachedSizeId = sizeCacheId;
                 cachedSize = num;

@@ -2,18 +2,18 @@ using System;
 using System.Collections.Generic;
 namespace PlayerIOClient.Internal {
 public abstract partial class identifier105 {
-    public partial class identifier430 : identifier996
+    public partial class identifier430 : IMessage
     {
         /// <summary>
         /// Fields are written in ascending field-number order and only when present; a null string
         /// writes nothing at all, so null and absent decode the same way, while an empty string is
         /// still written.
         /// </summary>
-        public void Serialize(identifier1022 writer, object sizeCacheId)
+        public void Serialize(ProtobufWriter writer, object sizeCacheId)
         {
             if (identifier431 != null)
             {
-                writer.WriteTag(1, identifier1000.LengthDelimited);
+                writer.WriteTag(1, WireType.LengthDelimited);
                 writer.WriteString(identifier431);
             }
             // Null elements are silently dropped on write, so a list with nulls round-trips
@@ -24,17 +24,17 @@ public abstract partial class identifier105 {
                 {
                     if (elem != null)
                     {
-                        writer.WriteTag(2, identifier1000.LengthDelimited);
+                        writer.WriteTag(2, WireType.LengthDelimited);
                         writer.WriteMessage(elem, sizeCacheId);
                     }
                 }
             }
         }
 
-        public void Deserialize(identifier1020 reader)
+        public void Deserialize(ProtobufReader reader)
         {
             int fieldId;
-            identifier1000 wireType;
+            WireType wireType;
             // Fields are read in any order until the reader reports no further header; unknown
             // field numbers are skipped so newer server fields do not break this client.
             while (reader.ReadHeader(out fieldId, out wireType)) switch (fieldId)
@@ -42,11 +42,11 @@ public abstract partial class identifier105 {
                 case 1:
                     // A known field arriving with the wrong wire type is treated as fatal instead
                     // of being skipped, since reading it as a string would misalign the stream.
-                    if (wireType != identifier1000.LengthDelimited) throw new identifier1015.identifier1016(1, "LastVersion");
+                    if (wireType != WireType.LengthDelimited) throw new ProtocolException.InvalidWireTypeException(1, "LastVersion");
                     identifier431 = reader.ReadString();
                     break;
                 case 2:
-                    if (wireType != identifier1000.LengthDelimited) throw new identifier1015.identifier1016(2, "Endpoints");
+                    if (wireType != WireType.LengthDelimited) throw new ProtocolException.InvalidWireTypeException(2, "Endpoints");
                     // The list is created lazily, so a message with no entries for this field
                     // leaves it null rather than empty; callers must handle null.
                     if (identifier432 == null) identifier432 = new List<identifier423>();
@@ -73,14 +73,14 @@ public abstract partial class identifier105 {
             int size = 0;
             if (identifier431 != null)
             {
-                size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(identifier431);
+                size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier431);
             }
             if (identifier432 != null && identifier432.Count > 0)
             {
                 foreach (identifier423 elem in identifier432)
                 {
                     if (elem != null)
-                        size += identifier1021.GetTagSize(2) + identifier1021.GetMessageSize(elem, sizeCacheId);
+                        size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(elem, sizeCacheId);
                 }
             }
             // The cached size must match exactly what Serialize writes, since a length prefix
@@ -93,7 +93,7 @@ public abstract partial class identifier105 {
 
 
     }
-    public class GetSegmentsGrantInfo_internal : identifier996
+    public class GetSegmentsGrantInfo_internal : IMessage
     {
         string _version;
         List<PaymentProviderEndpoint> _endpoints;
@@ -108,11 +108,11 @@ public abstract partial class identifier105 {
             set { _endpoints = value; }
         }
         
-        public void Serialize(identifier1022 writer, object sizeCacheId)
+        public void Serialize(ProtobufWriter writer, object sizeCacheId)
         {
             if (Version != null)
             {
-                writer.WriteTag(1, identifier1000.LengthDelimited);
+                writer.WriteTag(1, WireType.LengthDelimited);
                 writer.WriteString(Version);
             }
             if (Endpoints != null && Endpoints.Count > 0)
@@ -121,25 +121,25 @@ public abstract partial class identifier105 {
                 {
                     if (elem != null)
                     {
-                        writer.WriteTag(2, identifier1000.LengthDelimited);
+                        writer.WriteTag(2, WireType.LengthDelimited);
                         writer.WriteMessage(elem, sizeCacheId);
                     }
                 }
             }
         }
 
-        public void Deserialize(identifier1020 reader)
+        public void Deserialize(ProtobufReader reader)
         {
             int fieldId;
-            identifier1000 wireType;
+            WireType wireType;
             while (reader.ReadHeader(out fieldId, out wireType)) switch (fieldId)
             {
                 case 1:
-                    if (wireType != identifier1000.LengthDelimited) throw new identifier1015.identifier1016(1, "Version");
+                    if (wireType != WireType.LengthDelimited) throw new ProtocolException.InvalidWireTypeException(1, "Version");
                     Version = reader.ReadString();
                     break;
                 case 2:
-                    if (wireType != identifier1000.LengthDelimited) throw new identifier1015.identifier1016(2, "Endpoints");
+                    if (wireType != WireType.LengthDelimited) throw new ProtocolException.InvalidWireTypeException(2, "Endpoints");
                     if (Endpoints == null) Endpoints = new List<PaymentProviderEndpoint>();
                     Endpoints.Add(reader.ReadMessage<PaymentProviderEndpoint>(new PaymentProviderEndpoint()));
                     break;
@@ -159,14 +159,14 @@ public abstract partial class identifier105 {
             int size = 0;
             if (Version != null)
             {
-                size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(Version);
+                size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Version);
             }
             if (Endpoints != null && Endpoints.Count > 0)
             {
                 foreach (PaymentProviderEndpoint elem in Endpoints)
                 {
                     if (elem != null)
-                        size += identifier1021.GetTagSize(2) + identifier1021.GetMessageSize(elem, sizeCacheId);
+                        size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(elem, sizeCacheId);
                 }
             }
             cachedSizeId = sizeCacheId;
@@ -228,7 +228,7 @@ public abstract partial class identifier105 {
         }
         bool inUse = false;
     }
-    public class GetSegmentsGrantInfo_other : identifier996
+    public class GetSegmentsGrantInfo_other : IMessage
     {
         string requestType;
         List<KeyValuePair> requestData;
@@ -249,11 +249,11 @@ public abstract partial class identifier105 {
             set { requestRecipients = value; }
         }
         
-        public void Serialize(identifier1022 writer, object sizeCacheId)
+        public void Serialize(ProtobufWriter writer, object sizeCacheId)
         {
             if (RequestType != null)
             {
-                writer.WriteTag(1, identifier1000.LengthDelimited);
+                writer.WriteTag(1, WireType.LengthDelimited);
                 writer.WriteString(RequestType);
             }
             if (RequestData != null && RequestData.Count > 0)
@@ -262,7 +262,7 @@ public abstract partial class identifier105 {
                 {
                     if (elem != null)
                     {
-                        writer.WriteTag(2, identifier1000.LengthDelimited);
+                        writer.WriteTag(2, WireType.LengthDelimited);
                         writer.WriteMessage(elem, sizeCacheId);
                     }
                 }
@@ -273,30 +273,30 @@ public abstract partial class identifier105 {
                 {
                     if (elem != null)
                     {
-                        writer.WriteTag(3, identifier1000.LengthDelimited);
+                        writer.WriteTag(3, WireType.LengthDelimited);
                         writer.WriteString(elem);
                     }
                 }
             }
         }
 
-        public void Deserialize(identifier1020 reader)
+        public void Deserialize(ProtobufReader reader)
         {
             int fieldId;
-            identifier1000 wireType;
+            WireType wireType;
             while (reader.ReadHeader(out fieldId, out wireType)) switch (fieldId)
             {
                 case 1:
-                    if (wireType != identifier1000.LengthDelimited) throw new identifier1015.identifier1016(1, "RequestType");
+                    if (wireType != WireType.LengthDelimited) throw new ProtocolException.InvalidWireTypeException(1, "RequestType");
                     RequestType = reader.ReadString();
                     break;
                 case 2:
-                    if (wireType != identifier1000.LengthDelimited) throw new identifier1015.identifier1016(2, "RequestData");
+                    if (wireType != WireType.LengthDelimited) throw new ProtocolException.InvalidWireTypeException(2, "RequestData");
                     if (RequestData == null) RequestData = new List<KeyValuePair>();
                     RequestData.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
                     break;
                 case 3:
-                    if (wireType != identifier1000.LengthDelimited) throw new identifier1015.identifier1016(3, "RequestRecipients");
+                    if (wireType != WireType.LengthDelimited) throw new ProtocolException.InvalidWireTypeException(3, "RequestRecipients");
                     if (RequestRecipients == null) RequestRecipients = new List<string>();
                     RequestRecipients.Add(reader.ReadString());
                     break;
@@ -316,14 +316,14 @@ public abstract partial class identifier105 {
             int size = 0;
             if (RequestType != null)
             {
-                size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(RequestType);
+                size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(RequestType);
             }
             if (RequestData != null && RequestData.Count > 0)
             {
                 foreach (KeyValuePair elem in RequestData)
                 {
                     if (elem != null)
-                        size += identifier1021.GetTagSize(2) + identifier1021.GetMessageSize(elem, sizeCacheId);
+                        size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(elem, sizeCacheId);
                 }
             }
             if (RequestRecipients != null && RequestRecipients.Count > 0)
@@ -331,7 +331,7 @@ public abstract partial class identifier105 {
                 foreach (string elem in RequestRecipients)
                 {
                     if (elem != null)
-                        size += identifier1021.GetTagSize(3) + identifier1021.GetStringSize(elem);
+                        size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(elem);
                 }
             }
             cachedSizeId = sizeCacheId;
@@ -345,17 +345,17 @@ public abstract partial class identifier105 {
     /// Used as the reply type where the server response carries nothing the client needs; it writes
     /// no bytes and reads by skipping every field, so any reply body is accepted.
     /// </summary>
-    public class ProtobufDummy : identifier996
+    public class ProtobufDummy : IMessage
     {
         
-        public void Serialize(identifier1022 writer, object sizeCacheId)
+        public void Serialize(ProtobufWriter writer, object sizeCacheId)
         {
         }
 
-        public void Deserialize(identifier1020 reader)
+        public void Deserialize(ProtobufReader reader)
         {
             int fieldId;
-            identifier1000 wireType;
+            WireType wireType;
             while (reader.ReadHeader(out fieldId, out wireType)) reader.Skip(fieldId, wireType);
         }
 
@@ -422,7 +422,7 @@ public abstract partial class identifier105 {
         }
         bool inUse = false;
     }
-    public class DeleteRequestsInfo : identifier996
+    public class DeleteRequestsInfo : IMessage
     {
         List<string> playCodes;
         
@@ -431,7 +431,7 @@ public abstract partial class identifier105 {
             set { playCodes = value; }
         }
         
-        public void Serialize(identifier1022 writer, object sizeCacheId)
+        public void Serialize(ProtobufWriter writer, object sizeCacheId)
         {
             if (PlayCodes != null && PlayCodes.Count > 0)
             {
@@ -439,21 +439,21 @@ public abstract partial class identifier105 {
                 {
                     if (elem != null)
                     {
-                        writer.WriteTag(1, identifier1000.LengthDelimited);
+                        writer.WriteTag(1, WireType.LengthDelimited);
                         writer.WriteString(elem);
                     }
                 }
             }
         }
 
-        public void Deserialize(identifier1020 reader)
+        public void Deserialize(ProtobufReader reader)
         {
             int fieldId;
-            identifier1000 wireType;
+            WireType wireType;
             while (reader.ReadHeader(out fieldId, out wireType)) switch (fieldId)
             {
                 case 1:
-                    if (wireType != identifier1000.LengthDelimited) throw new identifier1015.identifier1016(1, "PlayCodes");
+                    if (wireType != WireType.LengthDelimited) throw new ProtocolException.InvalidWireTypeException(1, "PlayCodes");
                     if (PlayCodes == null) PlayCodes = new List<string>();
                     PlayCodes.Add(reader.ReadString());
                     break;
@@ -476,7 +476,7 @@ public abstract partial class identifier105 {
                 foreach (string elem in PlayCodes)
                 {
                     if (elem != null)
-                        size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(elem);
+                        size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(elem);
                 }
             }
             cachedSizeId = sizeCacheId;
@@ -486,7 +486,7 @@ public abstract partial class identifier105 {
 
 
     }
-    public class RequestMessages : identifier996
+    public class RequestMessages : IMessage
     {
         List<Request_internal> requests;
         bool moreRequestsWaiting;
@@ -507,7 +507,7 @@ public abstract partial class identifier105 {
             set { newPlayCodes = value; }
         }
         
-        public void Serialize(identifier1022 writer, object sizeCacheId)
+        public void Serialize(ProtobufWriter writer, object sizeCacheId)
         {
             if (Requests != null && Requests.Count > 0)
             {
@@ -515,7 +515,7 @@ public abstract partial class identifier105 {
                 {
                     if (elem != null)
                     {
-                        writer.WriteTag(1, identifier1000.LengthDelimited);
+                        writer.WriteTag(1, WireType.LengthDelimited);
                         writer.WriteMessage(elem, sizeCacheId);
                     }
                 }
@@ -524,7 +524,7 @@ public abstract partial class identifier105 {
             // absent field; both decode as false.
             if (MoreRequestsWaiting != (bool)default(bool))
             {
-                writer.WriteTag(2, identifier1000.Varint);
+                writer.WriteTag(2, WireType.Varint);
                 writer.WriteBool(MoreRequestsWaiting);
             }
             if (NewPlayCodes != null && NewPlayCodes.Count > 0)
@@ -533,30 +533,30 @@ public abstract partial class identifier105 {
                 {
                     if (elem != null)
                     {
-                        writer.WriteTag(3, identifier1000.LengthDelimited);
+                        writer.WriteTag(3, WireType.LengthDelimited);
                         writer.WriteString(elem);
                     }
                 }
             }
         }
 
-        public void Deserialize(identifier1020 reader)
+        public void Deserialize(ProtobufReader reader)
         {
             int fieldId;
-            identifier1000 wireType;
+            WireType wireType;
             while (reader.ReadHeader(out fieldId, out wireType)) switch (fieldId)
             {
                 case 1:
-                    if (wireType != identifier1000.LengthDelimited) throw new identifier1015.identifier1016(1, "Requests");
+                    if (wireType != WireType.LengthDelimited) throw new ProtocolException.InvalidWireTypeException(1, "Requests");
                     if (Requests == null) Requests = new List<Request_internal>();
                     Requests.Add(reader.ReadMessage<Request_internal>(new Request_internal()));
                     break;
                 case 2:
-                    if (wireType != identifier1000.Varint) throw new identifier1015.identifier1016(2, "MoreRequestsWaiting");
+                    if (wireType != WireType.Varint) throw new ProtocolException.InvalidWireTypeException(2, "MoreRequestsWaiting");
                     MoreRequestsWaiting = reader.ReadBool();
                     break;
                 case 3:
-                    if (wireType != identifier1000.LengthDelimited) throw new identifier1015.identifier1016(3, "NewPlayCodes");
+                    if (wireType != WireType.LengthDelimited) throw new ProtocolException.InvalidWireTypeException(3, "NewPlayCodes");
                     if (NewPlayCodes == null) NewPlayCodes = new List<string>();
                     NewPlayCodes.Add(reader.ReadString());
                     break;
@@ -579,19 +579,19 @@ public abstract partial class identifier105 {
                 foreach (Request_internal elem in Requests)
                 {
                     if (elem != null)
-                        size += identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(elem, sizeCacheId);
+                        size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(elem, sizeCacheId);
                 }
             }
             if (MoreRequestsWaiting != (bool)default(bool))
             {
-                size += identifier1021.GetTagSize(2) + identifier1021.GetBoolSize(MoreRequestsWaiting);
+                size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetBoolSize(MoreRequestsWaiting);
             }
             if (NewPlayCodes != null && NewPlayCodes.Count > 0)
             {
                 foreach (string elem in NewPlayCodes)
                 {
                     if (elem != null)
-                        size += identifier1021.GetTagSize(3) + identifier1021.GetStringSize(elem);
+                        size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(elem);
                 }
             }
             cachedSizeId = sizeCacheId;
@@ -601,7 +601,7 @@ public abstract partial class identifier105 {
 
 
     }
-    public class Request_internal : identifier996
+    public class Request_internal : IMessage
     {
         string id;
         string type;
@@ -634,28 +634,28 @@ public abstract partial class identifier105 {
             set { data = value; }
         }
         
-        public void Serialize(identifier1022 writer, object sizeCacheId)
+        public void Serialize(ProtobufWriter writer, object sizeCacheId)
         {
             if (Id != null)
             {
-                writer.WriteTag(1, identifier1000.LengthDelimited);
+                writer.WriteTag(1, WireType.LengthDelimited);
                 writer.WriteString(Id);
             }
             if (Type != null)
             {
-                writer.WriteTag(2, identifier1000.LengthDelimited);
+                writer.WriteTag(2, WireType.LengthDelimited);
                 writer.WriteString(Type);
             }
             if (SenderUserId != null)
             {
-                writer.WriteTag(3, identifier1000.LengthDelimited);
+                writer.WriteTag(3, WireType.LengthDelimited);
                 writer.WriteString(SenderUserId);
             }
             // Zero is omitted on write, so a Created of 0 and a missing Created decode
             // identically.
             if (Created != (long)default(long))
             {
-                writer.WriteTag(4, identifier1000.Varint);
+                writer.WriteTag(4, WireType.Varint);
                 // Written as a plain varint, so a negative value takes the full ten bytes on the
                 // wire.
                 writer.WriteInt64(Created);
@@ -666,37 +666,37 @@ public abstract partial class identifier105 {
                 {
                     if (elem != null)
                     {
-                        writer.WriteTag(5, identifier1000.LengthDelimited);
+                        writer.WriteTag(5, WireType.LengthDelimited);
                         writer.WriteMessage(elem, sizeCacheId);
                     }
                 }
             }
         }
 
-        public void Deserialize(identifier1020 reader)
+        public void Deserialize(ProtobufReader reader)
         {
             int fieldId;
-            identifier1000 wireType;
+            WireType wireType;
             while (reader.ReadHeader(out fieldId, out wireType)) switch (fieldId)
             {
                 case 1:
-                    if (wireType != identifier1000.LengthDelimited) throw new identifier1015.identifier1016(1, "Id");
+                    if (wireType != WireType.LengthDelimited) throw new ProtocolException.InvalidWireTypeException(1, "Id");
                     Id = reader.ReadString();
                     break;
                 case 2:
-                    if (wireType != identifier1000.LengthDelimited) throw new identifier1015.identifier1016(2, "Type");
+                    if (wireType != WireType.LengthDelimited) throw new ProtocolException.InvalidWireTypeException(2, "Type");
                     Type = reader.ReadString();
                     break;
                 case 3:
-                    if (wireType != identifier1000.LengthDelimited) throw new identifier1015.identifier1016(3, "SenderUserId");
+                    if (wireType != WireType.LengthDelimited) throw new ProtocolException.InvalidWireTypeException(3, "SenderUserId");
                     SenderUserId = reader.ReadString();
                     break;
                 case 4:
-                    if (wireType != identifier1000.Varint) throw new identifier1015.identifier1016(4, "Created");
+                    if (wireType != WireType.Varint) throw new ProtocolException.InvalidWireTypeException(4, "Created");
                     Created = reader.ReadInt64();
                     break;
                 case 5:
-                    if (wireType != identifier1000.LengthDelimited) throw new identifier1015.identifier1016(5, "Data");
+                    if (wireType != WireType.LengthDelimited) throw new ProtocolException.InvalidWireTypeException(5, "Data");
                     if (Data == null) Data = new List<KeyValuePair>();
                     Data.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
                     break;
@@ -716,26 +716,26 @@ public abstract partial class identifier105 {
             int size = 0;
             if (Id != null)
             {
-                size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(Id);
+                size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Id);
             }
             if (Type != null)
             {
-                size += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(Type);
+                size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Type);
             }
             if (SenderUserId != null)
             {
-                size += identifier1021.GetTagSize(3) + identifier1021.GetStringSize(SenderUserId);
+                size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(SenderUserId);
             }
             if (Created != (long)default(long))
             {
-                size += identifier1021.GetTagSize(4) + identifier1021.GetInt64Size(Created);
+                size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetInt64Size(Created);
             }
             if (Data != null && Data.Count > 0)
             {
                 foreach (KeyValuePair elem in Data)
                 {
                     if (elem != null)
-                        size += identifier1021.GetTagSize(5) + identifier1021.GetMessageSize(elem, sizeCacheId);
+                        size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetMessageSize(elem, sizeCacheId);
                 }
             }
             cachedSizeId = sizeCacheId;
@@ -783,7 +783,7 @@ public abstract partial class identifier105 {
         }
         bool inUse = false;
     }
-    public class GetRequestsInfo : identifier996
+    public class GetRequestsInfo : IMessage
     {
         List<string> requestIds;
         
@@ -792,7 +792,7 @@ public abstract partial class identifier105 {
             set { requestIds = value; }
         }
         
-        public void Serialize(identifier1022 writer, object sizeCacheId)
+        public void Serialize(ProtobufWriter writer, object sizeCacheId)
         {
             if (RequestIds != null && RequestIds.Count > 0)
             {
@@ -800,21 +800,21 @@ public abstract partial class identifier105 {
                 {
                     if (elem != null)
                     {
-                        writer.WriteTag(1, identifier1000.LengthDelimited);
+                        writer.WriteTag(1, WireType.LengthDelimited);
                         writer.WriteString(elem);
                     }
                 }
             }
         }
 
-        public void Deserialize(identifier1020 reader)
+        public void Deserialize(ProtobufReader reader)
         {
             int fieldId;
-            identifier1000 wireType;
+            WireType wireType;
             while (reader.ReadHeader(out fieldId, out wireType)) switch (fieldId)
             {
                 case 1:
-                    if (wireType != identifier1000.LengthDelimited) throw new identifier1015.identifier1016(1, "RequestIds");
+                    if (wireType != WireType.LengthDelimited) throw new ProtocolException.InvalidWireTypeException(1, "RequestIds");
                     if (RequestIds == null) RequestIds = new List<string>();
                     RequestIds.Add(reader.ReadString());
                     break;
@@ -837,7 +837,7 @@ public abstract partial class identifier105 {
                 foreach (string elem in RequestIds)
                 {
                     if (elem != null)
-                        size += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(elem);
+                        size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(elem);
                 }
             }
             cachedSizeId = sizeCacheId;
@@ -851,7 +851,7 @@ public abstract partial class identifier105 {
     /// Same layout as RequestMessages for fields 1 and 2 but without new play codes; a field 3 in
     /// the reply is skipped rather than rejected.
     /// </summary>
-    public class RequestMessages_fill : identifier996
+    public class RequestMessages_fill : IMessage
     {
         List<Request_internal> requests;
         bool moreRequestsWaiting;
@@ -866,7 +866,7 @@ public abstract partial class identifier105 {
             set { moreRequestsWaiting = value; }
         }
         
-        public void Serialize(identifier1022 writer, object sizeCacheId)
+        public void Serialize(ProtobufWriter writer, object sizeCacheId)
         {
             if (Requests != null && Requests.Count > 0)
             {
@@ -874,31 +874,31 @@ public abstract partial class identifier105 {
                 {
                     if (elem != null)
                     {
-                        writer.WriteTag(1, identifier1000.LengthDelimited);
+                        writer.WriteTag(1, WireType.LengthDelimited);
                         writer.WriteMessage(elem, sizeCacheId);
                     }
                 }
             }
             if (MoreRequestsWaiting != (bool)default(bool))
             {
-                writer.WriteTag(2, identifier1000.Varint);
+                writer.WriteTag(2, WireType.Varint);
                 writer.WriteBool(MoreRequestsWaiting);
             }
         }
 
-        public void Deserialize(identifier1020 reader)
+        public void Deserialize(ProtobufReader reader)
         {
             int fieldId;
-            identifier1000 wireType;
+            WireType wireType;
             while (reader.ReadHeader(out fieldId, out wireType)) switch (fieldId)
             {
                 case 1:
-                    if (wireType != identifier1000.LengthDelimited) throw new identifier1015.identifier1016(1, "Requests");
+                    if (wireType != WireType.LengthDelimited) throw new ProtocolException.InvalidWireTypeException(1, "Requests");
                     if (Requests == null) Requests = new List<Request_internal>();
                     Requests.Add(reader.ReadMessage<Request_internal>(new Request_internal()));
                     break;
                 case 2:
-                    if (wireType != identifier1000.Varint) throw new identifier1015.identifier1016(2, "MoreRequestsWaiting");
+                    if (wireType != WireType.Varint) throw new ProtocolException.InvalidWireTypeException(2, "MoreRequestsWaiting");
                     MoreRequestsWaiting = reader.ReadBool();
                     break;
                 default:
@@ -920,12 +920,12 @@ public abstract partial class identifier105 {
                 foreach (Request_internal elem in Requests)
                 {
                     if (elem != null)
-                        size += identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(elem, sizeCacheId);
+                        size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(elem, sizeCacheId);
                 }
             }
             if (MoreRequestsWaiting != (bool)default(bool))
             {
-                size += identifier1021.GetTagSize(2) + identifier1021.GetBoolSize(MoreRequestsWaiting);
+                size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetBoolSize(MoreRequestsWaiting);
             }
             cachedSizeId = sizeCacheId;
             cachedSize = size;
@@ -971,7 +971,7 @@ public abstract partial class identifier105 {
         }
         bool inUse = false;
     }
-    public partial class identifier462 : identifier996
+    public partial class identifier462 : IMessage
     {
         string deFillCode;
         
@@ -983,11 +983,11 @@ public abstract partial class identifier105 {
         /// <summary>
         /// Only a serializer is shown here; a null code writes an empty message.
         /// </summary>
-        public void Serialize(identifier1022 writer, object sizeCacheId)
+        public void Serialize(ProtobufWriter writer, object sizeCacheId)
         {
             if (DefillCode != null)
             {
-                writer.WriteTag(1, identifier1000.LengthDelimited);
+                writer.WriteTag(1, WireType.LengthDelimited);
                 writer.WriteString(DefillCode);
             }
         }

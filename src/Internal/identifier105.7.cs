@@ -4,26 +4,26 @@ using PlayerIOClient;
 
 namespace PlayerIOClient.Internal {
 	public abstract partial class identifier105 {
-		public partial class identifier462: global::PlayerIOClient.Internal.identifier996 {
+		public partial class identifier462: global::PlayerIOClient.Internal.IMessage {
 			
 			/// <summary>
 			/// Reads until the header reader reports no more fields. Both "continue" and "break" go
 			/// on to the next header, because "break" only leaves the switch.
 			/// </summary>
-			public void Deserialize(global::PlayerIOClient.Internal.identifier1020 reader) {
+			public void Deserialize(global::PlayerIOClient.Internal.ProtobufReader reader) {
 				int fieldNumber;
-				global::PlayerIOClient.Internal.identifier1000 fieldWireType;
+				global::PlayerIOClient.Internal.WireType fieldWireType;
 				
 				while (reader.ReadHeader(out fieldNumber, out fieldWireType)) {
 					switch (fieldNumber) {
 						case 1:
-							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+							if (fieldWireType == global::PlayerIOClient.Internal.WireType.LengthDelimited) {
 								this.DefillCode = reader.ReadString();
 							} else {
 								// A known field number arriving with the wrong wire type is
 								// treated as malformed input and aborts the whole read, rather
 								// than being skipped.
-								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(1 /* LastVersion */, "LastVersion");
+								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1 /* LastVersion */, "LastVersion");
 							}
 							continue;
 						default:
@@ -51,8 +51,8 @@ namespace PlayerIOClient.Internal {
 					// Field numbers 1 to 15 take a one-byte tag on the protobuf wire. Field 1
 					// holding the string "abc" therefore costs 1 byte of tag plus the string's own
 					// encoded size.
-					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(1 /* LastVersion */);
-					size += global::PlayerIOClient.Internal.identifier1021.GetStringSize(DefillCode);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1 /* LastVersion */);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(DefillCode);
 				}
 				// The cache is written only after a full computation. This keeps it from holding a
 				// partial sum.
@@ -66,7 +66,7 @@ namespace PlayerIOClient.Internal {
 		/// This is the response to the request built from LastVersion. It carries an optional
 		/// version string and a list of achievement messages.
 		/// </summary>
-		public class identifier464: global::PlayerIOClient.Internal.identifier996 {
+		public class identifier464: global::PlayerIOClient.Internal.IMessage {
 			
 			private string version;
 			public string identifier465 {
@@ -84,9 +84,9 @@ namespace PlayerIOClient.Internal {
 			/// A null string is left out of the output entirely. A reader then sees it as null,
 			/// while an empty string is still sent.
 			/// </summary>
-			public void Serialize(global::PlayerIOClient.Internal.identifier1022 writer, object sizeCacheId) {
+			public void Serialize(global::PlayerIOClient.Internal.ProtobufWriter writer, object sizeCacheId) {
 				if (identifier465 != null) {
-					writer.WriteTag(1 /* Version */, global::PlayerIOClient.Internal.identifier1000.LengthDelimited);
+					writer.WriteTag(1 /* Version */, global::PlayerIOClient.Internal.WireType.LengthDelimited);
 					writer.WriteString(identifier465);
 				}
 				// An empty list writes nothing, just as a null list does. After a round trip
@@ -96,7 +96,7 @@ namespace PlayerIOClient.Internal {
 						// Null entries are dropped silently. The count read back can therefore be
 						// smaller than the count written.
 						if (identifier467xx != null) {
-							writer.WriteTag(2 /* Achievements */, global::PlayerIOClient.Internal.identifier1000.LengthDelimited);
+							writer.WriteTag(2 /* Achievements */, global::PlayerIOClient.Internal.WireType.LengthDelimited);
 							// The same cache object is passed down so that nested message sizes
 							// computed in CalculateSize are reused here. Serialize must be called
 							// with the object that was used for sizing.
@@ -106,28 +106,28 @@ namespace PlayerIOClient.Internal {
 				}
 			}
 			
-			public void Deserialize(global::PlayerIOClient.Internal.identifier1020 reader) {
+			public void Deserialize(global::PlayerIOClient.Internal.ProtobufReader reader) {
 				int fieldNumber;
-				global::PlayerIOClient.Internal.identifier1000 fieldWireType;
+				global::PlayerIOClient.Internal.WireType fieldWireType;
 				
 				while (reader.ReadHeader(out fieldNumber, out fieldWireType)) {
 					switch (fieldNumber) {
 						case 1:
-							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+							if (fieldWireType == global::PlayerIOClient.Internal.WireType.LengthDelimited) {
 								this.identifier465 = reader.ReadString();
 							} else {
-								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(1 /* Version */, "Version");
+								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1 /* Version */, "Version");
 							}
 							break;
 						case 2:
-							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+							if (fieldWireType == global::PlayerIOClient.Internal.WireType.LengthDelimited) {
 								// The list is created lazily on the first element and then
 								// appended to. Deserializing into an object that already holds
 								// entries adds to them instead of replacing them.
 								if (this.identifier466 == null) this.identifier466 = new global::System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.identifier467>();
 								this.identifier466.Add(reader.ReadMessage<global::PlayerIOClient.Internal.identifier105.identifier467>(new global::PlayerIOClient.Internal.identifier105.identifier467()));
 							} else {
-								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(2 /* Achievements */, "Achievements");
+								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(2 /* Achievements */, "Achievements");
 							}
 							break;
 						default:
@@ -150,16 +150,16 @@ namespace PlayerIOClient.Internal {
 					return cachedSize;
 				int size = 0;
 				if (identifier465 != null) {
-					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(1 /* Version */);
-					size += global::PlayerIOClient.Internal.identifier1021.GetStringSize(identifier465);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1 /* Version */);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier465);
 				}
 				if (identifier466 != null && identifier466.Count > 0) {
 					foreach (var identifier467xx in identifier466) {
 						if (identifier467xx != null) {
-							size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(2 /* Achievements */);
+							size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2 /* Achievements */);
 							// The nested size is cached under the same cache object, so the later
 							// Serialize call can reuse it.
-							size += global::PlayerIOClient.Internal.identifier1021.GetMessageSize(identifier467xx, sizeCacheId);
+							size += global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(identifier467xx, sizeCacheId);
 						}
 					}
 				}
@@ -173,7 +173,7 @@ namespace PlayerIOClient.Internal {
 		/// A single achievement entry. It is shared by the list response, the per-user list and the
 		/// two progress-change responses.
 		/// </summary>
-		public class identifier467: global::PlayerIOClient.Internal.identifier996 {
+		public class identifier467: global::PlayerIOClient.Internal.IMessage {
 			
 			private string identifier;
 			public string identifier468 {
@@ -217,99 +217,99 @@ namespace PlayerIOClient.Internal {
 				set { this.lastUpdated = value; }
 			}
 			
-			public void Serialize(global::PlayerIOClient.Internal.identifier1022 writer, object sizeCacheId) {
+			public void Serialize(global::PlayerIOClient.Internal.ProtobufWriter writer, object sizeCacheId) {
 				if (identifier468 != null) {
-					writer.WriteTag(1 /* Identifier */, global::PlayerIOClient.Internal.identifier1000.LengthDelimited);
+					writer.WriteTag(1 /* Identifier */, global::PlayerIOClient.Internal.WireType.LengthDelimited);
 					writer.WriteString(identifier468);
 				}
 				if (identifier469 != null) {
-					writer.WriteTag(2 /* Title */, global::PlayerIOClient.Internal.identifier1000.LengthDelimited);
+					writer.WriteTag(2 /* Title */, global::PlayerIOClient.Internal.WireType.LengthDelimited);
 					writer.WriteString(identifier469);
 				}
 				if (identifier470 != null) {
-					writer.WriteTag(3 /* Description */, global::PlayerIOClient.Internal.identifier1000.LengthDelimited);
+					writer.WriteTag(3 /* Description */, global::PlayerIOClient.Internal.WireType.LengthDelimited);
 					writer.WriteString(identifier470);
 				}
 				if (identifier471 != null) {
-					writer.WriteTag(4 /* ImageUrl */, global::PlayerIOClient.Internal.identifier1000.LengthDelimited);
+					writer.WriteTag(4 /* ImageUrl */, global::PlayerIOClient.Internal.WireType.LengthDelimited);
 					writer.WriteString(identifier471);
 				}
 				// Zero values are not written, following protobuf's default-value rule. A goal,
 				// progress or timestamp of 0 reads back as 0 only because the field starts out at
 				// 0.
 				if (identifier472 != 0) {
-					writer.WriteTag(5 /* ProgressGoal */, global::PlayerIOClient.Internal.identifier1000.Varint);
+					writer.WriteTag(5 /* ProgressGoal */, global::PlayerIOClient.Internal.WireType.Varint);
 					// The unsigned varint takes 7 bits per byte. For example, a goal of 300 is
 					// encoded in 2 bytes, and values up to 127 fit in 1 byte.
 					writer.WriteUInt32(identifier472);
 				}
 				if (identifier473 != 0) {
-					writer.WriteTag(6 /* Progress */, global::PlayerIOClient.Internal.identifier1000.Varint);
+					writer.WriteTag(6 /* Progress */, global::PlayerIOClient.Internal.WireType.Varint);
 					writer.WriteUInt32(identifier473);
 				}
 				if (identifier474 != 0) {
-					writer.WriteTag(7 /* LastUpdated */, global::PlayerIOClient.Internal.identifier1000.Varint);
+					writer.WriteTag(7 /* LastUpdated */, global::PlayerIOClient.Internal.WireType.Varint);
 					// The value is written as a plain int64 varint, not zigzag encoded. Any
 					// negative value would always take 10 bytes.
 					writer.WriteInt64(identifier474);
 				}
 			}
 			
-			public void Deserialize(global::PlayerIOClient.Internal.identifier1020 reader) {
+			public void Deserialize(global::PlayerIOClient.Internal.ProtobufReader reader) {
 				int fieldNumber;
-				global::PlayerIOClient.Internal.identifier1000 fieldWireType;
+				global::PlayerIOClient.Internal.WireType fieldWireType;
 				
 				while (reader.ReadHeader(out fieldNumber, out fieldWireType)) {
 					switch (fieldNumber) {
 						case 1:
-							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+							if (fieldWireType == global::PlayerIOClient.Internal.WireType.LengthDelimited) {
 								this.identifier468 = reader.ReadString();
 							} else {
-								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(1 /* Identifier */, "Identifier");
+								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1 /* Identifier */, "Identifier");
 							}
 							break;
 						case 2:
-							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+							if (fieldWireType == global::PlayerIOClient.Internal.WireType.LengthDelimited) {
 								this.identifier469 = reader.ReadString();
 							} else {
-								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(2 /* Title */, "Title");
+								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(2 /* Title */, "Title");
 							}
 							break;
 						case 3:
-							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+							if (fieldWireType == global::PlayerIOClient.Internal.WireType.LengthDelimited) {
 								this.identifier470 = reader.ReadString();
 							} else {
-								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(3 /* Description */, "Description");
+								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(3 /* Description */, "Description");
 							}
 							break;
 						case 4:
-							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+							if (fieldWireType == global::PlayerIOClient.Internal.WireType.LengthDelimited) {
 								this.identifier471 = reader.ReadString();
 							} else {
-								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(4 /* ImageUrl */, "ImageUrl");
+								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(4 /* ImageUrl */, "ImageUrl");
 							}
 							break;
 						case 5:
 							// Every integer field here must arrive as a varint. Any other wire
 							// type for fields 5 to 7 throws.
-							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.Varint) {
+							if (fieldWireType == global::PlayerIOClient.Internal.WireType.Varint) {
 								this.identifier472 = reader.ReadUInt32();
 							} else {
-								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(5 /* ProgressGoal */, "ProgressGoal");
+								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(5 /* ProgressGoal */, "ProgressGoal");
 							}
 							break;
 						case 6:
-							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.Varint) {
+							if (fieldWireType == global::PlayerIOClient.Internal.WireType.Varint) {
 								this.identifier473 = reader.ReadUInt32();
 							} else {
-								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(6 /* Progress */, "Progress");
+								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(6 /* Progress */, "Progress");
 							}
 							break;
 						case 7:
-							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.Varint) {
+							if (fieldWireType == global::PlayerIOClient.Internal.WireType.Varint) {
 								this.identifier474 = reader.ReadInt64();
 							} else {
-								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(7 /* LastUpdated */, "LastUpdated");
+								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(7 /* LastUpdated */, "LastUpdated");
 							}
 							break;
 						default:
@@ -327,32 +327,32 @@ namespace PlayerIOClient.Internal {
 					return cachedSize;
 				int size = 0;
 				if (identifier468 != null) {
-					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(1 /* Identifier */);
-					size += global::PlayerIOClient.Internal.identifier1021.GetStringSize(identifier468);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1 /* Identifier */);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier468);
 				}
 				if (identifier469 != null) {
-					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(2 /* Title */);
-					size += global::PlayerIOClient.Internal.identifier1021.GetStringSize(identifier469);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2 /* Title */);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier469);
 				}
 				if (identifier470 != null) {
-					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(3 /* Description */);
-					size += global::PlayerIOClient.Internal.identifier1021.GetStringSize(identifier470);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(3 /* Description */);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier470);
 				}
 				if (identifier471 != null) {
-					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(4 /* ImageUrl */);
-					size += global::PlayerIOClient.Internal.identifier1021.GetStringSize(identifier471);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(4 /* ImageUrl */);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier471);
 				}
 				if (identifier472 != 0) {
-					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(5 /* ProgressGoal */);
-					size += global::PlayerIOClient.Internal.identifier1021.GetUInt32Size(identifier472);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(5 /* ProgressGoal */);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(identifier472);
 				}
 				if (identifier473 != 0) {
-					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(6 /* Progress */);
-					size += global::PlayerIOClient.Internal.identifier1021.GetUInt32Size(identifier473);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(6 /* Progress */);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(identifier473);
 				}
 				if (identifier474 != 0) {
-					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(7 /* LastUpdated */);
-					size += global::PlayerIOClient.Internal.identifier1021.GetInt64Size(identifier474);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(7 /* LastUpdated */);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetInt64Size(identifier474);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
@@ -427,7 +427,7 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// This request asks for the achievements of the listed users.
 		/// </summary>
-		public class identifier476: global::PlayerIOClient.Internal.identifier996 {
+		public class identifier476: global::PlayerIOClient.Internal.IMessage {
 			
 			private global::System.Collections.Generic.List<string> userIds;
 			public global::System.Collections.Generic.List<string> identifier477 {
@@ -435,31 +435,31 @@ namespace PlayerIOClient.Internal {
 				set { this.userIds = value; }
 			}
 			
-			public void Serialize(global::PlayerIOClient.Internal.identifier1022 writer, object sizeCacheId) {
+			public void Serialize(global::PlayerIOClient.Internal.ProtobufWriter writer, object sizeCacheId) {
 				if (identifier477 != null && identifier477.Count > 0) {
 					foreach (var identifier477xx in identifier477) {
 						// A null user id is skipped, so it never reaches the server, and it does
 						// not count toward the size either.
 						if (identifier477xx != null) {
-							writer.WriteTag(1 /* UserIds */, global::PlayerIOClient.Internal.identifier1000.LengthDelimited);
+							writer.WriteTag(1 /* UserIds */, global::PlayerIOClient.Internal.WireType.LengthDelimited);
 							writer.WriteString(identifier477xx);
 						}
 					}
 				}
 			}
 			
-			public void Deserialize(global::PlayerIOClient.Internal.identifier1020 reader) {
+			public void Deserialize(global::PlayerIOClient.Internal.ProtobufReader reader) {
 				int fieldNumber;
-				global::PlayerIOClient.Internal.identifier1000 fieldWireType;
+				global::PlayerIOClient.Internal.WireType fieldWireType;
 				
 				while (reader.ReadHeader(out fieldNumber, out fieldWireType)) {
 					switch (fieldNumber) {
 						case 1:
-							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+							if (fieldWireType == global::PlayerIOClient.Internal.WireType.LengthDelimited) {
 								if (this.identifier477 == null) this.identifier477 = new global::System.Collections.Generic.List<string>();
 								this.identifier477.Add(reader.ReadString());
 							} else {
-								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(1 /* UserIds */, "UserIds");
+								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1 /* UserIds */, "UserIds");
 							}
 							// Each field-1 entry adds one user id. Repeated tags accumulate in
 							// arrival order.
@@ -481,8 +481,8 @@ namespace PlayerIOClient.Internal {
 				if (identifier477 != null && identifier477.Count > 0) {
 					foreach (var identifier477xx in identifier477) {
 						if (identifier477xx != null) {
-							size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(1 /* UserIds */);
-							size += global::PlayerIOClient.Internal.identifier1021.GetStringSize(identifier477xx);
+							size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1 /* UserIds */);
+							size += global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier477xx);
 						}
 					}
 				}
@@ -495,7 +495,7 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// This is the response for a user-id request, with one entry per user.
 		/// </summary>
-		public class identifier478: global::PlayerIOClient.Internal.identifier996 {
+		public class identifier478: global::PlayerIOClient.Internal.IMessage {
 			
 			private global::System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.identifier480> userAchievements;
 			public global::System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.identifier480> identifier479 {
@@ -503,29 +503,29 @@ namespace PlayerIOClient.Internal {
 				set { this.userAchievements = value; }
 			}
 			
-			public void Serialize(global::PlayerIOClient.Internal.identifier1022 writer, object sizeCacheId) {
+			public void Serialize(global::PlayerIOClient.Internal.ProtobufWriter writer, object sizeCacheId) {
 				if (identifier479 != null && identifier479.Count > 0) {
 					foreach (var identifier480xx in identifier479) {
 						if (identifier480xx != null) {
-							writer.WriteTag(1 /* UserAchievements */, global::PlayerIOClient.Internal.identifier1000.LengthDelimited);
+							writer.WriteTag(1 /* UserAchievements */, global::PlayerIOClient.Internal.WireType.LengthDelimited);
 							writer.WriteMessage(identifier480xx, sizeCacheId);
 						}
 					}
 				}
 			}
 			
-			public void Deserialize(global::PlayerIOClient.Internal.identifier1020 reader) {
+			public void Deserialize(global::PlayerIOClient.Internal.ProtobufReader reader) {
 				int fieldNumber;
-				global::PlayerIOClient.Internal.identifier1000 fieldWireType;
+				global::PlayerIOClient.Internal.WireType fieldWireType;
 				
 				while (reader.ReadHeader(out fieldNumber, out fieldWireType)) {
 					switch (fieldNumber) {
 						case 1:
-							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+							if (fieldWireType == global::PlayerIOClient.Internal.WireType.LengthDelimited) {
 								if (this.identifier479 == null) this.identifier479 = new global::System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.identifier480>();
 								this.identifier479.Add(reader.ReadMessage<global::PlayerIOClient.Internal.identifier105.identifier480>(new global::PlayerIOClient.Internal.identifier105.identifier480()));
 							} else {
-								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(1 /* UserAchievements */, "UserAchievements");
+								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1 /* UserAchievements */, "UserAchievements");
 							}
 							continue;
 						default:
@@ -545,8 +545,8 @@ namespace PlayerIOClient.Internal {
 				if (identifier479 != null && identifier479.Count > 0) {
 					foreach (var identifier480xx in identifier479) {
 						if (identifier480xx != null) {
-							size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(1 /* UserAchievements */);
-							size += global::PlayerIOClient.Internal.identifier1021.GetMessageSize(identifier480xx, sizeCacheId);
+							size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1 /* UserAchievements */);
+							size += global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(identifier480xx, sizeCacheId);
 						}
 					}
 				}
@@ -560,7 +560,7 @@ namespace PlayerIOClient.Internal {
 		/// This pairs a user id with that user's achievement list, using the same entry type as the
 		/// plain list response.
 		/// </summary>
-		public class identifier480: global::PlayerIOClient.Internal.identifier996 {
+		public class identifier480: global::PlayerIOClient.Internal.IMessage {
 			
 			private string userId;
 			public string identifier481 {
@@ -574,40 +574,40 @@ namespace PlayerIOClient.Internal {
 				set { this.achievements = value; }
 			}
 			
-			public void Serialize(global::PlayerIOClient.Internal.identifier1022 writer, object sizeCacheId) {
+			public void Serialize(global::PlayerIOClient.Internal.ProtobufWriter writer, object sizeCacheId) {
 				if (identifier481 != null) {
-					writer.WriteTag(1 /* UserId */, global::PlayerIOClient.Internal.identifier1000.LengthDelimited);
+					writer.WriteTag(1 /* UserId */, global::PlayerIOClient.Internal.WireType.LengthDelimited);
 					writer.WriteString(identifier481);
 				}
 				if (identifier482 != null && identifier482.Count > 0) {
 					foreach (var identifier467xx in identifier482) {
 						if (identifier467xx != null) {
-							writer.WriteTag(2 /* Achievements */, global::PlayerIOClient.Internal.identifier1000.LengthDelimited);
+							writer.WriteTag(2 /* Achievements */, global::PlayerIOClient.Internal.WireType.LengthDelimited);
 							writer.WriteMessage(identifier467xx, sizeCacheId);
 						}
 					}
 				}
 			}
 			
-			public void Deserialize(global::PlayerIOClient.Internal.identifier1020 reader) {
+			public void Deserialize(global::PlayerIOClient.Internal.ProtobufReader reader) {
 				int fieldNumber;
-				global::PlayerIOClient.Internal.identifier1000 fieldWireType;
+				global::PlayerIOClient.Internal.WireType fieldWireType;
 				
 				while (reader.ReadHeader(out fieldNumber, out fieldWireType)) {
 					switch (fieldNumber) {
 						case 1:
-							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+							if (fieldWireType == global::PlayerIOClient.Internal.WireType.LengthDelimited) {
 								this.identifier481 = reader.ReadString();
 							} else {
-								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(1 /* UserId */, "UserId");
+								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1 /* UserId */, "UserId");
 							}
 							break;
 						case 2:
-							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+							if (fieldWireType == global::PlayerIOClient.Internal.WireType.LengthDelimited) {
 								if (this.identifier482 == null) this.identifier482 = new global::System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.identifier467>();
 								this.identifier482.Add(reader.ReadMessage<global::PlayerIOClient.Internal.identifier105.identifier467>(new global::PlayerIOClient.Internal.identifier105.identifier467()));
 							} else {
-								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(2 /* Achievements */, "Achievements");
+								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(2 /* Achievements */, "Achievements");
 							}
 							break;
 						default:
@@ -625,14 +625,14 @@ namespace PlayerIOClient.Internal {
 					return cachedSize;
 				int size = 0;
 				if (identifier481 != null) {
-					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(1 /* UserId */);
-					size += global::PlayerIOClient.Internal.identifier1021.GetStringSize(identifier481);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1 /* UserId */);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier481);
 				}
 				if (identifier482 != null && identifier482.Count > 0) {
 					foreach (var identifier467xx in identifier482) {
 						if (identifier467xx != null) {
-							size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(2 /* Achievements */);
-							size += global::PlayerIOClient.Internal.identifier1021.GetMessageSize(identifier467xx, sizeCacheId);
+							size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2 /* Achievements */);
+							size += global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(identifier467xx, sizeCacheId);
 						}
 					}
 				}
@@ -694,7 +694,7 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// This request carries an achievement id and an absolute progress value.
 		/// </summary>
-		public class identifier484: global::PlayerIOClient.Internal.identifier996 {
+		public class identifier484: global::PlayerIOClient.Internal.IMessage {
 			
 			private string achievementId;
 			public string identifier485 {
@@ -708,38 +708,38 @@ namespace PlayerIOClient.Internal {
 				set { this.progress = value; }
 			}
 			
-			public void Serialize(global::PlayerIOClient.Internal.identifier1022 writer, object sizeCacheId) {
+			public void Serialize(global::PlayerIOClient.Internal.ProtobufWriter writer, object sizeCacheId) {
 				if (identifier485 != null) {
-					writer.WriteTag(1 /* AchievementId */, global::PlayerIOClient.Internal.identifier1000.LengthDelimited);
+					writer.WriteTag(1 /* AchievementId */, global::PlayerIOClient.Internal.WireType.LengthDelimited);
 					writer.WriteString(identifier485);
 				}
 				// A progress of 0 is not sent, so the receiver sees it only as the default 0.
 				if (identifier486 != 0) {
-					writer.WriteTag(2 /* Progress */, global::PlayerIOClient.Internal.identifier1000.Varint);
+					writer.WriteTag(2 /* Progress */, global::PlayerIOClient.Internal.WireType.Varint);
 					// The value is sent as an int32 varint without zigzag encoding. A negative
 					// progress always takes 10 bytes, so GetInt32Size below must match this.
 					writer.WriteInt32(identifier486);
 				}
 			}
 			
-			public void Deserialize(global::PlayerIOClient.Internal.identifier1020 reader) {
+			public void Deserialize(global::PlayerIOClient.Internal.ProtobufReader reader) {
 				int fieldNumber;
-				global::PlayerIOClient.Internal.identifier1000 fieldWireType;
+				global::PlayerIOClient.Internal.WireType fieldWireType;
 				
 				while (reader.ReadHeader(out fieldNumber, out fieldWireType)) {
 					switch (fieldNumber) {
 						case 1:
-							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+							if (fieldWireType == global::PlayerIOClient.Internal.WireType.LengthDelimited) {
 								this.identifier485 = reader.ReadString();
 							} else {
-								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(1 /* AchievementId */, "AchievementId");
+								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1 /* AchievementId */, "AchievementId");
 							}
 							break;
 						case 2:
-							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.Varint) {
+							if (fieldWireType == global::PlayerIOClient.Internal.WireType.Varint) {
 								this.identifier486 = reader.ReadInt32();
 							} else {
-								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(2 /* Progress */, "Progress");
+								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(2 /* Progress */, "Progress");
 							}
 							break;
 						default:
@@ -757,12 +757,12 @@ namespace PlayerIOClient.Internal {
 					return cachedSize;
 				int size = 0;
 				if (identifier485 != null) {
-					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(1 /* AchievementId */);
-					size += global::PlayerIOClient.Internal.identifier1021.GetStringSize(identifier485);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1 /* AchievementId */);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier485);
 				}
 				if (identifier486 != 0) {
-					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(2 /* Progress */);
-					size += global::PlayerIOClient.Internal.identifier1021.GetInt32Size(identifier486);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2 /* Progress */);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetInt32Size(identifier486);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
@@ -774,7 +774,7 @@ namespace PlayerIOClient.Internal {
 		/// This response holds the updated achievement and a flag. The flag is written only when
 		/// true.
 		/// </summary>
-		public class identifier487: global::PlayerIOClient.Internal.identifier996 {
+		public class identifier487: global::PlayerIOClient.Internal.IMessage {
 			
 			private global::PlayerIOClient.Internal.identifier105.identifier467 achievement;
 			public global::PlayerIOClient.Internal.identifier105.identifier467 identifier488 {
@@ -788,37 +788,37 @@ namespace PlayerIOClient.Internal {
 				set { this.completedNow = value; }
 			}
 			
-			public void Serialize(global::PlayerIOClient.Internal.identifier1022 writer, object sizeCacheId) {
+			public void Serialize(global::PlayerIOClient.Internal.ProtobufWriter writer, object sizeCacheId) {
 				if (identifier488 != null) {
-					writer.WriteTag(1 /* Achievement */, global::PlayerIOClient.Internal.identifier1000.LengthDelimited);
+					writer.WriteTag(1 /* Achievement */, global::PlayerIOClient.Internal.WireType.LengthDelimited);
 					writer.WriteMessage(identifier488, sizeCacheId);
 				}
 				// When false, the field is omitted, and a reader relies on the bool's default
 				// value.
 				if (identifier489 != false) {
-					writer.WriteTag(2 /* CompletedNow */, global::PlayerIOClient.Internal.identifier1000.Varint);
+					writer.WriteTag(2 /* CompletedNow */, global::PlayerIOClient.Internal.WireType.Varint);
 					writer.WriteBool(identifier489);
 				}
 			}
 			
-			public void Deserialize(global::PlayerIOClient.Internal.identifier1020 reader) {
+			public void Deserialize(global::PlayerIOClient.Internal.ProtobufReader reader) {
 				int fieldNumber;
-				global::PlayerIOClient.Internal.identifier1000 fieldWireType;
+				global::PlayerIOClient.Internal.WireType fieldWireType;
 				
 				while (reader.ReadHeader(out fieldNumber, out fieldWireType)) {
 					switch (fieldNumber) {
 						case 1:
-							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+							if (fieldWireType == global::PlayerIOClient.Internal.WireType.LengthDelimited) {
 								this.identifier488 = reader.ReadMessage<global::PlayerIOClient.Internal.identifier105.identifier467>(new global::PlayerIOClient.Internal.identifier105.identifier467());
 							} else {
-								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(1 /* Achievement */, "Achievement");
+								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1 /* Achievement */, "Achievement");
 							}
 							break;
 						case 2:
-							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.Varint) {
+							if (fieldWireType == global::PlayerIOClient.Internal.WireType.Varint) {
 								this.identifier489 = reader.ReadBool();
 							} else {
-								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(2 /* CompletedNow */, "CompletedNow");
+								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(2 /* CompletedNow */, "CompletedNow");
 							}
 							break;
 						default:
@@ -836,12 +836,12 @@ namespace PlayerIOClient.Internal {
 					return cachedSize;
 				int size = 0;
 				if (identifier488 != null) {
-					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(1 /* Achievement */);
-					size += global::PlayerIOClient.Internal.identifier1021.GetMessageSize(identifier488, sizeCacheId);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1 /* Achievement */);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(identifier488, sizeCacheId);
 				}
 				if (identifier489 != false) {
-					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(2 /* CompletedNow */);
-					size += global::PlayerIOClient.Internal.identifier1021.GetBoolSize(identifier489);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2 /* CompletedNow */);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetBoolSize(identifier489);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
@@ -903,7 +903,7 @@ namespace PlayerIOClient.Internal {
 		/// This request carries an achievement id and a signed change to add to its progress. A
 		/// delta of 0 is not sent.
 		/// </summary>
-		public class identifier491: global::PlayerIOClient.Internal.identifier996 {
+		public class identifier491: global::PlayerIOClient.Internal.IMessage {
 			
 			private string achievementId;
 			public string identifier492 {
@@ -917,37 +917,37 @@ namespace PlayerIOClient.Internal {
 				set { this.progressDelta = value; }
 			}
 			
-			public void Serialize(global::PlayerIOClient.Internal.identifier1022 writer, object sizeCacheId) {
+			public void Serialize(global::PlayerIOClient.Internal.ProtobufWriter writer, object sizeCacheId) {
 				if (identifier492 != null) {
-					writer.WriteTag(1 /* AchievementId */, global::PlayerIOClient.Internal.identifier1000.LengthDelimited);
+					writer.WriteTag(1 /* AchievementId */, global::PlayerIOClient.Internal.WireType.LengthDelimited);
 					writer.WriteString(identifier492);
 				}
 				if (identifier493 != 0) {
-					writer.WriteTag(2 /* ProgressDelta */, global::PlayerIOClient.Internal.identifier1000.Varint);
+					writer.WriteTag(2 /* ProgressDelta */, global::PlayerIOClient.Internal.WireType.Varint);
 					// A negative delta is a plain int32 varint of 10 bytes. For example, -1 costs
 					// 1 byte of tag plus 10 bytes of value.
 					writer.WriteInt32(identifier493);
 				}
 			}
 			
-			public void Deserialize(global::PlayerIOClient.Internal.identifier1020 reader) {
+			public void Deserialize(global::PlayerIOClient.Internal.ProtobufReader reader) {
 				int fieldNumber;
-				global::PlayerIOClient.Internal.identifier1000 fieldWireType;
+				global::PlayerIOClient.Internal.WireType fieldWireType;
 				
 				while (reader.ReadHeader(out fieldNumber, out fieldWireType)) {
 					switch (fieldNumber) {
 						case 1:
-							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+							if (fieldWireType == global::PlayerIOClient.Internal.WireType.LengthDelimited) {
 								this.identifier492 = reader.ReadString();
 							} else {
-								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(1 /* AchievementId */, "AchievementId");
+								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1 /* AchievementId */, "AchievementId");
 							}
 							break;
 						case 2:
-							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.Varint) {
+							if (fieldWireType == global::PlayerIOClient.Internal.WireType.Varint) {
 								this.identifier493 = reader.ReadInt32();
 							} else {
-								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(2 /* ProgressDelta */, "ProgressDelta");
+								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(2 /* ProgressDelta */, "ProgressDelta");
 							}
 							break;
 						default:
@@ -965,12 +965,12 @@ namespace PlayerIOClient.Internal {
 					return cachedSize;
 				int size = 0;
 				if (identifier492 != null) {
-					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(1 /* AchievementId */);
-					size += global::PlayerIOClient.Internal.identifier1021.GetStringSize(identifier492);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1 /* AchievementId */);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier492);
 				}
 				if (identifier493 != 0) {
-					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(2 /* ProgressDelta */);
-					size += global::PlayerIOClient.Internal.identifier1021.GetInt32Size(identifier493);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2 /* ProgressDelta */);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetInt32Size(identifier493);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
@@ -982,7 +982,7 @@ namespace PlayerIOClient.Internal {
 		/// This response has the same shape as the set-progress response, but it is a distinct type
 		/// bound to the add-progress call.
 		/// </summary>
-		public class identifier494: global::PlayerIOClient.Internal.identifier996 {
+		public class identifier494: global::PlayerIOClient.Internal.IMessage {
 			
 			private global::PlayerIOClient.Internal.identifier105.identifier467 achievement;
 			public global::PlayerIOClient.Internal.identifier105.identifier467 identifier495 {
@@ -996,35 +996,35 @@ namespace PlayerIOClient.Internal {
 				set { this.completedNow = value; }
 			}
 			
-			public void Serialize(global::PlayerIOClient.Internal.identifier1022 writer, object sizeCacheId) {
+			public void Serialize(global::PlayerIOClient.Internal.ProtobufWriter writer, object sizeCacheId) {
 				if (identifier495 != null) {
-					writer.WriteTag(1 /* Achievement */, global::PlayerIOClient.Internal.identifier1000.LengthDelimited);
+					writer.WriteTag(1 /* Achievement */, global::PlayerIOClient.Internal.WireType.LengthDelimited);
 					writer.WriteMessage(identifier495, sizeCacheId);
 				}
 				if (identifier496 != false) {
-					writer.WriteTag(2 /* CompletedNow */, global::PlayerIOClient.Internal.identifier1000.Varint);
+					writer.WriteTag(2 /* CompletedNow */, global::PlayerIOClient.Internal.WireType.Varint);
 					writer.WriteBool(identifier496);
 				}
 			}
 			
-			public void Deserialize(global::PlayerIOClient.Internal.identifier1020 reader) {
+			public void Deserialize(global::PlayerIOClient.Internal.ProtobufReader reader) {
 				int fieldNumber;
-				global::PlayerIOClient.Internal.identifier1000 fieldWireType;
+				global::PlayerIOClient.Internal.WireType fieldWireType;
 				
 				while (reader.ReadHeader(out fieldNumber, out fieldWireType)) {
 					switch (fieldNumber) {
 						case 1:
-							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.LengthDelimited) {
+							if (fieldWireType == global::PlayerIOClient.Internal.WireType.LengthDelimited) {
 								this.identifier495 = reader.ReadMessage<global::PlayerIOClient.Internal.identifier105.identifier467>(new global::PlayerIOClient.Internal.identifier105.identifier467());
 							} else {
-								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(1 /* Achievement */, "Achievement");
+								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1 /* Achievement */, "Achievement");
 							}
 							break;
 						case 2:
-							if (fieldWireType == global::PlayerIOClient.Internal.identifier1000.Varint) {
+							if (fieldWireType == global::PlayerIOClient.Internal.WireType.Varint) {
 								this.identifier496 = reader.ReadBool();
 							} else {
-								throw new global::PlayerIOClient.Internal.identifier1015.identifier1016(2 /* CompletedNow */, "CompletedNow");
+								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(2 /* CompletedNow */, "CompletedNow");
 							}
 							break;
 						default:
@@ -1042,12 +1042,12 @@ namespace PlayerIOClient.Internal {
 					return cachedSize;
 				int size = 0;
 				if (identifier495 != null) {
-					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(1 /* Achievement */);
-					size += global::PlayerIOClient.Internal.identifier1021.GetMessageSize(identifier495, sizeCacheId);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1 /* Achievement */);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(identifier495, sizeCacheId);
 				}
 				if (identifier496 != false) {
-					size += global::PlayerIOClient.Internal.identifier1021.GetTagSize(2 /* CompletedNow */);
-					size += global::PlayerIOClient.Internal.identifier1021.GetBoolSize(identifier496);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2 /* CompletedNow */);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetBoolSize(identifier496);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;

@@ -8,7 +8,7 @@ namespace PlayerIOClient.Internal {
 		/// Request that reports a progress value for one achievement. Fields left at their defaults
 		/// (null id, zero progress) are not written at all.
 		/// </summary>
-		public class identifier498 : identifier996 {
+		public class identifier498 : IMessage {
 			private string achievementId;
 			private int progress;
 			public string identifier499 {
@@ -25,22 +25,22 @@ namespace PlayerIOClient.Internal {
 			/// and the ones CalculateSize counts. Otherwise the length prefix written for this
 			/// message disagrees with its bytes.
 			/// </summary>
-			public void Serialize(identifier1022 writer, object sizeCacheId) {
+			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
 				if (identifier499 != null) {
-					writer.WriteTag(1, identifier1000.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(identifier499);
 				}
 				// Zero is the default and is left off the wire, so a reader sees progress 0
 				// whether it was sent as 0 or not sent at all.
 				if (identifier500 != 0) {
-					writer.WriteTag(2, identifier1000.Varint);
+					writer.WriteTag(2, WireType.Varint);
 					writer.WriteInt32(identifier500);
 				}
 			}
 
-			public void Deserialize(identifier1020 reader) {
+			public void Deserialize(ProtobufReader reader) {
 				int num;
-				identifier1000 wireType;
+				WireType wireType;
 
 				// Fields may arrive in any order. A later copy of the same field overwrites an
 				// earlier one.
@@ -54,16 +54,16 @@ namespace PlayerIOClient.Internal {
 						case 1:
 							// A known field number with the wrong wire type is treated as corrupt
 							// input and throws, instead of being skipped.
-							if (wireType == identifier1000.LengthDelimited)
+							if (wireType == WireType.LengthDelimited)
 								identifier499 = reader.ReadString();
 							else
-								throw new identifier1015.identifier1016(1, "AchievementId");
+								throw new ProtocolException.InvalidWireTypeException(1, "AchievementId");
 							break;
 						case 2:
-							if (wireType == identifier1000.Varint)
+							if (wireType == WireType.Varint)
 								identifier500 = reader.ReadInt32();
 							else
-								throw new identifier1015.identifier1016(2, "Progress");
+								throw new ProtocolException.InvalidWireTypeException(2, "Progress");
 							break;
 					}
 				}
@@ -80,10 +80,10 @@ namespace PlayerIOClient.Internal {
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 				int totalSize = 0;
 				if (identifier499 != null) {
-					totalSize += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(identifier499);
+					totalSize += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier499);
 				}
 				if (identifier500 != 0) {
-					totalSize += identifier1021.GetTagSize(2) + identifier1021.GetInt32Size(identifier500);
+					totalSize += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(identifier500);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = totalSize;
@@ -98,7 +98,7 @@ namespace PlayerIOClient.Internal {
 		/// Response to the progress request: the achievement as the server now holds it, and
 		/// whether this call completed it.
 		/// </summary>
-		public class identifier501 : identifier996 {
+		public class identifier501 : IMessage {
 			private identifier105.identifier467 achievement;
 			private bool completedNow;
 			public identifier105.identifier467 identifier502 {
@@ -110,22 +110,22 @@ namespace PlayerIOClient.Internal {
 				set { completedNow = value; }
 			}
 
-			public void Serialize(identifier1022 writer, object sizeCacheId) {
+			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
 				if (identifier502 != null) {
-					writer.WriteTag(1, identifier1000.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					// The nested message is written with the same sizeCacheId, so its length
 					// prefix comes from the size cached during CalculateSize for that id.
 					writer.WriteMessage(identifier502, sizeCacheId);
 				}
 				if (identifier503 != false) {
-					writer.WriteTag(2, identifier1000.Varint);
+					writer.WriteTag(2, WireType.Varint);
 					writer.WriteBool(identifier503);
 				}
 			}
 
-			public void Deserialize(identifier1020 reader) {
+			public void Deserialize(ProtobufReader reader) {
 				int num;
-				identifier1000 wireType;
+				WireType wireType;
 
 				while (reader.ReadHeader(out num, out wireType)) {
 					switch (num) {
@@ -133,16 +133,16 @@ namespace PlayerIOClient.Internal {
 							reader.Skip(num, wireType);
 							break;
 						case 1:
-							if (wireType == identifier1000.LengthDelimited)
+							if (wireType == WireType.LengthDelimited)
 								identifier502 = reader.ReadMessage(new identifier105.identifier467());
 							else
-								throw new identifier1015.identifier1016(1, "Achievement");
+								throw new ProtocolException.InvalidWireTypeException(1, "Achievement");
 							break;
 						case 2:
-							if (wireType == identifier1000.Varint)
+							if (wireType == WireType.Varint)
 								identifier503 = reader.ReadBool();
 							else
-								throw new identifier1015.identifier1016(2, "CompletedNow");
+								throw new ProtocolException.InvalidWireTypeException(2, "CompletedNow");
 							break;
 					}
 				}
@@ -154,10 +154,10 @@ namespace PlayerIOClient.Internal {
 				if (identifier502 != null) {
 					// The nested size is computed under the same cache id that Serialize will
 					// later pass to WriteMessage.
-					totalSize += identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(identifier502, sizeCacheId);
+					totalSize += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(identifier502, sizeCacheId);
 				}
 				if (identifier503 != false) {
-					totalSize += identifier1021.GetTagSize(2) + identifier1021.GetBoolSize(identifier503);
+					totalSize += SizeCalculator.GetTagSize(2) + SizeCalculator.GetBoolSize(identifier503);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = totalSize;
@@ -264,23 +264,23 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Request naming one achievement to complete. A null id sends an empty message.
 		/// </summary>
-		public class identifier505 : identifier996 {
+		public class identifier505 : IMessage {
 			private string achievementId;
 			public string identifier506 {
 				get { return achievementId; }
 				set { achievementId = value; }
 			}
 
-			public void Serialize(identifier1022 writer, object sizeCacheId) {
+			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
 				if (identifier506 != null) {
-					writer.WriteTag(1, identifier1000.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(identifier506);
 				}
 			}
 
-			public void Deserialize(identifier1020 reader) {
+			public void Deserialize(ProtobufReader reader) {
 				int num;
-				identifier1000 wireType;
+				WireType wireType;
 
 				while (reader.ReadHeader(out num, out wireType)) {
 					switch (num) {
@@ -288,10 +288,10 @@ namespace PlayerIOClient.Internal {
 							reader.Skip(num, wireType);
 							break;
 						case 1:
-							if (wireType == identifier1000.LengthDelimited)
+							if (wireType == WireType.LengthDelimited)
 								identifier506 = reader.ReadString();
 							else
-								throw new identifier1015.identifier1016(1, "AchievementId");
+								throw new ProtocolException.InvalidWireTypeException(1, "AchievementId");
 							break;
 					}
 				}
@@ -301,7 +301,7 @@ namespace PlayerIOClient.Internal {
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 				int totalSize = 0;
 				if (identifier506 != null) {
-					totalSize += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(identifier506);
+					totalSize += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier506);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = totalSize;
@@ -316,7 +316,7 @@ namespace PlayerIOClient.Internal {
 		/// Response to the complete call. It has the same shape and field numbers as the progress
 		/// response, but a separate type so each call can have its own converter.
 		/// </summary>
-		public class identifier507 : identifier996 {
+		public class identifier507 : IMessage {
 			private identifier105.identifier467 achievement;
 			private bool completedNow;
 			public identifier105.identifier467 identifier508 {
@@ -328,20 +328,20 @@ namespace PlayerIOClient.Internal {
 				set { completedNow = value; }
 			}
 
-			public void Serialize(identifier1022 writer, object sizeCacheId) {
+			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
 				if (identifier508 != null) {
-					writer.WriteTag(1, identifier1000.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteMessage(identifier508, sizeCacheId);
 				}
 				if (identifier509 != false) {
-					writer.WriteTag(2, identifier1000.Varint);
+					writer.WriteTag(2, WireType.Varint);
 					writer.WriteBool(identifier509);
 				}
 			}
 
-			public void Deserialize(identifier1020 reader) {
+			public void Deserialize(ProtobufReader reader) {
 				int num;
-				identifier1000 wireType;
+				WireType wireType;
 
 				while (reader.ReadHeader(out num, out wireType)) {
 					switch (num) {
@@ -349,16 +349,16 @@ namespace PlayerIOClient.Internal {
 							reader.Skip(num, wireType);
 							break;
 						case 1:
-							if (wireType == identifier1000.LengthDelimited)
+							if (wireType == WireType.LengthDelimited)
 								identifier508 = reader.ReadMessage(new identifier105.identifier467());
 							else
-								throw new identifier1015.identifier1016(1, "Achievement");
+								throw new ProtocolException.InvalidWireTypeException(1, "Achievement");
 							break;
 						case 2:
-							if (wireType == identifier1000.Varint)
+							if (wireType == WireType.Varint)
 								identifier509 = reader.ReadBool();
 							else
-								throw new identifier1015.identifier1016(2, "CompletedNow");
+								throw new ProtocolException.InvalidWireTypeException(2, "CompletedNow");
 							break;
 					}
 				}
@@ -368,10 +368,10 @@ namespace PlayerIOClient.Internal {
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 				int totalSize = 0;
 				if (identifier508 != null) {
-					totalSize += identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(identifier508, sizeCacheId);
+					totalSize += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(identifier508, sizeCacheId);
 				}
 				if (identifier509 != false) {
-					totalSize += identifier1021.GetTagSize(2) + identifier1021.GetBoolSize(identifier509);
+					totalSize += SizeCalculator.GetTagSize(2) + SizeCalculator.GetBoolSize(identifier509);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = totalSize;
@@ -463,14 +463,14 @@ namespace PlayerIOClient.Internal {
 		/// Empty request. It writes no bytes and its size is always 0, but Deserialize still skips
 		/// any fields a peer sends.
 		/// </summary>
-		public class identifier511 : identifier996 {
+		public class identifier511 : IMessage {
 
-			public void Serialize(identifier1022 writer, object sizeCacheId) {
+			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
 			}
 
-			public void Deserialize(identifier1020 reader) {
+			public void Deserialize(ProtobufReader reader) {
 				int num;
-				identifier1000 wireType;
+				WireType wireType;
 
 				while (reader.ReadHeader(out num, out wireType)) {
 					switch (num) {
@@ -497,23 +497,23 @@ namespace PlayerIOClient.Internal {
 		/// Response holding the state message. A null state is left off the wire and reads back as
 		/// null.
 		/// </summary>
-		public class identifier512 : identifier996 {
+		public class identifier512 : IMessage {
 			private identifier105.PlayerInsightState state;
 			public identifier105.PlayerInsightState identifier513 {
 				get { return state; }
 				set { state = value; }
 			}
 
-			public void Serialize(identifier1022 writer, object sizeCacheId) {
+			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
 				if (identifier513 != null) {
-					writer.WriteTag(1, identifier1000.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteMessage(identifier513, sizeCacheId);
 				}
 			}
 
-			public void Deserialize(identifier1020 reader) {
+			public void Deserialize(ProtobufReader reader) {
 				int num;
-				identifier1000 wireType;
+				WireType wireType;
 
 				while (reader.ReadHeader(out num, out wireType)) {
 					switch (num) {
@@ -521,10 +521,10 @@ namespace PlayerIOClient.Internal {
 							reader.Skip(num, wireType);
 							break;
 						case 1:
-							if (wireType == identifier1000.LengthDelimited)
+							if (wireType == WireType.LengthDelimited)
 								identifier513 = reader.ReadMessage(new identifier105.PlayerInsightState());
 							else
-								throw new identifier1015.identifier1016(1, "State");
+								throw new ProtocolException.InvalidWireTypeException(1, "State");
 							break;
 					}
 				}
@@ -534,7 +534,7 @@ namespace PlayerIOClient.Internal {
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 				int totalSize = 0;
 				if (identifier513 != null) {
-					totalSize += identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(identifier513, sizeCacheId);
+					totalSize += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(identifier513, sizeCacheId);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = totalSize;
@@ -617,14 +617,14 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Request carrying a list of segment strings as a repeated field 1, one tag per element.
 		/// </summary>
-		public class identifier515 : identifier996 {
+		public class identifier515 : IMessage {
 			private System.Collections.Generic.List<string> segments;
 			public System.Collections.Generic.List<string> identifier516 {
 				get { return segments; }
 				set { segments = value; }
 			}
 
-			public void Serialize(identifier1022 writer, object sizeCacheId) {
+			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
 				// A null or empty list writes nothing, so the receiver cannot tell empty from
 				// absent.
 				if (identifier516 != null && identifier516.Count > 0) {
@@ -632,16 +632,16 @@ namespace PlayerIOClient.Internal {
 						// Null elements are dropped. CalculateSize skips them the same way; the
 						// two loops must stay in step or the length prefix will be wrong.
 						if (elem != null) {
-							writer.WriteTag(1, identifier1000.LengthDelimited);
+							writer.WriteTag(1, WireType.LengthDelimited);
 							writer.WriteString(elem);
 						}
 					}
 				}
 			}
 
-			public void Deserialize(identifier1020 reader) {
+			public void Deserialize(ProtobufReader reader) {
 				int num;
-				identifier1000 wireType;
+				WireType wireType;
 
 				while (reader.ReadHeader(out num, out wireType)) {
 					switch (num) {
@@ -649,7 +649,7 @@ namespace PlayerIOClient.Internal {
 							reader.Skip(num, wireType);
 							break;
 						case 1:
-							if (wireType == identifier1000.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								// The list is created lazily on the first element, so a message
 								// with no segments leaves it null rather than empty.
 								if (identifier516 == null) {
@@ -659,7 +659,7 @@ namespace PlayerIOClient.Internal {
 								// into a reused instance keeps the old entries.
 								identifier516.Add(reader.ReadString());
 							} else
-								throw new identifier1015.identifier1016(1, "Segments");
+								throw new ProtocolException.InvalidWireTypeException(1, "Segments");
 							break;
 					}
 				}
@@ -671,7 +671,7 @@ namespace PlayerIOClient.Internal {
 				if (identifier516 != null && identifier516.Count > 0) {
 					foreach (string elem in identifier516) {
 						if (elem != null) {
-							totalSize += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(elem);
+							totalSize += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(elem);
 						}
 					}
 				}
@@ -687,23 +687,23 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Response to the segment update, carrying the resulting state.
 		/// </summary>
-		public class identifier517 : identifier996 {
+		public class identifier517 : IMessage {
 			private identifier105.PlayerInsightState state;
 			public identifier105.PlayerInsightState identifier518 {
 				get { return state; }
 				set { state = value; }
 			}
 
-			public void Serialize(identifier1022 writer, object sizeCacheId) {
+			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
 				if (identifier518 != null) {
-					writer.WriteTag(1, identifier1000.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteMessage(identifier518, sizeCacheId);
 				}
 			}
 
-			public void Deserialize(identifier1020 reader) {
+			public void Deserialize(ProtobufReader reader) {
 				int num;
-				identifier1000 wireType;
+				WireType wireType;
 
 				while (reader.ReadHeader(out num, out wireType)) {
 					switch (num) {
@@ -711,10 +711,10 @@ namespace PlayerIOClient.Internal {
 							reader.Skip(num, wireType);
 							break;
 						case 1:
-							if (wireType == identifier1000.LengthDelimited)
+							if (wireType == WireType.LengthDelimited)
 								identifier518 = reader.ReadMessage(new identifier105.PlayerInsightState());
 							else
-								throw new identifier1015.identifier1016(1, "State");
+								throw new ProtocolException.InvalidWireTypeException(1, "State");
 							break;
 					}
 				}
@@ -724,7 +724,7 @@ namespace PlayerIOClient.Internal {
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 				int totalSize = 0;
 				if (identifier518 != null) {
-					totalSize += identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(identifier518, sizeCacheId);
+					totalSize += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(identifier518, sizeCacheId);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = totalSize;
@@ -816,7 +816,7 @@ namespace PlayerIOClient.Internal {
 		/// Request naming the inviting user and the invitation channel. Either string may be null,
 		/// and a null one is left off the wire.
 		/// </summary>
-		public class identifier520 : identifier996 {
+		public class identifier520 : IMessage {
 			private string invitingUserId;
 			private string invitationChannel;
 			public string identifier521 {
@@ -828,20 +828,20 @@ namespace PlayerIOClient.Internal {
 				set { invitationChannel = value; }
 			}
 
-			public void Serialize(identifier1022 writer, object sizeCacheId) {
+			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
 				if (identifier521 != null) {
-					writer.WriteTag(1, identifier1000.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(identifier521);
 				}
 				if (identifier522 != null) {
-					writer.WriteTag(2, identifier1000.LengthDelimited);
+					writer.WriteTag(2, WireType.LengthDelimited);
 					writer.WriteString(identifier522);
 				}
 			}
 
-			public void Deserialize(identifier1020 reader) {
+			public void Deserialize(ProtobufReader reader) {
 				int num;
-				identifier1000 wireType;
+				WireType wireType;
 
 				while (reader.ReadHeader(out num, out wireType)) {
 					switch (num) {
@@ -849,16 +849,16 @@ namespace PlayerIOClient.Internal {
 							reader.Skip(num, wireType);
 							break;
 						case 1:
-							if (wireType == identifier1000.LengthDelimited)
+							if (wireType == WireType.LengthDelimited)
 								identifier521 = reader.ReadString();
 							else
-								throw new identifier1015.identifier1016(1, "InvitingUserId");
+								throw new ProtocolException.InvalidWireTypeException(1, "InvitingUserId");
 							break;
 						case 2:
-							if (wireType == identifier1000.LengthDelimited)
+							if (wireType == WireType.LengthDelimited)
 								identifier522 = reader.ReadString();
 							else
-								throw new identifier1015.identifier1016(2, "InvitationChannel");
+								throw new ProtocolException.InvalidWireTypeException(2, "InvitationChannel");
 							break;
 					}
 				}
@@ -868,10 +868,10 @@ namespace PlayerIOClient.Internal {
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 				int totalSize = 0;
 				if (identifier521 != null) {
-					totalSize += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(identifier521);
+					totalSize += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier521);
 				}
 				if (identifier522 != null) {
-					totalSize += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(identifier522);
+					totalSize += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier522);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = totalSize;
@@ -885,14 +885,14 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Empty response. Success carries no data, only that the call did not fail.
 		/// </summary>
-		public class identifier523 : identifier996 {
+		public class identifier523 : IMessage {
 
-			public void Serialize(identifier1022 writer, object sizeCacheId) {
+			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
 			}
 
-			public void Deserialize(identifier1020 reader) {
+			public void Deserialize(ProtobufReader reader) {
 				int num;
-				identifier1000 wireType;
+				WireType wireType;
 
 				while (reader.ReadHeader(out num, out wireType)) {
 					switch (num) {
@@ -990,20 +990,20 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Request carrying a batch of analytics events as a repeated message field 1.
 		/// </summary>
-		public class identifier525 : identifier996 {
+		public class identifier525 : IMessage {
 			private System.Collections.Generic.List<identifier105.identifier527> events;
 			public System.Collections.Generic.List<identifier105.identifier527> identifier526 {
 				get { return events; }
 				set { events = value; }
 			}
 
-			public void Serialize(identifier1022 writer, object sizeCacheId) {
+			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
 				if (identifier526 != null && identifier526.Count > 0) {
 					foreach (identifier105.identifier527 elem in identifier526) {
 						// Null events are skipped here and in CalculateSize alike, so the batch on
 						// the wire may be shorter than the list.
 						if (elem != null) {
-							writer.WriteTag(1, identifier1000.LengthDelimited);
+							writer.WriteTag(1, WireType.LengthDelimited);
 							// Each event's length prefix comes from the size cached under this
 							// same id during CalculateSize.
 							writer.WriteMessage(elem, sizeCacheId);
@@ -1012,9 +1012,9 @@ namespace PlayerIOClient.Internal {
 				}
 			}
 
-			public void Deserialize(identifier1020 reader) {
+			public void Deserialize(ProtobufReader reader) {
 				int num;
-				identifier1000 wireType;
+				WireType wireType;
 
 				while (reader.ReadHeader(out num, out wireType)) {
 					switch (num) {
@@ -1022,7 +1022,7 @@ namespace PlayerIOClient.Internal {
 							reader.Skip(num, wireType);
 							break;
 						case 1:
-							if (wireType == identifier1000.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								if (identifier526 == null) {
 									identifier526 = new System.Collections.Generic.List<identifier105.identifier527>();
 								}
@@ -1030,7 +1030,7 @@ namespace PlayerIOClient.Internal {
 								// so the order on the wire is preserved in the list.
 								identifier526.Add(reader.ReadMessage(new identifier105.identifier527()));
 							} else
-								throw new identifier1015.identifier1016(1, "Events");
+								throw new ProtocolException.InvalidWireTypeException(1, "Events");
 							break;
 					}
 				}
@@ -1042,7 +1042,7 @@ namespace PlayerIOClient.Internal {
 				if (identifier526 != null && identifier526.Count > 0) {
 					foreach (identifier105.identifier527 elem in identifier526) {
 						if (elem != null) {
-							totalSize += identifier1021.GetTagSize(1) + identifier1021.GetMessageSize(elem, sizeCacheId);
+							totalSize += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(elem, sizeCacheId);
 						}
 					}
 				}
@@ -1059,7 +1059,7 @@ namespace PlayerIOClient.Internal {
 		/// One analytics event: a type string and an integer value. A zero value is not written and
 		/// reads back as 0.
 		/// </summary>
-		public class identifier527 : identifier996 {
+		public class identifier527 : IMessage {
 			private string eventType;
 			private int eventValue;
 			public string identifier528 {
@@ -1071,20 +1071,20 @@ namespace PlayerIOClient.Internal {
 				set { eventValue = value; }
 			}
 
-			public void Serialize(identifier1022 writer, object sizeCacheId) {
+			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
 				if (identifier528 != null) {
-					writer.WriteTag(1, identifier1000.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(identifier528);
 				}
 				if (identifier529 != 0) {
-					writer.WriteTag(2, identifier1000.Varint);
+					writer.WriteTag(2, WireType.Varint);
 					writer.WriteInt32(identifier529);
 				}
 			}
 
-			public void Deserialize(identifier1020 reader) {
+			public void Deserialize(ProtobufReader reader) {
 				int num;
-				identifier1000 wireType;
+				WireType wireType;
 
 				while (reader.ReadHeader(out num, out wireType)) {
 					switch (num) {
@@ -1092,16 +1092,16 @@ namespace PlayerIOClient.Internal {
 							reader.Skip(num, wireType);
 							break;
 						case 1:
-							if (wireType == identifier1000.LengthDelimited)
+							if (wireType == WireType.LengthDelimited)
 								identifier528 = reader.ReadString();
 							else
-								throw new identifier1015.identifier1016(1, "EventType");
+								throw new ProtocolException.InvalidWireTypeException(1, "EventType");
 							break;
 						case 2:
-							if (wireType == identifier1000.Varint)
+							if (wireType == WireType.Varint)
 								identifier529 = reader.ReadInt32();
 							else
-								throw new identifier1015.identifier1016(2, "Value");
+								throw new ProtocolException.InvalidWireTypeException(2, "Value");
 							break;
 					}
 				}
@@ -1111,10 +1111,10 @@ namespace PlayerIOClient.Internal {
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 				int totalSize = 0;
 				if (identifier528 != null) {
-					totalSize += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(identifier528);
+					totalSize += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier528);
 				}
 				if (identifier529 != 0) {
-					totalSize += identifier1021.GetTagSize(2) + identifier1021.GetInt32Size(identifier529);
+					totalSize += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(identifier529);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = totalSize;
@@ -1128,14 +1128,14 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Empty response for the event batch.
 		/// </summary>
-		public class identifier530 : identifier996 {
+		public class identifier530 : IMessage {
 
-			public void Serialize(identifier1022 writer, object sizeCacheId) {
+			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
 			}
 
-			public void Deserialize(identifier1020 reader) {
+			public void Deserialize(ProtobufReader reader) {
 				int num;
-				identifier1000 wireType;
+				WireType wireType;
 
 				while (reader.ReadHeader(out num, out wireType)) {
 					switch (num) {
@@ -1230,7 +1230,7 @@ namespace PlayerIOClient.Internal {
 		/// A currency name with an integer amount. A zero amount is omitted on the wire and reads
 		/// back as 0.
 		/// </summary>
-		public class identifier532 : identifier996 {
+		public class identifier532 : IMessage {
 			private string currency;
 			private int amount;
 			public string identifier533 {
@@ -1242,22 +1242,22 @@ namespace PlayerIOClient.Internal {
 				set { amount = value; }
 			}
 
-			public void Serialize(identifier1022 writer, object sizeCacheId) {
+			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
 				if (identifier533 != null) {
-					writer.WriteTag(1, identifier1000.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(identifier533);
 				}
 				// The amount is written as a varint, so a negative value always takes the full ten
 				// bytes; for example -1 costs ten bytes, while 5 costs one.
 				if (identifier534 != 0) {
-					writer.WriteTag(2, identifier1000.Varint);
+					writer.WriteTag(2, WireType.Varint);
 					writer.WriteInt32(identifier534);
 				}
 			}
 
-			public void Deserialize(identifier1020 reader) {
+			public void Deserialize(ProtobufReader reader) {
 				int num;
-				identifier1000 wireType;
+				WireType wireType;
 
 				while (reader.ReadHeader(out num, out wireType)) {
 					switch (num) {
@@ -1265,16 +1265,16 @@ namespace PlayerIOClient.Internal {
 							reader.Skip(num, wireType);
 							break;
 						case 1:
-							if (wireType == identifier1000.LengthDelimited)
+							if (wireType == WireType.LengthDelimited)
 								identifier533 = reader.ReadString();
 							else
-								throw new identifier1015.identifier1016(1, "Currency");
+								throw new ProtocolException.InvalidWireTypeException(1, "Currency");
 							break;
 						case 2:
-							if (wireType == identifier1000.Varint)
+							if (wireType == WireType.Varint)
 								identifier534 = reader.ReadInt32();
 							else
-								throw new identifier1015.identifier1016(2, "Amount");
+								throw new ProtocolException.InvalidWireTypeException(2, "Amount");
 							break;
 					}
 				}
@@ -1284,10 +1284,10 @@ namespace PlayerIOClient.Internal {
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 				int totalSize = 0;
 				if (identifier533 != null) {
-					totalSize += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(identifier533);
+					totalSize += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier533);
 				}
 				if (identifier534 != 0) {
-					totalSize += identifier1021.GetTagSize(2) + identifier1021.GetInt32Size(identifier534);
+					totalSize += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(identifier534);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = totalSize;

@@ -61,12 +61,12 @@ namespace PlayerIOClient.Internal {
 		/// Empty request message for method 424. It writes nothing, and when read it skips every
 		/// field, so unknown data sent to it is ignored and not an error.
 		/// </summary>
-		public class identifier640 : identifier996 {
-			public void Serialize(identifier1022 writer, object sizeCacheId) {
+		public class identifier640 : IMessage {
+			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
 			}
-			public void Deserialize(identifier1020 reader) {
+			public void Deserialize(ProtobufReader reader) {
 				int fieldNumber;
-				identifier1000 wireType;
+				WireType wireType;
 				
 				while (reader.ReadHeader(out fieldNumber, out wireType))
 							reader.Skip(fieldNumber, wireType);
@@ -90,46 +90,46 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Reply to method 424: a public key as raw bytes (field 1) and a nonce string (field 2).
 		/// </summary>
-		public class identifier641 : identifier996 {
+		public class identifier641 : IMessage {
 			private byte[] publicKey;
 			public byte[] identifier642 { get {return publicKey;} set {publicKey = value;} }
 
 			private string nonce;
 			public string identifier643 { get {return nonce;} set {nonce = value;} }
 
-			public void Serialize(identifier1022 writer, object sizeCacheId) {
+			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
 				// Null means the field is absent and nothing is written. An empty array is not
 				// null, so it is still sent as a tag plus a zero length.
 				if (identifier642 != null) {
-					writer.WriteTag(1, identifier1000.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteBytes(identifier642);
 				}
 				if (identifier643 != null) {
-					writer.WriteTag(2, identifier1000.LengthDelimited);
+					writer.WriteTag(2, WireType.LengthDelimited);
 					writer.WriteString(identifier643);
 				}
 			}
-			public void Deserialize(identifier1020 reader) {
+			public void Deserialize(ProtobufReader reader) {
 				int fieldNumber;
-				identifier1000 wireType;
+				WireType wireType;
 				
 				while (reader.ReadHeader(out fieldNumber, out wireType)) {
 					switch(fieldNumber) {
 						case 1:
-							if (wireType == identifier1000.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								identifier642 = reader.ReadBytes();
 							} else {
 								// A known field number that arrives with the wrong wire type stops
 								// the read with an exception rather than being skipped; only
 								// unknown field numbers are skipped.
-								throw new identifier1015.identifier1016(1, "PublicKey");
+								throw new ProtocolException.InvalidWireTypeException(1, "PublicKey");
 							}
 							break;
 						case 2:
-							if (wireType == identifier1000.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								identifier643 = reader.ReadString();
 							} else {
-								throw new identifier1015.identifier1016(2, "Nonce");
+								throw new ProtocolException.InvalidWireTypeException(2, "Nonce");
 							}
 							break;
 						default:
@@ -154,10 +154,10 @@ namespace PlayerIOClient.Internal {
 					// Each present field costs its tag size plus its encoded length. For example,
 					// a 32-byte key on field 1 is 1 tag byte, 1 length byte and 32 data bytes, 34
 					// in all.
-					calc += identifier1021.GetTagSize(1) + identifier1021.GetBytesSize(identifier642);
+					calc += SizeCalculator.GetTagSize(1) + SizeCalculator.GetBytesSize(identifier642);
 				}
 				if (identifier643 != null) {
-					calc += identifier1021.GetTagSize(2) + identifier1021.GetStringSize(identifier643);
+					calc += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier643);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = calc;
@@ -199,7 +199,7 @@ namespace PlayerIOClient.Internal {
 		/// must not reuse a number already taken here or the receiving side will read it as the
 		/// wrong field.
 		/// </summary>
-		public class identifier645 : identifier996 {
+		public class identifier645 : IMessage {
 			private string clusterAccessKey;
 			public string identifier646 { get {return clusterAccessKey;} set {clusterAccessKey = value;} }
 
@@ -242,180 +242,180 @@ namespace PlayerIOClient.Internal {
 			private uint ramSpeed;
 			public uint identifier659 { get {return ramSpeed;} set {ramSpeed = value;} }
 
-			public void Serialize(identifier1022 writer, object sizeCacheId) {
+			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
 				if (identifier646 != null) {
-					writer.WriteTag(1, identifier1000.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(identifier646);
 				}
 				// A false bool and a zero uint are left out altogether, as in proto3. When read
 				// back, a missing field and a field holding its default value look the same.
 				if (identifier647 != false) {
-					writer.WriteTag(2, identifier1000.Varint);
+					writer.WriteTag(2, WireType.Varint);
 					writer.WriteBool(identifier647);
 				}
 				// Ports are written as repeated tags holding one value each, not as a packed
 				// block. An empty or null list writes nothing.
 				if (identifier648 != null && identifier648.Count > 0) {
 					foreach (int loopValue in identifier648) {
-						writer.WriteTag(3, identifier1000.Varint);
+						writer.WriteTag(3, WireType.Varint);
 						// WriteInt32 here has to match GetInt32Size in CalculateSize. A negative
 						// port encodes as a long varint of 10 bytes in standard protobuf.
 						writer.WriteInt32(loopValue);
 					}
 				}
 				if (identifier649 != null) {
-					writer.WriteTag(4, identifier1000.LengthDelimited);
+					writer.WriteTag(4, WireType.LengthDelimited);
 					writer.WriteString(identifier649);
 				}
 				if (identifier650 != null) {
-					writer.WriteTag(5, identifier1000.LengthDelimited);
+					writer.WriteTag(5, WireType.LengthDelimited);
 					writer.WriteString(identifier650);
 				}
 				if (identifier651 != null) {
-					writer.WriteTag(10, identifier1000.LengthDelimited);
+					writer.WriteTag(10, WireType.LengthDelimited);
 					writer.WriteString(identifier651);
 				}
 				if (identifier652 != null) {
-					writer.WriteTag(11, identifier1000.LengthDelimited);
+					writer.WriteTag(11, WireType.LengthDelimited);
 					writer.WriteString(identifier652);
 				}
 				if (identifier653 != null) {
-					writer.WriteTag(12, identifier1000.LengthDelimited);
+					writer.WriteTag(12, WireType.LengthDelimited);
 					writer.WriteString(identifier653);
 				}
 				if (identifier654 != 0) {
-					writer.WriteTag(13, identifier1000.Varint);
+					writer.WriteTag(13, WireType.Varint);
 					writer.WriteUInt32(identifier654);
 				}
 				if (identifier655 != 0) {
-					writer.WriteTag(14, identifier1000.Varint);
+					writer.WriteTag(14, WireType.Varint);
 					writer.WriteUInt32(identifier655);
 				}
 				if (identifier656 != 0) {
-					writer.WriteTag(15, identifier1000.Varint);
+					writer.WriteTag(15, WireType.Varint);
 					writer.WriteUInt32(identifier656);
 				}
 				if (identifier657 != 0) {
-					writer.WriteTag(16, identifier1000.Varint);
+					writer.WriteTag(16, WireType.Varint);
 					writer.WriteUInt32(identifier657);
 				}
 				if (identifier658 != 0) {
-					writer.WriteTag(17, identifier1000.Varint);
+					writer.WriteTag(17, WireType.Varint);
 					writer.WriteUInt32(identifier658);
 				}
 				if (identifier659 != 0) {
-					writer.WriteTag(18, identifier1000.Varint);
+					writer.WriteTag(18, WireType.Varint);
 					writer.WriteUInt32(identifier659);
 				}
 			}
-			public void Deserialize(identifier1020 reader) {
+			public void Deserialize(ProtobufReader reader) {
 				int fieldNumber;
-				identifier1000 wireType;
+				WireType wireType;
 				
 				// Fields can come in any order. A repeated scalar field just overwrites the
 				// earlier value, so the last one wins.
 				while (reader.ReadHeader(out fieldNumber, out wireType)) {
 					switch(fieldNumber) {
 						case 1:
-							if (wireType == identifier1000.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								identifier646 = reader.ReadString();
 							} else {
-								throw new identifier1015.identifier1016(1, "ClusterAccessKey");
+								throw new ProtocolException.InvalidWireTypeException(1, "ClusterAccessKey");
 							}
 							break;
 						case 2:
-							if (wireType == identifier1000.Varint) {
+							if (wireType == WireType.Varint) {
 								identifier647 = reader.ReadBool();
 							} else {
-								throw new identifier1015.identifier1016(2, "IsDevelopmentServer");
+								throw new ProtocolException.InvalidWireTypeException(2, "IsDevelopmentServer");
 							}
 							break;
 						case 3:
-							if (wireType == identifier1000.Varint) {
+							if (wireType == WireType.Varint) {
 								// The list is created lazily, so it stays null when no port
 								// arrives. A message reused for a second read adds its ports to
 								// those already in the list.
 								if (identifier648 == null) identifier648 = new List<int>();
 								identifier648.Add(reader.ReadInt32());
 							} else {
-								throw new identifier1015.identifier1016(3, "Ports");
+								throw new ProtocolException.InvalidWireTypeException(3, "Ports");
 							}
 							break;
 						case 4:
-							if (wireType == identifier1000.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								identifier649 = reader.ReadString();
 							} else {
-								throw new identifier1015.identifier1016(4, "MachineName");
+								throw new ProtocolException.InvalidWireTypeException(4, "MachineName");
 							}
 							break;
 						case 5:
-							if (wireType == identifier1000.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								identifier650 = reader.ReadString();
 							} else {
-								throw new identifier1015.identifier1016(5, "Version");
+								throw new ProtocolException.InvalidWireTypeException(5, "Version");
 							}
 							break;
 						case 10:
-							if (wireType == identifier1000.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								identifier651 = reader.ReadString();
 							} else {
-								throw new identifier1015.identifier1016(10, "MachineId");
+								throw new ProtocolException.InvalidWireTypeException(10, "MachineId");
 							}
 							break;
 						case 11:
-							if (wireType == identifier1000.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								identifier652 = reader.ReadString();
 							} else {
-								throw new identifier1015.identifier1016(11, "os");
+								throw new ProtocolException.InvalidWireTypeException(11, "os");
 							}
 							break;
 						case 12:
-							if (wireType == identifier1000.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								identifier653 = reader.ReadString();
 							} else {
-								throw new identifier1015.identifier1016(12, "cpu");
+								throw new ProtocolException.InvalidWireTypeException(12, "cpu");
 							}
 							break;
 						case 13:
-							if (wireType == identifier1000.Varint) {
+							if (wireType == WireType.Varint) {
 								identifier654 = reader.ReadUInt32();
 							} else {
-								throw new identifier1015.identifier1016(13, "cpuCores");
+								throw new ProtocolException.InvalidWireTypeException(13, "cpuCores");
 							}
 							break;
 						case 14:
-							if (wireType == identifier1000.Varint) {
+							if (wireType == WireType.Varint) {
 								identifier655 = reader.ReadUInt32();
 							} else {
-								throw new identifier1015.identifier1016(14, "cpuLogicalCores");
+								throw new ProtocolException.InvalidWireTypeException(14, "cpuLogicalCores");
 							}
 							break;
 						case 15:
-							if (wireType == identifier1000.Varint) {
+							if (wireType == WireType.Varint) {
 								identifier656 = reader.ReadUInt32();
 							} else {
-								throw new identifier1015.identifier1016(15, "cpuAddressWidth");
+								throw new ProtocolException.InvalidWireTypeException(15, "cpuAddressWidth");
 							}
 							break;
 						case 16:
-							if (wireType == identifier1000.Varint) {
+							if (wireType == WireType.Varint) {
 								identifier657 = reader.ReadUInt32();
 							} else {
-								throw new identifier1015.identifier1016(16, "cpuMaxClockSpeed");
+								throw new ProtocolException.InvalidWireTypeException(16, "cpuMaxClockSpeed");
 							}
 							break;
 						case 17:
-							if (wireType == identifier1000.Varint) {
+							if (wireType == WireType.Varint) {
 								identifier658 = reader.ReadUInt32();
 							} else {
-								throw new identifier1015.identifier1016(17, "ramMegabytes");
+								throw new ProtocolException.InvalidWireTypeException(17, "ramMegabytes");
 							}
 							break;
 						case 18:
-							if (wireType == identifier1000.Varint) {
+							if (wireType == WireType.Varint) {
 								identifier659 = reader.ReadUInt32();
 							} else {
-								throw new identifier1015.identifier1016(18, "ramSpeed");
+								throw new ProtocolException.InvalidWireTypeException(18, "ramSpeed");
 							}
 							break;
 						default:
@@ -434,57 +434,57 @@ namespace PlayerIOClient.Internal {
 				}
 				int calc = 0;
 				if (identifier646 != null) {
-					calc += identifier1021.GetTagSize(1) + identifier1021.GetStringSize(identifier646);
+					calc += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier646);
 				}
 				if (identifier647 != false) {
-					calc += identifier1021.GetTagSize(2) + identifier1021.GetBoolSize(identifier647);
+					calc += SizeCalculator.GetTagSize(2) + SizeCalculator.GetBoolSize(identifier647);
 				}
 				if (identifier648 != null && identifier648.Count > 0) {
 					foreach (int loopValue in identifier648) {
 						// Each port counts as its own tag plus value, for example port 8080 is 1
 						// tag byte and 2 varint bytes, 3 in all.
-						calc += identifier1021.GetTagSize(3) + identifier1021.GetInt32Size(loopValue);
+						calc += SizeCalculator.GetTagSize(3) + SizeCalculator.GetInt32Size(loopValue);
 					}
 				}
 				if (identifier649 != null) {
-					calc += identifier1021.GetTagSize(4) + identifier1021.GetStringSize(identifier649);
+					calc += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(identifier649);
 				}
 				if (identifier650 != null) {
-					calc += identifier1021.GetTagSize(5) + identifier1021.GetStringSize(identifier650);
+					calc += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(identifier650);
 				}
 				if (identifier651 != null) {
-					calc += identifier1021.GetTagSize(10) + identifier1021.GetStringSize(identifier651);
+					calc += SizeCalculator.GetTagSize(10) + SizeCalculator.GetStringSize(identifier651);
 				}
 				if (identifier652 != null) {
-					calc += identifier1021.GetTagSize(11) + identifier1021.GetStringSize(identifier652);
+					calc += SizeCalculator.GetTagSize(11) + SizeCalculator.GetStringSize(identifier652);
 				}
 				if (identifier653 != null) {
-					calc += identifier1021.GetTagSize(12) + identifier1021.GetStringSize(identifier653);
+					calc += SizeCalculator.GetTagSize(12) + SizeCalculator.GetStringSize(identifier653);
 				}
 				if (identifier654 != 0) {
-					calc += identifier1021.GetTagSize(13) + identifier1021.GetUInt32Size(identifier654);
+					calc += SizeCalculator.GetTagSize(13) + SizeCalculator.GetUInt32Size(identifier654);
 				}
 				if (identifier655 != 0) {
-					calc += identifier1021.GetTagSize(14) + identifier1021.GetUInt32Size(identifier655);
+					calc += SizeCalculator.GetTagSize(14) + SizeCalculator.GetUInt32Size(identifier655);
 				}
 				if (identifier656 != 0) {
-					calc += identifier1021.GetTagSize(15) + identifier1021.GetUInt32Size(identifier656);
+					calc += SizeCalculator.GetTagSize(15) + SizeCalculator.GetUInt32Size(identifier656);
 				}
 				if (identifier657 != 0) {
-					calc += identifier1021.GetTagSize(16) + identifier1021.GetUInt32Size(identifier657);
+					calc += SizeCalculator.GetTagSize(16) + SizeCalculator.GetUInt32Size(identifier657);
 				}
 				if (identifier658 != 0) {
-					calc += identifier1021.GetTagSize(17) + identifier1021.GetUInt32Size(identifier658);
+					calc += SizeCalculator.GetTagSize(17) + SizeCalculator.GetUInt32Size(identifier658);
 				}
 				if (identifier659 != 0) {
-					calc += identifier1021.GetTagSize(18) + identifier1021.GetUInt32Size(identifier659);
+					calc += SizeCalculator.GetTagSize(18) + SizeCalculator.GetUInt32Size(identifier659);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = calc;
 				return calc;
 			}
 		}
-		public partial class identifier660 : identifier996 {
+		public partial class identifier660 : IMessage {
 			private string instanceId;
 			public string identifier661 { get {return instanceId;} set {instanceId = value;} }
 
@@ -536,33 +536,33 @@ namespace PlayerIOClient.Internal {
 			private string activityLog;
 			public string identifier677 { get {return activityLog;} set {activityLog = value;} }
 
-			public void Serialize(identifier1022 writer, object sizeCacheId) {
+			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
 				if (identifier661 != null) {
-					writer.WriteTag(1, identifier1000.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(identifier661);
 				}
 				if (identifier662 != null) {
-					writer.WriteTag(2, identifier1000.LengthDelimited);
+					writer.WriteTag(2, WireType.LengthDelimited);
 					writer.WriteString(identifier662);
 				}
 				if (identifier663 != 0) {
-					writer.WriteTag(3, identifier1000.Varint);
+					writer.WriteTag(3, WireType.Varint);
 					writer.WriteUInt32(identifier663);
 				}
 				if (identifier664 != 0) {
-					writer.WriteTag(4, identifier1000.Varint);
+					writer.WriteTag(4, WireType.Varint);
 					writer.WriteUInt32(identifier664);
 				}
 				if (identifier665 != 0) {
-					writer.WriteTag(5, identifier1000.Varint);
+					writer.WriteTag(5, WireType.Varint);
 					writer.WriteUInt32(identifier665);
 				}
 				if (identifier666 != false) {
-					writer.WriteTag(6, identifier1000.Varint);
+					writer.WriteTag(6, WireType.Varint);
 					writer.WriteBool(identifier666);
 				}
 				if (identifier667 != null) {
-					writer.WriteTag(7, identifier1000.LengthDelimited);
+					writer.WriteTag(7, WireType.LengthDelimited);
 					writer.WriteBytes(identifier667);
 				}
 				// Null entries in the list are skipped, so the number of entries sent can be
@@ -570,7 +570,7 @@ namespace PlayerIOClient.Internal {
 				if (identifier668 != null && identifier668.Count > 0) {
 					foreach (identifier105.Endpoint loopValue in identifier668) {
 						if (loopValue != null) {
-							writer.WriteTag(8, identifier1000.LengthDelimited);
+							writer.WriteTag(8, WireType.LengthDelimited);
 							// The nested message is sized and written with the same sizeCacheId as
 							// its parent, so all nested sizes are cached under the one id.
 							writer.WriteMessage(loopValue, sizeCacheId);
@@ -578,19 +578,19 @@ namespace PlayerIOClient.Internal {
 					}
 				}
 				if (identifier669 != null) {
-					writer.WriteTag(9, identifier1000.LengthDelimited);
+					writer.WriteTag(9, WireType.LengthDelimited);
 					writer.WriteString(identifier669);
 				}
 				if (identifier670 != null) {
-					writer.WriteTag(10, identifier1000.LengthDelimited);
+					writer.WriteTag(10, WireType.LengthDelimited);
 					writer.WriteString(identifier670);
 				}
 				if (identifier671 != null) {
-					writer.WriteTag(11, identifier1000.LengthDelimited);
+					writer.WriteTag(11, WireType.LengthDelimited);
 					writer.WriteString(identifier671);
 				}
 				if (identifier672 != null) {
-					writer.WriteTag(12, identifier1000.LengthDelimited);
+					writer.WriteTag(12, WireType.LengthDelimited);
 					writer.WriteString(identifier672);
 				}
 				if (identifier673 != null && identifier673.Count > 0) {
@@ -598,157 +598,157 @@ namespace PlayerIOClient.Internal {
 						// Null strings are dropped in the same way. Empty strings are still
 						// written.
 						if (loopValue != null) {
-							writer.WriteTag(13, identifier1000.LengthDelimited);
+							writer.WriteTag(13, WireType.LengthDelimited);
 							writer.WriteString(loopValue);
 						}
 					}
 				}
 				if (identifier674 != 0) {
-					writer.WriteTag(14, identifier1000.Varint);
+					writer.WriteTag(14, WireType.Varint);
 					writer.WriteUInt32(identifier674);
 				}
 				if (identifier675 != null) {
-					writer.WriteTag(15, identifier1000.LengthDelimited);
+					writer.WriteTag(15, WireType.LengthDelimited);
 					writer.WriteString(identifier675);
 				}
 				if (identifier676 != null) {
-					writer.WriteTag(16, identifier1000.LengthDelimited);
+					writer.WriteTag(16, WireType.LengthDelimited);
 					writer.WriteString(identifier676);
 				}
 				if (identifier677 != null) {
-					writer.WriteTag(17, identifier1000.LengthDelimited);
+					writer.WriteTag(17, WireType.LengthDelimited);
 					writer.WriteString(identifier677);
 				}
 			}
-			public void Deserialize(identifier1020 reader) {
+			public void Deserialize(ProtobufReader reader) {
 				int fieldNumber;
-				identifier1000 wireType;
+				WireType wireType;
 				
 				// Endpoint and API-endpoint entries are added to the existing lists, so reading
 				// into an instance that already holds data adds to it and does not replace it.
 				while (reader.ReadHeader(out fieldNumber, out wireType)) {
 					switch(fieldNumber) {
 						case 1:
-							if (wireType == identifier1000.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								identifier661 = reader.ReadString();
 							} else {
-								throw new identifier1015.identifier1016(1, "InstanceId");
+								throw new ProtocolException.InvalidWireTypeException(1, "InstanceId");
 							}
 							break;
 						case 2:
-							if (wireType == identifier1000.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								identifier662 = reader.ReadString();
 							} else {
-								throw new identifier1015.identifier1016(2, "JoinedClusterName");
+								throw new ProtocolException.InvalidWireTypeException(2, "JoinedClusterName");
 							}
 							break;
 						case 3:
-							if (wireType == identifier1000.Varint) {
+							if (wireType == WireType.Varint) {
 								identifier663 = reader.ReadUInt32();
 							} else {
-								throw new identifier1015.identifier1016(3, "MaxPlayersPerRoom");
+								throw new ProtocolException.InvalidWireTypeException(3, "MaxPlayersPerRoom");
 							}
 							break;
 						case 4:
-							if (wireType == identifier1000.Varint) {
+							if (wireType == WireType.Varint) {
 								identifier664 = reader.ReadUInt32();
 							} else {
-								throw new identifier1015.identifier1016(4, "MaxCPUWatchTime");
+								throw new ProtocolException.InvalidWireTypeException(4, "MaxCPUWatchTime");
 							}
 							break;
 						case 5:
-							if (wireType == identifier1000.Varint) {
+							if (wireType == WireType.Varint) {
 								identifier665 = reader.ReadUInt32();
 							} else {
-								throw new identifier1015.identifier1016(5, "MaxRoomMB");
+								throw new ProtocolException.InvalidWireTypeException(5, "MaxRoomMB");
 							}
 							break;
 						case 6:
-							if (wireType == identifier1000.Varint) {
+							if (wireType == WireType.Varint) {
 								identifier666 = reader.ReadBool();
 							} else {
-								throw new identifier1015.identifier1016(6, "CodescanGameCode");
+								throw new ProtocolException.InvalidWireTypeException(6, "CodescanGameCode");
 							}
 							break;
 						case 7:
-							if (wireType == identifier1000.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								identifier667 = reader.ReadBytes();
 							} else {
-								throw new identifier1015.identifier1016(7, "EncryptionKey");
+								throw new ProtocolException.InvalidWireTypeException(7, "EncryptionKey");
 							}
 							break;
 						case 8:
-							if (wireType == identifier1000.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								if (identifier668 == null) identifier668 = new List<identifier105.Endpoint>();
 								// Each nested endpoint is read into a new object, so entries never
 								// share state with each other.
 								identifier668.Add(reader.ReadMessage(new identifier105.Endpoint()));
 							} else {
-								throw new identifier1015.identifier1016(8, "ValidEndpoints");
+								throw new ProtocolException.InvalidWireTypeException(8, "ValidEndpoints");
 							}
 							break;
 						case 9:
-							if (wireType == identifier1000.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								identifier669 = reader.ReadString();
 							} else {
-								throw new identifier1015.identifier1016(9, "DevelopmentServerRequiredVersion");
+								throw new ProtocolException.InvalidWireTypeException(9, "DevelopmentServerRequiredVersion");
 							}
 							break;
 						case 10:
-							if (wireType == identifier1000.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								identifier670 = reader.ReadString();
 							} else {
-								throw new identifier1015.identifier1016(10, "DevelopmentServerLatestVersion");
+								throw new ProtocolException.InvalidWireTypeException(10, "DevelopmentServerLatestVersion");
 							}
 							break;
 						case 11:
-							if (wireType == identifier1000.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								identifier671 = reader.ReadString();
 							} else {
-								throw new identifier1015.identifier1016(11, "DevelopmentServerDownloadUrl");
+								throw new ProtocolException.InvalidWireTypeException(11, "DevelopmentServerDownloadUrl");
 							}
 							break;
 						case 12:
-							if (wireType == identifier1000.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								identifier672 = reader.ReadString();
 							} else {
-								throw new identifier1015.identifier1016(12, "DevelopmentServerReleaseNotes");
+								throw new ProtocolException.InvalidWireTypeException(12, "DevelopmentServerReleaseNotes");
 							}
 							break;
 						case 13:
-							if (wireType == identifier1000.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								if (identifier673 == null) identifier673 = new List<string>();
 								identifier673.Add(reader.ReadString());
 							} else {
-								throw new identifier1015.identifier1016(13, "APIEndpoints");
+								throw new ProtocolException.InvalidWireTypeException(13, "APIEndpoints");
 							}
 							break;
 						case 14:
-							if (wireType == identifier1000.Varint) {
+							if (wireType == WireType.Varint) {
 								identifier674 = reader.ReadUInt32();
 							} else {
-								throw new identifier1015.identifier1016(14, "MaxRoomCloseAPIRequests");
+								throw new ProtocolException.InvalidWireTypeException(14, "MaxRoomCloseAPIRequests");
 							}
 							break;
 						case 15:
-							if (wireType == identifier1000.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								identifier675 = reader.ReadString();
 							} else {
-								throw new identifier1015.identifier1016(15, "ApiServerName");
+								throw new ProtocolException.InvalidWireTypeException(15, "ApiServerName");
 							}
 							break;
 						case 16:
-							if (wireType == identifier1000.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								identifier676 = reader.ReadString();
 							} else {
-								throw new identifier1015.identifier1016(16, "ApiServerVersion");
+								throw new ProtocolException.InvalidWireTypeException(16, "ApiServerVersion");
 							}
 							break;
 						case 17:
-							if (wireType == identifier1000.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								identifier677 = reader.ReadString();
 							} else {
-								throw new identifier1015.identifier1016(17, "ActivityLog");
+								throw new ProtocolException.InvalidWireTypeException(17, "ActivityLog");
 							}
 							break;
 						default:

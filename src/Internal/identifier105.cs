@@ -9,8 +9,8 @@ public abstract partial class identifier105 {
   /// this file passes PlayerIOError for E.
   /// </summary>
   public abstract O Call<A, O, E>(int methodId, A args)
-      where A : identifier996, new()
-      where O : identifier996, new()
+      where A : IMessage, new()
+      where O : IMessage, new()
       where E : Exception;
 
   /// <summary>
@@ -20,8 +20,8 @@ public abstract partial class identifier105 {
   /// </summary>
   public abstract void Call<A, O, E>(
       int methodId, A args, Callback<O> success, Callback<E> error)
-      where A : identifier996, new()
-      where O : identifier996, new()
+      where A : IMessage, new()
+      where O : IMessage, new()
       where E : Exception;
 
   /// <summary>

@@ -5,7 +5,7 @@ namespace PlayerIOClient.Internal
 {
     public abstract partial class identifier105
     {
-        public partial class identifier133 : identifier996
+        public partial class identifier133 : IMessage
         {
             public string GameId
             {
@@ -54,16 +54,16 @@ namespace PlayerIOClient.Internal
             /// nothing, so a null field and an unset field look the same on the wire. Null entries
             /// inside a list are silently dropped rather than written as empty.
             /// </summary>
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if (GameId != null)
                 {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(GameId);
                 }
                 if (ConnectionId != null)
                 {
-                    writer.WriteTag(2, identifier1000.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(ConnectionId);
                 }
                 // The Count check only avoids entering an empty loop; an empty list and a null
@@ -75,7 +75,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            writer.WriteTag(3, identifier1000.LengthDelimited);
+                            writer.WriteTag(3, WireType.LengthDelimited);
                             // Nested messages are written with sizeCacheId so their length prefix
                             // comes from the same cache pass CalculateSize used; sizing and
                             // writing must share one id.
@@ -89,14 +89,14 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            writer.WriteTag(4, identifier1000.LengthDelimited);
+                            writer.WriteTag(4, WireType.LengthDelimited);
                             writer.WriteString(element);
                         }
                     } // foreach
                 } // if
                 if (ClientAPI != null)
                 {
-                    writer.WriteTag(5, identifier1000.LengthDelimited);
+                    writer.WriteTag(5, WireType.LengthDelimited);
                     writer.WriteString(ClientAPI);
                 }
                 if (ClientInfo != null && ClientInfo.Count > 0)
@@ -105,7 +105,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            writer.WriteTag(6, identifier1000.LengthDelimited);
+                            writer.WriteTag(6, WireType.LengthDelimited);
                             writer.WriteMessage(element, sizeCacheId);
                         }
                     } // foreach
@@ -116,7 +116,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            writer.WriteTag(7, identifier1000.LengthDelimited);
+                            writer.WriteTag(7, WireType.LengthDelimited);
                             writer.WriteString(element);
                         }
                     } // foreach
@@ -129,32 +129,32 @@ namespace PlayerIOClient.Internal
             /// skipped, while unknown numbers are skipped, so newer senders can add fields without
             /// breaking this reader.
             /// </summary>
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int readFieldNumber;
-                identifier1000 readWireType;
+                WireType readWireType;
                 while (reader.ReadHeader(out readFieldNumber, out readWireType))
                     switch (readFieldNumber)
                     {
                         case 1:
-                            if (readWireType == identifier1000.LengthDelimited)
+                            if (readWireType == WireType.LengthDelimited)
                             {
                                 // A scalar field seen more than once keeps the last value read.
                                 this.GameId = reader.ReadString();
                             }
                             else
-                                throw new identifier1015.identifier1016(1, "GameId");
+                                throw new ProtocolException.InvalidWireTypeException(1, "GameId");
                             break;
                         case 2:
-                            if (readWireType == identifier1000.LengthDelimited)
+                            if (readWireType == WireType.LengthDelimited)
                             {
                                 this.ConnectionId = reader.ReadString();
                             }
                             else
-                                throw new identifier1015.identifier1016(2, "ConnectionId");
+                                throw new ProtocolException.InvalidWireTypeException(2, "ConnectionId");
                             break;
                         case 3:
-                            if (readWireType == identifier1000.LengthDelimited)
+                            if (readWireType == WireType.LengthDelimited)
                             {
                                 // Repeated fields append to whatever list is already set, so
                                 // deserializing into an object that already holds values extends
@@ -164,42 +164,42 @@ namespace PlayerIOClient.Internal
                                 this.AuthenticationArguments.Add(reader.ReadMessage(new KeyValuePair()));
                             }
                             else
-                                throw new identifier1015.identifier1016(3, "AuthenticationArguments");
+                                throw new ProtocolException.InvalidWireTypeException(3, "AuthenticationArguments");
                             break;
                         case 4:
-                            if (readWireType == identifier1000.LengthDelimited)
+                            if (readWireType == WireType.LengthDelimited)
                             {
                                 if (this.PlayerInsightSegments == null) this.PlayerInsightSegments = new List<string>();
                                 this.PlayerInsightSegments.Add(reader.ReadString());
                             }
                             else
-                                throw new identifier1015.identifier1016(4, "PlayerInsightSegments");
+                                throw new ProtocolException.InvalidWireTypeException(4, "PlayerInsightSegments");
                             break;
                         case 5:
-                            if (readWireType == identifier1000.LengthDelimited)
+                            if (readWireType == WireType.LengthDelimited)
                             {
                                 this.ClientAPI = reader.ReadString();
                             }
                             else
-                                throw new identifier1015.identifier1016(5, "ClientAPI");
+                                throw new ProtocolException.InvalidWireTypeException(5, "ClientAPI");
                             break;
                         case 6:
-                            if (readWireType == identifier1000.LengthDelimited)
+                            if (readWireType == WireType.LengthDelimited)
                             {
                                 if (this.ClientInfo == null) this.ClientInfo = new List<KeyValuePair>();
                                 this.ClientInfo.Add(reader.ReadMessage(new KeyValuePair()));
                             }
                             else
-                                throw new identifier1015.identifier1016(6, "ClientInfo");
+                                throw new ProtocolException.InvalidWireTypeException(6, "ClientInfo");
                             break;
                         case 7:
-                            if (readWireType == identifier1000.LengthDelimited)
+                            if (readWireType == WireType.LengthDelimited)
                             {
                                 if (this.PlayCodes == null) this.PlayCodes = new List<string>();
                                 this.PlayCodes.Add(reader.ReadString());
                             }
                             else
-                                throw new identifier1015.identifier1016(7, "PlayCodes");
+                                throw new ProtocolException.InvalidWireTypeException(7, "PlayCodes");
                             break;
                         default:
                             // Unknown fields are discarded and not kept for re-serialization, so a
@@ -227,11 +227,11 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if (GameId != null)
                 {
-                    size += 1 + identifier1021.GetStringSize(GameId);
+                    size += 1 + SizeCalculator.GetStringSize(GameId);
                 }
                 if (ConnectionId != null)
                 {
-                    size += 1 + identifier1021.GetStringSize(ConnectionId);
+                    size += 1 + SizeCalculator.GetStringSize(ConnectionId);
                 }
                 if (AuthenticationArguments != null && AuthenticationArguments.Count > 0)
                 {
@@ -239,7 +239,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            size += 1 + identifier1021.GetMessageSize(element, sizeCacheId);
+                            size += 1 + SizeCalculator.GetMessageSize(element, sizeCacheId);
                         }
                     } // foreach
                 } // if
@@ -249,13 +249,13 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            size += 1 + identifier1021.GetStringSize(element);
+                            size += 1 + SizeCalculator.GetStringSize(element);
                         }
                     } // foreach
                 } // if
                 if (ClientAPI != null)
                 {
-                    size += 1 + identifier1021.GetStringSize(ClientAPI);
+                    size += 1 + SizeCalculator.GetStringSize(ClientAPI);
                 }
                 if (ClientInfo != null && ClientInfo.Count > 0)
                 {
@@ -263,7 +263,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            size += 1 + identifier1021.GetMessageSize(element, sizeCacheId);
+                            size += 1 + SizeCalculator.GetMessageSize(element, sizeCacheId);
                         }
                     } // foreach
                 } // if
@@ -273,7 +273,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            size += 1 + identifier1021.GetStringSize(element);
+                            size += 1 + SizeCalculator.GetStringSize(element);
                         }
                     } // foreach
                 } // if
@@ -285,7 +285,7 @@ namespace PlayerIOClient.Internal
             } // CalculateSize
         } // class
 
-        public partial class ConnectOutput : identifier996
+        public partial class ConnectOutput : IMessage
         {
             private string _Token;
             public string Token
@@ -350,16 +350,16 @@ namespace PlayerIOClient.Internal
                 set { _NotificationClickPayload = value; }
             }
 
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if (Token != null)
                 {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Token);
                 }
                 if (UserId != null)
                 {
-                    writer.WriteTag(2, identifier1000.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(UserId);
                 }
                 // A false bool is the implicit default and is not written at all; the reader
@@ -367,19 +367,19 @@ namespace PlayerIOClient.Internal
                 // without spending bytes.
                 if (ShowBranding) // Implicit default
                 {
-                    writer.WriteTag(3, identifier1000.Varint);
+                    writer.WriteTag(3, WireType.Varint);
                     writer.WriteBool(ShowBranding);
                 } // if
                 if (GameFSRedirectMap != null)
                 {
-                    writer.WriteTag(4, identifier1000.LengthDelimited);
+                    writer.WriteTag(4, WireType.LengthDelimited);
                     writer.WriteString(GameFSRedirectMap);
                 }
                 // The nested state is written only when set; on read it stays null if absent, so
                 // callers must check for null rather than expect an empty object.
                 if (PlayerInsightState != null)
                 {
-                    writer.WriteTag(5, identifier1000.LengthDelimited);
+                    writer.WriteTag(5, WireType.LengthDelimited);
                     writer.WriteMessage(PlayerInsightState, sizeCacheId);
                 }
                 if (StartDialogs != null && StartDialogs.Count > 0)
@@ -388,14 +388,14 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            writer.WriteTag(6, identifier1000.LengthDelimited);
+                            writer.WriteTag(6, WireType.LengthDelimited);
                             writer.WriteMessage(element, sizeCacheId);
                         }
                     } // foreach
                 } // if
                 if (IsSocialNetworkUser) // Implicit default
                 {
-                    writer.WriteTag(7, identifier1000.Varint);
+                    writer.WriteTag(7, WireType.Varint);
                     writer.WriteBool(IsSocialNetworkUser);
                 } // if
                 if (NewPlayCodes != null && NewPlayCodes.Count > 0)
@@ -404,98 +404,98 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            writer.WriteTag(8, identifier1000.LengthDelimited);
+                            writer.WriteTag(8, WireType.LengthDelimited);
                             writer.WriteString(element);
                         }
                     } // foreach
                 } // if
                 if (NotificationClickPayload != null)
                 {
-                    writer.WriteTag(9, identifier1000.LengthDelimited);
+                    writer.WriteTag(9, WireType.LengthDelimited);
                     writer.WriteString(NotificationClickPayload);
                 }
             } // Serialize
 
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int readFieldNumber;
-                identifier1000 readWireType;
+                WireType readWireType;
                 while (reader.ReadHeader(out readFieldNumber, out readWireType))
                     switch (readFieldNumber)
                     {
                         case 1:
-                            if (readWireType == identifier1000.LengthDelimited)
+                            if (readWireType == WireType.LengthDelimited)
                             {
                                 this.Token = reader.ReadString();
                             }
                             else
-                                throw new identifier1015.identifier1016(1, "Token");
+                                throw new ProtocolException.InvalidWireTypeException(1, "Token");
                             break;
                         case 2:
-                            if (readWireType == identifier1000.LengthDelimited)
+                            if (readWireType == WireType.LengthDelimited)
                             {
                                 this.UserId = reader.ReadString();
                             }
                             else
-                                throw new identifier1015.identifier1016(2, "UserId");
+                                throw new ProtocolException.InvalidWireTypeException(2, "UserId");
                             break;
                         case 3:
-                            if (readWireType == identifier1000.Varint)
+                            if (readWireType == WireType.Varint)
                             {
                                 this.ShowBranding = reader.ReadBool();
                             }
                             else
-                                throw new identifier1015.identifier1016(3, "ShowBranding");
+                                throw new ProtocolException.InvalidWireTypeException(3, "ShowBranding");
                             break;
                         case 4:
-                            if (readWireType == identifier1000.LengthDelimited)
+                            if (readWireType == WireType.LengthDelimited)
                             {
                                 this.GameFSRedirectMap = reader.ReadString();
                             }
                             else
-                                throw new identifier1015.identifier1016(4, "GameFSRedirectMap");
+                                throw new ProtocolException.InvalidWireTypeException(4, "GameFSRedirectMap");
                             break;
                         case 5:
-                            if (readWireType == identifier1000.LengthDelimited)
+                            if (readWireType == WireType.LengthDelimited)
                             {
                                 this.PlayerInsightState = reader.ReadMessage(new PlayerInsightState());
                             }
                             else
-                                throw new identifier1015.identifier1016(5, "PlayerInsightState");
+                                throw new ProtocolException.InvalidWireTypeException(5, "PlayerInsightState");
                             break;
                         case 6:
-                            if (readWireType == identifier1000.LengthDelimited)
+                            if (readWireType == WireType.LengthDelimited)
                             {
                                 if (this.StartDialogs == null) this.StartDialogs = new List<Dialog>();
                                 this.StartDialogs.Add(reader.ReadMessage(new Dialog()));
                             }
                             else
-                                throw new identifier1015.identifier1016(6, "StartDialogs");
+                                throw new ProtocolException.InvalidWireTypeException(6, "StartDialogs");
                             break;
                         case 7:
-                            if (readWireType == identifier1000.Varint)
+                            if (readWireType == WireType.Varint)
                             {
                                 this.IsSocialNetworkUser = reader.ReadBool();
                             }
                             else
-                                throw new identifier1015.identifier1016(7, "IsSocialNetworkUser");
+                                throw new ProtocolException.InvalidWireTypeException(7, "IsSocialNetworkUser");
                             break;
                         case 8:
-                            if (readWireType == identifier1000.LengthDelimited)
+                            if (readWireType == WireType.LengthDelimited)
                             {
                                 if (this.NewPlayCodes == null) this.NewPlayCodes = new List<string>();
                                 this.NewPlayCodes.Add(reader.ReadString());
                             }
                             else
-                                throw new identifier1015.identifier1016(8, "NewPlayCodes");
+                                throw new ProtocolException.InvalidWireTypeException(8, "NewPlayCodes");
                             break;
                         case 9:
-                            if (readWireType == identifier1000.LengthDelimited)
+                            if (readWireType == WireType.LengthDelimited)
                             {
                                 this.NotificationClickPayload = reader.ReadString();
                             }
                             else
-                                throw new identifier1015.identifier1016(9, "NotificationClickPayload");
+                                throw new ProtocolException.InvalidWireTypeException(9, "NotificationClickPayload");
                             break;
                         default:
                             reader.Skip(readFieldNumber, readWireType);
@@ -513,25 +513,25 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if (Token != null)
                 {
-                    size += 1 + identifier1021.GetStringSize(Token);
+                    size += 1 + SizeCalculator.GetStringSize(Token);
                 }
                 if (UserId != null)
                 {
-                    size += 1 + identifier1021.GetStringSize(UserId);
+                    size += 1 + SizeCalculator.GetStringSize(UserId);
                 }
                 // Must mirror the Serialize condition exactly: a true bool costs one tag byte plus
                 // its varint, for example 1 + 1 = 2 bytes; a false one costs nothing.
                 if (ShowBranding) // Implicit default
                 {
-                    size += 1 + identifier1021.GetBoolSize(ShowBranding);
+                    size += 1 + SizeCalculator.GetBoolSize(ShowBranding);
                 } // if
                 if (GameFSRedirectMap != null)
                 {
-                    size += 1 + identifier1021.GetStringSize(GameFSRedirectMap);
+                    size += 1 + SizeCalculator.GetStringSize(GameFSRedirectMap);
                 }
                 if (PlayerInsightState != null)
                 {
-                    size += 1 + identifier1021.GetMessageSize(PlayerInsightState, sizeCacheId);
+                    size += 1 + SizeCalculator.GetMessageSize(PlayerInsightState, sizeCacheId);
                 }
                 if (StartDialogs != null && StartDialogs.Count > 0)
                 {
@@ -539,13 +539,13 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            size += 1 + identifier1021.GetMessageSize(element, sizeCacheId);
+                            size += 1 + SizeCalculator.GetMessageSize(element, sizeCacheId);
                         }
                     } // foreach
                 } // if
                 if (IsSocialNetworkUser) // Implicit default
                 {
-                    size += 1 + identifier1021.GetBoolSize(IsSocialNetworkUser);
+                    size += 1 + SizeCalculator.GetBoolSize(IsSocialNetworkUser);
                 } // if
                 if (NewPlayCodes != null && NewPlayCodes.Count > 0)
                 {
@@ -553,13 +553,13 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            size += 1 + identifier1021.GetStringSize(element);
+                            size += 1 + SizeCalculator.GetStringSize(element);
                         }
                     } // foreach
                 } // if
                 if (NotificationClickPayload != null)
                 {
-                    size += 1 + identifier1021.GetStringSize(NotificationClickPayload);
+                    size += 1 + SizeCalculator.GetStringSize(NotificationClickPayload);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -567,7 +567,7 @@ namespace PlayerIOClient.Internal
             } // CalculateSize
         } // class
 
-        public partial class Dialog : identifier996
+        public partial class Dialog : IMessage
         {
             private string _Name;
             public string Name
@@ -587,11 +587,11 @@ namespace PlayerIOClient.Internal
             /// Serialize, Deserialize and CalculateSize follow the same rules as Connect: nulls are
             /// omitted, repeated entries append on read, and unknown fields are skipped.
             /// </summary>
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if (Name != null)
                 {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Name);
                 }
                 if (Arguments != null && Arguments.Count > 0)
@@ -600,36 +600,36 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            writer.WriteTag(2, identifier1000.LengthDelimited);
+                            writer.WriteTag(2, WireType.LengthDelimited);
                             writer.WriteMessage(element, sizeCacheId);
                         }
                     } // foreach
                 } // if
             } // Serialize
 
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int readFieldNumber;
-                identifier1000 readWireType;
+                WireType readWireType;
                 while (reader.ReadHeader(out readFieldNumber, out readWireType))
                     switch (readFieldNumber)
                     {
                         case 1:
-                            if (readWireType == identifier1000.LengthDelimited)
+                            if (readWireType == WireType.LengthDelimited)
                             {
                                 this.Name = reader.ReadString();
                             }
                             else
-                                throw new identifier1015.identifier1016(1, "Name");
+                                throw new ProtocolException.InvalidWireTypeException(1, "Name");
                             break;
                         case 2:
-                            if (readWireType == identifier1000.LengthDelimited)
+                            if (readWireType == WireType.LengthDelimited)
                             {
                                 if (this.Arguments == null) this.Arguments = new List<KeyValuePair>();
                                 this.Arguments.Add(reader.ReadMessage(new KeyValuePair()));
                             }
                             else
-                                throw new identifier1015.identifier1016(2, "Arguments");
+                                throw new ProtocolException.InvalidWireTypeException(2, "Arguments");
                             break;
                         default:
                             reader.Skip(readFieldNumber, readWireType);
@@ -645,7 +645,7 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if (Name != null)
                 {
-                    size += 1 + identifier1021.GetStringSize(Name);
+                    size += 1 + SizeCalculator.GetStringSize(Name);
                 }
                 if (Arguments != null && Arguments.Count > 0)
                 {
@@ -653,7 +653,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            size += 1 + identifier1021.GetMessageSize(element, sizeCacheId);
+                            size += 1 + SizeCalculator.GetMessageSize(element, sizeCacheId);
                         }
                     } // foreach
                 } // if
@@ -741,7 +741,7 @@ namespace PlayerIOClient.Internal
             private bool inUse = false;
         } // class
 
-        public partial class identifier155 : identifier996
+        public partial class identifier155 : IMessage
         {
             private string _RoomId;
             public string RoomId
@@ -778,23 +778,23 @@ namespace PlayerIOClient.Internal
                 set { _IsDevRoom = value; }
             }
 
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if (RoomId != null)
                 {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(RoomId);
                 }
                 if (RoomType != null)
                 {
-                    writer.WriteTag(2, identifier1000.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(RoomType);
                 }
                 // Visible is only written when true; a room requested as not visible is sent with
                 // no field 3 at all.
                 if (Visible) // Implicit default
                 {
-                    writer.WriteTag(3, identifier1000.Varint);
+                    writer.WriteTag(3, WireType.Varint);
                     writer.WriteBool(Visible);
                 } // if
                 if (RoomData != null && RoomData.Count > 0)
@@ -803,7 +803,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            writer.WriteTag(4, identifier1000.LengthDelimited);
+                            writer.WriteTag(4, WireType.LengthDelimited);
                             writer.WriteMessage(element, sizeCacheId);
                         }
                     } // foreach
@@ -811,58 +811,58 @@ namespace PlayerIOClient.Internal
                 // IsDevRoom follows the same omit-when-false rule as Visible.
                 if (IsDevRoom) // Implicit default
                 {
-                    writer.WriteTag(5, identifier1000.Varint);
+                    writer.WriteTag(5, WireType.Varint);
                     writer.WriteBool(IsDevRoom);
                 } // if
             } // Serialize
 
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int readFieldNumber;
-                identifier1000 readWireType;
+                WireType readWireType;
                 while (reader.ReadHeader(out readFieldNumber, out readWireType))
                     switch (readFieldNumber)
                     {
                         case 1:
-                            if (readWireType == identifier1000.LengthDelimited)
+                            if (readWireType == WireType.LengthDelimited)
                             {
                                 this.RoomId = reader.ReadString();
                             }
                             else
-                                throw new identifier1015.identifier1016(1, "RoomId");
+                                throw new ProtocolException.InvalidWireTypeException(1, "RoomId");
                             break;
                         case 2:
-                            if (readWireType == identifier1000.LengthDelimited)
+                            if (readWireType == WireType.LengthDelimited)
                             {
                                 this.RoomType = reader.ReadString();
                             }
                             else
-                                throw new identifier1015.identifier1016(2, "RoomType");
+                                throw new ProtocolException.InvalidWireTypeException(2, "RoomType");
                             break;
                         case 3:
-                            if (readWireType == identifier1000.Varint)
+                            if (readWireType == WireType.Varint)
                             {
                                 this.Visible = reader.ReadBool();
                             }
                             else
-                                throw new identifier1015.identifier1016(3, "Visible");
+                                throw new ProtocolException.InvalidWireTypeException(3, "Visible");
                             break;
                         case 4:
-                            if (readWireType == identifier1000.LengthDelimited)
+                            if (readWireType == WireType.LengthDelimited)
                             {
                                 if (this.RoomData == null) this.RoomData = new List<KeyValuePair>();
                                 this.RoomData.Add(reader.ReadMessage(new KeyValuePair()));
                             }
                             else
-                                throw new identifier1015.identifier1016(4, "RoomData");
+                                throw new ProtocolException.InvalidWireTypeException(4, "RoomData");
                             break;
                         case 5:
-                            if (readWireType == identifier1000.Varint)
+                            if (readWireType == WireType.Varint)
                             {
                                 this.IsDevRoom = reader.ReadBool();
                             }
                             else
-                                throw new identifier1015.identifier1016(5, "IsDevRoom");
+                                throw new ProtocolException.InvalidWireTypeException(5, "IsDevRoom");
                             break;
                         default:
                             reader.Skip(readFieldNumber, readWireType);
@@ -878,15 +878,15 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if (RoomId != null)
                 {
-                    size += 1 + identifier1021.GetStringSize(RoomId);
+                    size += 1 + SizeCalculator.GetStringSize(RoomId);
                 }
                 if (RoomType != null)
                 {
-                    size += 1 + identifier1021.GetStringSize(RoomType);
+                    size += 1 + SizeCalculator.GetStringSize(RoomType);
                 }
                 if (Visible) // Implicit default
                 {
-                    size += 1 + identifier1021.GetBoolSize(Visible);
+                    size += 1 + SizeCalculator.GetBoolSize(Visible);
                 } // if
                 if (RoomData != null && RoomData.Count > 0)
                 {
@@ -894,13 +894,13 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            size += 1 + identifier1021.GetMessageSize(element, sizeCacheId);
+                            size += 1 + SizeCalculator.GetMessageSize(element, sizeCacheId);
                         }
                     } // foreach
                 } // if
                 if (IsDevRoom) // Implicit default
                 {
-                    size += 1 + identifier1021.GetBoolSize(IsDevRoom);
+                    size += 1 + SizeCalculator.GetBoolSize(IsDevRoom);
                 } // if
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -908,7 +908,7 @@ namespace PlayerIOClient.Internal
             } // CalculateSize
         } // class
 
-        public partial class CreateRoomOutput : identifier996
+        public partial class CreateRoomOutput : IMessage
         {
             private string _RoomId;
             public string RoomId
@@ -920,29 +920,29 @@ namespace PlayerIOClient.Internal
             /// <summary>
             /// A single optional string; a null RoomId produces an empty message of zero bytes.
             /// </summary>
-            public void Serialize(identifier1022 writer, object sizeCacheId)
+            public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
                 if (RoomId != null)
                 {
-                    writer.WriteTag(1, identifier1000.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(RoomId);
                 }
             } // Serialize
 
-            public void Deserialize(identifier1020 reader)
+            public void Deserialize(ProtobufReader reader)
             {
                 int readFieldNumber;
-                identifier1000 readWireType;
+                WireType readWireType;
                 while (reader.ReadHeader(out readFieldNumber, out readWireType))
                     switch (readFieldNumber)
                     {
                         case 1:
-                            if (readWireType == identifier1000.LengthDelimited)
+                            if (readWireType == WireType.LengthDelimited)
                             {
                                 this.RoomId = reader.ReadString();
                             }
                             else
-                                throw new identifier1015.identifier1016(1, "RoomId");
+                                throw new ProtocolException.InvalidWireTypeException(1, "RoomId");
                             break;
                         default:
                             reader.Skip(readFieldNumber, readWireType);
@@ -960,7 +960,7 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if (RoomId != null)
                 {
-                    size += 1 + identifier1021.GetStringSize(RoomId);
+                    size += 1 + SizeCalculator.GetStringSize(RoomId);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -1027,7 +1027,7 @@ namespace PlayerIOClient.Internal
             private bool inUse = false;
         } // class
 
-        public partial class FairLoginPositionRpcRequest : identifier996
+        public partial class FairLoginPositionRpcRequest : IMessage
         {
             private string _RoomId;
             public string RoomId

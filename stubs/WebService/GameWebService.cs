@@ -48,7 +48,7 @@ namespace WebService
     public partial class GameWebService : IDisposable
     {
         readonly HttpListener listener = new HttpListener();
-        readonly Dictionary<int, Func<Request, Stream, identifier996>> methods = new Dictionary<int, Func<Request, Stream, identifier996>>();
+        readonly Dictionary<int, Func<Request, Stream, IMessage>> methods = new Dictionary<int, Func<Request, Stream, IMessage>>();
         readonly object gate = new object();
 
         public readonly string Endpoint;
@@ -85,9 +85,9 @@ namespace WebService
             return port;
         }
 
-        void On<I, O>(int method, Func<Request, I, O> handler) where I : identifier996, new() where O : identifier996
+        void On<I, O>(int method, Func<Request, I, O> handler) where I : IMessage, new() where O : IMessage
         {
-            methods[method] = (request, body) => handler(request, identifier1023.Deserialize<I>(body));
+            methods[method] = (request, body) => handler(request, MessageSerializer.Deserialize<I>(body));
         }
 
         void Serve()
@@ -108,7 +108,7 @@ namespace WebService
             using (HttpListenerResponse response = context.Response) {
                 string path = context.Request.Url.AbsolutePath;
                 int method;
-                Func<Request, Stream, identifier996> handler;
+                Func<Request, Stream, IMessage> handler;
                 if (context.Request.HttpMethod != "POST" || !path.StartsWith("/api/") || !int.TryParse(path.Substring(5), out method) || !methods.TryGetValue(method, out handler)) {
                     response.StatusCode = 404;
                     return;
@@ -122,10 +122,10 @@ namespace WebService
             }
         }
 
-        byte[] Dispatch(int method, Func<Request, Stream, identifier996> handler, string token, Stream body)
+        byte[] Dispatch(int method, Func<Request, Stream, IMessage> handler, string token, Stream body)
         {
             var request = new Request { Token = token };
-            identifier996 output;
+            IMessage output;
             bool ok = true;
             lock (gate) {
                 RequestCount++;
@@ -136,7 +136,7 @@ namespace WebService
                     output = handler(request, body);
                 } catch (ServiceError e) {
                     ok = false;
-                    output = e.Registration != null ? (identifier996)e.Registration : new identifier105.Error { ErrorCode = e.Code, Message = e.Message };
+                    output = e.Registration != null ? (IMessage)e.Registration : new identifier105.Error { ErrorCode = e.Code, Message = e.Message };
                 } catch (Exception e) when (e is IOException || e is InvalidDataException) {
                     ok = false;
                     output = new identifier105.Error { ErrorCode = (int)ErrorCode.GeneralError, Message = "Malformed request: " + e.Message };
@@ -153,7 +153,7 @@ namespace WebService
                 reply.WriteByte(0);
             }
             reply.WriteByte((byte)(ok ? 1 : 0));
-            byte[] payload = identifier1023.Serialize(output);
+            byte[] payload = MessageSerializer.Serialize(output);
             reply.Write(payload, 0, payload.Length);
             return reply.ToArray();
         }
