@@ -33,7 +33,7 @@ public static class Program
     public static int Main(string[] args)
     {
         endpoint = args.Length > 0 ? args[0] : "http://127.0.0.1:8080/api";
-        var channel = new identifier105.MessageSocket(endpoint);
+        var channel = new PlayerIOChannel.MessageSocket(endpoint);
         string name = "player" + Environment.TickCount % 100000;
         try {
             Run(error => channel.SimpleRegister("example", name, "secret", name + "@example.org", null, null, null, null, null, "unity", null,

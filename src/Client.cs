@@ -10,11 +10,11 @@ namespace PlayerIOClient {
         private readonly PartnerPay partnerPay;
         private readonly Yahoo yahoo;
 
-        public Client(identifier105 channel, identifier105.PlayerInsightState playerInsightState, string partnerId) {
+        public Client(PlayerIOChannel channel, PlayerIOChannel.PlayerInsightState playerInsightState, string partnerId) {
             this.playerInsight = new InternalPlayerInsight(channel, playerInsightState);
             this.notifications = new InternalNotifications(channel);
             this.partnerPay = new InternalPartnerPay(channel, partnerId);
-            this.yahoo = new identifier87(channel);
+            this.yahoo = new InternalYahoo(channel);
         }
 
         public PlayerInsight PlayerInsight {

@@ -2,7 +2,7 @@ namespace PlayerIOClient
 {
     namespace Internal
     {
-        public abstract partial class identifier105
+        public abstract partial class PlayerIOChannel
         {
             #region NotificationsRegisterEndpoints
 
@@ -94,14 +94,14 @@ namespace PlayerIOClient
             {
                 // RequestData is converted from a dictionary by RecordHelper.Convert before
                 // sending; the dictionary itself is not placed on the input.
-                ProtobufDummy output = Call<GetSegmentsGrantInfo_other, ProtobufDummy, PlayerIOError>(241, new GetSegmentsGrantInfo_other() { RequestType = requestType, RequestData = identifier29.Convert(requestData), RequestRecipients = requestRecipients });
+                ProtobufDummy output = Call<GetSegmentsGrantInfo_other, ProtobufDummy, PlayerIOError>(241, new GetSegmentsGrantInfo_other() { RequestType = requestType, RequestData = KeyValuePairConverter.Convert(requestData), RequestRecipients = requestRecipients });
             }
 
             public void GameRequestsSend(string requestType, System.Collections.Generic.Dictionary<string,string> requestData, System.Collections.Generic.List<string> requestRecipients, Callback onSuccess, Callback<PlayerIOError> onError)
             {
                 // The conversion happens when the call is made, so later changes to requestData do
                 // not reach this request's input object.
-                Call<GetSegmentsGrantInfo_other, ProtobufDummy, PlayerIOError>(241, new GetSegmentsGrantInfo_other() { RequestType = requestType, RequestData = identifier29.Convert(requestData), RequestRecipients = requestRecipients }, (onSuccess == null ? null : o => { onSuccess(); }), onError);
+                Call<GetSegmentsGrantInfo_other, ProtobufDummy, PlayerIOError>(241, new GetSegmentsGrantInfo_other() { RequestType = requestType, RequestData = KeyValuePairConverter.Convert(requestData), RequestRecipients = requestRecipients }, (onSuccess == null ? null : o => { onSuccess(); }), onError);
             }
 
             #endregion
@@ -363,7 +363,7 @@ namespace PlayerIOClient
             {
                 // ClientInfo goes through RecordHelper.Convert while PlayerInsightSegments is
                 // passed as the list itself.
-                identifier547 output = Call<identifier540, identifier547, PlayerIOError>(400, new identifier540() { identifier541 = gameId, identifier542 = usernameOrEmail, identifier543 = password, identifier544 = playerInsightSegments, identifier545 = clientAPI, identifier546 = identifier29.Convert(clientInfo) });
+                identifier547 output = Call<identifier540, identifier547, PlayerIOError>(400, new identifier540() { identifier541 = gameId, identifier542 = usernameOrEmail, identifier543 = password, identifier544 = playerInsightSegments, identifier545 = clientAPI, identifier546 = KeyValuePairConverter.Convert(clientInfo) });
 
 
                 return output;
@@ -373,7 +373,7 @@ namespace PlayerIOClient
             {
                 // The same fields and message number 400 as the blocking overload; keep the two
                 // lists of fields identical.
-                Call<identifier540, identifier547, PlayerIOError>(400, new identifier540() { identifier541 = gameId, identifier542 = usernameOrEmail, identifier543 = password, identifier544 = playerInsightSegments, identifier545 = clientAPI, identifier546 = identifier29.Convert(clientInfo) }, (onSuccess == null ? null : o => { onSuccess((identifier547)o); }), onError);
+                Call<identifier540, identifier547, PlayerIOError>(400, new identifier540() { identifier541 = gameId, identifier542 = usernameOrEmail, identifier543 = password, identifier544 = playerInsightSegments, identifier545 = clientAPI, identifier546 = KeyValuePairConverter.Convert(clientInfo) }, (onSuccess == null ? null : o => { onSuccess((identifier547)o); }), onError);
             }
 
             #endregion
@@ -384,7 +384,7 @@ namespace PlayerIOClient
             {
                 // The third type argument to Call is PlayerIORegistrationError, unlike every other
                 // call in this file; keep it in step with the callback overload below.
-                identifier567 output = Call<identifier555, identifier567, PlayerIORegistrationError>(403, new identifier555() { identifier556 = gameId, identifier557 = username, identifier558 = password, identifier559 = email, identifier560 = captchaKey, identifier561 = captchaValue, identifier562 = identifier29.Convert(extraData), identifier563 = partnerId, identifier564 = playerInsightSegments, identifier565 = clientAPI, identifier566 = identifier29.Convert(clientInfo) });
+                identifier567 output = Call<identifier555, identifier567, PlayerIORegistrationError>(403, new identifier555() { identifier556 = gameId, identifier557 = username, identifier558 = password, identifier559 = email, identifier560 = captchaKey, identifier561 = captchaValue, identifier562 = KeyValuePairConverter.Convert(extraData), identifier563 = partnerId, identifier564 = playerInsightSegments, identifier565 = clientAPI, identifier566 = KeyValuePairConverter.Convert(clientInfo) });
 
 
                 return output;
@@ -400,7 +400,7 @@ namespace PlayerIOClient
             {
                 // ExtraData and ClientInfo are both converted by RecordHelper.Convert; the other
                 // arguments are copied as given.
-                Call<identifier555, identifier567, PlayerIORegistrationError>(403, new identifier555() { identifier556 = gameId, identifier557 = username, identifier558 = password, identifier559 = email, identifier560 = captchaKey, identifier561 = captchaValue, identifier562 = identifier29.Convert(extraData), identifier563 = partnerId, identifier564 = playerInsightSegments, identifier565 = clientAPI, identifier566 = identifier29.Convert(clientInfo) }, (onSuccess == null ? null : o => { onSuccess((identifier567)o); }), onError);
+                Call<identifier555, identifier567, PlayerIORegistrationError>(403, new identifier555() { identifier556 = gameId, identifier557 = username, identifier558 = password, identifier559 = email, identifier560 = captchaKey, identifier561 = captchaValue, identifier562 = KeyValuePairConverter.Convert(extraData), identifier563 = partnerId, identifier564 = playerInsightSegments, identifier565 = clientAPI, identifier566 = KeyValuePairConverter.Convert(clientInfo) }, (onSuccess == null ? null : o => { onSuccess((identifier567)o); }), onError);
             }
 
             #endregion
@@ -428,7 +428,7 @@ namespace PlayerIOClient
             {
                 // Message number 412; the user id and game auth token are sent as given, with no
                 // checks in this method.
-                identifier594 output = Call<identifier587, identifier594, PlayerIOError>(412, new identifier587() { identifier588 = gameId, identifier589 = userId, identifier590 = gameAuthToken, identifier591 = playerInsightSegments, identifier592 = clientAPI, identifier593 = identifier29.Convert(clientInfo) });
+                identifier594 output = Call<identifier587, identifier594, PlayerIOError>(412, new identifier587() { identifier588 = gameId, identifier589 = userId, identifier590 = gameAuthToken, identifier591 = playerInsightSegments, identifier592 = clientAPI, identifier593 = KeyValuePairConverter.Convert(clientInfo) });
 
 
                 return output;
@@ -436,7 +436,7 @@ namespace PlayerIOClient
 
             public void KongregateConnect(string gameId, string userId, string gameAuthToken, System.Collections.Generic.List<string> playerInsightSegments, string clientAPI, System.Collections.Generic.Dictionary<string,string> clientInfo, Callback<identifier594> onSuccess, Callback<PlayerIOError> onError)
             {
-                Call<identifier587, identifier594, PlayerIOError>(412, new identifier587() { identifier588 = gameId, identifier589 = userId, identifier590 = gameAuthToken, identifier591 = playerInsightSegments, identifier592 = clientAPI, identifier593 = identifier29.Convert(clientInfo) }, (onSuccess == null ? null : o => { onSuccess((identifier594)o); }), onError);
+                Call<identifier587, identifier594, PlayerIOError>(412, new identifier587() { identifier588 = gameId, identifier589 = userId, identifier590 = gameAuthToken, identifier591 = playerInsightSegments, identifier592 = clientAPI, identifier593 = KeyValuePairConverter.Convert(clientInfo) }, (onSuccess == null ? null : o => { onSuccess((identifier594)o); }), onError);
             }
 
             #endregion
@@ -466,7 +466,7 @@ namespace PlayerIOClient
             {
                 // The access token and partner id are passed straight into the input with no
                 // checks here.
-                V_InitPlayerInsightResponse output = Call<V_InitPlayerInsight, V_InitPlayerInsightResponse, PlayerIOError>(418, new V_InitPlayerInsight() { GameId = gameId, AccessToken = accessToken, PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = identifier29.Convert(clientInfo) });
+                V_InitPlayerInsightResponse output = Call<V_InitPlayerInsight, V_InitPlayerInsightResponse, PlayerIOError>(418, new V_InitPlayerInsight() { GameId = gameId, AccessToken = accessToken, PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = KeyValuePairConverter.Convert(clientInfo) });
 
 
                 return output;
@@ -474,7 +474,7 @@ namespace PlayerIOClient
 
             public void FacebookOAuthConnect(string gameId, string accessToken, string partnerId, System.Collections.Generic.List<string> playerInsightSegments, string clientAPI, System.Collections.Generic.Dictionary<string,string> clientInfo, Callback<V_InitPlayerInsightResponse> onSuccess, Callback<PlayerIOError> onError)
             {
-                Call<V_InitPlayerInsight, V_InitPlayerInsightResponse, PlayerIOError>(418, new V_InitPlayerInsight() { GameId = gameId, AccessToken = accessToken, PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = identifier29.Convert(clientInfo) }, (onSuccess == null ? null : o => { onSuccess((V_InitPlayerInsightResponse)o); }), onError);
+                Call<V_InitPlayerInsight, V_InitPlayerInsightResponse, PlayerIOError>(418, new V_InitPlayerInsight() { GameId = gameId, AccessToken = accessToken, PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = KeyValuePairConverter.Convert(clientInfo) }, (onSuccess == null ? null : o => { onSuccess((V_InitPlayerInsightResponse)o); }), onError);
             }
 
             #endregion
@@ -484,7 +484,7 @@ namespace PlayerIOClient
             public V_SteamConnectResponse SteamConnect(string gameId, string steamAppId, string steamSessionTicket, System.Collections.Generic.List<string> playerInsightSegments, string clientAPI, System.Collections.Generic.Dictionary<string,string> clientInfo)
             {
                 // The app id and session ticket are both strings and are sent as given.
-                V_SteamConnectResponse output = Call<V_SteamConnect, V_SteamConnectResponse, PlayerIOError>(421, new V_SteamConnect() { GameId = gameId, SteamAppId = steamAppId, SteamSessionTicket = steamSessionTicket, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = identifier29.Convert(clientInfo) });
+                V_SteamConnectResponse output = Call<V_SteamConnect, V_SteamConnectResponse, PlayerIOError>(421, new V_SteamConnect() { GameId = gameId, SteamAppId = steamAppId, SteamSessionTicket = steamSessionTicket, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = KeyValuePairConverter.Convert(clientInfo) });
 
 
                 return output;
@@ -492,7 +492,7 @@ namespace PlayerIOClient
 
             public void SteamConnect(string gameId, string steamAppId, string steamSessionTicket, System.Collections.Generic.List<string> playerInsightSegments, string clientAPI, System.Collections.Generic.Dictionary<string,string> clientInfo, Callback<V_SteamConnectResponse> onSuccess, Callback<PlayerIOError> onError)
             {
-                Call<V_SteamConnect, V_SteamConnectResponse, PlayerIOError>(421, new V_SteamConnect() { GameId = gameId, SteamAppId = steamAppId, SteamSessionTicket = steamSessionTicket, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = identifier29.Convert(clientInfo) }, (onSuccess == null ? null : o => { onSuccess((V_SteamConnectResponse)o); }), onError);
+                Call<V_SteamConnect, V_SteamConnectResponse, PlayerIOError>(421, new V_SteamConnect() { GameId = gameId, SteamAppId = steamAppId, SteamSessionTicket = steamSessionTicket, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = KeyValuePairConverter.Convert(clientInfo) }, (onSuccess == null ? null : o => { onSuccess((V_SteamConnectResponse)o); }), onError);
             }
 
             #endregion

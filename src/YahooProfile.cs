@@ -4,9 +4,9 @@ namespace PlayerIOClient {
     /// One user's social profile, read-only.
     /// </summary>
     public class YahooProfile {
-        private readonly identifier105.PlayerProfile profile;
+        private readonly PlayerIOChannel.PlayerProfile profile;
 
-        internal YahooProfile(identifier105.PlayerProfile profile) {
+        internal YahooProfile(PlayerIOChannel.PlayerProfile profile) {
             this.profile = profile;
         }
 

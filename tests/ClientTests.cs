@@ -30,7 +30,7 @@ namespace PlayerIOClient.Tests
                 Assert.Equal(("ann", "mail"), bob.InvitedBy.Single());
                 Assert.Equal(("USD", 100), bob.Payments.Single());
 
-                var hidden = new Client(service.Channel, new identifier105.PlayerInsightState { PlayersOnline = -1 }, null);
+                var hidden = new Client(service.Channel, new PlayerIOChannel.PlayerInsightState { PlayersOnline = -1 }, null);
                 Assert.Equal(ErrorCode.AccessDenied, Assert.Throws<PlayerIOError>(() => hidden.PlayerInsight.PlayersOnline).ErrorCode);
             }
         }

@@ -26,7 +26,7 @@ namespace PlayerIOClient.Tests
                 Assert.Equal("r1", Await<string>((ok, error) => channel.CreateRoom("r1", "arena", true, Data("map", "forest"), false, ok, error)));
                 Await<string>((ok, error) => channel.CreateRoom("r2", "arena", true, Data("map", "desert"), false, ok, error));
                 Await<string>((ok, error) => channel.CreateRoom("r3", "lobby", true, Data("map", "forest"), false, ok, error));
-                var fresh = Await<identifier105.EncodedResponse>((ok, error) => channel.CreateJoinRoom(null, "arena", true, Data("map", "forest"), null, false, ok, error));
+                var fresh = Await<PlayerIOChannel.EncodedResponse>((ok, error) => channel.CreateJoinRoom(null, "arena", true, Data("map", "forest"), null, false, ok, error));
                 Assert.Equal(service.Web.JoinKeys[fresh.RoomId].Single(), fresh.JoinKey);
 
                 var listed = List();
@@ -34,7 +34,7 @@ namespace PlayerIOClient.Tests
                 Assert.Equal("forest", listed[0].RoomData["map"]);
                 Assert.Equal(new[] { "r2" }, Await<RoomInfo[]>((ok, error) => channel.ListRooms("arena", null, 1, 1, false, ok, error)).Select(r => r.Id));
 
-                var joined = Await<identifier105.JoinData>((ok, error) => channel.JoinRoom("r1", Data("team", "red"), false, ok, error));
+                var joined = Await<PlayerIOChannel.JoinData>((ok, error) => channel.JoinRoom("r1", Data("team", "red"), false, ok, error));
                 Assert.Contains(joined.JoinKey, service.Web.JoinKeys["r1"]);
                 Assert.Equal("127.0.0.1", joined.Endpoints.Single().Address);
 
@@ -51,26 +51,26 @@ namespace PlayerIOClient.Tests
                 Await((ok, error) => channel.WriteError("game", "boom", "details", "stack", Data("k", "v"), ok, error));
                 Assert.Equal("boom", service.Web.WrittenErrors.Single().identifier209);
 
-                Assert.Contains("No room", Fails<identifier105.JoinData>((ok, error) => channel.JoinRoom("nowhere", null, false, ok, error)).Message);
+                Assert.Contains("No room", Fails<PlayerIOChannel.JoinData>((ok, error) => channel.JoinRoom("nowhere", null, false, ok, error)).Message);
             }
         }
 
-        static identifier105.identifier228 Prop(string name, string text)
+        static PlayerIOChannel.identifier228 Prop(string name, string text)
         {
-            return identifier29.GetObjectProperties(Data(name, text)).Single();
+            return KeyValuePairConverter.GetObjectProperties(Data(name, text)).Single();
         }
 
-        static identifier105.identifier231 Number(int n)
+        static PlayerIOChannel.identifier231 Number(int n)
         {
-            return new identifier105.identifier231 { identifier232 = (identifier105.identifier254)1, identifier234 = n };
+            return new PlayerIOChannel.identifier231 { identifier232 = (PlayerIOChannel.identifier254)1, identifier234 = n };
         }
 
-        static identifier105.identifier258 Ids(string table, params string[] keys)
+        static PlayerIOChannel.identifier258 Ids(string table, params string[] keys)
         {
-            return new identifier105.identifier258 { identifier259 = table, identifier260 = keys.ToList() };
+            return new PlayerIOChannel.identifier258 { identifier259 = table, identifier260 = keys.ToList() };
         }
 
-        static string Text(identifier105.identifier249 o, string name)
+        static string Text(PlayerIOChannel.identifier249 o, string name)
         {
             return o.identifier252.Single(p => p.identifier229 == name).identifier230.identifier233;
         }
@@ -80,32 +80,32 @@ namespace PlayerIOClient.Tests
         {
             using (var service = new Service()) {
                 var channel = service.Channel;
-                var scored = new List<identifier105.identifier224>();
+                var scored = new List<PlayerIOChannel.identifier224>();
                 foreach (var (key, score) in new[] { ("ann", 5), ("bob", 9), ("cat", 7) })
-                    scored.Add(new identifier105.identifier224 { identifier225 = "Scores", identifier226 = key, identifier227 = new List<identifier105.identifier228> {
-                        Prop("name", key.ToUpper()), new identifier105.identifier228 { identifier229 = "score", identifier230 = Number(score) } } });
-                var created = Await<List<identifier105.identifier249>>((ok, error) => channel.CreateObjects(scored, false, ok, error));
+                    scored.Add(new PlayerIOChannel.identifier224 { identifier225 = "Scores", identifier226 = key, identifier227 = new List<PlayerIOChannel.identifier228> {
+                        Prop("name", key.ToUpper()), new PlayerIOChannel.identifier228 { identifier229 = "score", identifier230 = Number(score) } } });
+                var created = Await<List<PlayerIOChannel.identifier249>>((ok, error) => channel.CreateObjects(scored, false, ok, error));
                 Assert.Equal(new[] { "1", "1", "1" }, created.Select(o => o.identifier251));
 
-                var loaded = Await<List<identifier105.identifier249>>((ok, error) => channel.LoadObjects(new List<identifier105.identifier258> { Ids("Scores", "bob", "nobody") }, ok, error));
+                var loaded = Await<List<PlayerIOChannel.identifier249>>((ok, error) => channel.LoadObjects(new List<PlayerIOChannel.identifier258> { Ids("Scores", "bob", "nobody") }, ok, error));
                 Assert.Equal("BOB", Text(loaded.Single(), "name"));
 
-                var change = new identifier105.Changeset { Table = "Scores", Key = "bob", OnlyIfVersion = "1", Changes = new List<identifier105.identifier228> { Prop("name", "Robert") } };
-                Assert.Equal(new[] { "2" }, Await<List<string>>((ok, error) => channel.SaveObjectChanges(identifier105.identifier276.NoLocks, new List<identifier105.Changeset> { change }, false, ok, error)));
-                Assert.Contains("version 2", Fails<List<string>>((ok, error) => channel.SaveObjectChanges(identifier105.identifier276.NoLocks, new List<identifier105.Changeset> { change }, false, ok, error)).Message);
+                var change = new PlayerIOChannel.Changeset { Table = "Scores", Key = "bob", OnlyIfVersion = "1", Changes = new List<PlayerIOChannel.identifier228> { Prop("name", "Robert") } };
+                Assert.Equal(new[] { "2" }, Await<List<string>>((ok, error) => channel.SaveObjectChanges(PlayerIOChannel.identifier276.NoLocks, new List<PlayerIOChannel.Changeset> { change }, false, ok, error)));
+                Assert.Contains("version 2", Fails<List<string>>((ok, error) => channel.SaveObjectChanges(PlayerIOChannel.identifier276.NoLocks, new List<PlayerIOChannel.Changeset> { change }, false, ok, error)).Message);
 
-                var matching = Await<List<identifier105.identifier249>>((ok, error) => channel.LoadMatchingObjects("Scores", "score", new List<identifier105.identifier231> { Number(9) }, 0, ok, error));
+                var matching = Await<List<PlayerIOChannel.identifier249>>((ok, error) => channel.LoadMatchingObjects("Scores", "score", new List<PlayerIOChannel.identifier231> { Number(9) }, 0, ok, error));
                 Assert.Equal("Robert", Text(matching.Single(), "name"));
-                var range = Await<List<identifier105.identifier249>>((ok, error) => channel.LoadIndexRange("Scores", "score", new List<identifier105.identifier231> { Number(6) }, null, 0, ok, error));
+                var range = Await<List<PlayerIOChannel.identifier249>>((ok, error) => channel.LoadIndexRange("Scores", "score", new List<PlayerIOChannel.identifier231> { Number(6) }, null, 0, ok, error));
                 Assert.Equal(new[] { "cat", "bob" }, range.Select(o => o.identifier250));
 
-                Await((ok, error) => channel.DeleteObjects(new List<identifier105.identifier258> { Ids("Scores", "cat") }, ok, error));
-                Await((ok, error) => channel.DeleteIndexRange("Scores", "score", null, new List<identifier105.identifier231> { Number(5) }, ok, error));
-                var left = Await<List<identifier105.identifier249>>((ok, error) => channel.LoadIndexRange("Scores", "score", null, null, 0, ok, error));
+                Await((ok, error) => channel.DeleteObjects(new List<PlayerIOChannel.identifier258> { Ids("Scores", "cat") }, ok, error));
+                Await((ok, error) => channel.DeleteIndexRange("Scores", "score", null, new List<PlayerIOChannel.identifier231> { Number(5) }, ok, error));
+                var left = Await<List<PlayerIOChannel.identifier249>>((ok, error) => channel.LoadIndexRange("Scores", "score", null, null, 0, ok, error));
                 Assert.Equal(new[] { "bob" }, left.Select(o => o.identifier250));
 
                 service.SignIn("eve");
-                Assert.Equal("eve", Await<identifier105.identifier249>((ok, error) => channel.LoadMyPlayerObject(ok, error)).identifier250);
+                Assert.Equal("eve", Await<PlayerIOChannel.identifier249>((ok, error) => channel.LoadMyPlayerObject(ok, error)).identifier250);
             }
         }
     }

@@ -14,17 +14,17 @@ namespace PlayerIOClient.Tests
     public class Service : IDisposable
     {
         public readonly GameWebService Web = new GameWebService();
-        public readonly identifier105.MessageSocket Channel;
+        public readonly PlayerIOChannel.MessageSocket Channel;
 
         public Service()
         {
-            Channel = new identifier105.MessageSocket(Web.Endpoint);
+            Channel = new PlayerIOChannel.MessageSocket(Web.Endpoint);
         }
 
         /// <summary>Signs the user in through Connect (10); the channel then carries their token.</summary>
-        public identifier105.AuthenticateOutput SignIn(string userId, string partnerId = null, System.Collections.Generic.List<string> segments = null)
+        public PlayerIOChannel.AuthenticateOutput SignIn(string userId, string partnerId = null, System.Collections.Generic.List<string> segments = null)
         {
-            return Await<identifier105.AuthenticateOutput>((ok, error) => Channel.Connect("game", null, userId, "auth", partnerId, segments, "unity", null, ok, error));
+            return Await<PlayerIOChannel.AuthenticateOutput>((ok, error) => Channel.Connect("game", null, userId, "auth", partnerId, segments, "unity", null, ok, error));
         }
 
         /// <summary>Signs the user in and makes a Client from the reply, as a game does.</summary>

@@ -8,9 +8,9 @@ namespace PlayerIOClient.Tests
 {
     public class SignInTests
     {
-        class ConnectCall : identifier105.AuthenticateCall<string>
+        class ConnectCall : PlayerIOChannel.AuthenticateCall<string>
         {
-            public override string Convert(identifier105.AuthenticateOutput output) { return output.UserId + "@" + output.PartnerId; }
+            public override string Convert(PlayerIOChannel.AuthenticateOutput output) { return output.UserId + "@" + output.PartnerId; }
         }
 
         [Fact]
@@ -18,13 +18,13 @@ namespace PlayerIOClient.Tests
         {
             using (var service = new Service()) {
                 var channel = service.Channel;
-                var registered = Await<identifier105.identifier567>((ok, error) => channel.SimpleRegister("game", "ann", "pw", "ann@example.org", null, null, null, "partner1", new List<string> { "tier:gold" }, "unity", null, ok, e => error(e)));
+                var registered = Await<PlayerIOChannel.identifier567>((ok, error) => channel.SimpleRegister("game", "ann", "pw", "ann@example.org", null, null, null, "partner1", new List<string> { "tier:gold" }, "unity", null, ok, e => error(e)));
                 Assert.Equal("simpleann", registered.identifier569);
                 Assert.Equal("partner1", registered.identifier572);
-                Assert.Equal("gold", identifier29.Convert(registered.identifier573.Segments)["tier"]);
+                Assert.Equal("gold", KeyValuePairConverter.Convert(registered.identifier573.Segments)["tier"]);
                 Assert.Equal(registered.identifier568, channel.Token);
 
-                var connected = Await<identifier105.identifier547>((ok, error) => channel.SimpleConnect("game", "ann@example.org", "pw", null, "unity", null, ok, error));
+                var connected = Await<PlayerIOChannel.identifier547>((ok, error) => channel.SimpleConnect("game", "ann@example.org", "pw", null, "unity", null, ok, error));
                 Assert.Equal("simpleann", connected.identifier549);
                 Assert.Equal(1, connected.identifier553.PlayersOnline);
 
@@ -32,34 +32,34 @@ namespace PlayerIOClient.Tests
                 Assert.Equal(new[] { "simpleann" }, service.Web.PasswordRecoveries);
                 Assert.Equal("simpleann", service.Web.LastUserId);
 
-                var captcha = Await<identifier105.V_GetBackdropResponse>((ok, error) => channel.SimpleGetCaptcha("game", 120, 40, ok, error));
+                var captcha = Await<PlayerIOChannel.V_GetBackdropResponse>((ok, error) => channel.SimpleGetCaptcha("game", 120, 40, ok, error));
                 Assert.Contains("width=120&height=40", captcha.CaptchaImageUrl);
                 Assert.Contains(captcha.CaptchaKey, captcha.CaptchaImageUrl);
 
-                var login1 = Await<identifier105.identifier641>((ok, error) => channel.SimpleUserGetSecureLoginInfo(ok, error));
-                var login2 = Await<identifier105.identifier641>((ok, error) => channel.SimpleUserGetSecureLoginInfo(ok, error));
+                var login1 = Await<PlayerIOChannel.identifier641>((ok, error) => channel.SimpleUserGetSecureLoginInfo(ok, error));
+                var login2 = Await<PlayerIOChannel.identifier641>((ok, error) => channel.SimpleUserGetSecureLoginInfo(ok, error));
                 Assert.Equal(login1.identifier642, login2.identifier642);
                 Assert.NotEqual(login1.identifier643, login2.identifier643);
 
-                var connect = Await<identifier105.AuthenticateOutput>((ok, error) => channel.Connect("game", null, "bob", "auth", "p2", null, "unity", new Dictionary<string, string> { { "os", "linux" } }, ok, error));
+                var connect = Await<PlayerIOChannel.AuthenticateOutput>((ok, error) => channel.Connect("game", null, "bob", "auth", "p2", null, "unity", new Dictionary<string, string> { { "os", "linux" } }, ok, error));
                 Assert.Equal("bob", connect.UserId);
                 Assert.Equal("p2", connect.PartnerId);
                 Assert.Equal(2, connect.PlayerInsightState.PlayersOnline);
 
-                var authenticated = Await<identifier105.ConnectOutput>((ok, error) => channel.Authenticate("game", null, new Dictionary<string, string> { { "userId", "carl" } }, null, "unity", null, new List<string> { "code1" }, ok, error));
+                var authenticated = Await<PlayerIOChannel.ConnectOutput>((ok, error) => channel.Authenticate("game", null, new Dictionary<string, string> { { "userId", "carl" } }, null, "unity", null, new List<string> { "code1" }, ok, error));
                 Assert.Equal("carl", authenticated.UserId);
                 Assert.Equal(new[] { "code1" }, authenticated.NewPlayCodes);
                 Assert.Equal("bob", service.Web.LastUserId);
 
-                var kong = Await<identifier105.identifier594>((ok, error) => channel.KongregateConnect("game", "42", "kongtoken", null, "unity", null, ok, error));
+                var kong = Await<PlayerIOChannel.identifier594>((ok, error) => channel.KongregateConnect("game", "42", "kongtoken", null, "unity", null, ok, error));
                 Assert.Equal("kong42", kong.identifier596);
                 Assert.Equal("carl", service.Web.LastUserId);
 
-                var facebook = Await<identifier105.V_InitPlayerInsightResponse>((ok, error) => channel.FacebookOAuthConnect("game", "fbuser", null, null, "unity", null, ok, error));
+                var facebook = Await<PlayerIOChannel.V_InitPlayerInsightResponse>((ok, error) => channel.FacebookOAuthConnect("game", "fbuser", null, null, "unity", null, ok, error));
                 Assert.Equal("fbfbuser", facebook.UserId);
                 Assert.Equal("fbuser", facebook.FacebookUserId);
 
-                var steam = Await<identifier105.V_SteamConnectResponse>((ok, error) => channel.SteamConnect("game", "app", "ticket7", null, "unity", null, ok, error));
+                var steam = Await<PlayerIOChannel.V_SteamConnectResponse>((ok, error) => channel.SteamConnect("game", "app", "ticket7", null, "unity", null, ok, error));
                 Assert.Equal("steamticket7", steam.UserId);
                 Assert.Equal(steam.Token, channel.Token);
             }
@@ -70,20 +70,20 @@ namespace PlayerIOClient.Tests
         {
             using (var service = new Service()) {
                 var channel = service.Channel;
-                var wrong = Fails<identifier105.identifier547>((ok, error) => channel.SimpleConnect("game", "nobody", "pw", null, "unity", null, ok, error));
+                var wrong = Fails<PlayerIOChannel.identifier547>((ok, error) => channel.SimpleConnect("game", "nobody", "pw", null, "unity", null, ok, error));
                 Assert.Equal(ErrorCode.AccessDenied, wrong.ErrorCode);
                 Assert.Contains("wrong password", wrong.Message);
 
-                Await<identifier105.identifier567>((ok, error) => channel.SimpleRegister("game", "ann", "pw", "a@b", null, null, null, null, null, "unity", null, ok, e => error(e)));
-                var taken = (PlayerIORegistrationError)Fails<identifier105.identifier567>((ok, error) => channel.SimpleRegister("game", "ann", "", "a@b", null, null, null, null, null, "unity", null, ok, e => error(e)));
+                Await<PlayerIOChannel.identifier567>((ok, error) => channel.SimpleRegister("game", "ann", "pw", "a@b", null, null, null, null, null, "unity", null, ok, e => error(e)));
+                var taken = (PlayerIORegistrationError)Fails<PlayerIOChannel.identifier567>((ok, error) => channel.SimpleRegister("game", "ann", "", "a@b", null, null, null, null, null, "unity", null, ok, e => error(e)));
                 Assert.Equal("Username is taken", taken.UsernameError);
                 Assert.Equal("Password is empty", taken.PasswordError);
                 Assert.Null(taken.EmailError);
 
-                Assert.NotNull(Fails<identifier105.identifier585>((ok, error) => channel.SimpleRecoverPassword("game", "nobody", () => ok(null), error)));
+                Assert.NotNull(Fails<PlayerIOChannel.identifier585>((ok, error) => channel.SimpleRecoverPassword("game", "nobody", () => ok(null), error)));
 
-                var refused = new identifier105.MessageSocket("http://127.0.0.1:1/api");
-                Assert.Equal(ErrorCode.GeneralError, Fails<identifier105.identifier641>((ok, error) => refused.SimpleUserGetSecureLoginInfo(ok, error)).ErrorCode);
+                var refused = new PlayerIOChannel.MessageSocket("http://127.0.0.1:1/api");
+                Assert.Equal(ErrorCode.GeneralError, Fails<PlayerIOChannel.identifier641>((ok, error) => refused.SimpleUserGetSecureLoginInfo(ok, error)).ErrorCode);
 
                 Assert.Throws<PlayerIOError>(() => channel.SimpleUserGetSecureLoginInfo());
             }

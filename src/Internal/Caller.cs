@@ -4,7 +4,7 @@ using System.IO;
 
 namespace PlayerIOClient.Internal
 {
-	public abstract partial class identifier105
+	public abstract partial class PlayerIOChannel
 	{
 		
 		/// <summary>
@@ -929,7 +929,7 @@ namespace PlayerIOClient.Internal
 		public abstract partial class AuthenticateCall<T>
 		{
 			
-			public identifier105 Channel;
+			public PlayerIOChannel Channel;
 			
 			private Callback<T> onSuccess;
 
@@ -978,7 +978,7 @@ namespace PlayerIOClient.Internal
 					PartnerId = PartnerId,
 					PlayerInsightSegments = PlayerInsightSegments,
 					ClientAPI = ClientAPI,
-					ClientInfo = identifier29.Convert(ClientInfo),
+					ClientInfo = KeyValuePairConverter.Convert(ClientInfo),
 				}));
 			}
 
@@ -1003,7 +1003,7 @@ namespace PlayerIOClient.Internal
 						PartnerId = PartnerId,
 						PlayerInsightSegments = PlayerInsightSegments,
 						ClientAPI = ClientAPI,
-						ClientInfo = identifier29.Convert(ClientInfo),
+						ClientInfo = KeyValuePairConverter.Convert(ClientInfo),
 					}, success, onError);
 				} else {
 					throw new Exception("Caller already in use");

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-    public abstract partial class identifier105
+    public abstract partial class PlayerIOChannel
     {
         #region CloudVault
         /// <summary>
@@ -169,7 +169,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class cloudVaultLoadCaller<T>
         {
-            public identifier105 Channel;
+            public PlayerIOChannel Channel;
             Callback<T> onSuccess;
             public string LastVersion;
             /// <summary>
@@ -363,7 +363,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class cloudVaultLoadMultipleCaller<T>
         {
-            public identifier105 Channel;
+            public PlayerIOChannel Channel;
             Callback<T> onSuccess;
             public List<string> Ids;
             bool inUse = false;
@@ -550,7 +550,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class cloudVaultEarnCaller<T>
         {
-            public identifier105 Channel;
+            public PlayerIOChannel Channel;
             Callback<T> onSuccess;
             public uint Amount;
             public string Reason;
@@ -735,7 +735,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class cloudVaultSpendCaller<T>
         {
-            public identifier105 Channel;
+            public PlayerIOChannel Channel;
             Callback<T> onSuccess;
             public uint Amount;
             public string Reason;
@@ -1036,7 +1036,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class cloudVaultUnlockCaller<T>
         {
-            public identifier105 Channel;
+            public PlayerIOChannel Channel;
             Callback<T> onSuccess;
             public List<cloudVaultUnlockItem> Items;
             public bool StoreItems;

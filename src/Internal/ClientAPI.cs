@@ -4,7 +4,7 @@ using PlayerIOClient;
 using PlayerIOClient.Internal;
 
 namespace PlayerIOClient.Internal {
-public abstract partial class identifier105 {
+public abstract partial class PlayerIOChannel {
 	 public partial class identifier601 : IMessage  {
 
 		public int CalculateSize(object sizeCacheId) {
@@ -117,7 +117,7 @@ public abstract partial class identifier105 {
 	
 	
 	 public abstract class Caller_GetBackdrop<TResult> {
-		public identifier105 Channel;
+		public PlayerIOChannel Channel;
 		Callback<TResult> onSuccess;
 		
 /// <summary>
@@ -596,7 +596,7 @@ public abstract partial class identifier105 {
 	
 	
 	 public abstract class Caller_InitPlayerInsight<TResult> {
-		public identifier105 Channel;
+		public PlayerIOChannel Channel;
 		Callback<TResult> onSuccess;
 		
 /// <summary>
@@ -636,7 +636,7 @@ public abstract partial class identifier105 {
 		public TResult Call() {
 			// The Dictionary is converted into a list of V_MapEntry because the message only
 			// carries repeated entries; the segment list is passed by reference, not copied.
-			return Convert(Channel.Call<V_InitPlayerInsight, V_InitPlayerInsightResponse, PlayerIOError>(418, new V_InitPlayerInsight(){GameId = GameId, AccessToken = AccessToken, PartnerId = PartnerId, PlayerInsightSegments = PlayerInsightSegments, ClientAPI = ClientAPI, ClientInfo = identifier29.Convert(ClientInfo)}));
+			return Convert(Channel.Call<V_InitPlayerInsight, V_InitPlayerInsightResponse, PlayerIOError>(418, new V_InitPlayerInsight(){GameId = GameId, AccessToken = AccessToken, PartnerId = PartnerId, PlayerInsightSegments = PlayerInsightSegments, ClientAPI = ClientAPI, ClientInfo = KeyValuePairConverter.Convert(ClientInfo)}));
 		}
 /// <summary>
 /// Call the remote method asynchronously
@@ -649,7 +649,7 @@ public abstract partial class identifier105 {
 			this.onSuccess = onSuccess;
 			// Uses method id 418 and the same field mapping as Call, so the two paths send
 			// identical requests.
-			Channel.Call<V_InitPlayerInsight, V_InitPlayerInsightResponse, PlayerIOError>(418, new V_InitPlayerInsight() {GameId = GameId, AccessToken = AccessToken, PartnerId = PartnerId, PlayerInsightSegments = PlayerInsightSegments, ClientAPI = ClientAPI, ClientInfo = identifier29.Convert(ClientInfo)}, success, onError);
+			Channel.Call<V_InitPlayerInsight, V_InitPlayerInsightResponse, PlayerIOError>(418, new V_InitPlayerInsight() {GameId = GameId, AccessToken = AccessToken, PartnerId = PartnerId, PlayerInsightSegments = PlayerInsightSegments, ClientAPI = ClientAPI, ClientInfo = KeyValuePairConverter.Convert(ClientInfo)}, success, onError);
 		}
 		bool inUse;
 		

@@ -8,7 +8,7 @@ using JsonArray = System.Collections.Generic.List<object>;
 namespace PlayerIOClient.Internal
 {
 
-public abstract partial class identifier105
+public abstract partial class PlayerIOChannel
 {
 public partial class identifier567 : IMessage
 {
@@ -374,11 +374,11 @@ public class identifier574 : IMessage
 /// <summary>
 /// One-shot wrapper for call 403. The public fields are copied into a request when the call is
 /// made, so set them before Call or CallAsync. The two dictionaries are passed through
-/// identifier29.Convert before sending.
+/// KeyValuePairConverter.Convert before sending.
 /// </summary>
 public abstract class identifier581<T>
 {
-  public identifier105 Channel;
+  public PlayerIOChannel Channel;
   Callback<T> onSuccess;
   public string GameId;
   public string Username;
@@ -395,14 +395,14 @@ public abstract class identifier581<T>
   /// Maps the raw reply to the caller's result type. It runs on both the blocking and the async
   /// path.
   /// </summary>
-  public abstract T Convert(identifier105.identifier567 output);
+  public abstract T Convert(PlayerIOChannel.identifier567 output);
   /// <summary>
   /// The blocking form returns the converted reply directly, with no callback. Errors of type
   /// PlayerIORegistrationError surface from Channel.Call instead of through a callback.
   /// </summary>
   public T Call()
   {
-    return Convert(Channel.Call<identifier105.identifier555, identifier105.identifier567, PlayerIORegistrationError>(403, new identifier105.identifier555() { identifier556 = GameId, identifier557 = Username, identifier558 = Password, identifier559 = Email, identifier560 = CaptchaKey, identifier561 = CaptchaValue, identifier562 = identifier29.Convert(ExtraData), identifier563 = PartnerId, identifier564 = PlayerInsightSegments, identifier565 = ClientAPI, identifier566 = identifier29.Convert(ClientInfo) }));
+    return Convert(Channel.Call<PlayerIOChannel.identifier555, PlayerIOChannel.identifier567, PlayerIORegistrationError>(403, new PlayerIOChannel.identifier555() { identifier556 = GameId, identifier557 = Username, identifier558 = Password, identifier559 = Email, identifier560 = CaptchaKey, identifier561 = CaptchaValue, identifier562 = KeyValuePairConverter.Convert(ExtraData), identifier563 = PartnerId, identifier564 = PlayerInsightSegments, identifier565 = ClientAPI, identifier566 = KeyValuePairConverter.Convert(ClientInfo) }));
   }
   /// <summary>
   /// Guards a single instance against a second CallAsync. The second attempt throws before any
@@ -417,13 +417,13 @@ public abstract class identifier581<T>
       this.onSuccess = onSuccess;
       // The private success method is handed to the channel instead of onSuccess, so Convert runs
       // before the caller's callback. onError goes to the channel unchanged.
-      Channel.Call<identifier105.identifier555, identifier105.identifier567, PlayerIORegistrationError>(403, new identifier105.identifier555() { identifier556 = GameId, identifier557 = Username, identifier558 = Password, identifier559 = Email, identifier560 = CaptchaKey, identifier561 = CaptchaValue, identifier562 = identifier29.Convert(ExtraData), identifier563 = PartnerId, identifier564 = PlayerInsightSegments, identifier565 = ClientAPI, identifier566 = identifier29.Convert(ClientInfo) }, success, onError);    }
+      Channel.Call<PlayerIOChannel.identifier555, PlayerIOChannel.identifier567, PlayerIORegistrationError>(403, new PlayerIOChannel.identifier555() { identifier556 = GameId, identifier557 = Username, identifier558 = Password, identifier559 = Email, identifier560 = CaptchaKey, identifier561 = CaptchaValue, identifier562 = KeyValuePairConverter.Convert(ExtraData), identifier563 = PartnerId, identifier564 = PlayerInsightSegments, identifier565 = ClientAPI, identifier566 = KeyValuePairConverter.Convert(ClientInfo) }, success, onError);    }
     else
     {
       throw new System.Exception("Caller already in use");
     }
   }
-  void success(identifier105.identifier567 output)
+  void success(PlayerIOChannel.identifier567 output)
   {
     // Convert runs even when no success callback was given. Any exception it throws is raised here
     // and does not go to onError.
@@ -561,7 +561,7 @@ public class identifier585 : IMessage
 /// </summary>
 public class identifier586
 {
-  public identifier105 Channel;
+  public PlayerIOChannel Channel;
   Callback onSuccess;
   public string GameId;
   public string UsernameOrEmail;
@@ -569,7 +569,7 @@ public class identifier586
   {
     // The reply is decoded and thrown away. A failure surfaces as a PlayerIOError from
     // Channel.Call.
-    Channel.Call<identifier105.identifier582, identifier105.identifier585, PlayerIOError>(406, new identifier105.identifier582() { identifier583 = GameId, identifier584 = UsernameOrEmail });
+    Channel.Call<PlayerIOChannel.identifier582, PlayerIOChannel.identifier585, PlayerIOError>(406, new PlayerIOChannel.identifier582() { identifier583 = GameId, identifier584 = UsernameOrEmail });
   }
   bool inUse = false;
   public void CallAsync(Callback onSuccess, Callback<PlayerIOError> onError)
@@ -580,13 +580,13 @@ public class identifier586
       this.onSuccess = onSuccess;
       // The channel calls success, which ignores the empty reply and calls onSuccess if one was
       // given.
-      Channel.Call<identifier105.identifier582, identifier105.identifier585, PlayerIOError>(406, new identifier105.identifier582() { identifier583 = GameId, identifier584 = UsernameOrEmail }, success, onError);    }
+      Channel.Call<PlayerIOChannel.identifier582, PlayerIOChannel.identifier585, PlayerIOError>(406, new PlayerIOChannel.identifier582() { identifier583 = GameId, identifier584 = UsernameOrEmail }, success, onError);    }
     else
     {
       throw new System.Exception("Caller already in use");
     }
   }
-  void success(identifier105.identifier585 output)
+  void success(PlayerIOChannel.identifier585 output)
   {
     if(onSuccess != null)
     {
@@ -631,8 +631,8 @@ public class identifier587 : IMessage
     get {return clientApi;}
     set {clientApi = value;}
   }
-  System.Collections.Generic.List<identifier105.KeyValuePair> clientInfo;
-  public System.Collections.Generic.List<identifier105.KeyValuePair> identifier593
+  System.Collections.Generic.List<PlayerIOChannel.KeyValuePair> clientInfo;
+  public System.Collections.Generic.List<PlayerIOChannel.KeyValuePair> identifier593
   {
     get {return clientInfo;}
     set {clientInfo = value;}
@@ -674,7 +674,7 @@ public class identifier587 : IMessage
     }
     if(identifier593 != null && identifier593.Count > 0)
     {
-      foreach (identifier105.KeyValuePair info in identifier593)
+      foreach (PlayerIOChannel.KeyValuePair info in identifier593)
       {
         if(info != null)
         {
@@ -756,9 +756,9 @@ public class identifier587 : IMessage
             // arrival order.
             if(identifier593 == null)
             {
-              identifier593 = new System.Collections.Generic.List<identifier105.KeyValuePair>();
+              identifier593 = new System.Collections.Generic.List<PlayerIOChannel.KeyValuePair>();
             }
-            identifier593.Add(reader.ReadMessage<identifier105.KeyValuePair>(new identifier105.KeyValuePair()));
+            identifier593.Add(reader.ReadMessage<PlayerIOChannel.KeyValuePair>(new PlayerIOChannel.KeyValuePair()));
           }
           else
           {
@@ -808,7 +808,7 @@ public class identifier587 : IMessage
     }
     if(identifier593 != null && identifier593.Count > 0)
     {
-      foreach (identifier105.KeyValuePair info in identifier593)
+      foreach (PlayerIOChannel.KeyValuePair info in identifier593)
       {
         if(info != null)
         {
@@ -854,8 +854,8 @@ public class identifier594 : IMessage
     get {return gameFSRedirectMap;}
     set {gameFSRedirectMap = value;}
   }
-  identifier105.PlayerInsightState playerInsightState;
-  public identifier105.PlayerInsightState identifier599
+  PlayerIOChannel.PlayerInsightState playerInsightState;
+  public PlayerIOChannel.PlayerInsightState identifier599
   {
     get {return playerInsightState;}
     set {playerInsightState = value;}
@@ -993,11 +993,11 @@ public class identifier594 : IMessage
 /// <summary>
 /// One-shot wrapper for call 412. As with identifier581, the public fields are read when the call
 /// starts. PlayerInsightSegments is passed as the same list instance, while ClientInfo goes through
-/// identifier29.Convert.
+/// KeyValuePairConverter.Convert.
 /// </summary>
 public abstract class identifier600<T>
 {
-  public identifier105 Channel;
+  public PlayerIOChannel Channel;
   Callback<T> onSuccess;
   public string GameId;
   public string UserId;
@@ -1005,10 +1005,10 @@ public abstract class identifier600<T>
   public System.Collections.Generic.List<string> PlayerInsightSegments;
   public string ClientAPI;
   public System.Collections.Generic.Dictionary<string, string> ClientInfo;
-  public abstract T Convert(identifier105.identifier594 output);
+  public abstract T Convert(PlayerIOChannel.identifier594 output);
   public T Call()
   {
-    return Convert(Channel.Call<identifier105.identifier587, identifier105.identifier594, PlayerIOError>(412, new identifier105.identifier587() { identifier588 = GameId, identifier589 = UserId, identifier590 = GameAuthToken, identifier591 = PlayerInsightSegments, identifier592 = ClientAPI, identifier593 = identifier29.Convert(ClientInfo) }));
+    return Convert(Channel.Call<PlayerIOChannel.identifier587, PlayerIOChannel.identifier594, PlayerIOError>(412, new PlayerIOChannel.identifier587() { identifier588 = GameId, identifier589 = UserId, identifier590 = GameAuthToken, identifier591 = PlayerInsightSegments, identifier592 = ClientAPI, identifier593 = KeyValuePairConverter.Convert(ClientInfo) }));
   }
   bool inUse = false;
   public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
@@ -1019,13 +1019,13 @@ public abstract class identifier600<T>
       this.onSuccess = onSuccess;
       // The reply is routed through success so that Convert runs before onSuccess. Errors go
       // straight to onError.
-      Channel.Call<identifier105.identifier587, identifier105.identifier594, PlayerIOError>(412, new identifier105.identifier587() { identifier588 = GameId, identifier589 = UserId, identifier590 = GameAuthToken, identifier591 = PlayerInsightSegments, identifier592 = ClientAPI, identifier593 = identifier29.Convert(ClientInfo) }, success, onError);    }
+      Channel.Call<PlayerIOChannel.identifier587, PlayerIOChannel.identifier594, PlayerIOError>(412, new PlayerIOChannel.identifier587() { identifier588 = GameId, identifier589 = UserId, identifier590 = GameAuthToken, identifier591 = PlayerInsightSegments, identifier592 = ClientAPI, identifier593 = KeyValuePairConverter.Convert(ClientInfo) }, success, onError);    }
     else
     {
       throw new System.Exception("Caller already in use");
     }
   }
-  void success(identifier105.identifier594 output)
+  void success(PlayerIOChannel.identifier594 output)
   {
     // Convert runs even without a callback. An exception from Convert is raised here and does not
     // go to onError.
@@ -1126,5 +1126,5 @@ public partial class identifier601 : IMessage
     }
   }
 } // end class identifier601
-} // end class identifier105
+} // end class PlayerIOChannel
 } // end namespace PlayerIOClient.Internal

@@ -10,10 +10,10 @@ namespace PlayerIOClient.Internal {
         private readonly string identifier;
         private readonly Dictionary<string, string> configuration;
         private readonly bool enabled;
-        public InternalNotificationEndpoint(identifier105.PaymentProviderEndpoint endpoint) {
+        public InternalNotificationEndpoint(PlayerIOChannel.PaymentProviderEndpoint endpoint) {
             this.type = endpoint.Id;
             this.identifier = endpoint.Type;
-            this.configuration = identifier29.Convert(endpoint.Arguments);
+            this.configuration = KeyValuePairConverter.Convert(endpoint.Arguments);
             this.enabled = endpoint.IsOctotyped;
         }
         public override string Type {

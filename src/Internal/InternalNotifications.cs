@@ -7,10 +7,10 @@ namespace PlayerIOClient.Internal {
     /// endpoints in the reply.
     /// </summary>
     internal class InternalNotifications : Notifications {
-        private identifier105 channel;
+        private PlayerIOChannel channel;
         private string version;
         private InternalNotificationEndpoint[] myEndpoints;
-        public InternalNotifications(identifier105 channel) {
+        public InternalNotifications(PlayerIOChannel channel) {
             this.channel = channel;
         }
         public override NotificationEndpoint[] MyEndpoints {
@@ -24,7 +24,7 @@ namespace PlayerIOClient.Internal {
             }
         }
         public override void Refresh(Callback successCallback, Callback<PlayerIOError> errorCallback) {
-            this.channel.NotificationsRefresh(this.version, delegate(identifier105.PaymentProvidersResponse output) {
+            this.channel.NotificationsRefresh(this.version, delegate(PlayerIOChannel.PaymentProvidersResponse output) {
                 this.refreshed(output.Version, output.Endpoints);
                 if ((object)successCallback != null) {
                     successCallback();
@@ -32,13 +32,13 @@ namespace PlayerIOClient.Internal {
 
             }, errorCallback);
         }
-        private void refreshed(string version, List<identifier105.PaymentProviderEndpoint> endpoints) {
+        private void refreshed(string version, List<PlayerIOChannel.PaymentProviderEndpoint> endpoints) {
             // The array is rebuilt only when the version changes. If the reply carries the cached
             // version, the existing endpoint objects are kept. A null endpoint list becomes an
             // empty array.
             if (this.version != version) {
                 this.version = version;
-                this.myEndpoints = (endpoints ?? new List<identifier105.PaymentProviderEndpoint>()).ConvertAll<InternalNotificationEndpoint>(ep => new InternalNotificationEndpoint(ep)).ToArray();
+                this.myEndpoints = (endpoints ?? new List<PlayerIOChannel.PaymentProviderEndpoint>()).ConvertAll<InternalNotificationEndpoint>(ep => new InternalNotificationEndpoint(ep)).ToArray();
             }
         }
         public override void RegisterEndpoint(string endpointType, string identifier, Dictionary<string, string> configuration, bool enabled, Callback successCallback, Callback<PlayerIOError> errorCallback) {
@@ -47,7 +47,7 @@ namespace PlayerIOClient.Internal {
             // once. Before the first load, get returns null, so the request is always sent.
             NotificationEndpoint element = this.get(endpointType, identifier);
             if (((element == null) || (element.Enabled != enabled)) || !this.areEqual(element.Configuration, configuration)) {
-                this.channel.NotificationsRegisterEndpoints(this.version, new List<identifier105.PaymentProviderEndpoint>(new identifier105.PaymentProviderEndpoint[] { new identifier105.PaymentProviderEndpoint { Id = endpointType, Type = identifier, Arguments = identifier29.Convert(configuration), IsOctotyped = enabled } }), delegate(identifier105.identifier406 output) {
+                this.channel.NotificationsRegisterEndpoints(this.version, new List<PlayerIOChannel.PaymentProviderEndpoint>(new PlayerIOChannel.PaymentProviderEndpoint[] { new PlayerIOChannel.PaymentProviderEndpoint { Id = endpointType, Type = identifier, Arguments = KeyValuePairConverter.Convert(configuration), IsOctotyped = enabled } }), delegate(PlayerIOChannel.identifier406 output) {
                     this.refreshed(output.identifier407, output.identifier408);
                     if ((object)successCallback != null) {
                         successCallback();
@@ -62,7 +62,7 @@ namespace PlayerIOClient.Internal {
 
         }
         public override void Send(Notification[] notifications, Callback successCallback, Callback<PlayerIOError> errorCallback) {
-            List<identifier105.identifier412> notifications2 = this.convert(notifications);
+            List<PlayerIOChannel.identifier412> notifications2 = this.convert(notifications);
             // A null or empty array sends nothing and reports success straight away. Sending does
             // not touch the cached version or endpoints.
             if (notifications2.Count > 0) {
@@ -74,20 +74,20 @@ namespace PlayerIOClient.Internal {
             }
 
         }
-        private List<identifier105.identifier412> convert(Notification[] notifications) {
-            List<identifier105.identifier412> list = new List<identifier105.identifier412>();
+        private List<PlayerIOChannel.identifier412> convert(Notification[] notifications) {
+            List<PlayerIOChannel.identifier412> list = new List<PlayerIOChannel.identifier412>();
             if (notifications != null) {
                 foreach (Notification notification in notifications) {
-                    list.Add(new identifier105.identifier412 { identifier413 = notification.RecipientUserId, identifier414 = notification.EndpointType, identifier416 = identifier29.GetObjectProperties(notification.Data) });
+                    list.Add(new PlayerIOChannel.identifier412 { identifier413 = notification.RecipientUserId, identifier414 = notification.EndpointType, identifier416 = KeyValuePairConverter.GetObjectProperties(notification.Data) });
                 }
             }
             return list;
         }
         public override void ToggleEndpoints(NotificationEndpoint[] endpoints, bool enable, Callback successCallback, Callback<PlayerIOError> errorCallback) {
-            List<identifier105.identifier423> list = this.convert(endpoints);
+            List<PlayerIOChannel.identifier423> list = this.convert(endpoints);
             // A null or empty endpoint list reports success without a request.
             if (list.Count > 0) {
-                this.channel.NotificationsToggleEndpoints(this.version, list, enable, delegate(identifier105.identifier426 output) {
+                this.channel.NotificationsToggleEndpoints(this.version, list, enable, delegate(PlayerIOChannel.identifier426 output) {
                     this.refreshed(output.identifier427, output.identifier428);
                     if ((object)successCallback != null) {
                         successCallback();
@@ -102,10 +102,10 @@ namespace PlayerIOClient.Internal {
 
         }
         public override void DeleteEndpoints(NotificationEndpoint[] endpoints, Callback successCallback, Callback<PlayerIOError> errorCallback) {
-            List<identifier105.identifier423> list = this.convert(endpoints);
+            List<PlayerIOChannel.identifier423> list = this.convert(endpoints);
             // A null or empty endpoint list reports success without a request.
             if (list.Count > 0) {
-                this.channel.NotificationsDeleteEndpoints(this.version, list, delegate(identifier105.GetSegmentsGrantInfo_internal output) {
+                this.channel.NotificationsDeleteEndpoints(this.version, list, delegate(PlayerIOChannel.GetSegmentsGrantInfo_internal output) {
                     this.refreshed(output.Version, output.Endpoints);
                     if ((object)successCallback != null) {
                         successCallback();
@@ -126,13 +126,13 @@ namespace PlayerIOClient.Internal {
             }
             return null;
         }
-        private List<identifier105.identifier423> convert(NotificationEndpoint[] endpoints) {
-            List<identifier105.identifier423> list = new List<identifier105.identifier423>();
+        private List<PlayerIOChannel.identifier423> convert(NotificationEndpoint[] endpoints) {
+            List<PlayerIOChannel.identifier423> list = new List<PlayerIOChannel.identifier423>();
             if (endpoints != null) {
                 foreach (NotificationEndpoint endpoint in endpoints) {
                     // Only type and identifier are sent. The Enabled and Configuration values of
                     // the passed endpoints are ignored.
-                    list.Add(new identifier105.identifier423 { identifier424 = endpoint.Type, identifier425 = endpoint.Identifier });
+                    list.Add(new PlayerIOChannel.identifier423 { identifier424 = endpoint.Type, identifier425 = endpoint.Identifier });
                 }
             }
             return list;

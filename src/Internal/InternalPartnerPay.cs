@@ -4,9 +4,9 @@ namespace PlayerIOClient.Internal {
     /// named and changes only when a SetTag succeeds.
     /// </summary>
     internal class InternalPartnerPay : PartnerPay {
-        private identifier105 channel;
+        private PlayerIOChannel channel;
         private string currentPartner;
-        public InternalPartnerPay(identifier105 channel, string currentPartner) {
+        public InternalPartnerPay(PlayerIOChannel channel, string currentPartner) {
             this.channel = channel;
             this.currentPartner = currentPartner;
         }

@@ -5,9 +5,9 @@ namespace PlayerIOClient.Internal {
     /// success, while the Track calls leave it untouched.
     /// </summary>
     internal class InternalPlayerInsight : PlayerInsight {
-        internal identifier105 Channel;
-        private identifier105.PlayerInsightState state;
-        public InternalPlayerInsight(identifier105 channel, identifier105.PlayerInsightState state) {
+        internal PlayerIOChannel Channel;
+        private PlayerIOChannel.PlayerInsightState state;
+        public InternalPlayerInsight(PlayerIOChannel channel, PlayerIOChannel.PlayerInsightState state) {
             this.Channel = channel;
             this.state = state;
         }
@@ -36,7 +36,7 @@ namespace PlayerIOClient.Internal {
             // Linear scan where the first group with an exact name match wins. Returns null when
             // there is no segment list or no match.
             if (this.state.Segments != null) {
-                foreach (identifier105.KeyValuePair identifier in this.state.Segments) {
+                foreach (PlayerIOChannel.KeyValuePair identifier in this.state.Segments) {
                     if (identifier.Key == segmentGroup) {
                         return identifier.Value;
                     }
@@ -47,7 +47,7 @@ namespace PlayerIOClient.Internal {
         public override void Refresh(Callback successCallback, Callback<PlayerIOError> errorCallback) {
             // State is replaced before the success callback, so the callback sees the new values.
             // On error the old state is kept.
-            this.Channel.PlayerInsightRefresh(delegate(identifier105.PlayerInsightState state) {
+            this.Channel.PlayerInsightRefresh(delegate(PlayerIOChannel.PlayerInsightState state) {
                 this.state = state;
                 if ((object)successCallback != null) {
                     successCallback();
@@ -56,7 +56,7 @@ namespace PlayerIOClient.Internal {
             }, errorCallback);
         }
         public override void SetSegments(string[] playerInsightSegments, Callback successCallback, Callback<PlayerIOError> errorCallback) {
-            this.Channel.PlayerInsightSetSegments(GetSegments(playerInsightSegments), delegate(identifier105.PlayerInsightState state) {
+            this.Channel.PlayerInsightSetSegments(GetSegments(playerInsightSegments), delegate(PlayerIOChannel.PlayerInsightState state) {
                 this.state = state;
                 if ((object)successCallback != null) {
                     successCallback();
@@ -69,7 +69,7 @@ namespace PlayerIOClient.Internal {
         }
         public override void TrackEvent(string eventType, int value, Callback successCallback, Callback<PlayerIOError> errorCallback) {
             // A single event is wrapped in a one-element list for the batch call.
-            this.Channel.PlayerInsightTrackEvents(new List<identifier105.identifier527>(new identifier105.identifier527[] { new identifier105.identifier527 { identifier528 = eventType, identifier529 = value } }), successCallback, errorCallback);
+            this.Channel.PlayerInsightTrackEvents(new List<PlayerIOChannel.identifier527>(new PlayerIOChannel.identifier527[] { new PlayerIOChannel.identifier527 { identifier528 = eventType, identifier529 = value } }), successCallback, errorCallback);
         }
         public override void TrackExternalPayment(string currency, int amount, Callback successCallback, Callback<PlayerIOError> errorCallback) {
             this.Channel.PlayerInsightTrackExternalPayment(currency, amount, successCallback, errorCallback);

@@ -1,9 +1,9 @@
 namespace PlayerIOClient.Internal {
     using System.Collections.Generic;
     internal class InternalYahooPayments : YahooPayments {
-        internal identifier105 Channel;
-        private identifier87 yahoo;
-        public InternalYahooPayments(identifier105 channel, identifier87 yahoo) {
+        internal PlayerIOChannel Channel;
+        private InternalYahoo yahoo;
+        public InternalYahooPayments(PlayerIOChannel channel, InternalYahoo yahoo) {
             this.Channel = channel;
             this.yahoo = yahoo;
         }
@@ -18,7 +18,7 @@ namespace PlayerIOClient.Internal {
             // The server payment info is fetched first, and the dialog is opened with it. If that
             // request fails, errorCallback gets the error and no dialog is shown.
             this.Channel.PayVaultPaymentInfo("yahoo", purchaseArguments, null, delegate(Dictionary<string, string> info) {
-                identifier87.ShowDialog("buy", info, this.Channel, delegate(Dictionary<string, string> result) {
+                InternalYahoo.ShowDialog("buy", info, this.Channel, delegate(Dictionary<string, string> result) {
                     // A result with an "error" key becomes a GeneralError carrying that text. With
                     // no error callback given, that result goes to the success callback instead.
                     if (result.ContainsKey("error") && ((object)errorCallback != null)) {
@@ -35,7 +35,7 @@ namespace PlayerIOClient.Internal {
         public override void ShowBuyItemsDialog(BuyItemInfo[] items, Dictionary<string, string> purchaseArguments, Callback<Dictionary<string, string>> successCallback, Callback<PlayerIOError> errorCallback) {
             // purchaseArguments goes through as given, possibly null, and no key is added here.
             this.Channel.PayVaultPaymentInfo("yahoo", purchaseArguments, this.convert(items), delegate(Dictionary<string, string> info) {
-                identifier87.ShowDialog("buy", info, this.Channel, delegate(Dictionary<string, string> result) {
+                InternalYahoo.ShowDialog("buy", info, this.Channel, delegate(Dictionary<string, string> result) {
                     if (result.ContainsKey("error") && ((object)errorCallback != null)) {
                         errorCallback(new PlayerIOError(ErrorCode.GeneralError, result["error"]));
                         return;
@@ -47,10 +47,10 @@ namespace PlayerIOClient.Internal {
                 });
             }, errorCallback);
         }
-        private List<identifier105.cloudVaultUnlockItem> convert(BuyItemInfo[] items) {
+        private List<PlayerIOChannel.cloudVaultUnlockItem> convert(BuyItemInfo[] items) {
             // Each item is sent as its ItemKey plus its other properties.
-            return identifier102.ConvertAll<BuyItemInfo, identifier105.cloudVaultUnlockItem>(items, delegate(BuyItemInfo i) {
-                return new identifier105.cloudVaultUnlockItem { ItemKey = i.ItemKey, Payload = identifier855.GetProperties(i) };
+            return ArrayConverter.ConvertAll<BuyItemInfo, PlayerIOChannel.cloudVaultUnlockItem>(items, delegate(BuyItemInfo i) {
+                return new PlayerIOChannel.cloudVaultUnlockItem { ItemKey = i.ItemKey, Payload = BuyItemInfoConverter.GetProperties(i) };
             });
         }
     }

@@ -5,16 +5,16 @@ namespace PlayerIOClient.Internal {
     /// the page and report when it closes.
     /// </summary>
     internal class InternalYahooRelations : YahooRelations {
-        private identifier105 channel;
-        private identifier87 yahoo;
-        public InternalYahooRelations(identifier105 channel, identifier87 yahoo) {
+        private PlayerIOChannel channel;
+        private InternalYahoo yahoo;
+        public InternalYahooRelations(PlayerIOChannel channel, InternalYahoo yahoo) {
             this.channel = channel;
             this.yahoo = yahoo;
         }
         public override YahooProfile[] Friends {
             get {
-                List<identifier105.PlayerProfile> friends = this.yahoo.social != null ? this.yahoo.social.Friends : null;
-                return (friends ?? new List<identifier105.PlayerProfile>()).ConvertAll<YahooProfile>(p => new YahooProfile(p)).ToArray();
+                List<PlayerIOChannel.PlayerProfile> friends = this.yahoo.social != null ? this.yahoo.social.Friends : null;
+                return (friends ?? new List<PlayerIOChannel.PlayerProfile>()).ConvertAll<YahooProfile>(p => new YahooProfile(p)).ToArray();
             }
         }
         public override bool IsFriend(string userId) {
@@ -40,7 +40,7 @@ namespace PlayerIOClient.Internal {
             if (userId != null) {
                 arguments["userId"] = userId;
             }
-            identifier87.ShowDialog(dialog, arguments, this.channel, delegate(Dictionary<string, string> result) {
+            InternalYahoo.ShowDialog(dialog, arguments, this.channel, delegate(Dictionary<string, string> result) {
                 if ((object)closedCallback != null) {
                     closedCallback();
                 }

@@ -7,7 +7,7 @@ using UnityEngine;
 
 namespace PlayerIOClient.Internal
 {
-    public abstract partial class identifier105
+    public abstract partial class PlayerIOChannel
     {
         public partial class identifier742 : IMessage
         {
@@ -154,7 +154,7 @@ namespace PlayerIOClient.Internal
         public abstract class GetMachineIdCaller<T>
         {
             
-            public identifier105 Channel;
+            public PlayerIOChannel Channel;
             
             public string MachineId;
             
@@ -551,7 +551,7 @@ namespace PlayerIOClient.Internal
         public abstract class GetMyProfileCaller<T>
         {
             
-            public identifier105 Channel;
+            public PlayerIOChannel Channel;
             
             private bool inUse = false;
             
@@ -761,7 +761,7 @@ namespace PlayerIOClient.Internal
         public abstract class GetPlayerProfilesCaller<T>
         {
             
-            public identifier105 Channel;
+            public PlayerIOChannel Channel;
             
             public List<string> UserIds;
             
@@ -813,7 +813,7 @@ namespace PlayerIOClient.Internal
         /// This is an HTTP transport that posts each operation to the endpoint URL and reads back
         /// an optional session token, a status byte and then either the output or an error.
         /// </summary>
-        public class MessageSocket : identifier105
+        public class MessageSocket : PlayerIOChannel
         {
             private string endpointUrl;
             
@@ -902,7 +902,7 @@ namespace PlayerIOClient.Internal
                             {
                                 if ((error != null))
                                 {
-                                    E failure = identifier105.GetError<E>(memStream);
+                                    E failure = PlayerIOChannel.GetError<E>(memStream);
                                     errorCalled = true;
                                     error(failure);
                                 }

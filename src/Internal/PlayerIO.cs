@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal {
 
-    public abstract partial class identifier105 {
+    public abstract partial class PlayerIOChannel {
         
         public class VaultBuyOutput : IMessage {
             private identifier328 vaultContents;
@@ -86,7 +86,7 @@ namespace PlayerIOClient.Internal {
         /// </summary>
         public abstract class VaultBuyCaller<T> {
             
-            public identifier105 Channel;
+            public PlayerIOChannel Channel;
             
             private Callback<T> onSuccess;
             
@@ -338,7 +338,7 @@ namespace PlayerIOClient.Internal {
         /// </summary>
         public abstract class VaultBuyPaymentCaller<T> {
             
-            public identifier105 Channel;
+            public PlayerIOChannel Channel;
             
             private Callback<T> onSuccess;
             
@@ -354,7 +354,7 @@ namespace PlayerIOClient.Internal {
                 // are picked up. The order of the entries in the list follows the dictionary's
                 // enumeration order.
                 return Convert(Channel.Call<VaultBuyPaymentInput, VaultBuyPaymentOutput, PlayerIOError>(181, new VaultBuyPaymentInput {
-                    Provider = Provider, ProviderArguments = identifier29.Convert(PurchaseArguments),
+                    Provider = Provider, ProviderArguments = KeyValuePairConverter.Convert(PurchaseArguments),
                     Items = Items
                 }));
             }
@@ -366,7 +366,7 @@ namespace PlayerIOClient.Internal {
                     inUse = true;
                     this.onSuccess = onSuccess;
                     Channel.Call<VaultBuyPaymentInput, VaultBuyPaymentOutput, PlayerIOError>(181, new VaultBuyPaymentInput {
-                        Provider = Provider, ProviderArguments = identifier29.Convert(PurchaseArguments),
+                        Provider = Provider, ProviderArguments = KeyValuePairConverter.Convert(PurchaseArguments),
                         Items = Items
                     }, success, onError);
                 }
@@ -564,7 +564,7 @@ namespace PlayerIOClient.Internal {
         /// </summary>
         public abstract class VaultInventoryPaymentCaller<T> {
             
-            public identifier105 Channel;
+            public PlayerIOChannel Channel;
             
             private Callback<T> onSuccess;
             
@@ -576,7 +576,7 @@ namespace PlayerIOClient.Internal {
             
             public T Call() {
                 return Convert(Channel.Call<VaultInventoryPaymentInput, VaultInventoryPaymentOutput, PlayerIOError>(184, new VaultInventoryPaymentInput {
-                    Provider = Provider, ProviderArguments = identifier29.Convert(ProviderArguments)
+                    Provider = Provider, ProviderArguments = KeyValuePairConverter.Convert(ProviderArguments)
                 }));
             }
             
@@ -588,7 +588,7 @@ namespace PlayerIOClient.Internal {
                     inUse = true;
                     this.onSuccess = onSuccess;
                     Channel.Call<VaultInventoryPaymentInput, VaultInventoryPaymentOutput, PlayerIOError>(184, new VaultInventoryPaymentInput {
-                        Provider = Provider, ProviderArguments = identifier29.Convert(ProviderArguments)
+                        Provider = Provider, ProviderArguments = KeyValuePairConverter.Convert(ProviderArguments)
                     }, success, onError);
                 }
                 else {
@@ -724,7 +724,7 @@ namespace PlayerIOClient.Internal {
         /// </summary>
         public class VaultServiceCaller {
             
-            public identifier105 Channel;
+            public PlayerIOChannel Channel;
             
             private Callback onSuccess;
             
@@ -852,7 +852,7 @@ namespace PlayerIOClient.Internal {
         /// </summary>
         public class PayVaultRefreshCaller {
             
-            public identifier105 Channel;
+            public PlayerIOChannel Channel;
             
             private Callback onSuccess;
             

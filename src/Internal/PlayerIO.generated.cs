@@ -1,5 +1,5 @@
 namespace PlayerIOClient.Internal {
-    public abstract partial class identifier105 {
+    public abstract partial class PlayerIOChannel {
         /// <summary>
         /// This is the empty reply message for method 314.
         /// </summary>
@@ -35,13 +35,13 @@ namespace PlayerIOClient.Internal {
         }
         ///<summary>Client API synchronous/asynchronous caller</summary>
         public class identifier536 {
-            public PlayerIOClient.Internal.identifier105 Channel;
+            public PlayerIOClient.Internal.PlayerIOChannel Channel;
             public string Currency;
             public int Amount;
             public void Call() {
                 // This is a blocking call with method id 314. The empty reply is thrown away, so
                 // the call only shows success by returning without an exception.
-                Channel.Call<PlayerIOClient.Internal.identifier105.identifier532, PlayerIOClient.Internal.identifier105.identifier535, PlayerIOClient.PlayerIOError>(314, new PlayerIOClient.Internal.identifier105.identifier532 {
+                Channel.Call<PlayerIOClient.Internal.PlayerIOChannel.identifier532, PlayerIOClient.Internal.PlayerIOChannel.identifier535, PlayerIOClient.PlayerIOError>(314, new PlayerIOClient.Internal.PlayerIOChannel.identifier532 {
                     identifier533 = Currency,
                     identifier534 = Amount
                 });
@@ -55,7 +55,7 @@ namespace PlayerIOClient.Internal {
                     this.onSuccess = onSuccess;
                     // Method id 314 selects the remote operation. The request carries Currency and
                     // Amount, and the reply type identifier535 has no fields.
-                    Channel.Call<PlayerIOClient.Internal.identifier105.identifier532, PlayerIOClient.Internal.identifier105.identifier535, PlayerIOClient.PlayerIOError>(314, new PlayerIOClient.Internal.identifier105.identifier532 {
+                    Channel.Call<PlayerIOClient.Internal.PlayerIOChannel.identifier532, PlayerIOClient.Internal.PlayerIOChannel.identifier535, PlayerIOClient.PlayerIOError>(314, new PlayerIOClient.Internal.PlayerIOChannel.identifier532 {
                         identifier533 = Currency,
                         identifier534 = Amount
                     }, success, onError);
@@ -124,11 +124,11 @@ namespace PlayerIOClient.Internal {
         }
         ///<summary>Client API synchronous/asynchronous caller</summary>
         public class identifier539 {
-            public PlayerIOClient.Internal.identifier105 Channel;
+            public PlayerIOClient.Internal.PlayerIOChannel Channel;
             public void Call() {
                 // This is a blocking call with method id 317. It sends an empty request and
                 // ignores the empty reply.
-                Channel.Call<PlayerIOClient.Internal.identifier105.identifier537, PlayerIOClient.Internal.identifier105.identifier538, PlayerIOClient.PlayerIOError>(317, new PlayerIOClient.Internal.identifier105.identifier537 { });
+                Channel.Call<PlayerIOClient.Internal.PlayerIOChannel.identifier537, PlayerIOClient.Internal.PlayerIOChannel.identifier538, PlayerIOClient.PlayerIOError>(317, new PlayerIOClient.Internal.PlayerIOChannel.identifier537 { });
             }
 
             public void CallAsync(PlayerIOClient.Callback onSuccess, PlayerIOClient.Callback<PlayerIOClient.PlayerIOError> onError) {
@@ -137,7 +137,7 @@ namespace PlayerIOClient.Internal {
                     this.onSuccess = onSuccess;
                     // Method id 317 takes no input. As with the other callers, this instance
                     // accepts only one CallAsync.
-                    Channel.Call<PlayerIOClient.Internal.identifier105.identifier537, PlayerIOClient.Internal.identifier105.identifier538, PlayerIOClient.PlayerIOError>(317, new PlayerIOClient.Internal.identifier105.identifier537 { }, success, onError);
+                    Channel.Call<PlayerIOClient.Internal.PlayerIOChannel.identifier537, PlayerIOClient.Internal.PlayerIOChannel.identifier538, PlayerIOClient.PlayerIOError>(317, new PlayerIOClient.Internal.PlayerIOChannel.identifier537 { }, success, onError);
                 } else throw new System.Exception("Caller already in use");
             }
             private void success(identifier538 output) {
@@ -161,7 +161,7 @@ namespace PlayerIOClient.Internal {
 
             public string identifier545 { get; set; }
 
-            public System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.KeyValuePair> identifier546 { get; set; }
+            public System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair> identifier546 { get; set; }
 
             public void Serialize(PlayerIOClient.Internal.ProtobufWriter writer, object sizeCacheId) {
                 // A null string is left out entirely, while an empty string is still written as a
@@ -192,7 +192,7 @@ namespace PlayerIOClient.Internal {
                     writer.WriteString(identifier545);
                 }
                 if (identifier546 != null && identifier546.Count > 0)
-                    foreach (PlayerIOClient.Internal.identifier105.KeyValuePair item in identifier546) {
+                    foreach (PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair item in identifier546) {
                         if (item != null) {
                             writer.WriteTag(6, PlayerIOClient.Internal.WireType.LengthDelimited);
                             // Passing the same sizeCacheId that was used for sizing lets the child
@@ -242,14 +242,14 @@ namespace PlayerIOClient.Internal {
                             break;
                         case 6:
                             if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
-                                // Each field-6 entry is read into a new identifier116 and
+                                // Each field-6 entry is read into a new KeyValuePair and
                                 // appended. On a reused instance, the entries from an earlier read
                                 // stay in front.
                                 if (identifier546 == null) {
-                                    identifier546 = new System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.KeyValuePair>();
+                                    identifier546 = new System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair>();
                                 }
-                                identifier546.Add(reader.ReadMessage<PlayerIOClient.Internal.identifier105.KeyValuePair>
-                                    (new PlayerIOClient.Internal.identifier105.KeyValuePair { }));
+                                identifier546.Add(reader.ReadMessage<PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair>
+                                    (new PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair { }));
                             } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(6, "ClientInfo");
                             break;
                         default:
@@ -295,7 +295,7 @@ namespace PlayerIOClient.Internal {
                             + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier545);
                     }
                     if (identifier546 != null && identifier546.Count > 0)
-                        foreach (PlayerIOClient.Internal.identifier105.KeyValuePair item in identifier546) {
+                        foreach (PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair item in identifier546) {
                             if (item != null) {
                                 // Nested messages are sized with the same sizeCacheId. Each
                                 // child's cached size is then reused when Serialize calls
@@ -315,7 +315,7 @@ namespace PlayerIOClient.Internal {
         }
         /// <summary>
         /// This is the reply message for method 400. Fields 1 to 6 hold strings, a bool and a
-        /// nested identifier126.
+        /// nested PlayerInsightState.
         /// </summary>
         public class identifier547 : PlayerIOClient.Internal.IMessage {
             private string token;
@@ -417,7 +417,7 @@ namespace PlayerIOClient.Internal {
                             break;
                         case 6:
                             if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
-                                // The nested message is read into a new identifier126, so a
+                                // The nested message is read into a new PlayerInsightState, so a
                                 // repeated field 6 replaces the earlier value instead of merging
                                 // with it.
                                 identifier553 = reader.ReadMessage<PlayerInsightState>(new PlayerInsightState { });
@@ -474,26 +474,26 @@ namespace PlayerIOClient.Internal {
         }
         ///<summary>Client API synchronous/asynchronous caller</summary>
         public abstract class identifier554<T> {
-            public PlayerIOClient.Internal.identifier105 Channel;
+            public PlayerIOClient.Internal.PlayerIOChannel Channel;
             public string GameId;
             public string UsernameOrEmail;
             public string Password;
             public System.Collections.Generic.List<string> PlayerInsightSegments;
             public string ClientAPI;
             public System.Collections.Generic.Dictionary<string, string> ClientInfo;
-            public abstract T Convert(PlayerIOClient.Internal.identifier105.identifier547 output);
+            public abstract T Convert(PlayerIOClient.Internal.PlayerIOChannel.identifier547 output);
             public T Call() {
                 // Method id 400 is a blocking call. The reply is passed through the subclass's
                 // Convert before it is returned, so T is whatever Convert builds from
                 // identifier547.
-                return Convert(Channel.Call<PlayerIOClient.Internal.identifier105.identifier540, PlayerIOClient.Internal.identifier105.identifier547, PlayerIOClient.PlayerIOError>
-                    (400, new PlayerIOClient.Internal.identifier105.identifier540 {
+                return Convert(Channel.Call<PlayerIOClient.Internal.PlayerIOChannel.identifier540, PlayerIOClient.Internal.PlayerIOChannel.identifier547, PlayerIOClient.PlayerIOError>
+                    (400, new PlayerIOClient.Internal.PlayerIOChannel.identifier540 {
                         identifier541 = GameId,
                         identifier542 = UsernameOrEmail,
                         identifier543 = Password,
                         identifier544 = PlayerInsightSegments,
                         identifier545 = ClientAPI,
-                        identifier546 = PlayerIOClient.Internal.identifier29.Convert(ClientInfo)
+                        identifier546 = PlayerIOClient.Internal.KeyValuePairConverter.Convert(ClientInfo)
                     }));
             }
 
@@ -504,14 +504,14 @@ namespace PlayerIOClient.Internal {
                     // This is the same request as Call, built again from the field values at the
                     // time of the call. Changing the fields later does not affect a request that
                     // is already sent.
-                    Channel.Call<PlayerIOClient.Internal.identifier105.identifier540, PlayerIOClient.Internal.identifier105.identifier547, PlayerIOClient.PlayerIOError>
-                        (400, new PlayerIOClient.Internal.identifier105.identifier540 {
+                    Channel.Call<PlayerIOClient.Internal.PlayerIOChannel.identifier540, PlayerIOClient.Internal.PlayerIOChannel.identifier547, PlayerIOClient.PlayerIOError>
+                        (400, new PlayerIOClient.Internal.PlayerIOChannel.identifier540 {
                             identifier541 = GameId,
                             identifier542 = UsernameOrEmail,
                             identifier543 = Password,
                             identifier544 = PlayerInsightSegments,
                             identifier545 = ClientAPI,
-                            identifier546 = PlayerIOClient.Internal.identifier29.Convert(ClientInfo)
+                            identifier546 = PlayerIOClient.Internal.KeyValuePairConverter.Convert(ClientInfo)
                         }, success, onError);
                 } else throw new System.Exception("Caller already in use");
             }
@@ -528,7 +528,7 @@ namespace PlayerIOClient.Internal {
         }
         /// <summary>
         /// This is a request message with tags 1 to 11. Fields 5, 9 and 11 are repeated, and fields
-        /// 5 and 11 hold identifier116 messages.
+        /// 5 and 11 hold KeyValuePair messages.
         /// </summary>
         public class identifier555 : PlayerIOClient.Internal.IMessage {
             public string identifier556 { get; set; }
@@ -541,14 +541,14 @@ namespace PlayerIOClient.Internal {
             public string identifier560 { get; set; }
             public string identifier561 { get; set; }
 
-            public System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.KeyValuePair> identifier562 { get; set; }
+            public System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair> identifier562 { get; set; }
             public string identifier563 { get; set; }
 
             public System.Collections.Generic.List<string> identifier564 { get; set; }
 
             public string identifier565 { get; set; }
 
-            public System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.KeyValuePair> identifier566 { get; set; }
+            public System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair> identifier566 { get; set; }
 
             public void Serialize(PlayerIOClient.Internal.ProtobufWriter writer, object sizeCacheId) {
                 if (identifier556 != null) {
@@ -580,7 +580,7 @@ namespace PlayerIOClient.Internal {
                     writer.WriteString(identifier561);
                 }
                 if (identifier562 != null && identifier562.Count > 0)
-                    foreach (PlayerIOClient.Internal.identifier105.KeyValuePair item in identifier562) {
+                    foreach (PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair item in identifier562) {
                         if (item != null) {
                             writer.WriteTag(5, PlayerIOClient.Internal.WireType.LengthDelimited);
                             writer.WriteMessage(item, sizeCacheId);
@@ -604,7 +604,7 @@ namespace PlayerIOClient.Internal {
                     writer.WriteString(identifier565);
                 }
                 if (identifier566 != null && identifier566.Count > 0)
-                    foreach (PlayerIOClient.Internal.identifier105.KeyValuePair item in identifier566) {
+                    foreach (PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair item in identifier566) {
                         if (item != null) {
                             writer.WriteTag(11, PlayerIOClient.Internal.WireType.LengthDelimited);
                             writer.WriteMessage(item, sizeCacheId);
@@ -654,10 +654,10 @@ namespace PlayerIOClient.Internal {
                                 // Repeated entries for field 5 are appended in the order they
                                 // arrive. The list is created only when the first entry is read.
                                 if (identifier562 == null) {
-                                    identifier562 = new System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.KeyValuePair>();
+                                    identifier562 = new System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair>();
                                 }
-                                identifier562.Add(reader.ReadMessage<PlayerIOClient.Internal.identifier105.KeyValuePair>
-                                    (new PlayerIOClient.Internal.identifier105.KeyValuePair { }));
+                                identifier562.Add(reader.ReadMessage<PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair>
+                                    (new PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair { }));
                             } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(5, "ExtraData");
                             break;
                         case 8:
@@ -681,10 +681,10 @@ namespace PlayerIOClient.Internal {
                         case 11:
                             if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
                                 if (identifier566 == null) {
-                                    identifier566 = new System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.KeyValuePair>();
+                                    identifier566 = new System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair>();
                                 }
-                                identifier566.Add(reader.ReadMessage<PlayerIOClient.Internal.identifier105.KeyValuePair>
-                                    (new PlayerIOClient.Internal.identifier105.KeyValuePair { }));
+                                identifier566.Add(reader.ReadMessage<PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair>
+                                    (new PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair { }));
                             } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(11, "ClientInfo");
                             break;
                         default:
@@ -725,7 +725,7 @@ namespace PlayerIOClient.Internal {
                     // The size of field 5 is counted here, in the same position as in Serialize.
                     // Only the set of counted fields has to match; the order does not.
                     if (identifier562 != null && identifier562.Count > 0)
-                        foreach (PlayerIOClient.Internal.identifier105.KeyValuePair item in identifier562) {
+                        foreach (PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair item in identifier562) {
                             if (item != null) {
                                 size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(5)
                                     + PlayerIOClient.Internal.SizeCalculator.GetMessageSize(item, sizeCacheId);
@@ -747,7 +747,7 @@ namespace PlayerIOClient.Internal {
                             + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier565);
                     }
                     if (identifier566 != null && identifier566.Count > 0)
-                        foreach (PlayerIOClient.Internal.identifier105.KeyValuePair item in identifier566) {
+                        foreach (PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair item in identifier566) {
                             if (item != null) {
                                 size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(11)
                                     + PlayerIOClient.Internal.SizeCalculator.GetMessageSize(item, sizeCacheId);

@@ -1,6 +1,6 @@
 namespace PlayerIOClient.Internal
 {
-    public abstract partial class identifier105 
+    public abstract partial class PlayerIOChannel 
     {
         public partial class FairLoginPositionRpcRequest : IMessage 
         {
@@ -22,7 +22,7 @@ namespace PlayerIOClient.Internal
                 // Each Metadata entry gets its own tag-2 record, so n non-null entries become n
                 // records. Null entries are skipped both here and in CalculateSize, which keeps
                 // the two counts equal.
-                if (JoinData != null&&JoinData.Count > 0) {foreach (identifier105.KeyValuePair c in JoinData)
+                if (JoinData != null&&JoinData.Count > 0) {foreach (PlayerIOChannel.KeyValuePair c in JoinData)
                 {
                     if (c != null)
                     {
@@ -70,9 +70,9 @@ namespace PlayerIOClient.Internal
                                 // that already holds entries adds to them.
                                 if (this.JoinData == null)
                                 {
-                                    this.JoinData = new System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.KeyValuePair>();
+                                    this.JoinData = new System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair>();
                                 }
-                                this.JoinData.Add(reader.ReadMessage<global::PlayerIOClient.Internal.identifier105.KeyValuePair>(new global::PlayerIOClient.Internal.identifier105.KeyValuePair()));
+                                this.JoinData.Add(reader.ReadMessage<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair>(new global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair()));
                             } else {
                                 throw new ProtocolException.InvalidWireTypeException(2, "JoinData");
                             }
@@ -113,7 +113,7 @@ namespace PlayerIOClient.Internal
                 {
                     num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(RoomId));
                 }
-                if (JoinData != null&&JoinData.Count > 0) {foreach (identifier105.KeyValuePair f in JoinData)
+                if (JoinData != null&&JoinData.Count > 0) {foreach (PlayerIOChannel.KeyValuePair f in JoinData)
                 {
                     if (f != null)
                     {
@@ -139,7 +139,7 @@ namespace PlayerIOClient.Internal
         {
             #region "Fields and Properties"
             private string _JoinKey;
-            private System.Collections.Generic.List<identifier105.Endpoint> _Endpoints;
+            private System.Collections.Generic.List<PlayerIOChannel.Endpoint> _Endpoints;
             public string JoinKey
             {
                 get {
@@ -148,7 +148,7 @@ namespace PlayerIOClient.Internal
                     this._JoinKey = value;
                 }
             }
-            public System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.Endpoint> Endpoints
+            public System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.Endpoint> Endpoints
             {
                 get {
                     return this._Endpoints;
@@ -170,7 +170,7 @@ namespace PlayerIOClient.Internal
                     writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(JoinKey);
                 }
-                if (Endpoints != null&&Endpoints.Count > 0) {foreach (identifier105.Endpoint c in Endpoints)
+                if (Endpoints != null&&Endpoints.Count > 0) {foreach (PlayerIOChannel.Endpoint c in Endpoints)
                 {
                     if (c != null)
                     {
@@ -204,9 +204,9 @@ namespace PlayerIOClient.Internal
                             {
                                 if (this.Endpoints == null)
                                 {
-                                    this.Endpoints = new System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.Endpoint>();
+                                    this.Endpoints = new System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.Endpoint>();
                                 }
-                                this.Endpoints.Add(reader.ReadMessage<global::PlayerIOClient.Internal.identifier105.Endpoint>(new global::PlayerIOClient.Internal.identifier105.Endpoint()));
+                                this.Endpoints.Add(reader.ReadMessage<global::PlayerIOClient.Internal.PlayerIOChannel.Endpoint>(new global::PlayerIOClient.Internal.PlayerIOChannel.Endpoint()));
                             } else {
                                 throw new ProtocolException.InvalidWireTypeException(2, "Endpoints");
                             }
@@ -232,7 +232,7 @@ namespace PlayerIOClient.Internal
                 {
                     num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(JoinKey));
                 }
-                if (Endpoints != null&&Endpoints.Count > 0) {foreach (identifier105.Endpoint f in Endpoints)
+                if (Endpoints != null&&Endpoints.Count > 0) {foreach (PlayerIOChannel.Endpoint f in Endpoints)
                 {
                     if (f != null)
                     {
@@ -350,13 +350,13 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class JoinRoomCaller<T>
         {
-            public identifier105 Channel;
+            public PlayerIOChannel Channel;
             private Callback<T> onSuccess;
             public string RoomId;
             public System.Collections.Generic.Dictionary<string, string> JoinData;
             public bool IsDevRoom;
             private bool inUse = false;
-            public abstract T Convert(identifier105.JoinData output);
+            public abstract T Convert(PlayerIOChannel.JoinData output);
             /// <summary>
             /// Blocking call: sends request 24 and waits for the JoinData reply, then maps it
             /// through Convert. It does not check or set inUse, so it can run on an instance that
@@ -364,7 +364,7 @@ namespace PlayerIOClient.Internal
             /// </summary>
             public T Call()
             {
-                return Convert(Channel.Call<identifier105.FairLoginPositionRpcRequest, identifier105.JoinData, PlayerIOError>(24, new identifier105.FairLoginPositionRpcRequest() { RoomId = RoomId, JoinData = identifier29.Convert(JoinData), IsDevRoom = IsDevRoom }));
+                return Convert(Channel.Call<PlayerIOChannel.FairLoginPositionRpcRequest, PlayerIOChannel.JoinData, PlayerIOError>(24, new PlayerIOChannel.FairLoginPositionRpcRequest() { RoomId = RoomId, JoinData = KeyValuePairConverter.Convert(JoinData), IsDevRoom = IsDevRoom }));
             }
             /// <summary>
             /// One-shot asynchronous call. inUse is set and never cleared in this class, so a
@@ -385,19 +385,19 @@ namespace PlayerIOClient.Internal
                 // be tied to its own callback in any other way, which is why one instance carries
                 // one call.
                 this.onSuccess = onSuccess;
-                identifier105.FairLoginPositionRpcRequest args = new identifier105.FairLoginPositionRpcRequest();
+                PlayerIOChannel.FairLoginPositionRpcRequest args = new PlayerIOChannel.FairLoginPositionRpcRequest();
                 args.RoomId = RoomId;
                 // The dictionary is converted when the call is made, so changes to JoinData after
                 // this line do not affect the request already sent.
-                args.JoinData = identifier29.Convert(JoinData);
+                args.JoinData = KeyValuePairConverter.Convert(JoinData);
                 args.IsDevRoom = IsDevRoom;
-                Channel.Call<identifier105.FairLoginPositionRpcRequest, identifier105.JoinData, PlayerIOError>(24, args, new Callback<identifier105.JoinData>(success), onError);
+                Channel.Call<PlayerIOChannel.FairLoginPositionRpcRequest, PlayerIOChannel.JoinData, PlayerIOError>(24, args, new Callback<PlayerIOChannel.JoinData>(success), onError);
             }
             /// <summary>
             /// Runs when the channel reports success. Convert runs even when no success callback
             /// was given, so its side effects and exceptions happen either way.
             /// </summary>
-            private void success(identifier105.JoinData output)
+            private void success(PlayerIOChannel.JoinData output)
             {
                 T result = Convert(output);
                 if (onSuccess != null)
@@ -416,8 +416,8 @@ namespace PlayerIOClient.Internal
             private string _RoomId;
             private string _RoomType;
             private bool _Visible;
-            private System.Collections.Generic.List<identifier105.KeyValuePair> _RoomData;
-            private System.Collections.Generic.List<identifier105.KeyValuePair> _JoinData;
+            private System.Collections.Generic.List<PlayerIOChannel.KeyValuePair> _RoomData;
+            private System.Collections.Generic.List<PlayerIOChannel.KeyValuePair> _JoinData;
             private bool _IsDevRoom;
             public string RoomId
             {
@@ -443,7 +443,7 @@ namespace PlayerIOClient.Internal
                     this._Visible = value;
                 }
             }
-            public System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.KeyValuePair> RoomData
+            public System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair> RoomData
             {
                 get {
                     return this._RoomData;
@@ -451,7 +451,7 @@ namespace PlayerIOClient.Internal
                     this._RoomData = value;
                 }
             }
-            public System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.KeyValuePair> JoinData
+            public System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair> JoinData
             {
                 get {
                     return this._JoinData;
@@ -494,7 +494,7 @@ namespace PlayerIOClient.Internal
                 }
                 // RoomData entries go under tag 4 and JoinData under tag 5. The tags keep the two
                 // lists apart when read back, so swapping them would mix room data with join data.
-                if (RoomData != null&&RoomData.Count > 0) {foreach (identifier105.KeyValuePair c in RoomData)
+                if (RoomData != null&&RoomData.Count > 0) {foreach (PlayerIOChannel.KeyValuePair c in RoomData)
                 {
                     if (c != null)
                     {
@@ -502,7 +502,7 @@ namespace PlayerIOClient.Internal
                         writer.WriteMessage(c, sizeCacheId);
                     }
                 }}
-                if (JoinData != null&&JoinData.Count > 0) {foreach (identifier105.KeyValuePair c in JoinData)
+                if (JoinData != null&&JoinData.Count > 0) {foreach (PlayerIOChannel.KeyValuePair c in JoinData)
                 {
                     if (c != null)
                     {
@@ -557,9 +557,9 @@ namespace PlayerIOClient.Internal
                             {
                                 if (this.RoomData == null)
                                 {
-                                    this.RoomData = new System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.KeyValuePair>();
+                                    this.RoomData = new System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair>();
                                 }
-                                this.RoomData.Add(reader.ReadMessage<global::PlayerIOClient.Internal.identifier105.KeyValuePair>(new global::PlayerIOClient.Internal.identifier105.KeyValuePair()));
+                                this.RoomData.Add(reader.ReadMessage<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair>(new global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair()));
                             } else {
                                 throw new ProtocolException.InvalidWireTypeException(4, "RoomData");
                             }
@@ -569,9 +569,9 @@ namespace PlayerIOClient.Internal
                             {
                                 if (this.JoinData == null)
                                 {
-                                    this.JoinData = new System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.KeyValuePair>();
+                                    this.JoinData = new System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair>();
                                 }
-                                this.JoinData.Add(reader.ReadMessage<global::PlayerIOClient.Internal.identifier105.KeyValuePair>(new global::PlayerIOClient.Internal.identifier105.KeyValuePair()));
+                                this.JoinData.Add(reader.ReadMessage<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair>(new global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair()));
                             } else {
                                 throw new ProtocolException.InvalidWireTypeException(5, "JoinData");
                             }
@@ -613,14 +613,14 @@ namespace PlayerIOClient.Internal
                 {
                     num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(3) + global::PlayerIOClient.Internal.SizeCalculator.GetBoolSize(Visible));
                 }
-                if (RoomData != null&&RoomData.Count > 0) {foreach (identifier105.KeyValuePair k in RoomData)
+                if (RoomData != null&&RoomData.Count > 0) {foreach (PlayerIOChannel.KeyValuePair k in RoomData)
                 {
                     if (k != null)
                     {
                         num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(4) + global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(k,sizeCacheId));
                     }
                 }}
-                if (JoinData != null&&JoinData.Count > 0) {foreach (identifier105.KeyValuePair item in JoinData)
+                if (JoinData != null&&JoinData.Count > 0) {foreach (PlayerIOChannel.KeyValuePair item in JoinData)
                 {
                     if (item != null)
                     {
@@ -645,7 +645,7 @@ namespace PlayerIOClient.Internal
             #region "Fields and Properties"
             private string _RoomId;
             private string _JoinKey;
-            private System.Collections.Generic.List<identifier105.Endpoint> _Endpoints;
+            private System.Collections.Generic.List<PlayerIOChannel.Endpoint> _Endpoints;
             public string RoomId
             {
                 get {
@@ -662,7 +662,7 @@ namespace PlayerIOClient.Internal
                     this._JoinKey = value;
                 }
             }
-            public System.Collections.Generic.List<identifier105.Endpoint> Endpoints
+            public System.Collections.Generic.List<PlayerIOChannel.Endpoint> Endpoints
             {
                 get {
                     return this._Endpoints;
@@ -689,7 +689,7 @@ namespace PlayerIOClient.Internal
                     writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(JoinKey);
                 }
-                if (Endpoints != null&&Endpoints.Count > 0) {foreach (identifier105.Endpoint c in Endpoints)
+                if (Endpoints != null&&Endpoints.Count > 0) {foreach (PlayerIOChannel.Endpoint c in Endpoints)
                 {
                     if (c != null)
                     {
@@ -731,9 +731,9 @@ namespace PlayerIOClient.Internal
                             {
                                 if (this.Endpoints == null)
                                 {
-                                    this.Endpoints = new System.Collections.Generic.List<identifier105.Endpoint>();
+                                    this.Endpoints = new System.Collections.Generic.List<PlayerIOChannel.Endpoint>();
                                 }
-                                this.Endpoints.Add(reader.ReadMessage<identifier105.Endpoint>(new identifier105.Endpoint()));
+                                this.Endpoints.Add(reader.ReadMessage<PlayerIOChannel.Endpoint>(new PlayerIOChannel.Endpoint()));
                             } else {
                                 throw new ProtocolException.InvalidWireTypeException(3, "Endpoints");
                             }
@@ -763,7 +763,7 @@ namespace PlayerIOClient.Internal
                 {
                     num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(JoinKey));
                 }
-                if (Endpoints != null&&Endpoints.Count > 0) {foreach (identifier105.Endpoint c in Endpoints)
+                if (Endpoints != null&&Endpoints.Count > 0) {foreach (PlayerIOChannel.Endpoint c in Endpoints)
                 {
                     if (c != null)
                     {
@@ -777,7 +777,7 @@ namespace PlayerIOClient.Internal
         }
         public abstract class CreateJoinRoomCaller<T>
         {
-            public identifier105 Channel;
+            public PlayerIOChannel Channel;
             private Callback<T> onSuccess;
             public string RoomId;
             public string RoomType;
@@ -786,14 +786,14 @@ namespace PlayerIOClient.Internal
             public System.Collections.Generic.Dictionary<string, string> JoinData;
             public bool IsDevRoom;
             private bool inUse = false;
-            public abstract T Convert(identifier105.EncodedResponse output);
+            public abstract T Convert(PlayerIOChannel.EncodedResponse output);
             /// <summary>
             /// Blocking create-or-join: sends request 27 and maps the EncodedResponse through
             /// Convert. Like JoinRoomCaller.Call, it ignores inUse.
             /// </summary>
             public T Call()
             {
-                return Convert(Channel.Call<identifier105.JoinRoomRpcRequest, identifier105.EncodedResponse, PlayerIOError>(27, new identifier105.JoinRoomRpcRequest() { RoomId = RoomId, RoomType = RoomType, Visible = Visible, RoomData = identifier29.Convert(RoomData), JoinData = identifier29.Convert(JoinData), IsDevRoom = IsDevRoom }));
+                return Convert(Channel.Call<PlayerIOChannel.JoinRoomRpcRequest, PlayerIOChannel.EncodedResponse, PlayerIOError>(27, new PlayerIOChannel.JoinRoomRpcRequest() { RoomId = RoomId, RoomType = RoomType, Visible = Visible, RoomData = KeyValuePairConverter.Convert(RoomData), JoinData = KeyValuePairConverter.Convert(JoinData), IsDevRoom = IsDevRoom }));
             }
             /// <summary>
             /// Same one-shot rule as JoinRoomCaller.CallAsync: after the first call, later calls on
@@ -807,22 +807,22 @@ namespace PlayerIOClient.Internal
                 }
                 inUse = true;
                 this.onSuccess = onSuccess;
-                identifier105.JoinRoomRpcRequest args = new identifier105.JoinRoomRpcRequest();
+                PlayerIOChannel.JoinRoomRpcRequest args = new PlayerIOChannel.JoinRoomRpcRequest();
                 args.RoomId = RoomId;
                 args.RoomType = RoomType;
                 args.Visible = Visible;
                 // Both dictionaries are converted into Metadata lists at call time. Later edits to
                 // RoomData or JoinData are not sent.
-                args.RoomData = identifier29.Convert(RoomData);
-                args.JoinData = identifier29.Convert(JoinData);
+                args.RoomData = KeyValuePairConverter.Convert(RoomData);
+                args.JoinData = KeyValuePairConverter.Convert(JoinData);
                 args.IsDevRoom = IsDevRoom;
-                Channel.Call<identifier105.JoinRoomRpcRequest, identifier105.EncodedResponse, PlayerIOError>(27, args, new Callback<identifier105.EncodedResponse>(success), onError);
+                Channel.Call<PlayerIOChannel.JoinRoomRpcRequest, PlayerIOChannel.EncodedResponse, PlayerIOError>(27, args, new Callback<PlayerIOChannel.EncodedResponse>(success), onError);
             }
             /// <summary>
             /// Convert runs before the null check, so a reply is converted even when onSuccess is
             /// null.
             /// </summary>
-            private void success(identifier105.EncodedResponse output)
+            private void success(PlayerIOChannel.EncodedResponse output)
             {
                 T result = Convert(output);
                 if (onSuccess != null)
@@ -839,7 +839,7 @@ namespace PlayerIOClient.Internal
         {
             #region "Fields and Properties"
             private string _RoomType;
-            private System.Collections.Generic.List<identifier105.KeyValuePair> _SearchCriteria;
+            private System.Collections.Generic.List<PlayerIOChannel.KeyValuePair> _SearchCriteria;
             private int _ResultLimit;
             private int _ResultOffset;
             private bool _OnlyDevRooms;
@@ -851,7 +851,7 @@ namespace PlayerIOClient.Internal
                     this._RoomType = value;
                 }
             }
-            public System.Collections.Generic.List<identifier105.KeyValuePair> SearchCriteria
+            public System.Collections.Generic.List<PlayerIOChannel.KeyValuePair> SearchCriteria
             {
                 get {
                     return this._SearchCriteria;
@@ -897,7 +897,7 @@ namespace PlayerIOClient.Internal
                     writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(RoomType);
                 }
-                if (SearchCriteria != null&&SearchCriteria.Count > 0) {foreach (identifier105.KeyValuePair c in SearchCriteria)
+                if (SearchCriteria != null&&SearchCriteria.Count > 0) {foreach (PlayerIOChannel.KeyValuePair c in SearchCriteria)
                 {
                     if (c != null)
                     {
@@ -947,9 +947,9 @@ namespace PlayerIOClient.Internal
                             {
                                 if (this.SearchCriteria == null)
                                 {
-                                    this.SearchCriteria = new System.Collections.Generic.List<identifier105.KeyValuePair>();
+                                    this.SearchCriteria = new System.Collections.Generic.List<PlayerIOChannel.KeyValuePair>();
                                 }
-                                this.SearchCriteria.Add(reader.ReadMessage<identifier105.KeyValuePair>(new identifier105.KeyValuePair()));
+                                this.SearchCriteria.Add(reader.ReadMessage<PlayerIOChannel.KeyValuePair>(new PlayerIOChannel.KeyValuePair()));
                             } else {
                                 throw new ProtocolException.InvalidWireTypeException(2, "SearchCriteria");
                             }
@@ -1000,7 +1000,7 @@ namespace PlayerIOClient.Internal
                 {
                     num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(RoomType));
                 }
-                if (SearchCriteria != null&&SearchCriteria.Count > 0) {foreach (identifier105.KeyValuePair criterion in SearchCriteria)
+                if (SearchCriteria != null&&SearchCriteria.Count > 0) {foreach (PlayerIOChannel.KeyValuePair criterion in SearchCriteria)
                 {
                     if (criterion != null)
                     {
@@ -1031,8 +1031,8 @@ namespace PlayerIOClient.Internal
         public class EncodedRooms : IMessage 
         {
             #region "Fields and Properties"
-            private System.Collections.Generic.List<identifier105.PlayerIOProtocol_EncodedResponseItem> _Rooms;
-            public System.Collections.Generic.List<identifier105.PlayerIOProtocol_EncodedResponseItem> Rooms
+            private System.Collections.Generic.List<PlayerIOChannel.PlayerIOProtocol_EncodedResponseItem> _Rooms;
+            public System.Collections.Generic.List<PlayerIOChannel.PlayerIOProtocol_EncodedResponseItem> Rooms
             {
                 get {
                     return this._Rooms;
@@ -1047,7 +1047,7 @@ namespace PlayerIOClient.Internal
             {
                 // Null rooms are skipped here and in CalculateSize alike, so the count and the
                 // size stay consistent.
-                if (Rooms != null&&Rooms.Count > 0) {foreach (identifier105.PlayerIOProtocol_EncodedResponseItem c in Rooms)
+                if (Rooms != null&&Rooms.Count > 0) {foreach (PlayerIOChannel.PlayerIOProtocol_EncodedResponseItem c in Rooms)
                 {
                     if (c != null)
                     {
@@ -1069,9 +1069,9 @@ namespace PlayerIOClient.Internal
                             {
                                 if (Rooms == null)
                                 {
-                                    Rooms = new System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.PlayerIOProtocol_EncodedResponseItem>();
+                                    Rooms = new System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.PlayerIOProtocol_EncodedResponseItem>();
                                 }
-                                Rooms.Add(reader.ReadMessage<global::PlayerIOClient.Internal.identifier105.PlayerIOProtocol_EncodedResponseItem>(new global::PlayerIOClient.Internal.identifier105.PlayerIOProtocol_EncodedResponseItem()));
+                                Rooms.Add(reader.ReadMessage<global::PlayerIOClient.Internal.PlayerIOChannel.PlayerIOProtocol_EncodedResponseItem>(new global::PlayerIOClient.Internal.PlayerIOChannel.PlayerIOProtocol_EncodedResponseItem()));
                             } else {
                                 throw new ProtocolException.InvalidWireTypeException(1, "Rooms");
                             }
@@ -1092,7 +1092,7 @@ namespace PlayerIOClient.Internal
                     return cachedSize;
                 }
                 int num = 0;
-                if (Rooms != null&&Rooms.Count > 0) {foreach (identifier105.PlayerIOProtocol_EncodedResponseItem f in Rooms)
+                if (Rooms != null&&Rooms.Count > 0) {foreach (PlayerIOChannel.PlayerIOProtocol_EncodedResponseItem f in Rooms)
                 {
                     if (f != null)
                     {
@@ -1110,7 +1110,7 @@ namespace PlayerIOClient.Internal
             private string _RoomId;
             private string _RoomType;
             private int _OnlineUsers;
-            private System.Collections.Generic.List<identifier105.KeyValuePair> _RoomData;
+            private System.Collections.Generic.List<PlayerIOChannel.KeyValuePair> _RoomData;
             public string RoomId
             {
                 get {
@@ -1135,7 +1135,7 @@ namespace PlayerIOClient.Internal
                     this._OnlineUsers = value;
                 }
             }
-            public System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.KeyValuePair> RoomData
+            public System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair> RoomData
             {
                 get {
                     return this._RoomData;
@@ -1166,7 +1166,7 @@ namespace PlayerIOClient.Internal
                     writer.WriteInt32(OnlineUsers);
                 }
                 // Each Metadata entry is its own tag-4 record, and null entries are skipped.
-                if (RoomData != null&&RoomData.Count > 0) {foreach (identifier105.KeyValuePair c in RoomData)
+                if (RoomData != null&&RoomData.Count > 0) {foreach (PlayerIOChannel.KeyValuePair c in RoomData)
                 {
                     if (c != null)
                     {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 namespace PlayerIOClient.Internal {
-  public abstract partial class identifier105 {
+  public abstract partial class PlayerIOChannel {
     public partial class identifier660 : IMessage
     {
       private object cachedSizeId = null;
@@ -46,7 +46,7 @@ namespace PlayerIOClient.Internal {
           // A repeated message field adds one tag and one length-prefixed body per element. Null
           // elements are skipped here, and they must also be skipped when writing, so that the
           // size and the output agree.
-          foreach (global::PlayerIOClient.Internal.identifier105.Endpoint element in identifier668) {
+          foreach (global::PlayerIOClient.Internal.PlayerIOChannel.Endpoint element in identifier668) {
             if (element != null) {
               size += SizeCalculator.GetTagSize(8) + SizeCalculator.GetMessageSize(element, sizeCacheId);
             }
@@ -100,7 +100,7 @@ namespace PlayerIOClient.Internal {
     /// </summary>
     public abstract class identifier678<T> {
       /// <summary>The channel the calls are sent through.</summary>
-      public identifier105 Channel;
+      public PlayerIOChannel Channel;
       private Callback<T> onSuccess;
       public string ClusterAccessKey;
       public bool IsDevelopmentServer;
@@ -120,16 +120,16 @@ namespace PlayerIOClient.Internal {
       /// <summary>Output converter.</summary>
       /// <param name="output">The raw output.</param>
       /// <returns>Returns the value after any conversion.</returns>
-      public abstract T Convert(identifier105.identifier660 output);
+      public abstract T Convert(PlayerIOChannel.identifier660 output);
 
       /// <summary>Call synchronously.</summary>
       /// <returns>Returns the response.</returns>
       public T Call() {
         // This blocks until the channel returns the reply message. Errors come back through the
         // channel as PlayerIOError rather than through a callback.
-        return Convert(Channel.Call<identifier105.identifier645, identifier105.identifier660, PlayerIOError>(
+        return Convert(Channel.Call<PlayerIOChannel.identifier645, PlayerIOChannel.identifier660, PlayerIOError>(
           504,
-          new identifier105.identifier645 {
+          new PlayerIOChannel.identifier645 {
             identifier646 = ClusterAccessKey, identifier647 = IsDevelopmentServer, identifier648 = Ports, identifier649 = MachineName, identifier650 = Version, identifier651 = MachineId, identifier652 = os, identifier653 = cpu, identifier654 = cpuCores, identifier655 = cpuLogicalCores, identifier656 = cpuAddressWidth, identifier657 = cpuMaxClockSpeed, identifier658 = ramMegabytes, identifier659 = ramSpeed
           }));
       }
@@ -144,18 +144,18 @@ namespace PlayerIOClient.Internal {
           // The callback is stored before the request is sent, so that success can find it even if
           // the reply arrives quickly.
           this.onSuccess = onSuccess;
-          Channel.Call<identifier105.identifier645, identifier105.identifier660, PlayerIOError>(
+          Channel.Call<PlayerIOChannel.identifier645, PlayerIOChannel.identifier660, PlayerIOError>(
             504,
-            new identifier105.identifier645 {
+            new PlayerIOChannel.identifier645 {
               identifier646 = this.ClusterAccessKey, identifier647 = this.IsDevelopmentServer, identifier648 = this.Ports, identifier649 = this.MachineName, identifier650 = this.Version, identifier651 = this.MachineId, identifier652 = this.os, identifier653 = this.cpu, identifier654 = this.cpuCores, identifier655 = this.cpuLogicalCores, identifier656 = this.cpuAddressWidth, identifier657 = this.cpuMaxClockSpeed, identifier658 = this.ramMegabytes, identifier659 = this.ramSpeed
             },
-            new Callback<identifier105.identifier660>(success), onError);
+            new Callback<PlayerIOChannel.identifier660>(success), onError);
         } else {
           throw new Exception("Caller already in use");
         }
       }
       bool inUse = false;
-      private void success(identifier105.identifier660 output) {
+      private void success(PlayerIOChannel.identifier660 output) {
         // Convert runs before the user callback. If it throws, onSuccess is not invoked.
         T result = Convert(output);
         // A null onSuccess is allowed, and the converted result is then dropped.
@@ -179,8 +179,8 @@ namespace PlayerIOClient.Internal {
       private int memoryUsage;
       private int availableMemory;
       private int freeMemory;
-      private System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.identifier697> runningRooms;
-      private System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.identifier703> usedResources;
+      private System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.identifier697> runningRooms;
+      private System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.identifier703> usedResources;
       private uint apiRequests;
       private uint apiRequestsError;
       private uint apiRequestsFailed;
@@ -229,11 +229,11 @@ namespace PlayerIOClient.Internal {
         set { freeMemory = value; }
       }
 
-      public System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.identifier697> identifier688 {
+      public System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.identifier697> identifier688 {
         get { return runningRooms; }
         set { runningRooms = value; }
       }
-      public System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.identifier703> identifier689 {
+      public System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.identifier703> identifier689 {
         get { return usedResources; }
         set { usedResources = value; }
       }
@@ -313,7 +313,7 @@ namespace PlayerIOClient.Internal {
           writer.WriteInt32(identifier687);
         }
         if (identifier688 != null) {
-          foreach (global::PlayerIOClient.Internal.identifier105.identifier697 element in identifier688) {
+          foreach (global::PlayerIOClient.Internal.PlayerIOChannel.identifier697 element in identifier688) {
             if (element != null) {
               // Each element becomes its own field-11 entry. On read these entries are appended in
               // order, so the list order is preserved.
@@ -323,7 +323,7 @@ namespace PlayerIOClient.Internal {
           }
         }
         if (identifier689 != null) {
-          foreach (global::PlayerIOClient.Internal.identifier105.identifier703 element in identifier689) {
+          foreach (global::PlayerIOClient.Internal.PlayerIOChannel.identifier703 element in identifier689) {
             if (element != null) {
               writer.WriteTag(12, WireType.LengthDelimited);
               writer.WriteMessage(element, sizeCacheId);
@@ -439,8 +439,8 @@ namespace PlayerIOClient.Internal {
                   // The list is created only when the first element arrives. An absent field
                   // therefore leaves the property null, not empty, and reading into an object that
                   // already holds a list appends to it.
-                  if (identifier688 == null) identifier688 = new System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.identifier697>();
-                  identifier688.Add(reader.ReadMessage(new global::PlayerIOClient.Internal.identifier105.identifier697()));
+                  if (identifier688 == null) identifier688 = new System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.identifier697>();
+                  identifier688.Add(reader.ReadMessage(new global::PlayerIOClient.Internal.PlayerIOChannel.identifier697()));
                 } else {
                   throw new ProtocolException.InvalidWireTypeException(11, "RunningRooms");
                 }
@@ -448,8 +448,8 @@ namespace PlayerIOClient.Internal {
               }
             case 12: {
                 if (wireType == WireType.LengthDelimited) {
-                  if (identifier689 == null) identifier689 = new System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.identifier703>();
-                  identifier689.Add(reader.ReadMessage(new global::PlayerIOClient.Internal.identifier105.identifier703()));
+                  if (identifier689 == null) identifier689 = new System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.identifier703>();
+                  identifier689.Add(reader.ReadMessage(new global::PlayerIOClient.Internal.PlayerIOChannel.identifier703()));
                 } else {
                   throw new ProtocolException.InvalidWireTypeException(12, "UsedResources");
                 }
@@ -553,14 +553,14 @@ namespace PlayerIOClient.Internal {
           size += SizeCalculator.GetTagSize(9) + SizeCalculator.GetInt32Size(identifier687);
         }
         if (identifier688 != null) {
-          foreach (global::PlayerIOClient.Internal.identifier105.identifier697 element in identifier688) {
+          foreach (global::PlayerIOClient.Internal.PlayerIOChannel.identifier697 element in identifier688) {
             if (element != null) {
               size += SizeCalculator.GetTagSize(11) + SizeCalculator.GetMessageSize(element, sizeCacheId);
             }
           }
         }
         if (identifier689 != null) {
-          foreach (global::PlayerIOClient.Internal.identifier105.identifier703 element in identifier689) {
+          foreach (global::PlayerIOClient.Internal.PlayerIOChannel.identifier703 element in identifier689) {
             if (element != null) {
               size += SizeCalculator.GetTagSize(12) + SizeCalculator.GetMessageSize(element, sizeCacheId);
             }
@@ -604,7 +604,7 @@ namespace PlayerIOClient.Internal {
     {
       private string extendedRoomId;
       private int onlineCount;
-      private System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.KeyValuePair> roomData;
+      private System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair> roomData;
       private System.Collections.Generic.List<uint> onlineUserIds;
       private System.Collections.Generic.List<string> onlinePlayerTokens;
 
@@ -617,7 +617,7 @@ namespace PlayerIOClient.Internal {
         set { onlineCount = value; }
       }
 
-      public System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.KeyValuePair> identifier700 {
+      public System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair> identifier700 {
         get { return roomData; }
         set { roomData = value; }
       }
@@ -641,7 +641,7 @@ namespace PlayerIOClient.Internal {
           writer.WriteInt32(identifier699);
         }
         if (identifier700 != null) {
-          foreach (global::PlayerIOClient.Internal.identifier105.KeyValuePair element in identifier700) {
+          foreach (global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair element in identifier700) {
             if (element != null) {
               writer.WriteTag(3, WireType.LengthDelimited);
               writer.WriteMessage(element, sizeCacheId);
@@ -690,8 +690,8 @@ namespace PlayerIOClient.Internal {
               }
             case 3: {
                 if (wireType == WireType.LengthDelimited) {
-                  if (identifier700 == null) identifier700 = new System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.KeyValuePair>();
-                  identifier700.Add(reader.ReadMessage(new global::PlayerIOClient.Internal.identifier105.KeyValuePair()));
+                  if (identifier700 == null) identifier700 = new System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair>();
+                  identifier700.Add(reader.ReadMessage(new global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair()));
                 } else {
                   throw new ProtocolException.InvalidWireTypeException(3, "RoomData");
                 }
@@ -735,7 +735,7 @@ namespace PlayerIOClient.Internal {
           size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(identifier699);
         }
         if (identifier700 != null) {
-          foreach (global::PlayerIOClient.Internal.identifier105.KeyValuePair element in identifier700) {
+          foreach (global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair element in identifier700) {
             if (element != null) {
               size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(element, sizeCacheId);
             }

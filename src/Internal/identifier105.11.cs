@@ -1,6 +1,6 @@
 namespace PlayerIOClient.Internal
 {
-    public abstract partial class identifier105
+    public abstract partial class PlayerIOChannel
     {
 
 
@@ -636,7 +636,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class identifier723<T>
         {
-            public identifier105 Channel;
+            public PlayerIOChannel Channel;
 
             #region Parameters
             public string ServerId;
@@ -653,9 +653,9 @@ namespace PlayerIOClient.Internal
             /// <summary>
             /// Passed to the request by reference, not copied. See the note in CallAsync.
             /// </summary>
-            public System.Collections.Generic.List<identifier105.identifier697> RunningRooms;
+            public System.Collections.Generic.List<PlayerIOChannel.identifier697> RunningRooms;
 
-            public System.Collections.Generic.List<identifier105.identifier703> UsedResources;
+            public System.Collections.Generic.List<PlayerIOChannel.identifier703> UsedResources;
 
             public uint APIRequests;
             public uint APIRequestsError;
@@ -667,7 +667,7 @@ namespace PlayerIOClient.Internal
             public long ServerUnixTimeUtc;
             #endregion
 
-            public abstract T Convert(identifier105.identifier720 output);
+            public abstract T Convert(PlayerIOChannel.identifier720 output);
 
             public T Call()
             {
@@ -675,8 +675,8 @@ namespace PlayerIOClient.Internal
                 // the reply in the calling thread. Call and CallAsync must use the same number,
                 // 510, and the same request and reply types. Otherwise the blocking and
                 // asynchronous paths send different requests.
-                return Convert(Channel.Call<identifier105.identifier679, identifier105.identifier720, PlayerIOError>(510,
-                    new identifier105.identifier679
+                return Convert(Channel.Call<PlayerIOChannel.identifier679, PlayerIOChannel.identifier720, PlayerIOError>(510,
+                    new PlayerIOChannel.identifier679
                     {
                         identifier680 = ServerId,
                         identifier681 = AppDomains,
@@ -717,7 +717,7 @@ namespace PlayerIOClient.Internal
                     // RunningRooms and UsedResources are List references shared with this caller,
                     // though. Changing those lists after this call, but before the channel
                     // serializes the request, can change what is sent.
-                    Channel.Call<identifier105.identifier679, identifier105.identifier720, PlayerIOError>(510, new identifier105.identifier679()
+                    Channel.Call<PlayerIOChannel.identifier679, PlayerIOChannel.identifier720, PlayerIOError>(510, new PlayerIOChannel.identifier679()
                     {
                         identifier680 = ServerId,
                         identifier681 = AppDomains,
@@ -736,7 +736,7 @@ namespace PlayerIOClient.Internal
                         identifier694 = APIRequestsQueued,
                         identifier695 = APIRequestsTime,
                         identifier696 = ServerUnixTimeUtc,
-                    }, new Callback<identifier105.identifier720>(success), onError);
+                    }, new Callback<PlayerIOChannel.identifier720>(success), onError);
                 }
                 else
                     throw new System.Exception("Caller already in use");
@@ -746,7 +746,7 @@ namespace PlayerIOClient.Internal
             /// surfaces here, and a converted result is simply discarded. Errors reach onError
             /// directly from the channel and never pass through Convert.
             /// </summary>
-            private void success(identifier105.identifier720 output)
+            private void success(PlayerIOChannel.identifier720 output)
             {
                 T realOutput = Convert(output);
                 if (this.onSuccess != null)
@@ -1032,7 +1032,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class identifier730<T>
         {
-            public identifier105 Channel;
+            public PlayerIOChannel Channel;
 
             #region Parameters
             public string ClusterAccessKey;
@@ -1040,15 +1040,15 @@ namespace PlayerIOClient.Internal
             public string MachineId;
             #endregion
 
-            public abstract T Convert(identifier105.identifier728 output);
+            public abstract T Convert(PlayerIOChannel.identifier728 output);
 
             public T Call()
             {
                 // The three string parameters are copied when the request is built. A null
                 // parameter leaves its field out of the request, because identifier724.Serialize
                 // writes only non-null strings.
-                return Convert(Channel.Call<identifier105.identifier724, identifier105.identifier728, PlayerIOError>(513,
-                    new identifier105.identifier724
+                return Convert(Channel.Call<PlayerIOChannel.identifier724, PlayerIOChannel.identifier728, PlayerIOError>(513,
+                    new PlayerIOChannel.identifier724
                     {
                         identifier725 = ClusterAccessKey,
                         identifier726 = GameCodeId,
@@ -1065,12 +1065,12 @@ namespace PlayerIOClient.Internal
                     // instance unusable for CallAsync.
                     inUse = true;
                     this.onSuccess = onSuccess;
-                    Channel.Call<identifier105.identifier724, identifier105.identifier728, PlayerIOError>(513, new identifier105.identifier724()
+                    Channel.Call<PlayerIOChannel.identifier724, PlayerIOChannel.identifier728, PlayerIOError>(513, new PlayerIOChannel.identifier724()
                     {
                         identifier725 = ClusterAccessKey,
                         identifier726 = GameCodeId,
                         identifier727 = MachineId,
-                    }, new Callback<identifier105.identifier728>(success), onError);
+                    }, new Callback<PlayerIOChannel.identifier728>(success), onError);
                 }
                 else
                     throw new System.Exception("Caller already in use");
@@ -1079,7 +1079,7 @@ namespace PlayerIOClient.Internal
             /// Convert runs whether or not onSuccess was supplied. onSuccess is never replaced
             /// after the first CallAsync, because inUse blocks any second call.
             /// </summary>
-            private void success(identifier105.identifier728 output)
+            private void success(PlayerIOChannel.identifier728 output)
             {
                 T realOutput = Convert(output);
                 if (this.onSuccess != null)
@@ -1342,21 +1342,21 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class identifier737<T>
         {
-            public identifier105 Channel;
+            public PlayerIOChannel Channel;
 
             #region Parameters
             public string Username;
             public string Password;
             #endregion
 
-            public abstract T Convert(identifier105.identifier734 output);
+            public abstract T Convert(PlayerIOChannel.identifier734 output);
 
             public T Call()
             {
                 // Username and Password are copied into a new request on each call. A null value
                 // is omitted from the request rather than sent as an empty field.
-                return Convert(Channel.Call<identifier105.identifier731, identifier105.identifier734, PlayerIOError>(524,
-                    new identifier105.identifier731
+                return Convert(Channel.Call<PlayerIOChannel.identifier731, PlayerIOChannel.identifier734, PlayerIOError>(524,
+                    new PlayerIOChannel.identifier731
                     {
                         identifier732 = Username,
                         identifier733 = Password,
@@ -1372,16 +1372,16 @@ namespace PlayerIOClient.Internal
                     // marked as in use.
                     inUse = true;
                     this.onSuccess = onSuccess;
-                    Channel.Call<identifier105.identifier731, identifier105.identifier734, PlayerIOError>(524, new identifier105.identifier731()
+                    Channel.Call<PlayerIOChannel.identifier731, PlayerIOChannel.identifier734, PlayerIOError>(524, new PlayerIOChannel.identifier731()
                     {
                         identifier732 = Username,
                         identifier733 = Password,
-                    }, new Callback<identifier105.identifier734>(success), onError);
+                    }, new Callback<PlayerIOChannel.identifier734>(success), onError);
                 }
                 else
                     throw new System.Exception("Caller already in use");
             }
-            private void success(identifier105.identifier734 output)
+            private void success(PlayerIOChannel.identifier734 output)
             {
                 T realOutput = Convert(output);
                 if (this.onSuccess != null)
@@ -1545,19 +1545,19 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class identifier741<T>
         {
-            public identifier105 Channel;
+            public PlayerIOChannel Channel;
 
             #region Parameters
             #endregion
 
-            public abstract T Convert(identifier105.identifier739 output);
+            public abstract T Convert(PlayerIOChannel.identifier739 output);
 
             public T Call()
             {
                 // The request body is empty, so the number 533 is the only part of this call that
                 // varies. It must stay the same in CallAsync.
-                return Convert(Channel.Call<identifier105.identifier738, identifier105.identifier739, PlayerIOError>(533,
-                    new identifier105.identifier738
+                return Convert(Channel.Call<PlayerIOChannel.identifier738, PlayerIOChannel.identifier739, PlayerIOError>(533,
+                    new PlayerIOChannel.identifier738
                     {
                     }));
             }
@@ -1571,9 +1571,9 @@ namespace PlayerIOClient.Internal
                     // marked as in use.
                     inUse = true;
                     this.onSuccess = onSuccess;
-                    Channel.Call<identifier105.identifier738, identifier105.identifier739, PlayerIOError>(533, new identifier105.identifier738()
+                    Channel.Call<PlayerIOChannel.identifier738, PlayerIOChannel.identifier739, PlayerIOError>(533, new PlayerIOChannel.identifier738()
                     {
-                    }, new Callback<identifier105.identifier739>(success), onError);
+                    }, new Callback<PlayerIOChannel.identifier739>(success), onError);
                 }
                 else
                     throw new System.Exception("Caller already in use");
@@ -1582,7 +1582,7 @@ namespace PlayerIOClient.Internal
             /// Convert runs even if no success callback was given. A null onSuccess only discards
             /// the converted result.
             /// </summary>
-            private void success(identifier105.identifier739 output)
+            private void success(PlayerIOChannel.identifier739 output)
             {
                 T realOutput = Convert(output);
                 if (this.onSuccess != null)

@@ -7,7 +7,7 @@ namespace PlayerIOClient.Internal
 	/// the serialization of PaymentProviderEndpoint and ConnectionSettings, the properties of
 	/// identifier430, and backing fields that identifier133 and identifier703 read.
 	/// </summary>
-	public abstract partial class identifier105
+	public abstract partial class PlayerIOChannel
 	{
 		public enum identifier254
 		{

@@ -8,7 +8,7 @@ namespace PlayerIOClient.Internal {
 
   #region Messages and Enums
 
-  public abstract partial class identifier105 {
+  public abstract partial class PlayerIOChannel {
 
     #region Nested types
 
@@ -47,10 +47,10 @@ namespace PlayerIOClient.Internal {
               if (wire_type == WireType.LengthDelimited) {
                 // The list is created only when the first element arrives. A message with no
                 // field-4 entries leaves it null, not empty, so readers must handle null.
-                if (RoomData == null) RoomData = new scg::List<identifier105.KeyValuePair>();
+                if (RoomData == null) RoomData = new scg::List<PlayerIOChannel.KeyValuePair>();
                 // Each field-4 entry appends one element, so repeated entries accumulate in
                 // arrival order rather than replacing the list.
-                RoomData.Add(reader.ReadMessage<identifier105.KeyValuePair>(new identifier105.KeyValuePair()));
+                RoomData.Add(reader.ReadMessage<PlayerIOChannel.KeyValuePair>(new PlayerIOChannel.KeyValuePair()));
               } else throw new ProtocolException.InvalidWireTypeException(4, "RoomData");
               break;
             }
@@ -93,7 +93,7 @@ namespace PlayerIOClient.Internal {
             size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetInt32Size(OnlineUsers);
           }
           if (RoomData != null && RoomData.Count > 0) {
-            foreach (identifier105.KeyValuePair element in RoomData) {
+            foreach (PlayerIOChannel.KeyValuePair element in RoomData) {
               if (element != null) {
                 size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetMessageSize(element, sizeCacheId);
               }
@@ -115,19 +115,19 @@ namespace PlayerIOClient.Internal {
     /// Convert.
     /// </summary>
     public abstract class identifier200<T> {
-      public identifier105 Channel;
+      public PlayerIOChannel Channel;
       private Callback<T> onSuccess;
       public string RoomType;
       public scg::Dictionary<string, string> SearchCriteria;
       public int ResultLimit;
       public int ResultOffset;
       public bool OnlyDevRooms;
-      public abstract T Convert(identifier105.EncodedRooms output);
+      public abstract T Convert(PlayerIOChannel.EncodedRooms output);
 
       public T Call() {
         // Blocking form. It sends request 30 and converts the reply. The async form builds the
         // same request, so the two must be kept in step.
-        return Convert(Channel.Call<identifier105.RoomSearch, identifier105.EncodedRooms, PlayerIOError>(30, new identifier105.RoomSearch{RoomType = RoomType, SearchCriteria = identifier29.Convert(SearchCriteria), ResultLimit = ResultLimit, ResultOffset = ResultOffset, OnlyDevRooms = OnlyDevRooms}));
+        return Convert(Channel.Call<PlayerIOChannel.RoomSearch, PlayerIOChannel.EncodedRooms, PlayerIOError>(30, new PlayerIOChannel.RoomSearch{RoomType = RoomType, SearchCriteria = KeyValuePairConverter.Convert(SearchCriteria), ResultLimit = ResultLimit, ResultOffset = ResultOffset, OnlyDevRooms = OnlyDevRooms}));
       }
 
       private bool inUse = false;
@@ -143,11 +143,11 @@ namespace PlayerIOClient.Internal {
           // Channel.Call is also rejected.
           this.inUse = true;
           this.onSuccess = onSuccess;
-          Channel.Call<identifier105.RoomSearch, identifier105.EncodedRooms, PlayerIOError>(30, new identifier105.RoomSearch{RoomType = RoomType, SearchCriteria = identifier29.Convert(SearchCriteria), ResultLimit = ResultLimit, ResultOffset = ResultOffset, OnlyDevRooms = OnlyDevRooms}, success, onError);
+          Channel.Call<PlayerIOChannel.RoomSearch, PlayerIOChannel.EncodedRooms, PlayerIOError>(30, new PlayerIOChannel.RoomSearch{RoomType = RoomType, SearchCriteria = KeyValuePairConverter.Convert(SearchCriteria), ResultLimit = ResultLimit, ResultOffset = ResultOffset, OnlyDevRooms = OnlyDevRooms}, success, onError);
         } else throw new System.Exception("Caller already in use");
       }
 
-      private void success(identifier105.EncodedRooms output) {
+      private void success(PlayerIOChannel.EncodedRooms output) {
         // Convert runs even when no success callback was given. Any exception it throws is raised
         // regardless of whether a callback exists.
         T result = Convert(output);
@@ -309,7 +309,7 @@ namespace PlayerIOClient.Internal {
     }
 
     public class identifier206 {
-      public identifier105 Channel;
+      public PlayerIOChannel Channel;
       private Callback onSuccess;
       public string ExtendedRoomId;
       public int NewPlayerCount;
@@ -320,7 +320,7 @@ namespace PlayerIOClient.Internal {
       /// through the channel.
       /// </summary>
       public void Call() {
-        Channel.Call<identifier105.identifier201, identifier105.identifier205, PlayerIOError>(40, new identifier105.identifier201{identifier202 = ExtendedRoomId, identifier203 = NewPlayerCount, identifier204 = Closed});
+        Channel.Call<PlayerIOChannel.identifier201, PlayerIOChannel.identifier205, PlayerIOError>(40, new PlayerIOChannel.identifier201{identifier202 = ExtendedRoomId, identifier203 = NewPlayerCount, identifier204 = Closed});
       }
 
       private bool inUse = false;
@@ -332,11 +332,11 @@ namespace PlayerIOClient.Internal {
         if (!this.inUse) {
           this.inUse = true;
           this.onSuccess = onSuccess;
-          Channel.Call<identifier105.identifier201, identifier105.identifier205, PlayerIOError>(40, new identifier105.identifier201{identifier202 = ExtendedRoomId, identifier203 = NewPlayerCount, identifier204 = Closed}, success, onError);
+          Channel.Call<PlayerIOChannel.identifier201, PlayerIOChannel.identifier205, PlayerIOError>(40, new PlayerIOChannel.identifier201{identifier202 = ExtendedRoomId, identifier203 = NewPlayerCount, identifier204 = Closed}, success, onError);
         } else throw new System.Exception("Caller already in use");
       }
 
-      private void success(identifier105.identifier205 output) {
+      private void success(PlayerIOChannel.identifier205 output) {
         // A null success callback is allowed, and the reply is then dropped.
         if (onSuccess != null) onSuccess();
       }
@@ -347,7 +347,7 @@ namespace PlayerIOClient.Internal {
       private string error;
       private string details;
       private string stacktrace;
-      private scg::List<identifier105.KeyValuePair> extraData;
+      private scg::List<PlayerIOChannel.KeyValuePair> extraData;
 
       public string identifier208{
         get { return source; }
@@ -369,7 +369,7 @@ namespace PlayerIOClient.Internal {
         set { stacktrace = value; }
       }
 
-      public scg::List<identifier105.KeyValuePair> identifier212 {
+      public scg::List<PlayerIOChannel.KeyValuePair> identifier212 {
         get { return extraData; }
         set { extraData = value; }
       }
@@ -398,7 +398,7 @@ namespace PlayerIOClient.Internal {
         // Null entries in the extra-data list are skipped here and in CalculateSize alike, which
         // keeps the written length and the computed size equal.
         if (identifier212 != null && identifier212.Count > 0) {
-          foreach (identifier105.KeyValuePair element in identifier212) {
+          foreach (PlayerIOChannel.KeyValuePair element in identifier212) {
             if (element != null) {
               writer.WriteTag(5, WireType.LengthDelimited);
               writer.WriteMessage(element, sizeCacheId);
@@ -439,8 +439,8 @@ namespace PlayerIOClient.Internal {
             case 5: {
               if (wire_type == WireType.LengthDelimited) {
                 // The extra-data list stays null when no field-5 entries arrive.
-                if (identifier212 == null) identifier212 = new scg::List<identifier105.KeyValuePair>();
-                identifier212.Add(reader.ReadMessage<identifier105.KeyValuePair>(new identifier105.KeyValuePair()));
+                if (identifier212 == null) identifier212 = new scg::List<PlayerIOChannel.KeyValuePair>();
+                identifier212.Add(reader.ReadMessage<PlayerIOChannel.KeyValuePair>(new PlayerIOChannel.KeyValuePair()));
               } else throw new ProtocolException.InvalidWireTypeException(5, "ExtraData");
               break;
             }
@@ -479,7 +479,7 @@ namespace PlayerIOClient.Internal {
             size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(identifier211);
           }
           if (identifier212 != null && identifier212.Count > 0) {
-            foreach (identifier105.KeyValuePair element in identifier212) {
+            foreach (PlayerIOChannel.KeyValuePair element in identifier212) {
               if (element != null) {
                 size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetMessageSize(element, sizeCacheId);
               }
@@ -531,7 +531,7 @@ namespace PlayerIOClient.Internal {
     }
 
     public class identifier214 {
-      public identifier105 Channel;
+      public PlayerIOChannel Channel;
       private Callback onSuccess;
       public string Source;
       public string Error;
@@ -542,7 +542,7 @@ namespace PlayerIOClient.Internal {
       public void Call() {
         // Request 50. ExtraData is converted from the dictionary into the list form before
         // sending. The async path repeats the same construction.
-        Channel.Call<identifier105.identifier207, identifier105.identifier213, PlayerIOError>(50, new identifier105.identifier207{identifier208 = Source, identifier209 = Error, identifier210 = Details, identifier211 = Stacktrace, identifier212 = identifier29.Convert(ExtraData)});
+        Channel.Call<PlayerIOChannel.identifier207, PlayerIOChannel.identifier213, PlayerIOError>(50, new PlayerIOChannel.identifier207{identifier208 = Source, identifier209 = Error, identifier210 = Details, identifier211 = Stacktrace, identifier212 = KeyValuePairConverter.Convert(ExtraData)});
       }
 
       private bool inUse = false;
@@ -554,11 +554,11 @@ namespace PlayerIOClient.Internal {
         if (!this.inUse) {
           this.inUse = true;
           this.onSuccess = onSuccess;
-          Channel.Call<identifier105.identifier207, identifier105.identifier213, PlayerIOError>(50, new identifier105.identifier207{identifier208 = Source, identifier209 = Error, identifier210 = Details, identifier211 = Stacktrace, identifier212 = identifier29.Convert(ExtraData)}, success, onError);
+          Channel.Call<PlayerIOChannel.identifier207, PlayerIOChannel.identifier213, PlayerIOError>(50, new PlayerIOChannel.identifier207{identifier208 = Source, identifier209 = Error, identifier210 = Details, identifier211 = Stacktrace, identifier212 = KeyValuePairConverter.Convert(ExtraData)}, success, onError);
         } else throw new System.Exception("Caller already in use");
       }
 
-      private void success(identifier105.identifier213 output) {
+      private void success(PlayerIOChannel.identifier213 output) {
         if (onSuccess != null) onSuccess();
       }
     }
@@ -566,7 +566,7 @@ namespace PlayerIOClient.Internal {
     public class identifier215 : IMessage {
       private string extendedRoomId;
       private int visible;
-      private scg::List<identifier105.KeyValuePair> roomData;
+      private scg::List<PlayerIOChannel.KeyValuePair> roomData;
 
       public string identifier216{
         get { return extendedRoomId; }
@@ -578,7 +578,7 @@ namespace PlayerIOClient.Internal {
         set { visible = value; }
       }
 
-      public scg::List<identifier105.KeyValuePair> identifier218 {
+      public scg::List<PlayerIOChannel.KeyValuePair> identifier218 {
         get { return roomData; }
         set { roomData = value; }
       }
@@ -598,7 +598,7 @@ namespace PlayerIOClient.Internal {
         }
         // Each non-null room-data entry becomes its own field-3 record.
         if (identifier218 != null && identifier218.Count > 0) {
-          foreach (identifier105.KeyValuePair element in identifier218) {
+          foreach (PlayerIOChannel.KeyValuePair element in identifier218) {
             if (element != null) {
               writer.WriteTag(3, WireType.LengthDelimited);
               writer.WriteMessage(element, sizeCacheId);
@@ -628,8 +628,8 @@ namespace PlayerIOClient.Internal {
               if (wire_type == WireType.LengthDelimited) {
                 // The room-data list is created lazily and stays null if the message has no
                 // field-3 records.
-                if (identifier218 == null) identifier218 = new scg::List<identifier105.KeyValuePair>();
-                identifier218.Add(reader.ReadMessage<identifier105.KeyValuePair>(new identifier105.KeyValuePair()));
+                if (identifier218 == null) identifier218 = new scg::List<PlayerIOChannel.KeyValuePair>();
+                identifier218.Add(reader.ReadMessage<PlayerIOChannel.KeyValuePair>(new PlayerIOChannel.KeyValuePair()));
               } else throw new ProtocolException.InvalidWireTypeException(3, "RoomData");
               break;
             }
@@ -662,7 +662,7 @@ namespace PlayerIOClient.Internal {
             size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(identifier217);
           }
           if (identifier218 != null && identifier218.Count > 0) {
-            foreach (identifier105.KeyValuePair element in identifier218) {
+            foreach (PlayerIOChannel.KeyValuePair element in identifier218) {
               if (element != null) {
                 size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(element, sizeCacheId);
               }
@@ -714,7 +714,7 @@ namespace PlayerIOClient.Internal {
     }
 
     public class identifier220 {
-      public identifier105 Channel;
+      public PlayerIOChannel Channel;
       private Callback onSuccess;
       public string ExtendedRoomId;
       public int Visible;
@@ -723,7 +723,7 @@ namespace PlayerIOClient.Internal {
       public void Call() {
         // Request 53. RoomData is converted from the dictionary before sending, matching the async
         // call below.
-        Channel.Call<identifier105.identifier215, identifier105.identifier219, PlayerIOError>(53, new identifier105.identifier215{identifier216 = ExtendedRoomId, identifier217 = Visible, identifier218 = identifier29.Convert(RoomData)});
+        Channel.Call<PlayerIOChannel.identifier215, PlayerIOChannel.identifier219, PlayerIOError>(53, new PlayerIOChannel.identifier215{identifier216 = ExtendedRoomId, identifier217 = Visible, identifier218 = KeyValuePairConverter.Convert(RoomData)});
       }
 
       private bool inUse = false;
@@ -735,20 +735,20 @@ namespace PlayerIOClient.Internal {
         if (!this.inUse) {
           this.inUse = true;
           this.onSuccess = onSuccess;
-          Channel.Call<identifier105.identifier215, identifier105.identifier219, PlayerIOError>(53, new identifier105.identifier215{identifier216 = ExtendedRoomId, identifier217 = Visible, identifier218 = identifier29.Convert(RoomData)}, success, onError);
+          Channel.Call<PlayerIOChannel.identifier215, PlayerIOChannel.identifier219, PlayerIOError>(53, new PlayerIOChannel.identifier215{identifier216 = ExtendedRoomId, identifier217 = Visible, identifier218 = KeyValuePairConverter.Convert(RoomData)}, success, onError);
         } else throw new System.Exception("Caller already in use");
       }
 
-      private void success(identifier105.identifier219 output) {
+      private void success(PlayerIOChannel.identifier219 output) {
         if (onSuccess != null) onSuccess();
       }
     }
 
     public class identifier221 : IMessage {
-      private scg::List<identifier105.identifier224> objects;
+      private scg::List<PlayerIOChannel.identifier224> objects;
       private bool loadExisting;
 
-      public scg::List<identifier105.identifier224> identifier222 {
+      public scg::List<PlayerIOChannel.identifier224> identifier222 {
         get { return objects; }
         set { objects = value; }
       }
@@ -764,7 +764,7 @@ namespace PlayerIOClient.Internal {
       /// </summary>
       public void Serialize(ProtobufWriter writer, object sizeCacheId) {
         if (identifier222 != null && identifier222.Count > 0) {
-          foreach (identifier105.identifier224 element in identifier222) {
+          foreach (PlayerIOChannel.identifier224 element in identifier222) {
             if (element != null) {
               writer.WriteTag(1, WireType.LengthDelimited);
               writer.WriteMessage(element, sizeCacheId);
@@ -785,8 +785,8 @@ namespace PlayerIOClient.Internal {
             case 1: {
               if (wire_type == WireType.LengthDelimited) {
                 // Objects accumulate in arrival order. The list stays null when none are present.
-                if (identifier222 == null) identifier222 = new scg::List<identifier105.identifier224>();
-                identifier222.Add(reader.ReadMessage<identifier105.identifier224>(new identifier105.identifier224()));
+                if (identifier222 == null) identifier222 = new scg::List<PlayerIOChannel.identifier224>();
+                identifier222.Add(reader.ReadMessage<PlayerIOChannel.identifier224>(new PlayerIOChannel.identifier224()));
               } else throw new ProtocolException.InvalidWireTypeException(1, "Objects");
               break;
             }
@@ -819,7 +819,7 @@ namespace PlayerIOClient.Internal {
         } else {
           int size = 0;
           if (identifier222 != null && identifier222.Count > 0) {
-            foreach (identifier105.identifier224 element in identifier222) {
+            foreach (PlayerIOChannel.identifier224 element in identifier222) {
               if (element != null) {
                 size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(element, sizeCacheId);
               }
@@ -840,7 +840,7 @@ namespace PlayerIOClient.Internal {
     public class identifier224 : IMessage {
       private string table;
       private string key;
-      private scg::List<identifier105.identifier228> properties;
+      private scg::List<PlayerIOChannel.identifier228> properties;
 
       public string identifier225{
         get { return table; }
@@ -852,7 +852,7 @@ namespace PlayerIOClient.Internal {
         set { key = value; }
       }
 
-      public scg::List<identifier105.identifier228> identifier227 {
+      public scg::List<PlayerIOChannel.identifier228> identifier227 {
         get { return properties; }
         set { properties = value; }
       }
@@ -871,7 +871,7 @@ namespace PlayerIOClient.Internal {
           writer.WriteString(identifier226);
         }
         if (identifier227 != null && identifier227.Count > 0) {
-          foreach (identifier105.identifier228 element in identifier227) {
+          foreach (PlayerIOChannel.identifier228 element in identifier227) {
             if (element != null) {
               writer.WriteTag(3, WireType.LengthDelimited);
               writer.WriteMessage(element, sizeCacheId);
@@ -901,8 +901,8 @@ namespace PlayerIOClient.Internal {
               if (wire_type == WireType.LengthDelimited) {
                 // The property list is created lazily and stays null when the message has no
                 // field-3 records.
-                if (identifier227 == null) identifier227 = new scg::List<identifier105.identifier228>();
-                identifier227.Add(reader.ReadMessage<identifier105.identifier228>(new identifier105.identifier228()));
+                if (identifier227 == null) identifier227 = new scg::List<PlayerIOChannel.identifier228>();
+                identifier227.Add(reader.ReadMessage<PlayerIOChannel.identifier228>(new PlayerIOChannel.identifier228()));
               } else throw new ProtocolException.InvalidWireTypeException(3, "Properties");
               break;
             }
@@ -935,7 +935,7 @@ namespace PlayerIOClient.Internal {
             size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier226);
           }
           if (identifier227 != null && identifier227.Count > 0) {
-            foreach (identifier105.identifier228 element in identifier227) {
+            foreach (PlayerIOChannel.identifier228 element in identifier227) {
               if (element != null) {
                 size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(element, sizeCacheId);
               }
@@ -952,14 +952,14 @@ namespace PlayerIOClient.Internal {
 
     public class identifier228 : IMessage {
       private string name;
-      private identifier105.identifier231 propertyValue;
+      private PlayerIOChannel.identifier231 propertyValue;
 
       public string identifier229{
         get { return name; }
         set { name = value; }
       }
 
-      public identifier105.identifier231 identifier230 {
+      public PlayerIOChannel.identifier231 identifier230 {
         get { return propertyValue; }
         set { propertyValue = value; }
       }
@@ -992,7 +992,7 @@ namespace PlayerIOClient.Internal {
               if (wire_type == WireType.LengthDelimited) {
                 // A new instance is read for each field-2 record, so a repeated field 2 replaces
                 // the earlier value rather than merging with it.
-                identifier230 = reader.ReadMessage<identifier105.identifier231>(new identifier105.identifier231());
+                identifier230 = reader.ReadMessage<PlayerIOChannel.identifier231>(new PlayerIOChannel.identifier231());
               } else throw new ProtocolException.InvalidWireTypeException(2, "Value");
               break;
             }

@@ -4,11 +4,11 @@ using PlayerIOClient;
 
 namespace PlayerIOClient.Internal
 {
-    public abstract partial class identifier105
+    public abstract partial class PlayerIOChannel
     {
         public class identifier231 : IMessage
         {
-            private identifier105.identifier254 valueType;
+            private PlayerIOChannel.identifier254 valueType;
             private string stringValue;
             private int intValue;
             private uint uintValue;
@@ -18,10 +18,10 @@ namespace PlayerIOClient.Internal
             private double doubleValue;
             private byte[] byteArrayValue;
             private long dateTimeValue;
-            private List<identifier105.identifier244> arrayProperties;
-            private List<identifier105.identifier228> objectProperties;
+            private List<PlayerIOChannel.identifier244> arrayProperties;
+            private List<PlayerIOChannel.identifier228> objectProperties;
 
-            public identifier105.identifier254 identifier232 { get { return valueType; } set { valueType = value; } }
+            public PlayerIOChannel.identifier254 identifier232 { get { return valueType; } set { valueType = value; } }
             public string identifier233 { get { return stringValue; } set { stringValue = value; } }
             public int identifier234 { get { return intValue; } set { intValue = value; } }
             public uint identifier235 { get { return uintValue; } set { uintValue = value; } }
@@ -31,15 +31,15 @@ namespace PlayerIOClient.Internal
             public double identifier239 { get { return doubleValue; } set { doubleValue = value; } }
             public byte[] identifier240 { get { return byteArrayValue; } set { byteArrayValue = value; } }
             public long identifier241 { get { return dateTimeValue; } set { dateTimeValue = value; } }
-            public List<identifier105.identifier244> identifier242 { get { return arrayProperties; } set { arrayProperties = value; } }
-            public List<identifier105.identifier228> identifier243 { get { return objectProperties; } set { objectProperties = value; } }
+            public List<PlayerIOChannel.identifier244> identifier242 { get { return arrayProperties; } set { arrayProperties = value; } }
+            public List<PlayerIOChannel.identifier228> identifier243 { get { return objectProperties; } set { objectProperties = value; } }
 
             public void Serialize( ProtobufWriter writer, object sizeCacheId )
             {
                 // The value type is sent only when it differs from String, so String acts as the
                 // default: a reader that sees no field 1 keeps whatever the type's default is, and
                 // this writer relies on that matching String.
-                if( identifier232 != identifier105.identifier254.String )
+                if( identifier232 != PlayerIOChannel.identifier254.String )
                 {
                     writer.WriteTag( 1, WireType.Varint );
                     writer.WriteInt32( (int)identifier232 );
@@ -101,7 +101,7 @@ namespace PlayerIOClient.Internal
                 // back with two.
                 if( identifier242 != null && identifier242.Count > 0 )
                 {
-                    foreach( identifier105.identifier244 arrayProperty in identifier242 )
+                    foreach( PlayerIOChannel.identifier244 arrayProperty in identifier242 )
                     {
                         if( arrayProperty != null )
                         {
@@ -116,7 +116,7 @@ namespace PlayerIOClient.Internal
                 }
                 if( identifier243 != null && identifier243.Count > 0 )
                 {
-                    foreach( identifier105.identifier228 objectProperty in identifier243 )
+                    foreach( PlayerIOChannel.identifier228 objectProperty in identifier243 )
                     {
                         if( objectProperty != null )
                         {
@@ -145,7 +145,7 @@ namespace PlayerIOClient.Internal
                             {
                                 // The integer is cast to the enum without range checking, so an
                                 // unknown value from the wire is kept as an undefined enum value.
-                                identifier232 = (identifier105.identifier254)reader.ReadInt32();
+                                identifier232 = (PlayerIOChannel.identifier254)reader.ReadInt32();
                             }
                             else
                             {
@@ -248,8 +248,8 @@ namespace PlayerIOClient.Internal
                                 // Repeated fields append, so the list grows across entries; the
                                 // list is created lazily and stays null when no entry arrives,
                                 // which differs from an empty list.
-                                if( identifier242 == null ) identifier242 = new List<identifier105.identifier244>();
-                                identifier242.Add( reader.ReadMessage( new identifier105.identifier244() ) );
+                                if( identifier242 == null ) identifier242 = new List<PlayerIOChannel.identifier244>();
+                                identifier242.Add( reader.ReadMessage( new PlayerIOChannel.identifier244() ) );
                             }
                             else
                             {
@@ -259,8 +259,8 @@ namespace PlayerIOClient.Internal
                         case 12:
                             if( tag == WireType.LengthDelimited )
                             {
-                                if( identifier243 == null ) identifier243 = new List<identifier105.identifier228>();
-                                identifier243.Add( reader.ReadMessage( new identifier105.identifier228() ) );
+                                if( identifier243 == null ) identifier243 = new List<PlayerIOChannel.identifier228>();
+                                identifier243.Add( reader.ReadMessage( new PlayerIOChannel.identifier228() ) );
                             }
                             else
                             {
@@ -288,7 +288,7 @@ namespace PlayerIOClient.Internal
                 // stale size that no longer matches what Serialize writes.
                 if( cachedSizeId == sizeCacheId ) return cachedSize;
                 int size = 0;
-                if( identifier232 != identifier105.identifier254.String )
+                if( identifier232 != PlayerIOChannel.identifier254.String )
                 {
                     size += SizeCalculator.GetTagSize( 1 ) + SizeCalculator.GetInt32Size( (int)identifier232 );
                 }
@@ -330,7 +330,7 @@ namespace PlayerIOClient.Internal
                 }
                 if( identifier242 != null && identifier242.Count > 0 )
                 {
-                    foreach( identifier105.identifier244 arrayProperty in identifier242 )
+                    foreach( PlayerIOChannel.identifier244 arrayProperty in identifier242 )
                     {
                         if( arrayProperty != null )
                         {
@@ -340,7 +340,7 @@ namespace PlayerIOClient.Internal
                 }
                 if( identifier243 != null && identifier243.Count > 0 )
                 {
-                    foreach( identifier105.identifier228 objectProperty in identifier243 )
+                    foreach( PlayerIOChannel.identifier228 objectProperty in identifier243 )
                     {
                         if( objectProperty != null )
                         {
@@ -362,10 +362,10 @@ namespace PlayerIOClient.Internal
         public class identifier244 : IMessage
         {
             private int index;
-            private identifier105.identifier231 value;
+            private PlayerIOChannel.identifier231 value;
 
             public int identifier245 { get { return index; } set { index = value; } }
-            public identifier105.identifier231 identifier246 { get { return this.value; } set { this.value = value; } }
+            public PlayerIOChannel.identifier231 identifier246 { get { return this.value; } set { this.value = value; } }
 
             public void Serialize( ProtobufWriter writer, object sizeCacheId )
             {
@@ -404,7 +404,7 @@ namespace PlayerIOClient.Internal
                             {
                                 // A repeated field 2 replaces the earlier value rather than
                                 // merging with it.
-                                identifier246 = reader.ReadMessage( new identifier105.identifier231() );
+                                identifier246 = reader.ReadMessage( new PlayerIOChannel.identifier231() );
                             }
                             else
                             {
@@ -444,15 +444,15 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public class identifier247 : IMessage
         {
-            private List<identifier105.identifier249> objects;
+            private List<PlayerIOChannel.identifier249> objects;
 
-            public List<identifier105.identifier249> identifier248 { get { return objects; } set { objects = value; } }
+            public List<PlayerIOChannel.identifier249> identifier248 { get { return objects; } set { objects = value; } }
 
             public void Serialize( ProtobufWriter writer, object sizeCacheId )
             {
                 if( identifier248 != null && identifier248.Count > 0 )
                 {
-                    foreach( identifier105.identifier249 entry in identifier248 )
+                    foreach( PlayerIOChannel.identifier249 entry in identifier248 )
                     {
                         if( entry != null )
                         {
@@ -476,8 +476,8 @@ namespace PlayerIOClient.Internal
                     {
                         if( tag == WireType.LengthDelimited )
                         {
-                            if( identifier248 == null ) identifier248 = new List<identifier105.identifier249>();
-                            identifier248.Add( reader.ReadMessage( new identifier105.identifier249() ) );
+                            if( identifier248 == null ) identifier248 = new List<PlayerIOChannel.identifier249>();
+                            identifier248.Add( reader.ReadMessage( new PlayerIOChannel.identifier249() ) );
                         }
                         else
                         {
@@ -499,7 +499,7 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if( identifier248 != null && identifier248.Count > 0 )
                 {
-                    foreach( identifier105.identifier249 entry in identifier248 )
+                    foreach( PlayerIOChannel.identifier249 entry in identifier248 )
                     {
                         if( entry != null )
                         {
@@ -520,12 +520,12 @@ namespace PlayerIOClient.Internal
         {
             private string key;
             private string version;
-            private List<identifier105.identifier228> properties;
+            private List<PlayerIOChannel.identifier228> properties;
             private uint creator;
 
             public string identifier250 { get { return key; } set { key = value; } }
             public string identifier251 { get { return version; } set { version = value; } }
-            public List<identifier105.identifier228> identifier252 { get { return properties; } set { properties = value; } }
+            public List<PlayerIOChannel.identifier228> identifier252 { get { return properties; } set { properties = value; } }
             public uint identifier253 { get { return creator; } set { creator = value; } }
 
             public void Serialize( ProtobufWriter writer, object sizeCacheId )
@@ -544,7 +544,7 @@ namespace PlayerIOClient.Internal
                 // order, so order survives a round trip.
                 if( identifier252 != null && identifier252.Count > 0 )
                 {
-                    foreach( identifier105.identifier228 property in identifier252 )
+                    foreach( PlayerIOChannel.identifier228 property in identifier252 )
                     {
                         if( property != null )
                         {
@@ -591,8 +591,8 @@ namespace PlayerIOClient.Internal
                         case 3:
                             if( tag == WireType.LengthDelimited )
                             {
-                                if( identifier252 == null ) identifier252 = new List<identifier105.identifier228>();
-                                identifier252.Add( reader.ReadMessage( new identifier105.identifier228() ) );
+                                if( identifier252 == null ) identifier252 = new List<PlayerIOChannel.identifier228>();
+                                identifier252.Add( reader.ReadMessage( new PlayerIOChannel.identifier228() ) );
                             }
                             else
                             {
@@ -632,7 +632,7 @@ namespace PlayerIOClient.Internal
                 }
                 if( identifier252 != null && identifier252.Count > 0 )
                 {
-                    foreach( identifier105.identifier228 property in identifier252 )
+                    foreach( PlayerIOChannel.identifier228 property in identifier252 )
                     {
                         if( property != null )
                         {
@@ -655,11 +655,11 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class identifier255<T>
         {
-            public identifier105 Channel;
+            public PlayerIOChannel Channel;
             private Callback<T> onSuccess;
-            public List<identifier105.identifier224> Objects;
+            public List<PlayerIOChannel.identifier224> Objects;
             public bool LoadExisting;
-            public abstract T Convert( identifier105.identifier247 output );
+            public abstract T Convert( PlayerIOChannel.identifier247 output );
 
             /// <summary>
             /// Blocking form: Convert runs on the response before returning; an error from the
@@ -667,7 +667,7 @@ namespace PlayerIOClient.Internal
             /// </summary>
             public T Call()
             {
-                return Convert(Channel.Call<identifier105.identifier221, identifier105.identifier247, PlayerIOError>( 82, new identifier105.identifier221
+                return Convert(Channel.Call<PlayerIOChannel.identifier221, PlayerIOChannel.identifier247, PlayerIOError>( 82, new PlayerIOChannel.identifier221
                 {
                     identifier222 = Objects,
                     identifier223 = LoadExisting
@@ -687,7 +687,7 @@ namespace PlayerIOClient.Internal
                     // The success callback is stored on the instance because the channel calls
                     // back into success, which needs it to deliver the converted result.
                     this.onSuccess = onSuccess;
-                    Channel.Call<identifier105.identifier221, identifier105.identifier247, PlayerIOError>( 82, new identifier105.identifier221
+                    Channel.Call<PlayerIOChannel.identifier221, PlayerIOChannel.identifier247, PlayerIOError>( 82, new PlayerIOChannel.identifier221
                     {
                         identifier222 = Objects,
                         identifier223 = LoadExisting
@@ -703,7 +703,7 @@ namespace PlayerIOClient.Internal
             /// Convert runs before onSuccess; if Convert throws, onSuccess is never called. A null
             /// onSuccess still runs Convert and discards the result.
             /// </summary>
-            private void success( identifier105.identifier247 output )
+            private void success( PlayerIOChannel.identifier247 output )
             {
                 var result = Convert( output );
                 if( onSuccess != null ) onSuccess( result );
@@ -717,15 +717,15 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public class identifier256 : IMessage
         {
-            private List<identifier105.identifier258> objectIds;
+            private List<PlayerIOChannel.identifier258> objectIds;
 
-            public List<identifier105.identifier258> identifier257 { get { return objectIds; } set { objectIds = value; } }
+            public List<PlayerIOChannel.identifier258> identifier257 { get { return objectIds; } set { objectIds = value; } }
 
             public void Serialize( ProtobufWriter writer, object sizeCacheId )
             {
                 if( identifier257 != null && identifier257.Count > 0 )
                 {
-                    foreach( identifier105.identifier258 objectId in identifier257 )
+                    foreach( PlayerIOChannel.identifier258 objectId in identifier257 )
                     {
                         if( objectId != null )
                         {
@@ -747,8 +747,8 @@ namespace PlayerIOClient.Internal
                     {
                         if( tag == WireType.LengthDelimited )
                         {
-                            if( identifier257 == null ) identifier257 = new List<identifier105.identifier258>();
-                            identifier257.Add( reader.ReadMessage( new identifier105.identifier258() ) );
+                            if( identifier257 == null ) identifier257 = new List<PlayerIOChannel.identifier258>();
+                            identifier257.Add( reader.ReadMessage( new PlayerIOChannel.identifier258() ) );
                         }
                         else
                         {
@@ -770,7 +770,7 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if( identifier257 != null && identifier257.Count > 0 )
                 {
-                    foreach( identifier105.identifier258 objectId in identifier257 )
+                    foreach( PlayerIOChannel.identifier258 objectId in identifier257 )
                     {
                         if( objectId != null )
                         {
@@ -883,15 +883,15 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public class identifier261 : IMessage
         {
-            private List<identifier105.identifier249> objects;
+            private List<PlayerIOChannel.identifier249> objects;
 
-            public List<identifier105.identifier249> identifier262 { get { return objects; } set { objects = value; } }
+            public List<PlayerIOChannel.identifier249> identifier262 { get { return objects; } set { objects = value; } }
 
             public void Serialize( ProtobufWriter writer, object sizeCacheId )
             {
                 if( identifier262 != null && identifier262.Count > 0 )
                 {
-                    foreach( identifier105.identifier249 entry in identifier262 )
+                    foreach( PlayerIOChannel.identifier249 entry in identifier262 )
                     {
                         if( entry != null )
                         {
@@ -913,8 +913,8 @@ namespace PlayerIOClient.Internal
                     {
                         if( tag == WireType.LengthDelimited )
                         {
-                            if( identifier262 == null ) identifier262 = new List<identifier105.identifier249>();
-                            identifier262.Add( reader.ReadMessage( new identifier105.identifier249() ) );
+                            if( identifier262 == null ) identifier262 = new List<PlayerIOChannel.identifier249>();
+                            identifier262.Add( reader.ReadMessage( new PlayerIOChannel.identifier249() ) );
                         }
                         else
                         {
@@ -936,7 +936,7 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if( identifier262 != null && identifier262.Count > 0 )
                 {
-                    foreach( identifier105.identifier249 entry in identifier262 )
+                    foreach( PlayerIOChannel.identifier249 entry in identifier262 )
                     {
                         if( entry != null )
                         {
@@ -955,16 +955,16 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class identifier263<T>
         {
-            public identifier105 Channel;
+            public PlayerIOChannel Channel;
             private Callback<T> onSuccess;
-            public List<identifier105.identifier258> ObjectIds;
-            public abstract T Convert( identifier105.identifier261 output );
+            public List<PlayerIOChannel.identifier258> ObjectIds;
+            public abstract T Convert( PlayerIOChannel.identifier261 output );
 
             public T Call()
             {
                 // ObjectIds is passed by reference into the request, so changing the list before
                 // the request is written changes what is sent.
-                return Convert(Channel.Call<identifier105.identifier256, identifier105.identifier261, PlayerIOError>( 85, new identifier105.identifier256
+                return Convert(Channel.Call<PlayerIOChannel.identifier256, PlayerIOChannel.identifier261, PlayerIOError>( 85, new PlayerIOChannel.identifier256
                 {
                     identifier257 = ObjectIds
                 } ) );
@@ -978,7 +978,7 @@ namespace PlayerIOClient.Internal
                     // another asynchronous call.
                     inUse = true;
                     this.onSuccess = onSuccess;
-                    Channel.Call<identifier105.identifier256, identifier105.identifier261, PlayerIOError>( 85, new identifier105.identifier256
+                    Channel.Call<PlayerIOChannel.identifier256, PlayerIOChannel.identifier261, PlayerIOError>( 85, new PlayerIOChannel.identifier256
                     {
                         identifier257 = ObjectIds
                     }, success, onError );
@@ -993,7 +993,7 @@ namespace PlayerIOClient.Internal
             /// Convert runs before the callback; a null onSuccess means the converted result is
             /// discarded.
             /// </summary>
-            private void success( identifier105.identifier261 output )
+            private void success( PlayerIOChannel.identifier261 output )
             {
                 var result = Convert( output );
                 if( onSuccess != null ) onSuccess( result );
@@ -1003,12 +1003,12 @@ namespace PlayerIOClient.Internal
         }
         public partial class identifier264 : IMessage
         {
-            private identifier105.identifier276 item;
-            private List<identifier105.Changeset> entries;
+            private PlayerIOChannel.identifier276 item;
+            private List<PlayerIOChannel.Changeset> entries;
             private bool flag;
 
-            public identifier105.identifier276 identifier265 { get { return item; } set { item = value; } }
-            public List<identifier105.Changeset> identifier266 { get { return entries; } set { entries = value; } }
+            public PlayerIOChannel.identifier276 identifier265 { get { return item; } set { item = value; } }
+            public List<PlayerIOChannel.Changeset> identifier266 { get { return entries; } set { entries = value; } }
             public bool identifier267 { get { return flag; } set { flag = value; } }
         }
     }

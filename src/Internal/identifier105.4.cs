@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-    public abstract partial class identifier105
+    public abstract partial class PlayerIOChannel
     {
         public partial class identifier264 : IMessage
         {
@@ -431,7 +431,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class SaveChangesCaller<T>
         {
-            public identifier105 Channel;
+            public PlayerIOChannel Channel;
             private Callback<T> onSuccess;
             public identifier276 LockType;
             public List<Changeset> Changesets;
@@ -622,7 +622,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public class ObjectIdsCaller
         {
-            public identifier105 Channel;
+            public PlayerIOChannel Channel;
             private Callback onSuccess;
             public List<identifier258> ObjectIds;
             private bool inUse = false;
@@ -916,7 +916,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class LoadIndexCaller<T>
         {
-            public identifier105 Channel;
+            public PlayerIOChannel Channel;
             private Callback<T> onSuccess;
             public string Table;
             public string Index;

@@ -2,14 +2,14 @@ using System.Runtime.InteropServices;
 using System;
 using System.Collections.Generic;
 namespace PlayerIOClient.Internal {
-    public abstract partial class identifier105 {
+    public abstract partial class PlayerIOChannel {
         /// <summary>
         /// Shared caller for call id 97, which sends Table, Index, the start and stop index values
         /// and Limit. Subclasses supply Convert to turn the reply into T. Call and CallAsync build
         /// the same request and must stay in step.
         /// </summary>
         public abstract class identifier298<T> {
-            public identifier105 Channel;
+            public PlayerIOChannel Channel;
             private Callback<T> onSuccess;
             public string Table;
             public string Index;
@@ -237,7 +237,7 @@ namespace PlayerIOClient.Internal {
         /// and no data is handed back.
         /// </summary>
         public class identifier305 {
-            public identifier105 Channel;
+            public PlayerIOChannel Channel;
             private Callback onSuccess;
             public string Table;
             public string Index;
@@ -360,7 +360,7 @@ namespace PlayerIOClient.Internal {
         /// the reply.
         /// </summary>
         public abstract class identifier309<T> {
-            public identifier105 Channel;
+            public PlayerIOChannel Channel;
             private Callback<T> onSuccess;
             private bool inUse = false;
             public abstract T Convert(identifier307 output);
@@ -722,7 +722,7 @@ namespace PlayerIOClient.Internal {
         /// is made. Zero values reach the wire as absent fields.
         /// </summary>
         public abstract class identifier323<T> {
-            public identifier105 Channel;
+            public PlayerIOChannel Channel;
             private Callback<T> onSuccess;
             public uint Page;
             public uint PageSize;

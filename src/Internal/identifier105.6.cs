@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 namespace PlayerIOClient.Internal {
-public abstract partial class identifier105 {
+public abstract partial class PlayerIOChannel {
     public partial class identifier430 : IMessage
     {
         /// <summary>
@@ -182,7 +182,7 @@ public abstract partial class identifier105 {
     /// </summary>
     public abstract class GetAllSegmentsGrant_internal<T>
     {
-        public identifier105 Channel;
+        public PlayerIOChannel Channel;
         Callback<T> onSuccess;
         public string LastVersion;
         public List<identifier423> Endpoints;
@@ -383,7 +383,7 @@ public abstract partial class identifier105 {
     /// </summary>
     public class GetSegmentsGrant_other
     {
-        public identifier105 Channel;
+        public PlayerIOChannel Channel;
         Callback onSuccess;
         public string RequestType;
         public Dictionary<string, string> RequestData;
@@ -393,7 +393,7 @@ public abstract partial class identifier105 {
             Channel.Call<GetSegmentsGrantInfo_other, ProtobufDummy, PlayerIOError>(241,
                 new GetSegmentsGrantInfo_other {
                     RequestType = RequestType,
-                    RequestData = identifier29.Convert(RequestData),
+                    RequestData = KeyValuePairConverter.Convert(RequestData),
                     RequestRecipients = RequestRecipients
                 });
         }
@@ -406,7 +406,7 @@ public abstract partial class identifier105 {
                 Channel.Call<GetSegmentsGrantInfo_other, ProtobufDummy, PlayerIOError>(241,
                     new GetSegmentsGrantInfo_other {
                         RequestType = RequestType,
-                        RequestData = identifier29.Convert(RequestData),
+                        RequestData = KeyValuePairConverter.Convert(RequestData),
                         RequestRecipients = RequestRecipients
                     }
                         , success, onError);
@@ -751,7 +751,7 @@ public abstract partial class identifier105 {
     /// </summary>
     public abstract class DeleteRequests_internal<T>
     {
-        public identifier105 Channel;
+        public PlayerIOChannel Channel;
         Callback<T> onSuccess;
         public List<string> PlayCodes;
         public abstract T Convert(RequestMessages output);
@@ -939,7 +939,7 @@ public abstract partial class identifier105 {
     /// </summary>
     public abstract class GetRequests_internal<T>
     {
-        public identifier105 Channel;
+        public PlayerIOChannel Channel;
         Callback<T> onSuccess;
         public List<string> RequestIds;
         public abstract T Convert(RequestMessages_fill output);

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using PlayerIOClient;
 
 namespace PlayerIOClient.Internal {
-	public abstract partial class identifier105 {
+	public abstract partial class PlayerIOChannel {
 		public partial class identifier462: global::PlayerIOClient.Internal.IMessage {
 			
 			/// <summary>
@@ -74,8 +74,8 @@ namespace PlayerIOClient.Internal {
 				set { this.version = value; }
 			}
 			
-			private global::System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.identifier467> achievements;
-			public global::System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.identifier467> identifier466 {
+			private global::System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.identifier467> achievements;
+			public global::System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.identifier467> identifier466 {
 				get { return this.achievements; }
 				set { this.achievements = value; }
 			}
@@ -124,8 +124,8 @@ namespace PlayerIOClient.Internal {
 								// The list is created lazily on the first element and then
 								// appended to. Deserializing into an object that already holds
 								// entries adds to them instead of replacing them.
-								if (this.identifier466 == null) this.identifier466 = new global::System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.identifier467>();
-								this.identifier466.Add(reader.ReadMessage<global::PlayerIOClient.Internal.identifier105.identifier467>(new global::PlayerIOClient.Internal.identifier105.identifier467()));
+								if (this.identifier466 == null) this.identifier466 = new global::System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.identifier467>();
+								this.identifier466.Add(reader.ReadMessage<global::PlayerIOClient.Internal.PlayerIOChannel.identifier467>(new global::PlayerIOClient.Internal.PlayerIOChannel.identifier467()));
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(2 /* Achievements */, "Achievements");
 							}
@@ -366,7 +366,7 @@ namespace PlayerIOClient.Internal {
 		/// </summary>
 		public abstract class identifier475<T> {
 			
-			public global::PlayerIOClient.Internal.identifier105 Channel;
+			public global::PlayerIOClient.Internal.PlayerIOChannel Channel;
 			
 			private Callback<T> onSuccess;
 			
@@ -380,7 +380,7 @@ namespace PlayerIOClient.Internal {
 			/// call on the same instance is pending.
 			/// </summary>
 			public T Call() {
-				return Convert(Channel.Call<global::PlayerIOClient.Internal.identifier105.identifier462, global::PlayerIOClient.Internal.identifier105.identifier464, global::PlayerIOClient.PlayerIOError>(271, new global::PlayerIOClient.Internal.identifier105.identifier462 {
+				return Convert(Channel.Call<global::PlayerIOClient.Internal.PlayerIOChannel.identifier462, global::PlayerIOClient.Internal.PlayerIOChannel.identifier464, global::PlayerIOClient.PlayerIOError>(271, new global::PlayerIOClient.Internal.PlayerIOChannel.identifier462 {
 					
 					// The request copies LastVersion at the moment of the call. Changing it
 					// afterwards does not affect a request already sent.
@@ -399,7 +399,7 @@ namespace PlayerIOClient.Internal {
 					// onSuccess is stored on the instance rather than passed along. The private
 					// success handler reads it back when the response arrives.
 					this.onSuccess = onSuccess;
-					Channel.Call<global::PlayerIOClient.Internal.identifier105.identifier462, global::PlayerIOClient.Internal.identifier105.identifier464, global::PlayerIOClient.PlayerIOError>(271, new global::PlayerIOClient.Internal.identifier105.identifier462 {
+					Channel.Call<global::PlayerIOClient.Internal.PlayerIOChannel.identifier462, global::PlayerIOClient.Internal.PlayerIOChannel.identifier464, global::PlayerIOClient.PlayerIOError>(271, new global::PlayerIOClient.Internal.PlayerIOChannel.identifier462 {
 						
 						DefillCode = LastVersion
 						
@@ -414,14 +414,14 @@ namespace PlayerIOClient.Internal {
 			/// Convert always runs, even when no success callback was given. An exception thrown by
 			/// Convert propagates out of this handler and is not routed to onError.
 			/// </summary>
-			private void success(global::PlayerIOClient.Internal.identifier105.identifier464 output) {
+			private void success(global::PlayerIOClient.Internal.PlayerIOChannel.identifier464 output) {
 				T converted = Convert(output);
 				if (onSuccess != null) {
 					onSuccess(converted);
 				}
 			}
 			
-			public abstract T Convert(global::PlayerIOClient.Internal.identifier105.identifier464 output);
+			public abstract T Convert(global::PlayerIOClient.Internal.PlayerIOChannel.identifier464 output);
 		}
 		
 		/// <summary>
@@ -497,8 +497,8 @@ namespace PlayerIOClient.Internal {
 		/// </summary>
 		public class identifier478: global::PlayerIOClient.Internal.IMessage {
 			
-			private global::System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.identifier480> userAchievements;
-			public global::System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.identifier480> identifier479 {
+			private global::System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.identifier480> userAchievements;
+			public global::System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.identifier480> identifier479 {
 				get { return this.userAchievements; }
 				set { this.userAchievements = value; }
 			}
@@ -522,8 +522,8 @@ namespace PlayerIOClient.Internal {
 					switch (fieldNumber) {
 						case 1:
 							if (fieldWireType == global::PlayerIOClient.Internal.WireType.LengthDelimited) {
-								if (this.identifier479 == null) this.identifier479 = new global::System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.identifier480>();
-								this.identifier479.Add(reader.ReadMessage<global::PlayerIOClient.Internal.identifier105.identifier480>(new global::PlayerIOClient.Internal.identifier105.identifier480()));
+								if (this.identifier479 == null) this.identifier479 = new global::System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.identifier480>();
+								this.identifier479.Add(reader.ReadMessage<global::PlayerIOClient.Internal.PlayerIOChannel.identifier480>(new global::PlayerIOClient.Internal.PlayerIOChannel.identifier480()));
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1 /* UserAchievements */, "UserAchievements");
 							}
@@ -568,8 +568,8 @@ namespace PlayerIOClient.Internal {
 				set { this.userId = value; }
 			}
 			
-			private global::System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.identifier467> achievements;
-			public global::System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.identifier467> identifier482 {
+			private global::System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.identifier467> achievements;
+			public global::System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.identifier467> identifier482 {
 				get { return this.achievements; }
 				set { this.achievements = value; }
 			}
@@ -604,8 +604,8 @@ namespace PlayerIOClient.Internal {
 							break;
 						case 2:
 							if (fieldWireType == global::PlayerIOClient.Internal.WireType.LengthDelimited) {
-								if (this.identifier482 == null) this.identifier482 = new global::System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier105.identifier467>();
-								this.identifier482.Add(reader.ReadMessage<global::PlayerIOClient.Internal.identifier105.identifier467>(new global::PlayerIOClient.Internal.identifier105.identifier467()));
+								if (this.identifier482 == null) this.identifier482 = new global::System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.identifier467>();
+								this.identifier482.Add(reader.ReadMessage<global::PlayerIOClient.Internal.PlayerIOChannel.identifier467>(new global::PlayerIOClient.Internal.PlayerIOChannel.identifier467()));
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(2 /* Achievements */, "Achievements");
 							}
@@ -648,7 +648,7 @@ namespace PlayerIOClient.Internal {
 		/// </summary>
 		public abstract class identifier483<T> {
 			
-			public global::PlayerIOClient.Internal.identifier105 Channel;
+			public global::PlayerIOClient.Internal.PlayerIOChannel Channel;
 			
 			private Callback<T> onSuccess;
 			
@@ -658,7 +658,7 @@ namespace PlayerIOClient.Internal {
 			public global::System.Collections.Generic.List<string> UserIds;
 			
 			public T Call() {
-				return Convert(Channel.Call<global::PlayerIOClient.Internal.identifier105.identifier476, global::PlayerIOClient.Internal.identifier105.identifier478, global::PlayerIOClient.PlayerIOError>(274, new global::PlayerIOClient.Internal.identifier105.identifier476 {
+				return Convert(Channel.Call<global::PlayerIOClient.Internal.PlayerIOChannel.identifier476, global::PlayerIOClient.Internal.PlayerIOChannel.identifier478, global::PlayerIOClient.PlayerIOError>(274, new global::PlayerIOClient.Internal.PlayerIOChannel.identifier476 {
 					
 					// The list is passed by reference, not copied. Editing UserIds after a
 					// blocking call starts could change what gets serialized.
@@ -671,7 +671,7 @@ namespace PlayerIOClient.Internal {
 				if (!inUse) {
 					inUse = true;
 					this.onSuccess = onSuccess;
-					Channel.Call<global::PlayerIOClient.Internal.identifier105.identifier476, global::PlayerIOClient.Internal.identifier105.identifier478, global::PlayerIOClient.PlayerIOError>(274, new global::PlayerIOClient.Internal.identifier105.identifier476 {
+					Channel.Call<global::PlayerIOClient.Internal.PlayerIOChannel.identifier476, global::PlayerIOClient.Internal.PlayerIOChannel.identifier478, global::PlayerIOClient.PlayerIOError>(274, new global::PlayerIOClient.Internal.PlayerIOChannel.identifier476 {
 						
 						identifier477 = UserIds
 						
@@ -681,14 +681,14 @@ namespace PlayerIOClient.Internal {
 				}
 			}
 			
-			private void success(global::PlayerIOClient.Internal.identifier105.identifier478 output) {
+			private void success(global::PlayerIOClient.Internal.PlayerIOChannel.identifier478 output) {
 				T converted = Convert(output);
 				if (onSuccess != null) {
 					onSuccess(converted);
 				}
 			}
 			
-			public abstract T Convert(global::PlayerIOClient.Internal.identifier105.identifier478 output);
+			public abstract T Convert(global::PlayerIOClient.Internal.PlayerIOChannel.identifier478 output);
 		}
 		
 		/// <summary>
@@ -776,8 +776,8 @@ namespace PlayerIOClient.Internal {
 		/// </summary>
 		public class identifier487: global::PlayerIOClient.Internal.IMessage {
 			
-			private global::PlayerIOClient.Internal.identifier105.identifier467 achievement;
-			public global::PlayerIOClient.Internal.identifier105.identifier467 identifier488 {
+			private global::PlayerIOClient.Internal.PlayerIOChannel.identifier467 achievement;
+			public global::PlayerIOClient.Internal.PlayerIOChannel.identifier467 identifier488 {
 				get { return this.achievement; }
 				set { this.achievement = value; }
 			}
@@ -809,7 +809,7 @@ namespace PlayerIOClient.Internal {
 					switch (fieldNumber) {
 						case 1:
 							if (fieldWireType == global::PlayerIOClient.Internal.WireType.LengthDelimited) {
-								this.identifier488 = reader.ReadMessage<global::PlayerIOClient.Internal.identifier105.identifier467>(new global::PlayerIOClient.Internal.identifier105.identifier467());
+								this.identifier488 = reader.ReadMessage<global::PlayerIOClient.Internal.PlayerIOChannel.identifier467>(new global::PlayerIOClient.Internal.PlayerIOChannel.identifier467());
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1 /* Achievement */, "Achievement");
 							}
@@ -855,7 +855,7 @@ namespace PlayerIOClient.Internal {
 		/// </summary>
 		public abstract class identifier490<T> {
 			
-			public global::PlayerIOClient.Internal.identifier105 Channel;
+			public global::PlayerIOClient.Internal.PlayerIOChannel Channel;
 			
 			private Callback<T> onSuccess;
 			
@@ -866,7 +866,7 @@ namespace PlayerIOClient.Internal {
 			public int Progress;
 			
 			public T Call() {
-				return Convert(Channel.Call<global::PlayerIOClient.Internal.identifier105.identifier484, global::PlayerIOClient.Internal.identifier105.identifier487, global::PlayerIOClient.PlayerIOError>(277, new global::PlayerIOClient.Internal.identifier105.identifier484 {
+				return Convert(Channel.Call<global::PlayerIOClient.Internal.PlayerIOChannel.identifier484, global::PlayerIOClient.Internal.PlayerIOChannel.identifier487, global::PlayerIOClient.PlayerIOError>(277, new global::PlayerIOClient.Internal.PlayerIOChannel.identifier484 {
 					
 					identifier485 = AchievementId,
 					identifier486 = Progress
@@ -878,7 +878,7 @@ namespace PlayerIOClient.Internal {
 				if (!inUse) {
 					inUse = true;
 					this.onSuccess = onSuccess;
-					Channel.Call<global::PlayerIOClient.Internal.identifier105.identifier484, global::PlayerIOClient.Internal.identifier105.identifier487, global::PlayerIOClient.PlayerIOError>(277, new global::PlayerIOClient.Internal.identifier105.identifier484 {
+					Channel.Call<global::PlayerIOClient.Internal.PlayerIOChannel.identifier484, global::PlayerIOClient.Internal.PlayerIOChannel.identifier487, global::PlayerIOClient.PlayerIOError>(277, new global::PlayerIOClient.Internal.PlayerIOChannel.identifier484 {
 						
 						identifier485 = AchievementId,
 						identifier486 = Progress
@@ -889,14 +889,14 @@ namespace PlayerIOClient.Internal {
 				}
 			}
 			
-			private void success(global::PlayerIOClient.Internal.identifier105.identifier487 output) {
+			private void success(global::PlayerIOClient.Internal.PlayerIOChannel.identifier487 output) {
 				T converted = Convert(output);
 				if (onSuccess != null) {
 					onSuccess(converted);
 				}
 			}
 			
-			public abstract T Convert(global::PlayerIOClient.Internal.identifier105.identifier487 output);
+			public abstract T Convert(global::PlayerIOClient.Internal.PlayerIOChannel.identifier487 output);
 		}
 		
 		/// <summary>
@@ -984,8 +984,8 @@ namespace PlayerIOClient.Internal {
 		/// </summary>
 		public class identifier494: global::PlayerIOClient.Internal.IMessage {
 			
-			private global::PlayerIOClient.Internal.identifier105.identifier467 achievement;
-			public global::PlayerIOClient.Internal.identifier105.identifier467 identifier495 {
+			private global::PlayerIOClient.Internal.PlayerIOChannel.identifier467 achievement;
+			public global::PlayerIOClient.Internal.PlayerIOChannel.identifier467 identifier495 {
 				get { return this.achievement; }
 				set { this.achievement = value; }
 			}
@@ -1015,7 +1015,7 @@ namespace PlayerIOClient.Internal {
 					switch (fieldNumber) {
 						case 1:
 							if (fieldWireType == global::PlayerIOClient.Internal.WireType.LengthDelimited) {
-								this.identifier495 = reader.ReadMessage<global::PlayerIOClient.Internal.identifier105.identifier467>(new global::PlayerIOClient.Internal.identifier105.identifier467());
+								this.identifier495 = reader.ReadMessage<global::PlayerIOClient.Internal.PlayerIOChannel.identifier467>(new global::PlayerIOClient.Internal.PlayerIOChannel.identifier467());
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1 /* Achievement */, "Achievement");
 							}
@@ -1061,7 +1061,7 @@ namespace PlayerIOClient.Internal {
 		/// </summary>
 		public abstract class identifier497<T> {
 			
-			public global::PlayerIOClient.Internal.identifier105 Channel;
+			public global::PlayerIOClient.Internal.PlayerIOChannel Channel;
 			
 			private Callback<T> onSuccess;
 			
@@ -1072,7 +1072,7 @@ namespace PlayerIOClient.Internal {
 			public int ProgressDelta;
 			
 			public T Call() {
-				return Convert(Channel.Call<global::PlayerIOClient.Internal.identifier105.identifier491, global::PlayerIOClient.Internal.identifier105.identifier494, global::PlayerIOClient.PlayerIOError>(280, new global::PlayerIOClient.Internal.identifier105.identifier491 {
+				return Convert(Channel.Call<global::PlayerIOClient.Internal.PlayerIOChannel.identifier491, global::PlayerIOClient.Internal.PlayerIOChannel.identifier494, global::PlayerIOClient.PlayerIOError>(280, new global::PlayerIOClient.Internal.PlayerIOChannel.identifier491 {
 					
 					identifier492 = AchievementId,
 					identifier493 = ProgressDelta
@@ -1084,7 +1084,7 @@ namespace PlayerIOClient.Internal {
 				if (!inUse) {
 					inUse = true;
 					this.onSuccess = onSuccess;
-					Channel.Call<global::PlayerIOClient.Internal.identifier105.identifier491, global::PlayerIOClient.Internal.identifier105.identifier494, global::PlayerIOClient.PlayerIOError>(280, new global::PlayerIOClient.Internal.identifier105.identifier491 {
+					Channel.Call<global::PlayerIOClient.Internal.PlayerIOChannel.identifier491, global::PlayerIOClient.Internal.PlayerIOChannel.identifier494, global::PlayerIOClient.PlayerIOError>(280, new global::PlayerIOClient.Internal.PlayerIOChannel.identifier491 {
 						
 						identifier492 = AchievementId,
 						identifier493 = ProgressDelta
@@ -1095,14 +1095,14 @@ namespace PlayerIOClient.Internal {
 				}
 			}
 			
-			private void success(global::PlayerIOClient.Internal.identifier105.identifier494 output) {
+			private void success(global::PlayerIOClient.Internal.PlayerIOChannel.identifier494 output) {
 				T converted = Convert(output);
 				if (onSuccess != null) {
 					onSuccess(converted);
 				}
 			}
 			
-			public abstract T Convert(global::PlayerIOClient.Internal.identifier105.identifier494 output);
+			public abstract T Convert(global::PlayerIOClient.Internal.PlayerIOChannel.identifier494 output);
 		}
 	}
 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using PlayerIOClient.Internal;
 
 namespace PlayerIOClient.Internal {
-	public abstract partial class identifier105 {
+	public abstract partial class PlayerIOChannel {
 		/// <summary>
 		/// Request that reports a progress value for one achievement. Fields left at their defaults
 		/// (null id, zero progress) are not written at all.
@@ -99,9 +99,9 @@ namespace PlayerIOClient.Internal {
 		/// whether this call completed it.
 		/// </summary>
 		public class identifier501 : IMessage {
-			private identifier105.identifier467 achievement;
+			private PlayerIOChannel.identifier467 achievement;
 			private bool completedNow;
-			public identifier105.identifier467 identifier502 {
+			public PlayerIOChannel.identifier467 identifier502 {
 				get { return achievement; }
 				set { achievement = value; }
 			}
@@ -134,7 +134,7 @@ namespace PlayerIOClient.Internal {
 							break;
 						case 1:
 							if (wireType == WireType.LengthDelimited)
-								identifier502 = reader.ReadMessage(new identifier105.identifier467());
+								identifier502 = reader.ReadMessage(new PlayerIOChannel.identifier467());
 							else
 								throw new ProtocolException.InvalidWireTypeException(1, "Achievement");
 							break;
@@ -173,7 +173,7 @@ namespace PlayerIOClient.Internal {
 		/// value the caller gets back through Convert.
 		/// </summary>
 		public abstract class identifier504<T> {
-			public identifier105 Channel;
+			public PlayerIOChannel Channel;
 			Callback<T> onSuccess;
 			public string AchievementId;
 			public int Progress;
@@ -183,7 +183,7 @@ namespace PlayerIOClient.Internal {
 			/// </summary>
 			/// <param name="output">The output-message to convert</param>
 			/// <returns>The value returned by the call</returns>
-			public abstract T Convert(identifier105.identifier501 output);
+			public abstract T Convert(PlayerIOChannel.identifier501 output);
 
 			/// <summary>
 			/// Do a blocking call for the message.
@@ -194,12 +194,12 @@ namespace PlayerIOClient.Internal {
 				// The blocking and async paths must use the same method number and message types,
 				// or the two would reach different server calls.
 				return Convert(Channel.Call<
-					identifier105.identifier498,
-					identifier105.identifier501,
+					PlayerIOChannel.identifier498,
+					PlayerIOChannel.identifier501,
 					PlayerIOError
 				  >(
 					283,
-					new identifier105.identifier498()
+					new PlayerIOChannel.identifier498()
 					{
 						identifier499 = AchievementId,
 						identifier500 = Progress
@@ -229,12 +229,12 @@ namespace PlayerIOClient.Internal {
 					// The request copies AchievementId and Progress at call time, so changing them
 					// afterwards does not affect the call in flight.
 					Channel.Call<
-						identifier105.identifier498,
-						identifier105.identifier501,
+						PlayerIOChannel.identifier498,
+						PlayerIOChannel.identifier501,
 						PlayerIOError
 					  >(
 						283,
-						new identifier105.identifier498()
+						new PlayerIOChannel.identifier498()
 						{
 							identifier499 = AchievementId,
 							identifier500 = Progress
@@ -251,7 +251,7 @@ namespace PlayerIOClient.Internal {
 			/// <summary>
 			/// Internal function handling output message and parsing it for async calls
 			/// </summary>
-			private void success(identifier105.identifier501 output) {
+			private void success(PlayerIOChannel.identifier501 output) {
 				// Convert runs even when no success callback was given, so any work it does still
 				// happens.
 				T result = Convert(output);
@@ -317,9 +317,9 @@ namespace PlayerIOClient.Internal {
 		/// response, but a separate type so each call can have its own converter.
 		/// </summary>
 		public class identifier507 : IMessage {
-			private identifier105.identifier467 achievement;
+			private PlayerIOChannel.identifier467 achievement;
 			private bool completedNow;
-			public identifier105.identifier467 identifier508 {
+			public PlayerIOChannel.identifier467 identifier508 {
 				get { return achievement; }
 				set { achievement = value; }
 			}
@@ -350,7 +350,7 @@ namespace PlayerIOClient.Internal {
 							break;
 						case 1:
 							if (wireType == WireType.LengthDelimited)
-								identifier508 = reader.ReadMessage(new identifier105.identifier467());
+								identifier508 = reader.ReadMessage(new PlayerIOChannel.identifier467());
 							else
 								throw new ProtocolException.InvalidWireTypeException(1, "Achievement");
 							break;
@@ -386,7 +386,7 @@ namespace PlayerIOClient.Internal {
 		/// Round-trip wrapper for the complete call. Only AchievementId is sent.
 		/// </summary>
 		public abstract class identifier510<T> {
-			public identifier105 Channel;
+			public PlayerIOChannel Channel;
 			Callback<T> onSuccess;
 			public string AchievementId;
 
@@ -395,7 +395,7 @@ namespace PlayerIOClient.Internal {
 			/// </summary>
 			/// <param name="output">The output-message to convert</param>
 			/// <returns>The value returned by the call</returns>
-			public abstract T Convert(identifier105.identifier507 output);
+			public abstract T Convert(PlayerIOChannel.identifier507 output);
 
 			/// <summary>
 			/// Do a blocking call for the message.
@@ -405,12 +405,12 @@ namespace PlayerIOClient.Internal {
 			public T Call() {
 				// The method number here must match the one used in CallAsync below.
 				return Convert(Channel.Call<
-					identifier105.identifier505,
-					identifier105.identifier507,
+					PlayerIOChannel.identifier505,
+					PlayerIOChannel.identifier507,
 					PlayerIOError
 				  >(
 					286,
-					new identifier105.identifier505()
+					new PlayerIOChannel.identifier505()
 					{
 						identifier506 = AchievementId
 					}
@@ -431,12 +431,12 @@ namespace PlayerIOClient.Internal {
 
 					this.onSuccess = onSuccess;
 					Channel.Call<
-						identifier105.identifier505,
-						identifier105.identifier507,
+						PlayerIOChannel.identifier505,
+						PlayerIOChannel.identifier507,
 						PlayerIOError
 					  >(
 						286,
-						new identifier105.identifier505()
+						new PlayerIOChannel.identifier505()
 						{
 							identifier506 = AchievementId
 						},
@@ -451,7 +451,7 @@ namespace PlayerIOClient.Internal {
 			/// <summary>
 			/// Internal function handling output message and parsing it for async calls
 			/// </summary>
-			private void success(identifier105.identifier507 output) {
+			private void success(PlayerIOChannel.identifier507 output) {
 				T result = Convert(output);
 				if (onSuccess != null) {
 					onSuccess(result);
@@ -498,8 +498,8 @@ namespace PlayerIOClient.Internal {
 		/// null.
 		/// </summary>
 		public class identifier512 : IMessage {
-			private identifier105.PlayerInsightState state;
-			public identifier105.PlayerInsightState identifier513 {
+			private PlayerIOChannel.PlayerInsightState state;
+			public PlayerIOChannel.PlayerInsightState identifier513 {
 				get { return state; }
 				set { state = value; }
 			}
@@ -522,7 +522,7 @@ namespace PlayerIOClient.Internal {
 							break;
 						case 1:
 							if (wireType == WireType.LengthDelimited)
-								identifier513 = reader.ReadMessage(new identifier105.PlayerInsightState());
+								identifier513 = reader.ReadMessage(new PlayerIOChannel.PlayerInsightState());
 							else
 								throw new ProtocolException.InvalidWireTypeException(1, "State");
 							break;
@@ -549,7 +549,7 @@ namespace PlayerIOClient.Internal {
 		/// Round-trip wrapper for the call that takes no arguments and returns the state message.
 		/// </summary>
 		public abstract class identifier514<T> {
-			public identifier105 Channel;
+			public PlayerIOChannel Channel;
 			Callback<T> onSuccess;
 
 			/// <summary>
@@ -557,7 +557,7 @@ namespace PlayerIOClient.Internal {
 			/// </summary>
 			/// <param name="output">The output-message to convert</param>
 			/// <returns>The value returned by the call</returns>
-			public abstract T Convert(identifier105.identifier512 output);
+			public abstract T Convert(PlayerIOChannel.identifier512 output);
 
 			/// <summary>
 			/// Do a blocking call for the message.
@@ -566,12 +566,12 @@ namespace PlayerIOClient.Internal {
 			/// <exception cref="PlayerIOError">PlayerIOError if an error occures during the call</exception>
 			public T Call() {
 				return Convert(Channel.Call<
-					identifier105.identifier511,
-					identifier105.identifier512,
+					PlayerIOChannel.identifier511,
+					PlayerIOChannel.identifier512,
 					PlayerIOError
 				  >(
 					301,
-					new identifier105.identifier511()
+					new PlayerIOChannel.identifier511()
 				));
 			}
 
@@ -589,12 +589,12 @@ namespace PlayerIOClient.Internal {
 
 					this.onSuccess = onSuccess;
 					Channel.Call<
-						identifier105.identifier511,
-						identifier105.identifier512,
+						PlayerIOChannel.identifier511,
+						PlayerIOChannel.identifier512,
 						PlayerIOError
 					  >(
 						301,
-						new identifier105.identifier511(),
+						new PlayerIOChannel.identifier511(),
 						success,
 						onError
 					);
@@ -606,7 +606,7 @@ namespace PlayerIOClient.Internal {
 			/// <summary>
 			/// Internal function handling output message and parsing it for async calls
 			/// </summary>
-			private void success(identifier105.identifier512 output) {
+			private void success(PlayerIOChannel.identifier512 output) {
 				T result = Convert(output);
 				if (onSuccess != null) {
 					onSuccess(result);
@@ -688,8 +688,8 @@ namespace PlayerIOClient.Internal {
 		/// Response to the segment update, carrying the resulting state.
 		/// </summary>
 		public class identifier517 : IMessage {
-			private identifier105.PlayerInsightState state;
-			public identifier105.PlayerInsightState identifier518 {
+			private PlayerIOChannel.PlayerInsightState state;
+			public PlayerIOChannel.PlayerInsightState identifier518 {
 				get { return state; }
 				set { state = value; }
 			}
@@ -712,7 +712,7 @@ namespace PlayerIOClient.Internal {
 							break;
 						case 1:
 							if (wireType == WireType.LengthDelimited)
-								identifier518 = reader.ReadMessage(new identifier105.PlayerInsightState());
+								identifier518 = reader.ReadMessage(new PlayerIOChannel.PlayerInsightState());
 							else
 								throw new ProtocolException.InvalidWireTypeException(1, "State");
 							break;
@@ -740,7 +740,7 @@ namespace PlayerIOClient.Internal {
 		/// reference, not copied.
 		/// </summary>
 		public abstract class identifier519<T> {
-			public identifier105 Channel;
+			public PlayerIOChannel Channel;
 			Callback<T> onSuccess;
 			public System.Collections.Generic.List<string> Segments;
 
@@ -749,7 +749,7 @@ namespace PlayerIOClient.Internal {
 			/// </summary>
 			/// <param name="output">The output-message to convert</param>
 			/// <returns>The value returned by the call</returns>
-			public abstract T Convert(identifier105.identifier517 output);
+			public abstract T Convert(PlayerIOChannel.identifier517 output);
 
 			/// <summary>
 			/// Do a blocking call for the message.
@@ -758,12 +758,12 @@ namespace PlayerIOClient.Internal {
 			/// <exception cref="PlayerIOError">PlayerIOError if an error occures during the call</exception>
 			public T Call() {
 				return Convert(Channel.Call<
-					identifier105.identifier515,
-					identifier105.identifier517,
+					PlayerIOChannel.identifier515,
+					PlayerIOChannel.identifier517,
 					PlayerIOError
 				  >(
 					304,
-					new identifier105.identifier515()
+					new PlayerIOChannel.identifier515()
 					{
 						identifier516 = Segments
 					}
@@ -784,12 +784,12 @@ namespace PlayerIOClient.Internal {
 
 					this.onSuccess = onSuccess;
 					Channel.Call<
-						identifier105.identifier515,
-						identifier105.identifier517,
+						PlayerIOChannel.identifier515,
+						PlayerIOChannel.identifier517,
 						PlayerIOError
 					  >(
 						304,
-						new identifier105.identifier515()
+						new PlayerIOChannel.identifier515()
 						{
 							identifier516 = Segments
 						},
@@ -804,7 +804,7 @@ namespace PlayerIOClient.Internal {
 			/// <summary>
 			/// Internal function handling output message and parsing it for async calls
 			/// </summary>
-			private void success(identifier105.identifier517 output) {
+			private void success(PlayerIOChannel.identifier517 output) {
 				T result = Convert(output);
 				if (onSuccess != null) {
 					onSuccess(result);
@@ -920,7 +920,7 @@ namespace PlayerIOClient.Internal {
 		/// Convert step and it is not generic.
 		/// </summary>
 		public class identifier524 {
-			public identifier105 Channel;
+			public PlayerIOChannel Channel;
 			Callback onSuccess;
 			public string InvitingUserId;
 			public string InvitationChannel;
@@ -931,12 +931,12 @@ namespace PlayerIOClient.Internal {
 			/// <exception cref="PlayerIOError">PlayerIOError if an error occures during the call</exception>
 			public void Call() {
 				Channel.Call<
-					identifier105.identifier520,
-					identifier105.identifier523,
+					PlayerIOChannel.identifier520,
+					PlayerIOChannel.identifier523,
 					PlayerIOError
 				  >(
 					307,
-					new identifier105.identifier520()
+					new PlayerIOChannel.identifier520()
 					{
 						identifier521 = InvitingUserId,
 						identifier522 = InvitationChannel
@@ -958,12 +958,12 @@ namespace PlayerIOClient.Internal {
 
 					this.onSuccess = onSuccess;
 					Channel.Call<
-						identifier105.identifier520,
-						identifier105.identifier523,
+						PlayerIOChannel.identifier520,
+						PlayerIOChannel.identifier523,
 						PlayerIOError
 					  >(
 						307,
-						new identifier105.identifier520()
+						new PlayerIOChannel.identifier520()
 						{
 							identifier521 = InvitingUserId,
 							identifier522 = InvitationChannel
@@ -979,7 +979,7 @@ namespace PlayerIOClient.Internal {
 			/// <summary>
 			/// Internal function handling output message and parsing it for async calls
 			/// </summary>
-			private void success(identifier105.identifier523 output) {
+			private void success(PlayerIOChannel.identifier523 output) {
 				// The response message is ignored; a null callback makes success a no-op.
 				if (onSuccess != null) {
 					onSuccess();
@@ -991,15 +991,15 @@ namespace PlayerIOClient.Internal {
 		/// Request carrying a batch of analytics events as a repeated message field 1.
 		/// </summary>
 		public class identifier525 : IMessage {
-			private System.Collections.Generic.List<identifier105.identifier527> events;
-			public System.Collections.Generic.List<identifier105.identifier527> identifier526 {
+			private System.Collections.Generic.List<PlayerIOChannel.identifier527> events;
+			public System.Collections.Generic.List<PlayerIOChannel.identifier527> identifier526 {
 				get { return events; }
 				set { events = value; }
 			}
 
 			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
 				if (identifier526 != null && identifier526.Count > 0) {
-					foreach (identifier105.identifier527 elem in identifier526) {
+					foreach (PlayerIOChannel.identifier527 elem in identifier526) {
 						// Null events are skipped here and in CalculateSize alike, so the batch on
 						// the wire may be shorter than the list.
 						if (elem != null) {
@@ -1024,11 +1024,11 @@ namespace PlayerIOClient.Internal {
 						case 1:
 							if (wireType == WireType.LengthDelimited) {
 								if (identifier526 == null) {
-									identifier526 = new System.Collections.Generic.List<identifier105.identifier527>();
+									identifier526 = new System.Collections.Generic.List<PlayerIOChannel.identifier527>();
 								}
 								// A new event instance is read for each occurrence and appended,
 								// so the order on the wire is preserved in the list.
-								identifier526.Add(reader.ReadMessage(new identifier105.identifier527()));
+								identifier526.Add(reader.ReadMessage(new PlayerIOChannel.identifier527()));
 							} else
 								throw new ProtocolException.InvalidWireTypeException(1, "Events");
 							break;
@@ -1040,7 +1040,7 @@ namespace PlayerIOClient.Internal {
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 				int totalSize = 0;
 				if (identifier526 != null && identifier526.Count > 0) {
-					foreach (identifier105.identifier527 elem in identifier526) {
+					foreach (PlayerIOChannel.identifier527 elem in identifier526) {
 						if (elem != null) {
 							totalSize += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(elem, sizeCacheId);
 						}
@@ -1163,9 +1163,9 @@ namespace PlayerIOClient.Internal {
 		/// changing it before serialization changes what is sent.
 		/// </summary>
 		public class identifier531 {
-			public identifier105 Channel;
+			public PlayerIOChannel Channel;
 			Callback onSuccess;
-			public System.Collections.Generic.List<identifier105.identifier527> Events;
+			public System.Collections.Generic.List<PlayerIOChannel.identifier527> Events;
 
 			/// <summary>
 			///  Do a blocking call for the message.
@@ -1173,12 +1173,12 @@ namespace PlayerIOClient.Internal {
 			/// <exception cref="PlayerIOError">PlayerIOError if an error occures during the call</exception>
 			public void Call() {
 				Channel.Call<
-					identifier105.identifier525,
-					identifier105.identifier530,
+					PlayerIOChannel.identifier525,
+					PlayerIOChannel.identifier530,
 					PlayerIOError
 				  >(
 					311,
-					new identifier105.identifier525()
+					new PlayerIOChannel.identifier525()
 					{
 						identifier526 = Events
 					}
@@ -1199,12 +1199,12 @@ namespace PlayerIOClient.Internal {
 
 					this.onSuccess = onSuccess;
 					Channel.Call<
-						identifier105.identifier525,
-						identifier105.identifier530,
+						PlayerIOChannel.identifier525,
+						PlayerIOChannel.identifier530,
 						PlayerIOError
 					  >(
 						311,
-						new identifier105.identifier525()
+						new PlayerIOChannel.identifier525()
 						{
 							identifier526 = Events
 						},
@@ -1219,7 +1219,7 @@ namespace PlayerIOClient.Internal {
 			/// <summary>
 			/// Internal function handling output message and parsing it for async calls
 			/// </summary>
-			private void success(identifier105.identifier530 output) {
+			private void success(PlayerIOChannel.identifier530 output) {
 				if (onSuccess != null) {
 					onSuccess();
 				}

@@ -2,14 +2,14 @@ using System;
 using System.Text;
 using System.Collections.Generic;
 namespace PlayerIOClient.Internal {
-	public abstract partial class identifier105 {
+	public abstract partial class PlayerIOChannel {
 		/// <summary>
 		/// Base for the sign-in request (method 421) that carries a store app id, session ticket,
 		/// segments and client info; subclasses supply Convert to turn the raw reply into T. One
 		/// instance serves one async call only.
 		/// </summary>
 		public abstract class identifier639<T> {
-			public identifier105 Channel;
+			public PlayerIOChannel Channel;
 			private Callback<T> onSuccess;
 			public string GameId;
 			public string SteamAppId;
@@ -24,7 +24,7 @@ namespace PlayerIOClient.Internal {
 				// Blocking form: sends the request on Channel and converts the reply. It does not
 				// touch or check inUse, so it can be called any number of times, even after
 				// CallAsync.
-				return Convert(Channel.Call<V_SteamConnect, V_SteamConnectResponse, PlayerIOError>(421, new V_SteamConnect { GameId = GameId, SteamAppId = SteamAppId, SteamSessionTicket = SteamSessionTicket, PlayerInsightSegments = PlayerInsightSegments, ClientAPI = ClientAPI, ClientInfo = identifier29.Convert(ClientInfo) }));
+				return Convert(Channel.Call<V_SteamConnect, V_SteamConnectResponse, PlayerIOError>(421, new V_SteamConnect { GameId = GameId, SteamAppId = SteamAppId, SteamSessionTicket = SteamSessionTicket, PlayerInsightSegments = PlayerInsightSegments, ClientAPI = ClientAPI, ClientInfo = KeyValuePairConverter.Convert(ClientInfo) }));
 			}
 
 			/// <summary>
@@ -41,7 +41,7 @@ namespace PlayerIOClient.Internal {
 					this.onSuccess = onSuccess;
 					// The request is built the same way as in Call; keep the two in step when
 					// adding fields. Errors go straight to onError and bypass Convert.
-					Channel.Call<V_SteamConnect, V_SteamConnectResponse, PlayerIOError>(421, new V_SteamConnect { GameId = GameId, SteamAppId = SteamAppId, SteamSessionTicket = SteamSessionTicket, PlayerInsightSegments = PlayerInsightSegments, ClientAPI = ClientAPI, ClientInfo = identifier29.Convert(ClientInfo) }, success, onError);
+					Channel.Call<V_SteamConnect, V_SteamConnectResponse, PlayerIOError>(421, new V_SteamConnect { GameId = GameId, SteamAppId = SteamAppId, SteamSessionTicket = SteamSessionTicket, PlayerInsightSegments = PlayerInsightSegments, ClientAPI = ClientAPI, ClientInfo = KeyValuePairConverter.Convert(ClientInfo) }, success, onError);
 				} else {
 					throw new Exception("Caller already in use");
 				}
@@ -169,7 +169,7 @@ namespace PlayerIOClient.Internal {
 		/// reply. It follows the same single-use async rule as the sign-in caller.
 		/// </summary>
 		public abstract class identifier644<T> {
-			public identifier105 Channel;
+			public PlayerIOChannel Channel;
 			private Callback<T> onSuccess;
 			
 			public abstract T Convert(identifier641 output);
@@ -506,8 +506,8 @@ namespace PlayerIOClient.Internal {
 			private byte[] encryptionKey;
 			public byte[] identifier667 { get {return encryptionKey;} set {encryptionKey = value;} }
 
-			private List<identifier105.Endpoint> validEndpoints;
-			public List<identifier105.Endpoint> identifier668 { get {return validEndpoints;} set {validEndpoints = value;} }
+			private List<PlayerIOChannel.Endpoint> validEndpoints;
+			public List<PlayerIOChannel.Endpoint> identifier668 { get {return validEndpoints;} set {validEndpoints = value;} }
 
 			private string developmentServerRequiredVersion;
 			public string identifier669 { get {return developmentServerRequiredVersion;} set {developmentServerRequiredVersion = value;} }
@@ -568,7 +568,7 @@ namespace PlayerIOClient.Internal {
 				// Null entries in the list are skipped, so the number of entries sent can be
 				// smaller than Count.
 				if (identifier668 != null && identifier668.Count > 0) {
-					foreach (identifier105.Endpoint loopValue in identifier668) {
+					foreach (PlayerIOChannel.Endpoint loopValue in identifier668) {
 						if (loopValue != null) {
 							writer.WriteTag(8, WireType.LengthDelimited);
 							// The nested message is sized and written with the same sizeCacheId as
@@ -679,10 +679,10 @@ namespace PlayerIOClient.Internal {
 							break;
 						case 8:
 							if (wireType == WireType.LengthDelimited) {
-								if (identifier668 == null) identifier668 = new List<identifier105.Endpoint>();
+								if (identifier668 == null) identifier668 = new List<PlayerIOChannel.Endpoint>();
 								// Each nested endpoint is read into a new object, so entries never
 								// share state with each other.
-								identifier668.Add(reader.ReadMessage(new identifier105.Endpoint()));
+								identifier668.Add(reader.ReadMessage(new PlayerIOChannel.Endpoint()));
 							} else {
 								throw new ProtocolException.InvalidWireTypeException(8, "ValidEndpoints");
 							}

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal {
-public abstract partial class identifier105 {
+public abstract partial class PlayerIOChannel {
   /// <summary>
   /// Blocking call. It sends args under methodId and returns the decoded response of type O. A
   /// subclass decides how the request is carried and how failures surface as E. Every wrapper in
@@ -30,7 +30,7 @@ public abstract partial class identifier105 {
   public abstract string Token { get; set; }
 
   /// <summary>
-  /// Blocking connect, method id 10. clientInfo goes through KeyVal.Convert before sending. The
+  /// Blocking connect, method id 10. clientInfo goes through KeyValuePairConverter.Convert before sending. The
   /// whole response object is returned rather than a single field, so callers read what they need
   /// from it.
   /// </summary>
@@ -51,7 +51,7 @@ public abstract partial class identifier105 {
                  PartnerId = partnerId,
                  PlayerInsightSegments = playerInsightSegments,
                  ClientAPI = clientAPI,
-                 ClientInfo = identifier29.Convert(clientInfo)
+                 ClientInfo = KeyValuePairConverter.Convert(clientInfo)
                });
     return res;
   }
@@ -75,7 +75,7 @@ public abstract partial class identifier105 {
                  PartnerId = partnerId,
                  PlayerInsightSegments = playerInsightSegments,
                  ClientAPI = clientAPI,
-                 ClientInfo = identifier29.Convert(clientInfo)
+                 ClientInfo = KeyValuePairConverter.Convert(clientInfo)
                },
                (onSuccess != null) ?
                  new Callback<AuthenticateOutput>(result => { onSuccess(result); }) :
@@ -85,7 +85,7 @@ public abstract partial class identifier105 {
 
   /// <summary>
   /// Blocking authenticate, method id 13. Both authenticationArguments and clientInfo are converted
-  /// with KeyVal.Convert. playerInsightSegments and playCodes are sent as the lists given, without
+  /// with KeyValuePairConverter.Convert. playerInsightSegments and playCodes are sent as the lists given, without
   /// conversion.
   /// </summary>
   public ConnectOutput Authenticate(
@@ -99,10 +99,10 @@ public abstract partial class identifier105 {
                new identifier133 {
                  GameId = gameId,
                  ConnectionId = connectionId,
-                 AuthenticationArguments = identifier29.Convert(authenticationArguments),
+                 AuthenticationArguments = KeyValuePairConverter.Convert(authenticationArguments),
                  PlayerInsightSegments = playerInsightSegments,
                  ClientAPI = clientAPI,
-                 ClientInfo = identifier29.Convert(clientInfo),
+                 ClientInfo = KeyValuePairConverter.Convert(clientInfo),
                  PlayCodes = playCodes
                });
     return res;
@@ -122,10 +122,10 @@ public abstract partial class identifier105 {
                new identifier133 {
                  GameId = gameId,
                  ConnectionId = connectionId,
-                 AuthenticationArguments = identifier29.Convert(authenticationArguments),
+                 AuthenticationArguments = KeyValuePairConverter.Convert(authenticationArguments),
                  PlayerInsightSegments = playerInsightSegments,
                  ClientAPI = clientAPI,
-                 ClientInfo = identifier29.Convert(clientInfo),
+                 ClientInfo = KeyValuePairConverter.Convert(clientInfo),
                  PlayCodes = playCodes
                },
                (onSuccess != null) ?
@@ -147,7 +147,7 @@ public abstract partial class identifier105 {
                  RoomId = roomId,
                  RoomType = roomType,
                  Visible = visible,
-                 RoomData = identifier29.Convert(roomData),
+                 RoomData = KeyValuePairConverter.Convert(roomData),
                  IsDevRoom = isDevRoom
                });
     return res.RoomId;
@@ -166,7 +166,7 @@ public abstract partial class identifier105 {
                  RoomId = roomId,
                  RoomType = roomType,
                  Visible = visible,
-                 RoomData = identifier29.Convert(roomData),
+                 RoomData = KeyValuePairConverter.Convert(roomData),
                  IsDevRoom = isDevRoom
                },
                (onSuccess != null) ?
@@ -176,7 +176,7 @@ public abstract partial class identifier105 {
   }
 
   /// <summary>
-  /// Joins an existing room with method id 24. joinData is converted with KeyVal.Convert, and the
+  /// Joins an existing room with method id 24. joinData is converted with KeyValuePairConverter.Convert, and the
   /// whole response is returned.
   /// </summary>
   public JoinData JoinRoom(
@@ -186,7 +186,7 @@ public abstract partial class identifier105 {
     var res = Call<FairLoginPositionRpcRequest, JoinData, PlayerIOError>(24,
                new FairLoginPositionRpcRequest {
                  RoomId = roomId,
-                 JoinData = identifier29.Convert(joinData),
+                 JoinData = KeyValuePairConverter.Convert(joinData),
                  IsDevRoom = isDevRoom
                });
     return res;
@@ -202,7 +202,7 @@ public abstract partial class identifier105 {
     Call<FairLoginPositionRpcRequest, JoinData, PlayerIOError>(24,
                new FairLoginPositionRpcRequest {
                  RoomId = roomId,
-                 JoinData = identifier29.Convert(joinData),
+                 JoinData = KeyValuePairConverter.Convert(joinData),
                  IsDevRoom = isDevRoom
                },
                (onSuccess != null) ?
@@ -225,8 +225,8 @@ public abstract partial class identifier105 {
                  RoomId = roomId,
                  RoomType = roomType,
                  Visible = visible,
-                 RoomData = identifier29.Convert(roomData),
-                 JoinData = identifier29.Convert(joinData),
+                 RoomData = KeyValuePairConverter.Convert(roomData),
+                 JoinData = KeyValuePairConverter.Convert(joinData),
                  IsDevRoom = isDevRoom
                });
     return res;
@@ -245,8 +245,8 @@ public abstract partial class identifier105 {
                  RoomId = roomId,
                  RoomType = roomType,
                  Visible = visible,
-                 RoomData = identifier29.Convert(roomData),
-                 JoinData = identifier29.Convert(joinData),
+                 RoomData = KeyValuePairConverter.Convert(roomData),
+                 JoinData = KeyValuePairConverter.Convert(joinData),
                  IsDevRoom = isDevRoom
                },
                (onSuccess != null) ?
@@ -257,7 +257,7 @@ public abstract partial class identifier105 {
 
   /// <summary>
   /// Lists rooms with method id 30. resultLimit and resultOffset are sent as given, with no range
-  /// check here. The returned list is turned into RoomInfo[] by KeyVal.Convert.
+  /// check here. The returned list is turned into RoomInfo[] by KeyValuePairConverter.Convert.
   /// </summary>
   public RoomInfo[] ListRooms(
       string roomType,
@@ -267,14 +267,14 @@ public abstract partial class identifier105 {
     var res = Call<RoomSearch, EncodedRooms, PlayerIOError>(30,
                new RoomSearch {
                  RoomType = roomType,
-                 SearchCriteria = identifier29.Convert(searchCriteria),
+                 SearchCriteria = KeyValuePairConverter.Convert(searchCriteria),
                  ResultLimit = resultLimit,
                  ResultOffset = resultOffset,
                  OnlyDevRooms = onlyDevRooms
                });
     // This conversion runs on the caller's thread in the blocking form, but inside the success
     // lambda in the callback form.
-    return identifier29.Convert(res.Rooms);
+    return KeyValuePairConverter.Convert(res.Rooms);
   }
   /// <summary>
   /// Callback form of ListRooms. The RoomInfo[] conversion happens before onSuccess is invoked.
@@ -288,13 +288,13 @@ public abstract partial class identifier105 {
     Call<RoomSearch, EncodedRooms, PlayerIOError>(30,
                new RoomSearch {
                  RoomType = roomType,
-                 SearchCriteria = identifier29.Convert(searchCriteria),
+                 SearchCriteria = KeyValuePairConverter.Convert(searchCriteria),
                  ResultLimit = resultLimit,
                  ResultOffset = resultOffset,
                  OnlyDevRooms = onlyDevRooms
                },
                (onSuccess != null) ?
-                 new Callback<EncodedRooms>(result => { onSuccess(identifier29.Convert(result.Rooms)); }) :
+                 new Callback<EncodedRooms>(result => { onSuccess(KeyValuePairConverter.Convert(result.Rooms)); }) :
                  (Callback<EncodedRooms>)null,
                onError);
   }
@@ -336,7 +336,7 @@ public abstract partial class identifier105 {
   }
 
   /// <summary>
-  /// Sends an error report with method id 50. extraData goes through KeyVal.Convert, and nothing is
+  /// Sends an error report with method id 50. extraData goes through KeyValuePairConverter.Convert, and nothing is
   /// returned.
   /// </summary>
   public void WriteError(
@@ -348,7 +348,7 @@ public abstract partial class identifier105 {
                  identifier209 = error,
                  identifier210 = details,
                  identifier211 = stacktrace,
-                 identifier212 = identifier29.Convert(extraData)
+                 identifier212 = KeyValuePairConverter.Convert(extraData)
                });
   }
   /// <summary>
@@ -364,7 +364,7 @@ public abstract partial class identifier105 {
                  identifier209 = error,
                  identifier210 = details,
                  identifier211 = stacktrace,
-                 identifier212 = identifier29.Convert(extraData)
+                 identifier212 = KeyValuePairConverter.Convert(extraData)
                },
                (onSuccess != null) ?
                  new Callback<identifier213>(result => { onSuccess(); }) :
@@ -384,7 +384,7 @@ public abstract partial class identifier105 {
                new identifier215 {
                  identifier216 = extendedRoomId,
                  identifier217 = visible,
-                 identifier218 = identifier29.Convert(roomData)
+                 identifier218 = KeyValuePairConverter.Convert(roomData)
                });
   }
   /// <summary>
@@ -399,7 +399,7 @@ public abstract partial class identifier105 {
                new identifier215 {
                  identifier216 = extendedRoomId,
                  identifier217 = visible,
-                 identifier218 = identifier29.Convert(roomData)
+                 identifier218 = KeyValuePairConverter.Convert(roomData)
                },
                (onSuccess != null) ?
                  new Callback<identifier219>(result => { onSuccess(); }) :
@@ -885,10 +885,10 @@ public abstract partial class identifier105 {
     var res = Call<VaultBuyPaymentInput, VaultBuyPaymentOutput, PlayerIOError>(181,
                new VaultBuyPaymentInput {
                  Provider = provider,
-                 ProviderArguments = identifier29.Convert(purchaseArguments),
+                 ProviderArguments = KeyValuePairConverter.Convert(purchaseArguments),
                  Items = items
                });
-    return identifier29.Convert(res.ProviderArguments);
+    return KeyValuePairConverter.Convert(res.ProviderArguments);
   }
   /// <summary>
   /// Callback form of PayVaultPaymentInfo. The response is converted inside the lambda before
@@ -902,11 +902,11 @@ public abstract partial class identifier105 {
     Call<VaultBuyPaymentInput, VaultBuyPaymentOutput, PlayerIOError>(181,
                new VaultBuyPaymentInput {
                  Provider = provider,
-                 ProviderArguments = identifier29.Convert(purchaseArguments),
+                 ProviderArguments = KeyValuePairConverter.Convert(purchaseArguments),
                  Items = items
                },
                (onSuccess != null) ?
-                 new Callback<VaultBuyPaymentOutput>(result => { onSuccess(identifier29.Convert(result.ProviderArguments)); }) :
+                 new Callback<VaultBuyPaymentOutput>(result => { onSuccess(KeyValuePairConverter.Convert(result.ProviderArguments)); }) :
                  (Callback<VaultBuyPaymentOutput>)null,
                onError);
   }
@@ -920,7 +920,7 @@ public abstract partial class identifier105 {
     var res = Call<VaultInventoryPaymentInput, VaultInventoryPaymentOutput, PlayerIOError>(184,
                new VaultInventoryPaymentInput {
                  Provider = provider,
-                 ProviderArguments = identifier29.Convert(providerArguments)
+                 ProviderArguments = KeyValuePairConverter.Convert(providerArguments)
                });
     return res;
   }
@@ -934,7 +934,7 @@ public abstract partial class identifier105 {
     Call<VaultInventoryPaymentInput, VaultInventoryPaymentOutput, PlayerIOError>(184,
                new VaultInventoryPaymentInput {
                  Provider = provider,
-                 ProviderArguments = identifier29.Convert(providerArguments)
+                 ProviderArguments = KeyValuePairConverter.Convert(providerArguments)
                },
                (onSuccess != null) ?
                  new Callback<VaultInventoryPaymentOutput>(result => { onSuccess(result); }) :

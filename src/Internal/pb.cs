@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-    public abstract partial class identifier105
+    public abstract partial class PlayerIOChannel
     {
         public partial class identifier133 : IMessage
         {
@@ -670,7 +670,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class TConnect<T>
         {
-            public identifier105 Channel;
+            public PlayerIOChannel Channel;
             private Callback<T> onSuccess;
 
             public string GameId;
@@ -693,10 +693,10 @@ namespace PlayerIOClient.Internal
                 {
                     GameId = this.GameId,
                     ConnectionId = this.ConnectionId,
-                    AuthenticationArguments = identifier29.Convert(this.AuthenticationArguments),
+                    AuthenticationArguments = KeyValuePairConverter.Convert(this.AuthenticationArguments),
                     PlayerInsightSegments = this.PlayerInsightSegments,
                     ClientAPI = this.ClientAPI,
-                    ClientInfo = identifier29.Convert(this.ClientInfo),
+                    ClientInfo = KeyValuePairConverter.Convert(this.ClientInfo),
                     PlayCodes = this.PlayCodes
                 }));
             } // Call
@@ -719,10 +719,10 @@ namespace PlayerIOClient.Internal
                 {
                     GameId = this.GameId,
                     ConnectionId = this.ConnectionId,
-                    AuthenticationArguments = identifier29.Convert(this.AuthenticationArguments),
+                    AuthenticationArguments = KeyValuePairConverter.Convert(this.AuthenticationArguments),
                     PlayerInsightSegments = this.PlayerInsightSegments,
                     ClientAPI = this.ClientAPI,
-                    ClientInfo = identifier29.Convert(this.ClientInfo),
+                    ClientInfo = KeyValuePairConverter.Convert(this.ClientInfo),
                     PlayCodes = this.PlayCodes
                 }, success, onError);
             } // CallAsync
@@ -974,7 +974,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class TCreateRoom<T>
         {
-            public identifier105 Channel;
+            public PlayerIOChannel Channel;
             private Callback<T> onSuccess;
 
             public string RoomId;
@@ -992,7 +992,7 @@ namespace PlayerIOClient.Internal
                     RoomId = this.RoomId,
                     RoomType = this.RoomType,
                     Visible = this.Visible,
-                    RoomData = identifier29.Convert(this.RoomData),
+                    RoomData = KeyValuePairConverter.Convert(this.RoomData),
                     IsDevRoom = this.IsDevRoom
                 }));
             } // Call
@@ -1012,7 +1012,7 @@ namespace PlayerIOClient.Internal
                     RoomId = this.RoomId,
                     RoomType = this.RoomType,
                     Visible = this.Visible,
-                    RoomData = identifier29.Convert(this.RoomData),
+                    RoomData = KeyValuePairConverter.Convert(this.RoomData),
                     IsDevRoom = this.IsDevRoom
                 }, success, onError);
             } // CallAsync

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using PlayerIOClient;
 using PlayerIOClient.Internal;
-using Achievement = PlayerIOClient.Internal.identifier105.identifier467;
+using Achievement = PlayerIOClient.Internal.PlayerIOChannel.identifier467;
 
 namespace WebService
 {
@@ -19,7 +19,7 @@ namespace WebService
 
     public partial class User
     {
-        public List<identifier105.Request_internal> Requests = new List<identifier105.Request_internal>();
+        public List<PlayerIOChannel.Request_internal> Requests = new List<PlayerIOChannel.Request_internal>();
         public Dictionary<string, uint> Progress = new Dictionary<string, uint>();
         public Dictionary<string, long> ProgressUpdated = new Dictionary<string, long>();
         public int AchievementsVersion = 1;
@@ -51,43 +51,43 @@ namespace WebService
 
         void RegisterAchievements()
         {
-            On<identifier105.GetSegmentsGrantInfo_other, identifier105.ProtobufDummy>(241, (request, input) => {
+            On<PlayerIOChannel.GetSegmentsGrantInfo_other, PlayerIOChannel.ProtobufDummy>(241, (request, input) => {
                 User sender = request.User;
                 foreach (string recipient in input.RequestRecipients ?? new List<string>())
-                    GetOrCreate(recipient).Requests.Add(new identifier105.Request_internal {
+                    GetOrCreate(recipient).Requests.Add(new PlayerIOChannel.Request_internal {
                         Id = Guid.NewGuid().ToString("N"), Type = input.RequestType, SenderUserId = sender.UserId,
                         Created = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), Data = input.RequestData });
-                return new identifier105.ProtobufDummy();
+                return new PlayerIOChannel.ProtobufDummy();
             });
-            On<identifier105.DeleteRequestsInfo, identifier105.RequestMessages>(244, (request, input) =>
-                new identifier105.RequestMessages { Requests = new List<identifier105.Request_internal>(request.User.Requests), NewPlayCodes = input.PlayCodes });
-            On<identifier105.GetRequestsInfo, identifier105.RequestMessages_fill>(247, (request, input) => {
+            On<PlayerIOChannel.DeleteRequestsInfo, PlayerIOChannel.RequestMessages>(244, (request, input) =>
+                new PlayerIOChannel.RequestMessages { Requests = new List<PlayerIOChannel.Request_internal>(request.User.Requests), NewPlayCodes = input.PlayCodes });
+            On<PlayerIOChannel.GetRequestsInfo, PlayerIOChannel.RequestMessages_fill>(247, (request, input) => {
                 User user = request.User;
                 user.Requests.RemoveAll(r => input.RequestIds != null && input.RequestIds.Contains(r.Id));
-                return new identifier105.RequestMessages_fill { Requests = new List<identifier105.Request_internal>(user.Requests) };
+                return new PlayerIOChannel.RequestMessages_fill { Requests = new List<PlayerIOChannel.Request_internal>(user.Requests) };
             });
-            On<identifier105.identifier462, identifier105.identifier464>(271, (request, input) => {
+            On<PlayerIOChannel.identifier462, PlayerIOChannel.identifier464>(271, (request, input) => {
                 User user = request.User;
-                return new identifier105.identifier464 { identifier465 = user.AchievementsVersion.ToString(), identifier466 = AchievementList.Select(a => AchievementOf(user, a)).ToList() };
+                return new PlayerIOChannel.identifier464 { identifier465 = user.AchievementsVersion.ToString(), identifier466 = AchievementList.Select(a => AchievementOf(user, a)).ToList() };
             });
-            On<identifier105.identifier476, identifier105.identifier478>(274, (request, input) =>
-                new identifier105.identifier478 { identifier479 = (input.identifier477 ?? new List<string>()).Select(userId => new identifier105.identifier480 {
+            On<PlayerIOChannel.identifier476, PlayerIOChannel.identifier478>(274, (request, input) =>
+                new PlayerIOChannel.identifier478 { identifier479 = (input.identifier477 ?? new List<string>()).Select(userId => new PlayerIOChannel.identifier480 {
                     identifier481 = userId, identifier482 = AchievementList.Select(a => AchievementOf(GetOrCreate(userId), a)).ToList() }).ToList() });
-            On<identifier105.identifier484, identifier105.identifier487>(277, (request, input) => {
+            On<PlayerIOChannel.identifier484, PlayerIOChannel.identifier487>(277, (request, input) => {
                 var achievement = Progress(request.User, input.identifier485, before => input.identifier486, out bool completedNow);
-                return new identifier105.identifier487 { identifier488 = achievement, identifier489 = completedNow };
+                return new PlayerIOChannel.identifier487 { identifier488 = achievement, identifier489 = completedNow };
             });
-            On<identifier105.identifier491, identifier105.identifier494>(280, (request, input) => {
+            On<PlayerIOChannel.identifier491, PlayerIOChannel.identifier494>(280, (request, input) => {
                 var achievement = Progress(request.User, input.identifier492, before => before + (long)input.identifier493, out bool completedNow);
-                return new identifier105.identifier494 { identifier495 = achievement, identifier496 = completedNow };
+                return new PlayerIOChannel.identifier494 { identifier495 = achievement, identifier496 = completedNow };
             });
-            On<identifier105.identifier498, identifier105.identifier501>(283, (request, input) => {
+            On<PlayerIOChannel.identifier498, PlayerIOChannel.identifier501>(283, (request, input) => {
                 var achievement = Progress(request.User, input.identifier499, before => Math.Max(before, input.identifier500), out bool completedNow);
-                return new identifier105.identifier501 { identifier502 = achievement, identifier503 = completedNow };
+                return new PlayerIOChannel.identifier501 { identifier502 = achievement, identifier503 = completedNow };
             });
-            On<identifier105.identifier505, identifier105.identifier507>(286, (request, input) => {
+            On<PlayerIOChannel.identifier505, PlayerIOChannel.identifier507>(286, (request, input) => {
                 var achievement = Progress(request.User, input.identifier506, before => uint.MaxValue, out bool completedNow);
-                return new identifier105.identifier507 { identifier508 = achievement, identifier509 = completedNow };
+                return new PlayerIOChannel.identifier507 { identifier508 = achievement, identifier509 = completedNow };
             });
         }
     }

@@ -18,11 +18,11 @@ namespace WebService
     public class ServiceError : Exception
     {
         public readonly int Code;
-        public readonly identifier105.identifier574 Registration;
+        public readonly PlayerIOChannel.identifier574 Registration;
 
         public ServiceError(ErrorCode code, string message) : base(message) { Code = (int)code; }
 
-        public ServiceError(identifier105.identifier574 registration) : base(registration.identifier576)
+        public ServiceError(PlayerIOChannel.identifier574 registration) : base(registration.identifier576)
         {
             Code = registration.identifier575;
             Registration = registration;
@@ -136,10 +136,10 @@ namespace WebService
                     output = handler(request, body);
                 } catch (ServiceError e) {
                     ok = false;
-                    output = e.Registration != null ? (IMessage)e.Registration : new identifier105.Error { ErrorCode = e.Code, Message = e.Message };
+                    output = e.Registration != null ? (IMessage)e.Registration : new PlayerIOChannel.Error { ErrorCode = e.Code, Message = e.Message };
                 } catch (Exception e) when (e is IOException || e is InvalidDataException) {
                     ok = false;
-                    output = new identifier105.Error { ErrorCode = (int)ErrorCode.GeneralError, Message = "Malformed request: " + e.Message };
+                    output = new PlayerIOChannel.Error { ErrorCode = (int)ErrorCode.GeneralError, Message = "Malformed request: " + e.Message };
                 }
             }
             var reply = new MemoryStream();

@@ -5,8 +5,8 @@ using System.Collections.Generic;
 using System.Linq;
 using PlayerIOClient;
 using PlayerIOClient.Internal;
-using Property = PlayerIOClient.Internal.identifier105.identifier228;
-using Value = PlayerIOClient.Internal.identifier105.identifier231;
+using Property = PlayerIOClient.Internal.PlayerIOChannel.identifier228;
+using Value = PlayerIOClient.Internal.PlayerIOChannel.identifier231;
 
 namespace WebService
 {
@@ -22,9 +22,9 @@ namespace WebService
             return Properties.FirstOrDefault(p => p.identifier229 == name)?.identifier230;
         }
 
-        public identifier105.identifier249 ToMessage()
+        public PlayerIOChannel.identifier249 ToMessage()
         {
-            return new identifier105.identifier249 { identifier250 = Key, identifier251 = Version.ToString(), identifier252 = new List<Property>(Properties) };
+            return new PlayerIOChannel.identifier249 { identifier250 = Key, identifier251 = Version.ToString(), identifier252 = new List<Property>(Properties) };
         }
     }
 
@@ -60,9 +60,9 @@ namespace WebService
             }
         }
 
-        IEnumerable<StoredObject> Find(List<identifier105.identifier258> ids)
+        IEnumerable<StoredObject> Find(List<PlayerIOChannel.identifier258> ids)
         {
-            foreach (var id in ids ?? new List<identifier105.identifier258>())
+            foreach (var id in ids ?? new List<PlayerIOChannel.identifier258>())
                 foreach (string key in id.identifier260 ?? new List<string>()) {
                     StoredObject found = FindObject(id.identifier259, key);
                     if (found != null)
@@ -73,7 +73,7 @@ namespace WebService
         /// <summary>A value as something to compare: the string for string values, else the number.</summary>
         static IComparable Scalar(Value value)
         {
-            if (value.identifier232 == identifier105.identifier254.String)
+            if (value.identifier232 == PlayerIOChannel.identifier254.String)
                 return value.identifier233 ?? "";
             return value.identifier234 + value.identifier235 + value.identifier236 + value.identifier238 + value.identifier239 + value.identifier241 + (value.identifier237 ? 1.0 : 0.0);
         }
@@ -93,27 +93,27 @@ namespace WebService
                 .OrderBy(o => o.Get(index), Comparer<Value>.Create(Compare)).ToList();
         }
 
-        static List<identifier105.identifier249> Messages(IEnumerable<StoredObject> found, int limit)
+        static List<PlayerIOChannel.identifier249> Messages(IEnumerable<StoredObject> found, int limit)
         {
             return (limit > 0 ? found.Take(limit) : found).Select(o => o.ToMessage()).ToList();
         }
 
         void RegisterObjects()
         {
-            On<identifier105.identifier221, identifier105.identifier247>(82, (request, input) => {
-                var created = new List<identifier105.identifier249>();
-                foreach (var wanted in input.identifier222 ?? new List<identifier105.identifier224>()) {
+            On<PlayerIOChannel.identifier221, PlayerIOChannel.identifier247>(82, (request, input) => {
+                var created = new List<PlayerIOChannel.identifier249>();
+                foreach (var wanted in input.identifier222 ?? new List<PlayerIOChannel.identifier224>()) {
                     StoredObject existing = FindObject(wanted.identifier225, wanted.identifier226);
                     if (existing != null && !input.identifier223)
                         throw new ServiceError(ErrorCode.GeneralError, "Object " + wanted.identifier225 + "/" + wanted.identifier226 + " already exists");
                     created.Add((existing ?? StoreObject(wanted.identifier225, wanted.identifier226, wanted.identifier227)).ToMessage());
                 }
-                return new identifier105.identifier247 { identifier248 = created };
+                return new PlayerIOChannel.identifier247 { identifier248 = created };
             });
-            On<identifier105.identifier256, identifier105.identifier261>(85, (request, input) =>
-                new identifier105.identifier261 { identifier262 = Messages(Find(input.identifier257), 0) });
-            On<identifier105.identifier264, identifier105.SaveChangesOutput>(88, (request, input) => {
-                var changesets = input.identifier266 ?? new List<identifier105.Changeset>();
+            On<PlayerIOChannel.identifier256, PlayerIOChannel.identifier261>(85, (request, input) =>
+                new PlayerIOChannel.identifier261 { identifier262 = Messages(Find(input.identifier257), 0) });
+            On<PlayerIOChannel.identifier264, PlayerIOChannel.SaveChangesOutput>(88, (request, input) => {
+                var changesets = input.identifier266 ?? new List<PlayerIOChannel.Changeset>();
                 foreach (var changeset in changesets) {
                     StoredObject stored = FindObject(changeset.Table, changeset.Key);
                     if (stored == null && !input.identifier267)
@@ -132,26 +132,26 @@ namespace WebService
                     }
                     versions.Add(stored.Version.ToString());
                 }
-                return new identifier105.SaveChangesOutput { Versions = versions };
+                return new PlayerIOChannel.SaveChangesOutput { Versions = versions };
             });
-            On<identifier105.ObjectIdsArgs, identifier105.EmptyOutput>(91, (request, input) => {
+            On<PlayerIOChannel.ObjectIdsArgs, PlayerIOChannel.EmptyOutput>(91, (request, input) => {
                 foreach (StoredObject found in Find(input.ObjectIds).ToList())
                     objects.Remove((found.Table, found.Key));
-                return new identifier105.EmptyOutput();
+                return new PlayerIOChannel.EmptyOutput();
             });
-            On<identifier105.LoadIndexArgs, identifier105.LoadIndexOutput>(94, (request, input) =>
-                new identifier105.LoadIndexOutput { Objects = Messages(InRange(input.Table, input.Index, input.IndexValue, input.IndexValue), input.Limit) });
-            On<identifier105.LoadIndexRangeArgs, identifier105.LoadIndexRangeOutput>(97, (request, input) =>
-                new identifier105.LoadIndexRangeOutput { Objects = Messages(InRange(input.Table, input.Index, input.StartIndexValue, input.StopIndexValue), input.Limit) });
-            On<identifier105.identifier299, identifier105.identifier304>(100, (request, input) => {
+            On<PlayerIOChannel.LoadIndexArgs, PlayerIOChannel.LoadIndexOutput>(94, (request, input) =>
+                new PlayerIOChannel.LoadIndexOutput { Objects = Messages(InRange(input.Table, input.Index, input.IndexValue, input.IndexValue), input.Limit) });
+            On<PlayerIOChannel.LoadIndexRangeArgs, PlayerIOChannel.LoadIndexRangeOutput>(97, (request, input) =>
+                new PlayerIOChannel.LoadIndexRangeOutput { Objects = Messages(InRange(input.Table, input.Index, input.StartIndexValue, input.StopIndexValue), input.Limit) });
+            On<PlayerIOChannel.identifier299, PlayerIOChannel.identifier304>(100, (request, input) => {
                 foreach (StoredObject found in InRange(input.identifier300, input.identifier301, input.identifier302, input.identifier303))
                     objects.Remove((found.Table, found.Key));
-                return new identifier105.identifier304();
+                return new PlayerIOChannel.identifier304();
             });
-            On<identifier105.identifier306, identifier105.identifier307>(103, (request, input) => {
+            On<PlayerIOChannel.identifier306, PlayerIOChannel.identifier307>(103, (request, input) => {
                 User user = request.User;
                 StoredObject mine = FindObject(PlayerObjectsTable, user.UserId) ?? StoreObject(PlayerObjectsTable, user.UserId, null);
-                return new identifier105.identifier307 { identifier308 = mine.ToMessage() };
+                return new PlayerIOChannel.identifier307 { identifier308 = mine.ToMessage() };
             });
         }
     }

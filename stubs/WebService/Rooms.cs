@@ -29,26 +29,26 @@ namespace WebService
         public readonly Dictionary<string, List<string>> JoinKeys = new Dictionary<string, List<string>>();
 
         /// <summary>The errors WriteError was sent, in order.</summary>
-        public readonly List<identifier105.identifier207> WrittenErrors = new List<identifier105.identifier207>();
+        public readonly List<PlayerIOChannel.identifier207> WrittenErrors = new List<PlayerIOChannel.identifier207>();
 
         Room FindRoom(string roomId)
         {
             return rooms.FirstOrDefault(room => room.RoomId == roomId);
         }
 
-        Room CreateRoom(string roomId, string roomType, bool visible, List<identifier105.KeyValuePair> roomData, bool isDevRoom)
+        Room CreateRoom(string roomId, string roomType, bool visible, List<PlayerIOChannel.KeyValuePair> roomData, bool isDevRoom)
         {
             var room = new Room {
                 RoomId = string.IsNullOrEmpty(roomId) ? Guid.NewGuid().ToString("N") : roomId,
                 RoomType = Require(roomType, "room type"), Visible = visible, IsDevRoom = isDevRoom,
-                RoomData = identifier29.Convert(roomData) };
+                RoomData = KeyValuePairConverter.Convert(roomData) };
             if (FindRoom(room.RoomId) != null)
                 throw new ServiceError(ErrorCode.GeneralError, "Room " + room.RoomId + " already exists");
             rooms.Add(room);
             return room;
         }
 
-        identifier105.JoinData Join(Room room, string roomId)
+        PlayerIOChannel.JoinData Join(Room room, string roomId)
         {
             if (room == null)
                 throw new ServiceError(ErrorCode.GeneralError, "No room with id " + roomId);
@@ -56,48 +56,48 @@ namespace WebService
             if (!JoinKeys.ContainsKey(room.RoomId))
                 JoinKeys[room.RoomId] = new List<string>();
             JoinKeys[room.RoomId].Add(joinKey);
-            return new identifier105.JoinData { JoinKey = joinKey, Endpoints = new List<identifier105.Endpoint> { new identifier105.Endpoint { Address = "127.0.0.1", Port = GameServerPort } } };
+            return new PlayerIOChannel.JoinData { JoinKey = joinKey, Endpoints = new List<PlayerIOChannel.Endpoint> { new PlayerIOChannel.Endpoint { Address = "127.0.0.1", Port = GameServerPort } } };
         }
 
         void RegisterRooms()
         {
-            On<identifier105.identifier155, identifier105.CreateRoomOutput>(21, (request, input) =>
-                new identifier105.CreateRoomOutput { RoomId = CreateRoom(input.RoomId, input.RoomType, input.Visible, input.RoomData, input.IsDevRoom).RoomId });
-            On<identifier105.FairLoginPositionRpcRequest, identifier105.JoinData>(24, (request, input) =>
+            On<PlayerIOChannel.identifier155, PlayerIOChannel.CreateRoomOutput>(21, (request, input) =>
+                new PlayerIOChannel.CreateRoomOutput { RoomId = CreateRoom(input.RoomId, input.RoomType, input.Visible, input.RoomData, input.IsDevRoom).RoomId });
+            On<PlayerIOChannel.FairLoginPositionRpcRequest, PlayerIOChannel.JoinData>(24, (request, input) =>
                 Join(FindRoom(input.RoomId), input.RoomId));
-            On<identifier105.JoinRoomRpcRequest, identifier105.EncodedResponse>(27, (request, input) => {
+            On<PlayerIOChannel.JoinRoomRpcRequest, PlayerIOChannel.EncodedResponse>(27, (request, input) => {
                 Room room = (input.RoomId != null ? FindRoom(input.RoomId) : null) ?? CreateRoom(input.RoomId, input.RoomType, input.Visible, input.RoomData, input.IsDevRoom);
-                identifier105.JoinData join = Join(room, room.RoomId);
-                return new identifier105.EncodedResponse { RoomId = room.RoomId, JoinKey = join.JoinKey, Endpoints = join.Endpoints };
+                PlayerIOChannel.JoinData join = Join(room, room.RoomId);
+                return new PlayerIOChannel.EncodedResponse { RoomId = room.RoomId, JoinKey = join.JoinKey, Endpoints = join.Endpoints };
             });
-            On<identifier105.RoomSearch, identifier105.EncodedRooms>(30, (request, input) => {
-                var criteria = identifier29.Convert(input.SearchCriteria);
+            On<PlayerIOChannel.RoomSearch, PlayerIOChannel.EncodedRooms>(30, (request, input) => {
+                var criteria = KeyValuePairConverter.Convert(input.SearchCriteria);
                 IEnumerable<Room> found = rooms.Where(room => room.Visible && room.RoomType == input.RoomType && room.IsDevRoom == input.OnlyDevRooms
                     && criteria.All(criterion => room.RoomData.TryGetValue(criterion.Key, out string value) && value == criterion.Value)).Skip(input.ResultOffset);
                 if (input.ResultLimit > 0)
                     found = found.Take(input.ResultLimit);
-                return new identifier105.EncodedRooms { Rooms = found.Select(room => new identifier105.PlayerIOProtocol_EncodedResponseItem {
-                    RoomId = room.RoomId, RoomType = room.RoomType, OnlineUsers = room.OnlineUsers, RoomData = identifier29.Convert(room.RoomData) }).ToList() };
+                return new PlayerIOChannel.EncodedRooms { Rooms = found.Select(room => new PlayerIOChannel.PlayerIOProtocol_EncodedResponseItem {
+                    RoomId = room.RoomId, RoomType = room.RoomType, OnlineUsers = room.OnlineUsers, RoomData = KeyValuePairConverter.Convert(room.RoomData) }).ToList() };
             });
-            On<identifier105.identifier201, identifier105.identifier205>(40, (request, input) => {
+            On<PlayerIOChannel.identifier201, PlayerIOChannel.identifier205>(40, (request, input) => {
                 Room room = FindRoom(input.identifier202) ?? throw new ServiceError(ErrorCode.GeneralError, "No room with id " + input.identifier202);
                 room.OnlineUsers = input.identifier203;
                 if (input.identifier204)
                     rooms.Remove(room);
-                return new identifier105.identifier205();
+                return new PlayerIOChannel.identifier205();
             });
-            On<identifier105.identifier207, identifier105.identifier213>(50, (request, input) => {
+            On<PlayerIOChannel.identifier207, PlayerIOChannel.identifier213>(50, (request, input) => {
                 WrittenErrors.Add(input);
-                return new identifier105.identifier213();
+                return new PlayerIOChannel.identifier213();
             });
-            On<identifier105.identifier215, identifier105.identifier219>(53, (request, input) => {
+            On<PlayerIOChannel.identifier215, PlayerIOChannel.identifier219>(53, (request, input) => {
                 Room room = FindRoom(input.identifier216) ?? throw new ServiceError(ErrorCode.GeneralError, "No room with id " + input.identifier216);
                 // visible: 0 hides the room, 1 shows it, anything else leaves it as it is
                 if (input.identifier217 == 0 || input.identifier217 == 1)
                     room.Visible = input.identifier217 == 1;
-                foreach (var pair in identifier29.Convert(input.identifier218))
+                foreach (var pair in KeyValuePairConverter.Convert(input.identifier218))
                     room.RoomData[pair.Key] = pair.Value;
-                return new identifier105.identifier219();
+                return new PlayerIOChannel.identifier219();
             });
         }
     }

@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using PlayerIOClient;
 using PlayerIOClient.Internal;
-using KeyValue = PlayerIOClient.Internal.identifier105.KeyValuePair;
+using KeyValue = PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair;
 
 namespace WebService
 {
@@ -76,7 +76,7 @@ namespace WebService
             }
         }
 
-        internal identifier105.PlayerInsightState InsightState(User user)
+        internal PlayerIOChannel.PlayerInsightState InsightState(User user)
         {
             var online = new HashSet<string>();
             foreach (User signedIn in sessions.Values)
@@ -84,7 +84,7 @@ namespace WebService
             var segments = new List<KeyValue>();
             foreach (var segment in user.Segments)
                 segments.Add(new KeyValue { Key = segment.Key, Value = segment.Value });
-            return new identifier105.PlayerInsightState { PlayersOnline = online.Count, Segments = segments };
+            return new PlayerIOChannel.PlayerInsightState { PlayersOnline = online.Count, Segments = segments };
         }
 
         static string Require(string value, string what)
@@ -104,18 +104,18 @@ namespace WebService
 
         void RegisterSignIn()
         {
-            On<identifier105.AuthenticateArgs, identifier105.AuthenticateOutput>(10, (request, input) => {
+            On<PlayerIOChannel.AuthenticateArgs, PlayerIOChannel.AuthenticateOutput>(10, (request, input) => {
                 User user = SignIn(request, GetOrCreate(Require(input.UserId, "user id")), input.PartnerId, input.PlayerInsightSegments);
-                return new identifier105.AuthenticateOutput { Token = request.NewToken, UserId = user.UserId, PartnerId = user.PartnerId, PlayerInsightState = InsightState(user) };
+                return new PlayerIOChannel.AuthenticateOutput { Token = request.NewToken, UserId = user.UserId, PartnerId = user.PartnerId, PlayerInsightState = InsightState(user) };
             });
-            On<identifier105.identifier133, identifier105.ConnectOutput>(13, (request, input) => {
+            On<PlayerIOChannel.identifier133, PlayerIOChannel.ConnectOutput>(13, (request, input) => {
                 string userId;
-                identifier29.Convert(input.AuthenticationArguments).TryGetValue("userId", out userId);
+                KeyValuePairConverter.Convert(input.AuthenticationArguments).TryGetValue("userId", out userId);
                 User user = SignIn(request, GetOrCreate(Require(userId, "authentication argument userId")), null, input.PlayerInsightSegments);
-                return new identifier105.ConnectOutput { Token = request.NewToken, UserId = user.UserId, PlayerInsightState = InsightState(user), NewPlayCodes = input.PlayCodes };
+                return new PlayerIOChannel.ConnectOutput { Token = request.NewToken, UserId = user.UserId, PlayerInsightState = InsightState(user), NewPlayCodes = input.PlayCodes };
             });
-            On<identifier105.identifier555, identifier105.identifier567>(403, (request, input) => {
-                var refused = new identifier105.identifier574 { identifier575 = (int)ErrorCode.GeneralError, identifier576 = "Registration refused" };
+            On<PlayerIOChannel.identifier555, PlayerIOChannel.identifier567>(403, (request, input) => {
+                var refused = new PlayerIOChannel.identifier574 { identifier575 = (int)ErrorCode.GeneralError, identifier576 = "Registration refused" };
                 if (string.IsNullOrEmpty(input.identifier557))
                     refused.identifier577 = "Username is empty";
                 else if (FindByNameOrEmail(input.identifier557) != null)
@@ -133,43 +133,43 @@ namespace WebService
                 user.Password = input.identifier558;
                 user.Email = input.identifier559;
                 SignIn(request, user, input.identifier563, input.identifier564);
-                return new identifier105.identifier567 { identifier568 = request.NewToken, identifier569 = user.UserId, identifier572 = user.PartnerId, identifier573 = InsightState(user) };
+                return new PlayerIOChannel.identifier567 { identifier568 = request.NewToken, identifier569 = user.UserId, identifier572 = user.PartnerId, identifier573 = InsightState(user) };
             });
-            On<identifier105.identifier540, identifier105.identifier547>(400, (request, input) => {
+            On<PlayerIOChannel.identifier540, PlayerIOChannel.identifier547>(400, (request, input) => {
                 User user = FindByNameOrEmail(input.identifier542 ?? "");
                 if (user == null || user.Password != input.identifier543)
                     throw new ServiceError(ErrorCode.AccessDenied, "Unknown username or email, or wrong password");
                 SignIn(request, user, null, input.identifier544);
-                return new identifier105.identifier547 { identifier548 = request.NewToken, identifier549 = user.UserId, identifier552 = user.PartnerId, identifier553 = InsightState(user) };
+                return new PlayerIOChannel.identifier547 { identifier548 = request.NewToken, identifier549 = user.UserId, identifier552 = user.PartnerId, identifier553 = InsightState(user) };
             });
-            On<identifier105.identifier582, identifier105.identifier585>(406, (request, input) => {
+            On<PlayerIOChannel.identifier582, PlayerIOChannel.identifier585>(406, (request, input) => {
                 User user = FindByNameOrEmail(input.identifier584 ?? "");
                 if (user == null)
                     throw new ServiceError(ErrorCode.GeneralError, "No user with username or email " + input.identifier584);
                 PasswordRecoveries.Add(user.UserId);
-                return new identifier105.identifier585();
+                return new PlayerIOChannel.identifier585();
             });
-            On<identifier105.identifier601, identifier105.V_GetBackdropResponse>(415, (request, input) => {
+            On<PlayerIOChannel.identifier601, PlayerIOChannel.V_GetBackdropResponse>(415, (request, input) => {
                 string key = Guid.NewGuid().ToString("N");
                 captchas[key] = input.identifier603 + "x" + input.identifier604;
-                return new identifier105.V_GetBackdropResponse { CaptchaKey = key, CaptchaImageUrl = "http://127.0.0.1:" + Port + "/captcha/" + key + "?width=" + input.identifier603 + "&height=" + input.identifier604 };
+                return new PlayerIOChannel.V_GetBackdropResponse { CaptchaKey = key, CaptchaImageUrl = "http://127.0.0.1:" + Port + "/captcha/" + key + "?width=" + input.identifier603 + "&height=" + input.identifier604 };
             });
-            On<identifier105.identifier587, identifier105.identifier594>(412, (request, input) => {
+            On<PlayerIOChannel.identifier587, PlayerIOChannel.identifier594>(412, (request, input) => {
                 Require(input.identifier590, "game auth token");
                 User user = SignIn(request, GetOrCreate("kong" + Require(input.identifier589, "user id")), null, input.identifier591);
-                return new identifier105.identifier594 { identifier595 = request.NewToken, identifier596 = user.UserId, identifier599 = InsightState(user) };
+                return new PlayerIOChannel.identifier594 { identifier595 = request.NewToken, identifier596 = user.UserId, identifier599 = InsightState(user) };
             });
-            On<identifier105.V_InitPlayerInsight, identifier105.V_InitPlayerInsightResponse>(418, (request, input) => {
+            On<PlayerIOChannel.V_InitPlayerInsight, PlayerIOChannel.V_InitPlayerInsightResponse>(418, (request, input) => {
                 string facebookUserId = Require(input.AccessToken, "access token");
                 User user = SignIn(request, GetOrCreate("fb" + facebookUserId), input.PartnerId, input.PlayerInsightSegments);
-                return new identifier105.V_InitPlayerInsightResponse { Token = request.NewToken, UserId = user.UserId, FacebookUserId = facebookUserId, PartnerId = user.PartnerId, PlayerInsightState = InsightState(user) };
+                return new PlayerIOChannel.V_InitPlayerInsightResponse { Token = request.NewToken, UserId = user.UserId, FacebookUserId = facebookUserId, PartnerId = user.PartnerId, PlayerInsightState = InsightState(user) };
             });
-            On<identifier105.V_SteamConnect, identifier105.V_SteamConnectResponse>(421, (request, input) => {
+            On<PlayerIOChannel.V_SteamConnect, PlayerIOChannel.V_SteamConnectResponse>(421, (request, input) => {
                 User user = SignIn(request, GetOrCreate("steam" + Require(input.SteamSessionTicket, "session ticket")), null, input.PlayerInsightSegments);
-                return new identifier105.V_SteamConnectResponse { Token = request.NewToken, UserId = user.UserId, PartnerId = user.PartnerId, PlayerInsightState = InsightState(user) };
+                return new PlayerIOChannel.V_SteamConnectResponse { Token = request.NewToken, UserId = user.UserId, PartnerId = user.PartnerId, PlayerInsightState = InsightState(user) };
             });
-            On<identifier105.identifier640, identifier105.identifier641>(424, (request, input) =>
-                new identifier105.identifier641 { identifier642 = secureLoginKey, identifier643 = Guid.NewGuid().ToString("N") });
+            On<PlayerIOChannel.identifier640, PlayerIOChannel.identifier641>(424, (request, input) =>
+                new PlayerIOChannel.identifier641 { identifier642 = secureLoginKey, identifier643 = Guid.NewGuid().ToString("N") });
         }
     }
 }

@@ -8,8 +8,8 @@ using System.Linq;
 using System.Text.Json;
 using PlayerIOClient;
 using PlayerIOClient.Internal;
-using Vault = PlayerIOClient.Internal.identifier105.identifier328;
-using HistoryEntry = PlayerIOClient.Internal.identifier105.identifier315;
+using Vault = PlayerIOClient.Internal.PlayerIOChannel.identifier328;
+using HistoryEntry = PlayerIOClient.Internal.PlayerIOChannel.identifier315;
 
 namespace WebService
 {
@@ -17,7 +17,7 @@ namespace WebService
     {
         public int Coins;
         public int VaultVersion = 1;
-        public List<identifier105.cloudVaultItem> Items = new List<identifier105.cloudVaultItem>();
+        public List<PlayerIOChannel.cloudVaultItem> Items = new List<PlayerIOChannel.cloudVaultItem>();
         public List<HistoryEntry> History = new List<HistoryEntry>();
     }
 
@@ -28,7 +28,7 @@ namespace WebService
         public string UserId;
         public string Provider;
         public int Coins;
-        public List<identifier105.cloudVaultUnlockItem> Items;
+        public List<PlayerIOChannel.cloudVaultUnlockItem> Items;
         public int Cents;
         public bool Paid;
         public bool Completed;
@@ -84,7 +84,7 @@ namespace WebService
 
         static Vault Contents(User user)
         {
-            return new Vault { identifier329 = user.VaultVersion.ToString(), identifier330 = user.Coins, identifier331 = new List<identifier105.cloudVaultItem>(user.Items) };
+            return new Vault { identifier329 = user.VaultVersion.ToString(), identifier330 = user.Coins, identifier331 = new List<PlayerIOChannel.cloudVaultItem>(user.Items) };
         }
 
         static Vault Changed(User user, int amount, string type, string reason, IEnumerable<string> itemKeys = null)
@@ -94,49 +94,49 @@ namespace WebService
             return Contents(user);
         }
 
-        static void AddItems(User user, List<identifier105.cloudVaultUnlockItem> items)
+        static void AddItems(User user, List<PlayerIOChannel.cloudVaultUnlockItem> items)
         {
             foreach (var item in items)
-                user.Items.Add(new identifier105.cloudVaultItem { Id = Guid.NewGuid().ToString("N"), ItemKey = item.ItemKey, PurchaseDate = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), Properties = item.Payload });
+                user.Items.Add(new PlayerIOChannel.cloudVaultItem { Id = Guid.NewGuid().ToString("N"), ItemKey = item.ItemKey, PurchaseDate = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), Properties = item.Payload });
         }
 
-        static List<identifier105.cloudVaultUnlockItem> ItemsOf(List<identifier105.cloudVaultUnlockItem> items)
+        static List<PlayerIOChannel.cloudVaultUnlockItem> ItemsOf(List<PlayerIOChannel.cloudVaultUnlockItem> items)
         {
-            return items ?? new List<identifier105.cloudVaultUnlockItem>();
+            return items ?? new List<PlayerIOChannel.cloudVaultUnlockItem>();
         }
 
         void RegisterVault()
         {
-            On<identifier105.identifier310, identifier105.identifier313>(160, (request, input) => {
+            On<PlayerIOChannel.identifier310, PlayerIOChannel.identifier313>(160, (request, input) => {
                 IEnumerable<HistoryEntry> page = request.User.History;
                 if (input.identifier312 > 0)
                     page = page.Skip((int)(input.identifier311 * input.identifier312)).Take((int)input.identifier312);
-                return new identifier105.identifier313 { identifier314 = page.ToList() };
+                return new PlayerIOChannel.identifier313 { identifier314 = page.ToList() };
             });
-            On<identifier105.identifier324, identifier105.identifier326>(163, (request, input) =>
-                new identifier105.identifier326 { identifier327 = Contents(request.User) });
-            On<identifier105.cloudVaultLoadMultipleArgs, identifier105.cloudVaultLoadMultipleOutput>(166, (request, input) => {
+            On<PlayerIOChannel.identifier324, PlayerIOChannel.identifier326>(163, (request, input) =>
+                new PlayerIOChannel.identifier326 { identifier327 = Contents(request.User) });
+            On<PlayerIOChannel.cloudVaultLoadMultipleArgs, PlayerIOChannel.cloudVaultLoadMultipleOutput>(166, (request, input) => {
                 User user = request.User;
                 var ids = input.Ids ?? new List<string>();
                 var consumed = user.Items.Where(item => ids.Contains(item.Id)).ToList();
                 if (consumed.Count != ids.Distinct().Count())
                     throw new ServiceError(ErrorCode.GeneralError, "No such items in the vault");
                 user.Items.RemoveAll(consumed.Contains);
-                return new identifier105.cloudVaultLoadMultipleOutput { VaultContents = Changed(user, 0, "consume", null, consumed.Select(item => item.ItemKey)) };
+                return new PlayerIOChannel.cloudVaultLoadMultipleOutput { VaultContents = Changed(user, 0, "consume", null, consumed.Select(item => item.ItemKey)) };
             });
-            On<identifier105.cloudVaultEarnArgs, identifier105.cloudVaultEarnOutput>(169, (request, input) => {
+            On<PlayerIOChannel.cloudVaultEarnArgs, PlayerIOChannel.cloudVaultEarnOutput>(169, (request, input) => {
                 User user = request.User;
                 user.Coins += (int)input.Amount;
-                return new identifier105.cloudVaultEarnOutput { VaultContents = Changed(user, (int)input.Amount, "credit", input.Reason) };
+                return new PlayerIOChannel.cloudVaultEarnOutput { VaultContents = Changed(user, (int)input.Amount, "credit", input.Reason) };
             });
-            On<identifier105.cloudVaultSpendArgs, identifier105.cloudVaultSpendOutput>(172, (request, input) => {
+            On<PlayerIOChannel.cloudVaultSpendArgs, PlayerIOChannel.cloudVaultSpendOutput>(172, (request, input) => {
                 User user = request.User;
                 if (input.Amount > user.Coins)
                     throw new ServiceError(ErrorCode.GeneralError, "Cannot debit " + input.Amount + " coins from a balance of " + user.Coins);
                 user.Coins -= (int)input.Amount;
-                return new identifier105.cloudVaultSpendOutput { VaultContents = Changed(user, -(int)input.Amount, "debit", input.Reason) };
+                return new PlayerIOChannel.cloudVaultSpendOutput { VaultContents = Changed(user, -(int)input.Amount, "debit", input.Reason) };
             });
-            On<identifier105.cloudVaultUnlockArgs, identifier105.cloudVaultUnlockOutput>(175, (request, input) => {
+            On<PlayerIOChannel.cloudVaultUnlockArgs, PlayerIOChannel.cloudVaultUnlockOutput>(175, (request, input) => {
                 User user = request.User;
                 var items = ItemsOf(input.Items);
                 int price = items.Sum(item => Prices.Find(item.ItemKey).coins);
@@ -145,16 +145,16 @@ namespace WebService
                 user.Coins -= price;
                 if (input.StoreItems)
                     AddItems(user, items);
-                return new identifier105.cloudVaultUnlockOutput { VaultContents = Changed(user, -price, "buy", null, items.Select(item => item.ItemKey)) };
+                return new PlayerIOChannel.cloudVaultUnlockOutput { VaultContents = Changed(user, -price, "buy", null, items.Select(item => item.ItemKey)) };
             });
-            On<identifier105.cloudVaultUnlockedArgs, identifier105.VaultBuyOutput>(178, (request, input) => {
+            On<PlayerIOChannel.cloudVaultUnlockedArgs, PlayerIOChannel.VaultBuyOutput>(178, (request, input) => {
                 User user = request.User;
                 var items = ItemsOf(input.Items);
                 AddItems(user, items);
-                return new identifier105.VaultBuyOutput { VaultContents = Changed(user, 0, "give", null, items.Select(item => item.ItemKey)) };
+                return new PlayerIOChannel.VaultBuyOutput { VaultContents = Changed(user, 0, "give", null, items.Select(item => item.ItemKey)) };
             });
-            On<identifier105.VaultBuyPaymentInput, identifier105.VaultBuyPaymentOutput>(181, (request, input) => {
-                var arguments = identifier29.Convert(input.ProviderArguments);
+            On<PlayerIOChannel.VaultBuyPaymentInput, PlayerIOChannel.VaultBuyPaymentOutput>(181, (request, input) => {
+                var arguments = KeyValuePairConverter.Convert(input.ProviderArguments);
                 var purchase = new Purchase { Id = Guid.NewGuid().ToString("N"), UserId = request.User.UserId, Provider = input.Provider, Items = ItemsOf(input.Items) };
                 if (arguments.TryGetValue("coinamount", out string coins)) {
                     purchase.Coins = int.Parse(coins);
@@ -169,11 +169,11 @@ namespace WebService
                 arguments["provider"] = input.Provider;
                 arguments["currency"] = Prices.currency;
                 arguments["price"] = purchase.Cents.ToString();
-                return new identifier105.VaultBuyPaymentOutput { ProviderArguments = identifier29.Convert(arguments) };
+                return new PlayerIOChannel.VaultBuyPaymentOutput { ProviderArguments = KeyValuePairConverter.Convert(arguments) };
             });
-            On<identifier105.VaultInventoryPaymentInput, identifier105.VaultInventoryPaymentOutput>(184, (request, input) => {
+            On<PlayerIOChannel.VaultInventoryPaymentInput, PlayerIOChannel.VaultInventoryPaymentOutput>(184, (request, input) => {
                 User user = request.User;
-                identifier29.Convert(input.ProviderArguments).TryGetValue("purchaseid", out string id);
+                KeyValuePairConverter.Convert(input.ProviderArguments).TryGetValue("purchaseid", out string id);
                 if (id == null || !Purchases.TryGetValue(id, out Purchase purchase) || purchase.UserId != user.UserId || purchase.Completed)
                     throw new ServiceError(ErrorCode.GeneralError, "No open purchase " + id);
                 if (!purchase.Paid)
@@ -185,16 +185,16 @@ namespace WebService
                 user.History[0].identifier321 = purchase.Id;
                 user.History[0].identifier322 = purchase.Cents.ToString();
                 var results = new Dictionary<string, string> { { "purchaseid", purchase.Id }, { "status", "paid" } };
-                return new identifier105.VaultInventoryPaymentOutput { ProviderResults = identifier29.Convert(results), VaultContents = vault };
+                return new PlayerIOChannel.VaultInventoryPaymentOutput { ProviderResults = KeyValuePairConverter.Convert(results), VaultContents = vault };
             });
-            On<identifier105.VaultServiceMessage, identifier105.VaultInventoryWantsServiceOutput>(200, (request, input) => {
+            On<PlayerIOChannel.VaultServiceMessage, PlayerIOChannel.VaultInventoryWantsServiceOutput>(200, (request, input) => {
                 User user = request.User;
                 PartnerTriggers.Add(new PartnerTrigger { PartnerId = user.PartnerId, UserId = user.UserId, Key = Require(input.Key, "key"), Count = input.Count });
-                return new identifier105.VaultInventoryWantsServiceOutput();
+                return new PlayerIOChannel.VaultInventoryWantsServiceOutput();
             });
-            On<identifier105.PayVaultRefreshInput, identifier105.PayVaultRefreshOutput>(203, (request, input) => {
+            On<PlayerIOChannel.PayVaultRefreshInput, PlayerIOChannel.PayVaultRefreshOutput>(203, (request, input) => {
                 request.User.PartnerId = Require(input.PartnerId, "partner id");
-                return new identifier105.PayVaultRefreshOutput();
+                return new PlayerIOChannel.PayVaultRefreshOutput();
             });
         }
     }

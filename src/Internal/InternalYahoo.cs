@@ -5,14 +5,14 @@ namespace PlayerIOClient.Internal {
     /// The signed-in user's Yahoo parts. Refresh keeps the social reply that Profiles and
     /// Relations read; the dialogs open in the page that hosts the game.
     /// </summary>
-    internal class identifier87 : Yahoo {
+    internal class InternalYahoo : Yahoo {
         private static int dialogCount;
-        private identifier105 channel;
+        private PlayerIOChannel channel;
         private YahooPayments payments;
         private YahooRelations relations;
         private YahooProfiles profiles;
-        internal identifier105.GetMyProfileOutput social;
-        public identifier87(identifier105 channel) {
+        internal PlayerIOChannel.GetMyProfileOutput social;
+        public InternalYahoo(PlayerIOChannel channel) {
             this.channel = channel;
             this.payments = new InternalYahooPayments(channel, this);
             this.relations = new InternalYahooRelations(channel, this);
@@ -33,7 +33,7 @@ namespace PlayerIOClient.Internal {
             }
         }
         public override void Refresh(Callback successCallback, Callback<PlayerIOError> errorCallback) {
-            this.channel.SocialRefresh(delegate(identifier105.GetMyProfileOutput output) {
+            this.channel.SocialRefresh(delegate(PlayerIOChannel.GetMyProfileOutput output) {
                 this.social = output;
                 this.profiles = new YahooProfiles(new YahooProfile(output.MyProfile));
                 if ((object)successCallback != null) {
@@ -46,7 +46,7 @@ namespace PlayerIOClient.Internal {
         /// arguments, token, receiver). The page answers with a string dictionary, sent with
         /// SendMessage to the receiver GameObject's DialogClosed, which hands it to the callback.
         /// </summary>
-        internal static void ShowDialog(string dialog, Dictionary<string, string> arguments, identifier105 channel, Callback<Dictionary<string, string>> callback) {
+        internal static void ShowDialog(string dialog, Dictionary<string, string> arguments, PlayerIOChannel channel, Callback<Dictionary<string, string>> callback) {
             DialogReceiver receiver = new GameObject("PlayerIO.Dialog." + (++dialogCount)).AddComponent<DialogReceiver>();
             receiver.Callback = callback;
             Application.ExternalCall("PlayerIO.showDialog", dialog, arguments, channel.Token, receiver.gameObject.name);

@@ -1,7 +1,7 @@
 namespace PlayerIOClient.Internal {
     using System;
     using System.Collections.Generic;
-    internal static class identifier102 {
+    internal static class ArrayConverter {
         /// <summary>
         /// Converts each element of an array into a list.
         /// </summary>
@@ -10,12 +10,12 @@ namespace PlayerIOClient.Internal {
         }
     }
 
-    internal static class identifier855 {
+    internal static class BuyItemInfoConverter {
         /// <summary>
         /// The item's named values as property messages holding strings.
         /// </summary>
-        public static List<identifier105.identifier228> GetProperties(BuyItemInfo item) {
-            return identifier29.GetObjectProperties(item.Data);
+        public static List<PlayerIOChannel.identifier228> GetProperties(BuyItemInfo item) {
+            return KeyValuePairConverter.GetObjectProperties(item.Data);
         }
     }
 }
