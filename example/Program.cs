@@ -37,11 +37,11 @@ public static class Program
         string name = "player" + Environment.TickCount % 100000;
         try {
             Run(error => channel.SimpleRegister("example", name, "secret", name + "@example.org", null, null, null, null, null, "unity", null,
-                output => { Console.WriteLine("registered " + output.identifier569); done = true; }, e => error(e)));
+                output => { Console.WriteLine("registered " + output.UserId); done = true; }, e => error(e)));
             Client client = null;
             Run(error => channel.SimpleConnect("example", name, "secret", null, "unity", null, output => {
-                Console.WriteLine("signed in " + output.identifier549 + ", players online: " + output.identifier553.PlayersOnline);
-                client = new Client(channel, output.identifier553, output.identifier552);
+                Console.WriteLine("signed in " + output.UserId + ", players online: " + output.PlayerInsightState.PlayersOnline);
+                client = new Client(channel, output.PlayerInsightState, output.PartnerId);
                 done = true;
             }, error));
             Run(error => client.PlayerInsight.SetSegments(new[] { "level:beginner" }, () => done = true, error));

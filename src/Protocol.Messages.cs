@@ -9,11 +9,11 @@ namespace PlayerIOClient
             /// <summary>
             /// Blocking form: returns the reply directly, with no callbacks.
             /// </summary>
-            public identifier406 NotificationsRegisterEndpoints(string lastVersion, System.Collections.Generic.List<PaymentProviderEndpoint> endpoints)
+            public NotificationsRegisterEndpointsOutput NotificationsRegisterEndpoints(string lastVersion, System.Collections.Generic.List<PaymentProviderEndpoint> endpoints)
             {
                 // Message number 216 identifies this request; it must stay the same in both
                 // overloads.
-                identifier406 output = Call<identifier403, identifier406, PlayerIOError>(216, new identifier403() { identifier404 = lastVersion, identifier405 = endpoints });
+                NotificationsRegisterEndpointsOutput output = Call<NotificationsRegisterEndpointsInput, NotificationsRegisterEndpointsOutput, PlayerIOError>(216, new NotificationsRegisterEndpointsInput() { LastVersion = lastVersion, Endpoints = endpoints });
 
 
                 return output;
@@ -23,67 +23,67 @@ namespace PlayerIOClient
             /// A null onSuccess is passed on as a null callback rather than wrapped, so Call sees
             /// no success handler at all; onError is passed through as given, null included.
             /// </summary>
-            public void NotificationsRegisterEndpoints(string lastVersion, System.Collections.Generic.List<PaymentProviderEndpoint> endpoints, Callback<identifier406> onSuccess, Callback<PlayerIOError> onError)
+            public void NotificationsRegisterEndpoints(string lastVersion, System.Collections.Generic.List<PaymentProviderEndpoint> endpoints, Callback<NotificationsRegisterEndpointsOutput> onSuccess, Callback<PlayerIOError> onError)
             {
                 // The message number 216 must match the blocking overload; both overloads of each
                 // call share one number, and changing one without the other sends the two paths to
                 // different handlers.
-                Call<identifier403, identifier406, PlayerIOError>(216, new identifier403() { identifier404 = lastVersion, identifier405 = endpoints }, (onSuccess == null ? null : o => { onSuccess((identifier406)o); }), onError);
+                Call<NotificationsRegisterEndpointsInput, NotificationsRegisterEndpointsOutput, PlayerIOError>(216, new NotificationsRegisterEndpointsInput() { LastVersion = lastVersion, Endpoints = endpoints }, (onSuccess == null ? null : o => { onSuccess((NotificationsRegisterEndpointsOutput)o); }), onError);
             }
 
             #endregion
 
             #region NotificationsSend
 
-            public void NotificationsSend(System.Collections.Generic.List<identifier412> notifications)
+            public void NotificationsSend(System.Collections.Generic.List<NotificationsOutgoingNotification> notifications)
             {
                 // The output is assigned but never returned, because this call's method returns
                 // nothing.
-                identifier417 output = Call<identifier410, identifier417, PlayerIOError>(219, new identifier410() { identifier411 = notifications });
+                NotificationsSendOutput output = Call<NotificationsSendInput, NotificationsSendOutput, PlayerIOError>(219, new NotificationsSendInput() { Notifications = notifications });
             }
 
-            public void NotificationsSend(System.Collections.Generic.List<identifier412> notifications, Callback onSuccess, Callback<PlayerIOError> onError)
+            public void NotificationsSend(System.Collections.Generic.List<NotificationsOutgoingNotification> notifications, Callback onSuccess, Callback<PlayerIOError> onError)
             {
                 // The output is ignored here; onSuccess takes no arguments, so the reply only
                 // signals that the call finished.
-                Call<identifier410, identifier417, PlayerIOError>(219, new identifier410() { identifier411 = notifications }, (onSuccess == null ? null : o => { onSuccess(); }), onError);
+                Call<NotificationsSendInput, NotificationsSendOutput, PlayerIOError>(219, new NotificationsSendInput() { Notifications = notifications }, (onSuccess == null ? null : o => { onSuccess(); }), onError);
             }
 
             #endregion
 
             #region NotificationsToggleEndpoints
 
-            public identifier426 NotificationsToggleEndpoints(string lastVersion, System.Collections.Generic.List<identifier423> endpoints, bool enabled)
+            public NotificationsToggleEndpointsOutput NotificationsToggleEndpoints(string lastVersion, System.Collections.Generic.List<NotificationEndpointId> endpoints, bool enabled)
             {
                 // Enabled applies to every endpoint in the list in one request.
-                identifier426 output = Call<identifier419, identifier426, PlayerIOError>(222, new identifier419() { identifier420 = lastVersion, identifier421 = endpoints, identifier422 = enabled });
+                NotificationsToggleEndpointsOutput output = Call<NotificationsToggleEndpointsInput, NotificationsToggleEndpointsOutput, PlayerIOError>(222, new NotificationsToggleEndpointsInput() { LastVersion = lastVersion, Endpoints = endpoints, Enabled = enabled });
 
 
                 return output;
             }
 
-            public void NotificationsToggleEndpoints(string lastVersion, System.Collections.Generic.List<identifier423> endpoints, bool enabled, Callback<identifier426> onSuccess, Callback<PlayerIOError> onError)
+            public void NotificationsToggleEndpoints(string lastVersion, System.Collections.Generic.List<NotificationEndpointId> endpoints, bool enabled, Callback<NotificationsToggleEndpointsOutput> onSuccess, Callback<PlayerIOError> onError)
             {
-                Call<identifier419, identifier426, PlayerIOError>(222, new identifier419() { identifier420 = lastVersion, identifier421 = endpoints, identifier422 = enabled }, (onSuccess == null ? null : o => { onSuccess((identifier426)o); }), onError);
+                Call<NotificationsToggleEndpointsInput, NotificationsToggleEndpointsOutput, PlayerIOError>(222, new NotificationsToggleEndpointsInput() { LastVersion = lastVersion, Endpoints = endpoints, Enabled = enabled }, (onSuccess == null ? null : o => { onSuccess((NotificationsToggleEndpointsOutput)o); }), onError);
             }
 
             #endregion
 
             #region NotificationsDeleteEndpoints
 
-            public GetSegmentsGrantInfo_internal NotificationsDeleteEndpoints(string lastVersion, System.Collections.Generic.List<identifier423> endpoints)
+            public GetSegmentsGrantInfo_internal NotificationsDeleteEndpoints(string lastVersion, System.Collections.Generic.List<NotificationEndpointId> endpoints)
             {
                 // The same LastVersion and endpoint list shape as the toggle call, under message
                 // number 225.
-                GetSegmentsGrantInfo_internal output = Call<identifier430, GetSegmentsGrantInfo_internal, PlayerIOError>(225, new identifier430() { identifier431 = lastVersion, identifier432 = endpoints });
+                GetSegmentsGrantInfo_internal output = Call<NotificationsDeleteEndpointsInput, GetSegmentsGrantInfo_internal, PlayerIOError>(225, new NotificationsDeleteEndpointsInput() { LastVersion = lastVersion, Endpoints = endpoints });
 
 
                 return output;
             }
 
-            public void NotificationsDeleteEndpoints(string lastVersion, System.Collections.Generic.List<identifier423> endpoints, Callback<GetSegmentsGrantInfo_internal> onSuccess, Callback<PlayerIOError> onError)
+            public void NotificationsDeleteEndpoints(string lastVersion, System.Collections.Generic.List<NotificationEndpointId> endpoints, Callback<GetSegmentsGrantInfo_internal> onSuccess, Callback<PlayerIOError> onError)
             {
-                Call<identifier430, GetSegmentsGrantInfo_internal, PlayerIOError>(225, new identifier430() { identifier431 = lastVersion, identifier432 = endpoints }, (onSuccess == null ? null : o => { onSuccess((GetSegmentsGrantInfo_internal)o); }), onError);
+                Call<NotificationsDeleteEndpointsInput, GetSegmentsGrantInfo_internal, PlayerIOError>(225, new NotificationsDeleteEndpointsInput() { LastVersion = lastVersion, Endpoints = endpoints }, (onSuccess == null ? null : o => { onSuccess((GetSegmentsGrantInfo_internal)o); }), onError);
             }
 
             #endregion
@@ -144,114 +144,114 @@ namespace PlayerIOClient
 
             #region AchievementsRefresh
 
-            public identifier464 AchievementsRefresh(string lastVersion)
+            public AchievementsRefreshOutput AchievementsRefresh(string lastVersion)
             {
                 // LastVersion is sent as given; this method does not compare or store it.
-                identifier464 output = Call<identifier462, identifier464, PlayerIOError>(271, new identifier462() { DefillCode = lastVersion });
+                AchievementsRefreshOutput output = Call<AchievementsRefreshInput, AchievementsRefreshOutput, PlayerIOError>(271, new AchievementsRefreshInput() { DefillCode = lastVersion });
 
 
                 return output;
             }
 
-            public void AchievementsRefresh(string lastVersion, Callback<identifier464> onSuccess, Callback<PlayerIOError> onError)
+            public void AchievementsRefresh(string lastVersion, Callback<AchievementsRefreshOutput> onSuccess, Callback<PlayerIOError> onError)
             {
-                Call<identifier462, identifier464, PlayerIOError>(271, new identifier462() { DefillCode = lastVersion }, (onSuccess == null ? null : o => { onSuccess((identifier464)o); }), onError);
+                Call<AchievementsRefreshInput, AchievementsRefreshOutput, PlayerIOError>(271, new AchievementsRefreshInput() { DefillCode = lastVersion }, (onSuccess == null ? null : o => { onSuccess((AchievementsRefreshOutput)o); }), onError);
             }
 
             #endregion
 
             #region AchievementsLoad
 
-            public System.Collections.Generic.List<identifier480> AchievementsLoad(System.Collections.Generic.List<string> userIds)
+            public System.Collections.Generic.List<AchievementsProgress> AchievementsLoad(System.Collections.Generic.List<string> userIds)
             {
-                identifier478 output = Call<identifier476, identifier478, PlayerIOError>(274, new identifier476() { identifier477 = userIds });
+                AchievementsLoadOutput output = Call<AchievementsLoadInput, AchievementsLoadOutput, PlayerIOError>(274, new AchievementsLoadInput() { UserIds = userIds });
 
 
                 // Only Progresses is returned; the rest of AchievementsLoadOutput is dropped, so
                 // callers never see other fields of the reply.
-                return output.identifier479;
+                return output.Progresses;
             }
 
-            public void AchievementsLoad(System.Collections.Generic.List<string> userIds, Callback<System.Collections.Generic.List<identifier480>> onSuccess, Callback<PlayerIOError> onError)
+            public void AchievementsLoad(System.Collections.Generic.List<string> userIds, Callback<System.Collections.Generic.List<AchievementsProgress>> onSuccess, Callback<PlayerIOError> onError)
             {
                 // The success callback receives only the Progresses list, not the whole output
                 // object, matching the blocking overload's return value.
-                Call<identifier476, identifier478, PlayerIOError>(274, new identifier476() { identifier477 = userIds }, (onSuccess == null ? null : o => { onSuccess(((identifier478)o).identifier479); }), onError);
+                Call<AchievementsLoadInput, AchievementsLoadOutput, PlayerIOError>(274, new AchievementsLoadInput() { UserIds = userIds }, (onSuccess == null ? null : o => { onSuccess(((AchievementsLoadOutput)o).Progresses); }), onError);
             }
 
             #endregion
 
             #region AchievementsProgressSet
 
-            public identifier487 AchievementsProgressSet(string achievementId, int progress)
+            public AchievementsProgressSetOutput AchievementsProgressSet(string achievementId, int progress)
             {
                 // Progress sets the value outright; compare AchievementsProgressAdd, which sends a
                 // delta, and AchievementsProgressMax.
-                identifier487 output = Call<identifier484, identifier487, PlayerIOError>(277, new identifier484() { identifier485 = achievementId, identifier486 = progress });
+                AchievementsProgressSetOutput output = Call<AchievementsProgressSetInput, AchievementsProgressSetOutput, PlayerIOError>(277, new AchievementsProgressSetInput() { AchievementId = achievementId, Progress = progress });
 
 
                 return output;
             }
 
-            public void AchievementsProgressSet(string achievementId, int progress, Callback<identifier487> onSuccess, Callback<PlayerIOError> onError)
+            public void AchievementsProgressSet(string achievementId, int progress, Callback<AchievementsProgressSetOutput> onSuccess, Callback<PlayerIOError> onError)
             {
-                Call<identifier484, identifier487, PlayerIOError>(277, new identifier484() { identifier485 = achievementId, identifier486 = progress }, (onSuccess == null ? null : o => { onSuccess((identifier487)o); }), onError);
+                Call<AchievementsProgressSetInput, AchievementsProgressSetOutput, PlayerIOError>(277, new AchievementsProgressSetInput() { AchievementId = achievementId, Progress = progress }, (onSuccess == null ? null : o => { onSuccess((AchievementsProgressSetOutput)o); }), onError);
             }
 
             #endregion
 
             #region AchievementsProgressAdd
 
-            public identifier494 AchievementsProgressAdd(string achievementId, int progressDelta)
+            public AchievementsProgressAddOutput AchievementsProgressAdd(string achievementId, int progressDelta)
             {
                 // ProgressDelta is an int, so a negative delta is sent as given with no check
                 // here.
-                identifier494 output = Call<identifier491, identifier494, PlayerIOError>(280, new identifier491() { identifier492 = achievementId, identifier493 = progressDelta });
+                AchievementsProgressAddOutput output = Call<AchievementsProgressAddInput, AchievementsProgressAddOutput, PlayerIOError>(280, new AchievementsProgressAddInput() { AchievementId = achievementId, ProgressDelta = progressDelta });
 
 
                 return output;
             }
 
-            public void AchievementsProgressAdd(string achievementId, int progressDelta, Callback<identifier494> onSuccess, Callback<PlayerIOError> onError)
+            public void AchievementsProgressAdd(string achievementId, int progressDelta, Callback<AchievementsProgressAddOutput> onSuccess, Callback<PlayerIOError> onError)
             {
-                Call<identifier491, identifier494, PlayerIOError>(280, new identifier491() { identifier492 = achievementId, identifier493 = progressDelta }, (onSuccess == null ? null : o => { onSuccess((identifier494)o); }), onError);
+                Call<AchievementsProgressAddInput, AchievementsProgressAddOutput, PlayerIOError>(280, new AchievementsProgressAddInput() { AchievementId = achievementId, ProgressDelta = progressDelta }, (onSuccess == null ? null : o => { onSuccess((AchievementsProgressAddOutput)o); }), onError);
             }
 
             #endregion
 
             #region AchievementsProgressMax
 
-            public identifier501 AchievementsProgressMax(string achievementId, int progress)
+            public AchievementsProgressMaxOutput AchievementsProgressMax(string achievementId, int progress)
             {
                 // Same input shape as AchievementsProgressSet but a different message number, 283,
                 // which decides how the server treats Progress.
-                identifier501 output = Call<identifier498, identifier501, PlayerIOError>(283, new identifier498() { identifier499 = achievementId, identifier500 = progress });
+                AchievementsProgressMaxOutput output = Call<AchievementsProgressMaxInput, AchievementsProgressMaxOutput, PlayerIOError>(283, new AchievementsProgressMaxInput() { AchievementId = achievementId, Progress = progress });
 
 
                 return output;
             }
 
-            public void AchievementsProgressMax(string achievementId, int progress, Callback<identifier501> onSuccess, Callback<PlayerIOError> onError)
+            public void AchievementsProgressMax(string achievementId, int progress, Callback<AchievementsProgressMaxOutput> onSuccess, Callback<PlayerIOError> onError)
             {
-                Call<identifier498, identifier501, PlayerIOError>(283, new identifier498() { identifier499 = achievementId, identifier500 = progress }, (onSuccess == null ? null : o => { onSuccess((identifier501)o); }), onError);
+                Call<AchievementsProgressMaxInput, AchievementsProgressMaxOutput, PlayerIOError>(283, new AchievementsProgressMaxInput() { AchievementId = achievementId, Progress = progress }, (onSuccess == null ? null : o => { onSuccess((AchievementsProgressMaxOutput)o); }), onError);
             }
 
             #endregion
 
             #region AchievementsProgressComplete
 
-            public identifier507 AchievementsProgressComplete(string achievementId)
+            public AchievementsProgressCompleteOutput AchievementsProgressComplete(string achievementId)
             {
                 // Only the achievement id is sent; no progress value travels with this request.
-                identifier507 output = Call<identifier505, identifier507, PlayerIOError>(286, new identifier505() { identifier506 = achievementId });
+                AchievementsProgressCompleteOutput output = Call<AchievementsProgressCompleteInput, AchievementsProgressCompleteOutput, PlayerIOError>(286, new AchievementsProgressCompleteInput() { AchievementId = achievementId });
 
 
                 return output;
             }
 
-            public void AchievementsProgressComplete(string achievementId, Callback<identifier507> onSuccess, Callback<PlayerIOError> onError)
+            public void AchievementsProgressComplete(string achievementId, Callback<AchievementsProgressCompleteOutput> onSuccess, Callback<PlayerIOError> onError)
             {
-                Call<identifier505, identifier507, PlayerIOError>(286, new identifier505() { identifier506 = achievementId }, (onSuccess == null ? null : o => { onSuccess((identifier507)o); }), onError);
+                Call<AchievementsProgressCompleteInput, AchievementsProgressCompleteOutput, PlayerIOError>(286, new AchievementsProgressCompleteInput() { AchievementId = achievementId }, (onSuccess == null ? null : o => { onSuccess((AchievementsProgressCompleteOutput)o); }), onError);
             }
 
             #endregion
@@ -261,17 +261,17 @@ namespace PlayerIOClient
             public PlayerInsightState PlayerInsightRefresh()
             {
                 // The input has no fields; message number 301 alone selects the request.
-                identifier512 output = Call<identifier511, identifier512, PlayerIOError>(301, new identifier511() {  });
+                PlayerInsightRefreshOutput output = Call<PlayerInsightRefreshInput, PlayerInsightRefreshOutput, PlayerIOError>(301, new PlayerInsightRefreshInput() {  });
 
 
                 // Only Segments is returned from the reply; any other output field is discarded.
-                return output.identifier513;
+                return output.State;
             }
 
             public void PlayerInsightRefresh(Callback<PlayerInsightState> onSuccess, Callback<PlayerIOError> onError)
             {
                 // As in the blocking overload, only the Segments of the reply reach the caller.
-                Call<identifier511, identifier512, PlayerIOError>(301, new identifier511() {  }, (onSuccess == null ? null : o => { onSuccess(((identifier512)o).identifier513); }), onError);
+                Call<PlayerInsightRefreshInput, PlayerInsightRefreshOutput, PlayerIOError>(301, new PlayerInsightRefreshInput() {  }, (onSuccess == null ? null : o => { onSuccess(((PlayerInsightRefreshOutput)o).State); }), onError);
             }
 
             #endregion
@@ -280,19 +280,19 @@ namespace PlayerIOClient
 
             public PlayerInsightState PlayerInsightSetSegments(System.Collections.Generic.List<string> segments)
             {
-                identifier517 output = Call<identifier515, identifier517, PlayerIOError>(304, new identifier515() { identifier516 = segments });
+                PlayerInsightSetSegmentsOutput output = Call<PlayerInsightSetSegmentsInput, PlayerInsightSetSegmentsOutput, PlayerIOError>(304, new PlayerInsightSetSegmentsInput() { Segments = segments });
 
 
                 // The reply's Segments are returned rather than the list sent in, so the caller
                 // sees what the server holds after the update.
-                return output.identifier518;
+                return output.State;
             }
 
             public void PlayerInsightSetSegments(System.Collections.Generic.List<string> segments, Callback<PlayerInsightState> onSuccess, Callback<PlayerIOError> onError)
             {
                 // The callback gets the Segments from the reply, the same value the blocking
                 // overload returns.
-                Call<identifier515, identifier517, PlayerIOError>(304, new identifier515() { identifier516 = segments }, (onSuccess == null ? null : o => { onSuccess(((identifier517)o).identifier518); }), onError);
+                Call<PlayerInsightSetSegmentsInput, PlayerInsightSetSegmentsOutput, PlayerIOError>(304, new PlayerInsightSetSegmentsInput() { Segments = segments }, (onSuccess == null ? null : o => { onSuccess(((PlayerInsightSetSegmentsOutput)o).State); }), onError);
             }
 
             #endregion
@@ -302,27 +302,27 @@ namespace PlayerIOClient
             public void PlayerInsightTrackInvitedBy(string invitingUserId, string invitationChannel)
             {
                 // The output is discarded because this method returns nothing.
-                identifier523 output = Call<identifier520, identifier523, PlayerIOError>(307, new identifier520() { identifier521 = invitingUserId, identifier522 = invitationChannel });
+                PlayerInsightTrackInvitedByOutput output = Call<PlayerInsightTrackInvitedByInput, PlayerInsightTrackInvitedByOutput, PlayerIOError>(307, new PlayerInsightTrackInvitedByInput() { InvitingUserId = invitingUserId, InvitationChannel = invitationChannel });
             }
 
             public void PlayerInsightTrackInvitedBy(string invitingUserId, string invitationChannel, Callback onSuccess, Callback<PlayerIOError> onError)
             {
-                Call<identifier520, identifier523, PlayerIOError>(307, new identifier520() { identifier521 = invitingUserId, identifier522 = invitationChannel }, (onSuccess == null ? null : o => { onSuccess(); }), onError);
+                Call<PlayerInsightTrackInvitedByInput, PlayerInsightTrackInvitedByOutput, PlayerIOError>(307, new PlayerInsightTrackInvitedByInput() { InvitingUserId = invitingUserId, InvitationChannel = invitationChannel }, (onSuccess == null ? null : o => { onSuccess(); }), onError);
             }
 
             #endregion
 
             #region PlayerInsightTrackEvents
 
-            public void PlayerInsightTrackEvents(System.Collections.Generic.List<identifier527> events)
+            public void PlayerInsightTrackEvents(System.Collections.Generic.List<PlayerInsightEvent> events)
             {
                 // Events are passed as the list itself; an empty list is still sent.
-                identifier530 output = Call<identifier525, identifier530, PlayerIOError>(311, new identifier525() { identifier526 = events });
+                PlayerInsightTrackEventsOutput output = Call<PlayerInsightTrackEventsInput, PlayerInsightTrackEventsOutput, PlayerIOError>(311, new PlayerInsightTrackEventsInput() { Events = events });
             }
 
-            public void PlayerInsightTrackEvents(System.Collections.Generic.List<identifier527> events, Callback onSuccess, Callback<PlayerIOError> onError)
+            public void PlayerInsightTrackEvents(System.Collections.Generic.List<PlayerInsightEvent> events, Callback onSuccess, Callback<PlayerIOError> onError)
             {
-                Call<identifier525, identifier530, PlayerIOError>(311, new identifier525() { identifier526 = events }, (onSuccess == null ? null : o => { onSuccess(); }), onError);
+                Call<PlayerInsightTrackEventsInput, PlayerInsightTrackEventsOutput, PlayerIOError>(311, new PlayerInsightTrackEventsInput() { Events = events }, (onSuccess == null ? null : o => { onSuccess(); }), onError);
             }
 
             #endregion
@@ -332,12 +332,12 @@ namespace PlayerIOClient
             public void PlayerInsightTrackExternalPayment(string currency, int amount)
             {
                 // Amount is an int with no range check here.
-                identifier535 output = Call<identifier532, identifier535, PlayerIOError>(314, new identifier532() { identifier533 = currency, identifier534 = amount });
+                PlayerInsightTrackExternalPaymentOutput output = Call<PlayerInsightTrackExternalPaymentInput, PlayerInsightTrackExternalPaymentOutput, PlayerIOError>(314, new PlayerInsightTrackExternalPaymentInput() { Currency = currency, Amount = amount });
             }
 
             public void PlayerInsightTrackExternalPayment(string currency, int amount, Callback onSuccess, Callback<PlayerIOError> onError)
             {
-                Call<identifier532, identifier535, PlayerIOError>(314, new identifier532() { identifier533 = currency, identifier534 = amount }, (onSuccess == null ? null : o => { onSuccess(); }), onError);
+                Call<PlayerInsightTrackExternalPaymentInput, PlayerInsightTrackExternalPaymentOutput, PlayerIOError>(314, new PlayerInsightTrackExternalPaymentInput() { Currency = currency, Amount = amount }, (onSuccess == null ? null : o => { onSuccess(); }), onError);
             }
 
             #endregion
@@ -347,44 +347,44 @@ namespace PlayerIOClient
             public void PlayerInsightSessionKeepAlive()
             {
                 // The input has no fields; message number 317 alone selects the request.
-                identifier538 output = Call<identifier537, identifier538, PlayerIOError>(317, new identifier537() {  });
+                PlayerInsightSessionKeepAliveOutput output = Call<PlayerInsightSessionKeepAliveInput, PlayerInsightSessionKeepAliveOutput, PlayerIOError>(317, new PlayerInsightSessionKeepAliveInput() {  });
             }
 
             public void PlayerInsightSessionKeepAlive(Callback onSuccess, Callback<PlayerIOError> onError)
             {
-                Call<identifier537, identifier538, PlayerIOError>(317, new identifier537() {  }, (onSuccess == null ? null : o => { onSuccess(); }), onError);
+                Call<PlayerInsightSessionKeepAliveInput, PlayerInsightSessionKeepAliveOutput, PlayerIOError>(317, new PlayerInsightSessionKeepAliveInput() {  }, (onSuccess == null ? null : o => { onSuccess(); }), onError);
             }
 
             #endregion
 
             #region SimpleConnect
 
-            public identifier547 SimpleConnect(string gameId, string usernameOrEmail, string password, System.Collections.Generic.List<string> playerInsightSegments, string clientAPI, System.Collections.Generic.Dictionary<string,string> clientInfo)
+            public SimpleConnectOutput SimpleConnect(string gameId, string usernameOrEmail, string password, System.Collections.Generic.List<string> playerInsightSegments, string clientAPI, System.Collections.Generic.Dictionary<string,string> clientInfo)
             {
                 // ClientInfo goes through RecordHelper.Convert while PlayerInsightSegments is
                 // passed as the list itself.
-                identifier547 output = Call<identifier540, identifier547, PlayerIOError>(400, new identifier540() { identifier541 = gameId, identifier542 = usernameOrEmail, identifier543 = password, identifier544 = playerInsightSegments, identifier545 = clientAPI, identifier546 = KeyValuePairConverter.Convert(clientInfo) });
+                SimpleConnectOutput output = Call<SimpleConnectInput, SimpleConnectOutput, PlayerIOError>(400, new SimpleConnectInput() { GameId = gameId, UsernameOrEmail = usernameOrEmail, Password = password, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = KeyValuePairConverter.Convert(clientInfo) });
 
 
                 return output;
             }
 
-            public void SimpleConnect(string gameId, string usernameOrEmail, string password, System.Collections.Generic.List<string> playerInsightSegments, string clientAPI, System.Collections.Generic.Dictionary<string,string> clientInfo, Callback<identifier547> onSuccess, Callback<PlayerIOError> onError)
+            public void SimpleConnect(string gameId, string usernameOrEmail, string password, System.Collections.Generic.List<string> playerInsightSegments, string clientAPI, System.Collections.Generic.Dictionary<string,string> clientInfo, Callback<SimpleConnectOutput> onSuccess, Callback<PlayerIOError> onError)
             {
                 // The same fields and message number 400 as the blocking overload; keep the two
                 // lists of fields identical.
-                Call<identifier540, identifier547, PlayerIOError>(400, new identifier540() { identifier541 = gameId, identifier542 = usernameOrEmail, identifier543 = password, identifier544 = playerInsightSegments, identifier545 = clientAPI, identifier546 = KeyValuePairConverter.Convert(clientInfo) }, (onSuccess == null ? null : o => { onSuccess((identifier547)o); }), onError);
+                Call<SimpleConnectInput, SimpleConnectOutput, PlayerIOError>(400, new SimpleConnectInput() { GameId = gameId, UsernameOrEmail = usernameOrEmail, Password = password, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = KeyValuePairConverter.Convert(clientInfo) }, (onSuccess == null ? null : o => { onSuccess((SimpleConnectOutput)o); }), onError);
             }
 
             #endregion
 
             #region SimpleRegister
 
-            public identifier567 SimpleRegister(string gameId, string username, string password, string email, string captchaKey, string captchaValue, System.Collections.Generic.Dictionary<string,string> extraData, string partnerId, System.Collections.Generic.List<string> playerInsightSegments, string clientAPI, System.Collections.Generic.Dictionary<string,string> clientInfo)
+            public SimpleRegisterOutput SimpleRegister(string gameId, string username, string password, string email, string captchaKey, string captchaValue, System.Collections.Generic.Dictionary<string,string> extraData, string partnerId, System.Collections.Generic.List<string> playerInsightSegments, string clientAPI, System.Collections.Generic.Dictionary<string,string> clientInfo)
             {
                 // The third type argument to Call is PlayerIORegistrationError, unlike every other
                 // call in this file; keep it in step with the callback overload below.
-                identifier567 output = Call<identifier555, identifier567, PlayerIORegistrationError>(403, new identifier555() { identifier556 = gameId, identifier557 = username, identifier558 = password, identifier559 = email, identifier560 = captchaKey, identifier561 = captchaValue, identifier562 = KeyValuePairConverter.Convert(extraData), identifier563 = partnerId, identifier564 = playerInsightSegments, identifier565 = clientAPI, identifier566 = KeyValuePairConverter.Convert(clientInfo) });
+                SimpleRegisterOutput output = Call<SimpleRegisterInput, SimpleRegisterOutput, PlayerIORegistrationError>(403, new SimpleRegisterInput() { GameId = gameId, Username = username, Password = password, Email = email, CaptchaKey = captchaKey, CaptchaValue = captchaValue, ExtraData = KeyValuePairConverter.Convert(extraData), PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = KeyValuePairConverter.Convert(clientInfo) });
 
 
                 return output;
@@ -396,11 +396,11 @@ namespace PlayerIOClient
             /// overloads must use the same error type argument or the two paths would report
             /// failures differently.
             /// </summary>
-            public void SimpleRegister(string gameId, string username, string password, string email, string captchaKey, string captchaValue, System.Collections.Generic.Dictionary<string,string> extraData, string partnerId, System.Collections.Generic.List<string> playerInsightSegments, string clientAPI, System.Collections.Generic.Dictionary<string,string> clientInfo, Callback<identifier567> onSuccess, Callback<PlayerIORegistrationError> onError)
+            public void SimpleRegister(string gameId, string username, string password, string email, string captchaKey, string captchaValue, System.Collections.Generic.Dictionary<string,string> extraData, string partnerId, System.Collections.Generic.List<string> playerInsightSegments, string clientAPI, System.Collections.Generic.Dictionary<string,string> clientInfo, Callback<SimpleRegisterOutput> onSuccess, Callback<PlayerIORegistrationError> onError)
             {
                 // ExtraData and ClientInfo are both converted by RecordHelper.Convert; the other
                 // arguments are copied as given.
-                Call<identifier555, identifier567, PlayerIORegistrationError>(403, new identifier555() { identifier556 = gameId, identifier557 = username, identifier558 = password, identifier559 = email, identifier560 = captchaKey, identifier561 = captchaValue, identifier562 = KeyValuePairConverter.Convert(extraData), identifier563 = partnerId, identifier564 = playerInsightSegments, identifier565 = clientAPI, identifier566 = KeyValuePairConverter.Convert(clientInfo) }, (onSuccess == null ? null : o => { onSuccess((identifier567)o); }), onError);
+                Call<SimpleRegisterInput, SimpleRegisterOutput, PlayerIORegistrationError>(403, new SimpleRegisterInput() { GameId = gameId, Username = username, Password = password, Email = email, CaptchaKey = captchaKey, CaptchaValue = captchaValue, ExtraData = KeyValuePairConverter.Convert(extraData), PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = KeyValuePairConverter.Convert(clientInfo) }, (onSuccess == null ? null : o => { onSuccess((SimpleRegisterOutput)o); }), onError);
             }
 
             #endregion
@@ -410,33 +410,33 @@ namespace PlayerIOClient
             public void SimpleRecoverPassword(string gameId, string usernameOrEmail)
             {
                 // Only success or failure matters here; the output is not returned.
-                identifier585 output = Call<identifier582, identifier585, PlayerIOError>(406, new identifier582() { identifier583 = gameId, identifier584 = usernameOrEmail });
+                SimpleRecoverPasswordOutput output = Call<SimpleRecoverPasswordInput, SimpleRecoverPasswordOutput, PlayerIOError>(406, new SimpleRecoverPasswordInput() { GameId = gameId, UsernameOrEmail = usernameOrEmail });
             }
 
             public void SimpleRecoverPassword(string gameId, string usernameOrEmail, Callback onSuccess, Callback<PlayerIOError> onError)
             {
                 // onSuccess takes no arguments because the reply carries nothing the caller
                 // receives.
-                Call<identifier582, identifier585, PlayerIOError>(406, new identifier582() { identifier583 = gameId, identifier584 = usernameOrEmail }, (onSuccess == null ? null : o => { onSuccess(); }), onError);
+                Call<SimpleRecoverPasswordInput, SimpleRecoverPasswordOutput, PlayerIOError>(406, new SimpleRecoverPasswordInput() { GameId = gameId, UsernameOrEmail = usernameOrEmail }, (onSuccess == null ? null : o => { onSuccess(); }), onError);
             }
 
             #endregion
 
             #region KongregateConnect
 
-            public identifier594 KongregateConnect(string gameId, string userId, string gameAuthToken, System.Collections.Generic.List<string> playerInsightSegments, string clientAPI, System.Collections.Generic.Dictionary<string,string> clientInfo)
+            public KongregateConnectOutput KongregateConnect(string gameId, string userId, string gameAuthToken, System.Collections.Generic.List<string> playerInsightSegments, string clientAPI, System.Collections.Generic.Dictionary<string,string> clientInfo)
             {
                 // Message number 412; the user id and game auth token are sent as given, with no
                 // checks in this method.
-                identifier594 output = Call<identifier587, identifier594, PlayerIOError>(412, new identifier587() { identifier588 = gameId, identifier589 = userId, identifier590 = gameAuthToken, identifier591 = playerInsightSegments, identifier592 = clientAPI, identifier593 = KeyValuePairConverter.Convert(clientInfo) });
+                KongregateConnectOutput output = Call<KongregateConnectInput, KongregateConnectOutput, PlayerIOError>(412, new KongregateConnectInput() { GameId = gameId, UserId = userId, GameAuthToken = gameAuthToken, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = KeyValuePairConverter.Convert(clientInfo) });
 
 
                 return output;
             }
 
-            public void KongregateConnect(string gameId, string userId, string gameAuthToken, System.Collections.Generic.List<string> playerInsightSegments, string clientAPI, System.Collections.Generic.Dictionary<string,string> clientInfo, Callback<identifier594> onSuccess, Callback<PlayerIOError> onError)
+            public void KongregateConnect(string gameId, string userId, string gameAuthToken, System.Collections.Generic.List<string> playerInsightSegments, string clientAPI, System.Collections.Generic.Dictionary<string,string> clientInfo, Callback<KongregateConnectOutput> onSuccess, Callback<PlayerIOError> onError)
             {
-                Call<identifier587, identifier594, PlayerIOError>(412, new identifier587() { identifier588 = gameId, identifier589 = userId, identifier590 = gameAuthToken, identifier591 = playerInsightSegments, identifier592 = clientAPI, identifier593 = KeyValuePairConverter.Convert(clientInfo) }, (onSuccess == null ? null : o => { onSuccess((identifier594)o); }), onError);
+                Call<KongregateConnectInput, KongregateConnectOutput, PlayerIOError>(412, new KongregateConnectInput() { GameId = gameId, UserId = userId, GameAuthToken = gameAuthToken, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = KeyValuePairConverter.Convert(clientInfo) }, (onSuccess == null ? null : o => { onSuccess((KongregateConnectOutput)o); }), onError);
             }
 
             #endregion
@@ -447,7 +447,7 @@ namespace PlayerIOClient
             {
                 // Width and height are sent unchecked; zero or negative sizes go to the server as
                 // they are.
-                V_GetBackdropResponse output = Call<identifier601, V_GetBackdropResponse, PlayerIOError>(415, new identifier601() { identifier602 = gameId, identifier603 = width, identifier604 = height });
+                V_GetBackdropResponse output = Call<V_GetBackdrop, V_GetBackdropResponse, PlayerIOError>(415, new V_GetBackdrop() { GameId = gameId, Width = width, Height = height });
 
 
                 return output;
@@ -455,7 +455,7 @@ namespace PlayerIOClient
 
             public void SimpleGetCaptcha(string gameId, int width, int height, Callback<V_GetBackdropResponse> onSuccess, Callback<PlayerIOError> onError)
             {
-                Call<identifier601, V_GetBackdropResponse, PlayerIOError>(415, new identifier601() { identifier602 = gameId, identifier603 = width, identifier604 = height }, (onSuccess == null ? null : o => { onSuccess((V_GetBackdropResponse)o); }), onError);
+                Call<V_GetBackdrop, V_GetBackdropResponse, PlayerIOError>(415, new V_GetBackdrop() { GameId = gameId, Width = width, Height = height }, (onSuccess == null ? null : o => { onSuccess((V_GetBackdropResponse)o); }), onError);
             }
 
             #endregion
@@ -499,38 +499,38 @@ namespace PlayerIOClient
 
             #region SimpleUserGetSecureLoginInfo
 
-            public identifier641 SimpleUserGetSecureLoginInfo()
+            public SimpleUserGetSecureLoginInfoOutput SimpleUserGetSecureLoginInfo()
             {
                 // The input has no fields; the request is identified by message number 424 alone.
-                identifier641 output = Call<identifier640, identifier641, PlayerIOError>(424, new identifier640() {  });
+                SimpleUserGetSecureLoginInfoOutput output = Call<SimpleUserGetSecureLoginInfoInput, SimpleUserGetSecureLoginInfoOutput, PlayerIOError>(424, new SimpleUserGetSecureLoginInfoInput() {  });
 
 
                 return output;
             }
 
-            public void SimpleUserGetSecureLoginInfo(Callback<identifier641> onSuccess, Callback<PlayerIOError> onError)
+            public void SimpleUserGetSecureLoginInfo(Callback<SimpleUserGetSecureLoginInfoOutput> onSuccess, Callback<PlayerIOError> onError)
             {
-                Call<identifier640, identifier641, PlayerIOError>(424, new identifier640() {  }, (onSuccess == null ? null : o => { onSuccess((identifier641)o); }), onError);
+                Call<SimpleUserGetSecureLoginInfoInput, SimpleUserGetSecureLoginInfoOutput, PlayerIOError>(424, new SimpleUserGetSecureLoginInfoInput() {  }, (onSuccess == null ? null : o => { onSuccess((SimpleUserGetSecureLoginInfoOutput)o); }), onError);
             }
 
             #endregion
 
             #region JoinCluster
 
-            public identifier660 JoinCluster(string clusterAccessKey, bool isDevelopmentServer, System.Collections.Generic.List<int> ports, string machineName, string version, string machineId, string os, string cpu, uint cpuCores, uint cpuLogicalCores, uint cpuAddressWidth, uint cpuMaxClockSpeed, uint ramMegabytes, uint ramSpeed)
+            public JoinClusterOutput JoinCluster(string clusterAccessKey, bool isDevelopmentServer, System.Collections.Generic.List<int> ports, string machineName, string version, string machineId, string os, string cpu, uint cpuCores, uint cpuLogicalCores, uint cpuAddressWidth, uint cpuMaxClockSpeed, uint ramMegabytes, uint ramSpeed)
             {
                 // Every hardware value is a uint, so negative counts cannot be expressed; ports
                 // are sent as the list itself.
-                identifier660 output = Call<identifier645, identifier660, PlayerIOError>(504, new identifier645() { identifier646 = clusterAccessKey, identifier647 = isDevelopmentServer, identifier648 = ports, identifier649 = machineName, identifier650 = version, identifier651 = machineId, identifier652 = os, identifier653 = cpu, identifier654 = cpuCores, identifier655 = cpuLogicalCores, identifier656 = cpuAddressWidth, identifier657 = cpuMaxClockSpeed, identifier658 = ramMegabytes, identifier659 = ramSpeed });
+                JoinClusterOutput output = Call<JoinClusterInput, JoinClusterOutput, PlayerIOError>(504, new JoinClusterInput() { ClusterAccessKey = clusterAccessKey, IsDevelopmentServer = isDevelopmentServer, Ports = ports, MachineName = machineName, Version = version, MachineId = machineId, Os = os, Cpu = cpu, CpuCores = cpuCores, CpuLogicalCores = cpuLogicalCores, CpuAddressWidth = cpuAddressWidth, CpuMaxClockSpeed = cpuMaxClockSpeed, RamMegabytes = ramMegabytes, RamSpeed = ramSpeed });
 
 
                 return output;
             }
 
-            public void JoinCluster(string clusterAccessKey, bool isDevelopmentServer, System.Collections.Generic.List<int> ports, string machineName, string version, string machineId, string os, string cpu, uint cpuCores, uint cpuLogicalCores, uint cpuAddressWidth, uint cpuMaxClockSpeed, uint ramMegabytes, uint ramSpeed, Callback<identifier660> onSuccess, Callback<PlayerIOError> onError)
+            public void JoinCluster(string clusterAccessKey, bool isDevelopmentServer, System.Collections.Generic.List<int> ports, string machineName, string version, string machineId, string os, string cpu, uint cpuCores, uint cpuLogicalCores, uint cpuAddressWidth, uint cpuMaxClockSpeed, uint ramMegabytes, uint ramSpeed, Callback<JoinClusterOutput> onSuccess, Callback<PlayerIOError> onError)
             {
                 // Same message number 504 and fields as the blocking overload.
-                Call<identifier645, identifier660, PlayerIOError>(504, new identifier645() { identifier646 = clusterAccessKey, identifier647 = isDevelopmentServer, identifier648 = ports, identifier649 = machineName, identifier650 = version, identifier651 = machineId, identifier652 = os, identifier653 = cpu, identifier654 = cpuCores, identifier655 = cpuLogicalCores, identifier656 = cpuAddressWidth, identifier657 = cpuMaxClockSpeed, identifier658 = ramMegabytes, identifier659 = ramSpeed }, (onSuccess == null ? null : o => { onSuccess((identifier660)o); }), onError);
+                Call<JoinClusterInput, JoinClusterOutput, PlayerIOError>(504, new JoinClusterInput() { ClusterAccessKey = clusterAccessKey, IsDevelopmentServer = isDevelopmentServer, Ports = ports, MachineName = machineName, Version = version, MachineId = machineId, Os = os, Cpu = cpu, CpuCores = cpuCores, CpuLogicalCores = cpuLogicalCores, CpuAddressWidth = cpuAddressWidth, CpuMaxClockSpeed = cpuMaxClockSpeed, RamMegabytes = ramMegabytes, RamSpeed = ramSpeed }, (onSuccess == null ? null : o => { onSuccess((JoinClusterOutput)o); }), onError);
             }
 
             #endregion
@@ -541,12 +541,12 @@ namespace PlayerIOClient
             /// This is the only call in this file with no callback overload, so heartbeats can only
             /// be sent blocking.
             /// </summary>
-            public identifier720 ServerHeartbeat(string serverId, int appDomains, int serverTypes, int machineCPU, int processCPU, int memoryUsage, int avaliableMemory, int freeMemory, System.Collections.Generic.List<identifier697> runningRooms, System.Collections.Generic.List<identifier703> usedResources, uint aPIRequests, uint aPIRequestsError, uint aPIRequestsFailed, uint aPIRequestsExecuting, uint aPIRequestsQueued, uint aPIRequestsTime, long serverUnixTimeUtc)
+            public ServerHeartbeatOutput ServerHeartbeat(string serverId, int appDomains, int serverTypes, int machineCPU, int processCPU, int memoryUsage, int avaliableMemory, int freeMemory, System.Collections.Generic.List<RunningRoom> runningRooms, System.Collections.Generic.List<UsedResources> usedResources, uint aPIRequests, uint aPIRequestsError, uint aPIRequestsFailed, uint aPIRequestsExecuting, uint aPIRequestsQueued, uint aPIRequestsTime, long serverUnixTimeUtc)
             {
                 // ServerUnixTimeUtc is a long and the APIRequests counters are uint; the names on
                 // the input keep the capital "API" prefix while the parameters start with a
                 // lower-case "a".
-                identifier720 output = Call<identifier679, identifier720, PlayerIOError>(510, new identifier679() { identifier680 = serverId, identifier681 = appDomains, identifier682 = serverTypes, identifier683 = machineCPU, identifier684 = processCPU, identifier685 = memoryUsage, identifier686 = avaliableMemory, identifier687 = freeMemory, identifier688 = runningRooms, identifier689 = usedResources, identifier690 = aPIRequests, identifier691 = aPIRequestsError, identifier692 = aPIRequestsFailed, identifier693 = aPIRequestsExecuting, identifier694 = aPIRequestsQueued, identifier695 = aPIRequestsTime, identifier696 = serverUnixTimeUtc });
+                ServerHeartbeatOutput output = Call<ServerHeartbeatInput, ServerHeartbeatOutput, PlayerIOError>(510, new ServerHeartbeatInput() { ServerId = serverId, AppDomains = appDomains, ServerTypes = serverTypes, MachineCPU = machineCPU, ProcessCPU = processCPU, MemoryUsage = memoryUsage, AvaliableMemory = avaliableMemory, FreeMemory = freeMemory, RunningRooms = runningRooms, UsedResources = usedResources, APIRequests = aPIRequests, APIRequestsError = aPIRequestsError, APIRequestsFailed = aPIRequestsFailed, APIRequestsExecuting = aPIRequestsExecuting, APIRequestsQueued = aPIRequestsQueued, APIRequestsTime = aPIRequestsTime, ServerUnixTimeUtc = serverUnixTimeUtc });
 
 
                 return output;

@@ -60,9 +60,9 @@ namespace PlayerIOClient.Tests
 
                 Await((ok, error) => notifications.Send(new[] { new Notification("bob", "push").Set("text", "hi").Set("sound", "ding"), new Notification("cat", "mail").Set("text", "yo") }, ok, error));
                 var toBob = service.Web.FindUser("bob").Notifications.Single();
-                Assert.Equal("push", toBob.identifier414);
-                Assert.Equal(new[] { "text=hi", "sound=ding" }, toBob.identifier416.Select(p => p.identifier229 + "=" + p.identifier230.identifier233));
-                Assert.Equal("yo", service.Web.FindUser("cat").Notifications.Single().identifier416.Single().identifier230.identifier233);
+                Assert.Equal("push", toBob.EndpointType);
+                Assert.Equal(new[] { "text=hi", "sound=ding" }, toBob.Data.Select(p => p.Name + "=" + p.Value.StringValue));
+                Assert.Equal("yo", service.Web.FindUser("cat").Notifications.Single().Data.Single().Value.StringValue);
                 var sent = service.Web.RequestCount;
                 Await((ok, error) => notifications.Send(new Notification[0], ok, error));
                 Assert.Equal(sent, service.Web.RequestCount);

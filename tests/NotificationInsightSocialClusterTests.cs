@@ -4,7 +4,7 @@ using PlayerIOClient.Internal;
 using Xunit;
 using static PlayerIOClient.Tests.Service;
 using Endpoint = PlayerIOClient.Internal.PlayerIOChannel.PaymentProviderEndpoint;
-using EndpointId = PlayerIOClient.Internal.PlayerIOChannel.identifier423;
+using EndpointId = PlayerIOClient.Internal.PlayerIOChannel.NotificationEndpointId;
 
 namespace PlayerIOClient.Tests
 {
@@ -19,21 +19,21 @@ namespace PlayerIOClient.Tests
                 var start = Await<PlayerIOChannel.PaymentProvidersResponse>((ok, error) => channel.NotificationsRefresh(null, ok, error));
                 Assert.Null(start.Endpoints);
                 var mail = new Endpoint { Id = "mail", Type = "ann@example.org", Arguments = KeyValuePairConverter.Convert(new Dictionary<string, string> { { "lang", "en" } }), IsOctotyped = true };
-                var registered = Await<PlayerIOChannel.identifier406>((ok, error) => channel.NotificationsRegisterEndpoints(start.Version, new List<Endpoint> { mail }, ok, error));
-                Assert.NotEqual(start.Version, registered.identifier407);
-                var id = new List<EndpointId> { new EndpointId { identifier424 = "mail", identifier425 = "ann@example.org" } };
-                var toggled = Await<PlayerIOChannel.identifier426>((ok, error) => channel.NotificationsToggleEndpoints(registered.identifier407, id, false, ok, error));
-                var refreshed = Await<PlayerIOChannel.PaymentProvidersResponse>((ok, error) => channel.NotificationsRefresh(toggled.identifier427, ok, error));
-                Assert.Equal(toggled.identifier427, refreshed.Version);
+                var registered = Await<PlayerIOChannel.NotificationsRegisterEndpointsOutput>((ok, error) => channel.NotificationsRegisterEndpoints(start.Version, new List<Endpoint> { mail }, ok, error));
+                Assert.NotEqual(start.Version, registered.Version);
+                var id = new List<EndpointId> { new EndpointId { Type = "mail", Identifier = "ann@example.org" } };
+                var toggled = Await<PlayerIOChannel.NotificationsToggleEndpointsOutput>((ok, error) => channel.NotificationsToggleEndpoints(registered.Version, id, false, ok, error));
+                var refreshed = Await<PlayerIOChannel.PaymentProvidersResponse>((ok, error) => channel.NotificationsRefresh(toggled.Version, ok, error));
+                Assert.Equal(toggled.Version, refreshed.Version);
                 Assert.False(refreshed.Endpoints.Single().IsOctotyped);
                 Assert.Equal("en", KeyValuePairConverter.Convert(refreshed.Endpoints.Single().Arguments)["lang"]);
                 var deleted = Await<PlayerIOChannel.GetSegmentsGrantInfo_internal>((ok, error) => channel.NotificationsDeleteEndpoints(refreshed.Version, id, ok, error));
                 Assert.NotEqual(refreshed.Version, deleted.Version);
                 Assert.Null(Await<PlayerIOChannel.PaymentProvidersResponse>((ok, error) => channel.NotificationsRefresh(deleted.Version, ok, error)).Endpoints);
 
-                var note = new PlayerIOChannel.identifier412 { identifier413 = "bob", identifier414 = "mail", identifier416 = KeyValuePairConverter.GetObjectProperties(new Dictionary<string, string> { { "text", "hi" } }) };
-                Await((ok, error) => channel.NotificationsSend(new List<PlayerIOChannel.identifier412> { note }, ok, error));
-                Assert.Equal("hi", service.Web.FindUser("bob").Notifications.Single().identifier416.Single().identifier230.identifier233);
+                var note = new PlayerIOChannel.NotificationsOutgoingNotification { Recipient = "bob", EndpointType = "mail", Data = KeyValuePairConverter.GetObjectProperties(new Dictionary<string, string> { { "text", "hi" } }) };
+                Await((ok, error) => channel.NotificationsSend(new List<PlayerIOChannel.NotificationsOutgoingNotification> { note }, ok, error));
+                Assert.Equal("hi", service.Web.FindUser("bob").Notifications.Single().Data.Single().Value.StringValue);
             }
         }
 
@@ -49,7 +49,7 @@ namespace PlayerIOClient.Tests
                 Assert.Equal(new Dictionary<string, string> { { "tier", "gold" }, { "country", "dk" } }, KeyValuePairConverter.Convert(refreshed.Segments));
                 Assert.Equal(1, refreshed.PlayersOnline);
 
-                Await((ok, error) => channel.PlayerInsightTrackEvents(new List<PlayerIOChannel.identifier527> { new PlayerIOChannel.identifier527 { identifier528 = "kills", identifier529 = 3 } }, ok, error));
+                Await((ok, error) => channel.PlayerInsightTrackEvents(new List<PlayerIOChannel.PlayerInsightEvent> { new PlayerIOChannel.PlayerInsightEvent { EventType = "kills", Value = 3 } }, ok, error));
                 Await((ok, error) => channel.PlayerInsightTrackInvitedBy("bob", "mail", ok, error));
                 Await((ok, error) => channel.PlayerInsightTrackExternalPayment("EUR", 499, ok, error));
                 Await((ok, error) => channel.PlayerInsightSessionKeepAlive(ok, error));
@@ -85,23 +85,23 @@ namespace PlayerIOClient.Tests
             using (var service = new Service()) {
                 var channel = service.Channel;
                 service.Web.ClusterAccessKey = "key1";
-                PlayerIOChannel.identifier660 Join(string key) => Await<PlayerIOChannel.identifier660>((ok, error) => channel.JoinCluster(key, true, new List<int> { 9000, 9001 }, "box", "1.0", "m1", "linux", "cpu", 2, 4, 64, 3000, 16000, 2400, ok, error));
+                PlayerIOChannel.JoinClusterOutput Join(string key) => Await<PlayerIOChannel.JoinClusterOutput>((ok, error) => channel.JoinCluster(key, true, new List<int> { 9000, 9001 }, "box", "1.0", "m1", "linux", "cpu", 2, 4, 64, 3000, 16000, 2400, ok, error));
                 Assert.Equal(ErrorCode.AccessDenied, Assert.Throws<PlayerIOError>(() => Join("wrong")).ErrorCode);
                 var joined = Join("key1");
-                Assert.Equal(new[] { 9000, 9001 }, joined.identifier668.Select(e => e.Port));
+                Assert.Equal(new[] { 9000, 9001 }, joined.ValidEndpoints.Select(e => e.Port));
 
                 Await<string>((ok, error) => channel.CreateRoom("r1", "arena", true, null, false, ok, error));
-                var rooms = new List<PlayerIOChannel.identifier697> { new PlayerIOChannel.identifier697 { identifier698 = "r1", identifier699 = 5 } };
-                var beat = Await<PlayerIOChannel.identifier720>((ok, error) => channel.ServerHeartbeat(joined.identifier661, 1, 1, 10, 5, 100, 900, 800, rooms, null, 1, 0, 0, 0, 0, 0, 1700000000, ok, error));
-                Assert.Equal("heartbeat 1, 1 rooms", beat.identifier721);
+                var rooms = new List<PlayerIOChannel.RunningRoom> { new PlayerIOChannel.RunningRoom { ExtendedRoomId = "r1", OnlineCount = 5 } };
+                var beat = Await<PlayerIOChannel.ServerHeartbeatOutput>((ok, error) => channel.ServerHeartbeat(joined.InstanceId, 1, 1, 10, 5, 100, 900, 800, rooms, null, 1, 0, 0, 0, 0, 0, 1700000000, ok, error));
+                Assert.Equal("heartbeat 1, 1 rooms", beat.State);
                 Assert.Equal(5, Await<RoomInfo[]>((ok, error) => channel.ListRooms("arena", null, 0, 0, false, ok, error)).Single().OnlineUsers);
 
                 Assert.EndsWith("/gamecode/g7.dll", Await<List<string>>((ok, error) => channel.GetGameAssemblyUrl("key1", "g7", "m1", ok, error)).Single());
                 Assert.Equal(new[] { 9000, 9001 }, Await<List<int>>((ok, error) => channel.GetServerInfo("m1", ok, error)));
                 Assert.Equal("online, 1 servers in the cluster", Await<string>((ok, error) => channel.WebserviceOnlineTest(ok, error)));
-                Await<PlayerIOChannel.identifier567>((ok, error) => channel.SimpleRegister("game", "dev", "pw", "d@x", null, null, null, null, null, "unity", null, ok, e => error(e)));
-                var login = Await<PlayerIOChannel.identifier734>((ok, error) => channel.DevServerLogin("dev", "pw", ok, error));
-                Assert.Equal(("key1", "dev"), (login.identifier735, login.identifier736));
+                Await<PlayerIOChannel.SimpleRegisterOutput>((ok, error) => channel.SimpleRegister("game", "dev", "pw", "d@x", null, null, null, null, null, "unity", null, ok, e => error(e)));
+                var login = Await<PlayerIOChannel.DevServerLoginOutput>((ok, error) => channel.DevServerLogin("dev", "pw", ok, error));
+                Assert.Equal(("key1", "dev"), (login.ClusterAccessKey, login.Username));
             }
         }
     }

@@ -49,30 +49,30 @@ namespace PlayerIOClient.Tests
                 Assert.Empty(List());
 
                 Await((ok, error) => channel.WriteError("game", "boom", "details", "stack", Data("k", "v"), ok, error));
-                Assert.Equal("boom", service.Web.WrittenErrors.Single().identifier209);
+                Assert.Equal("boom", service.Web.WrittenErrors.Single().Error);
 
                 Assert.Contains("No room", Fails<PlayerIOChannel.JoinData>((ok, error) => channel.JoinRoom("nowhere", null, false, ok, error)).Message);
             }
         }
 
-        static PlayerIOChannel.identifier228 Prop(string name, string text)
+        static PlayerIOChannel.ObjectProperty Prop(string name, string text)
         {
             return KeyValuePairConverter.GetObjectProperties(Data(name, text)).Single();
         }
 
-        static PlayerIOChannel.identifier231 Number(int n)
+        static PlayerIOChannel.ValueObject Number(int n)
         {
-            return new PlayerIOChannel.identifier231 { identifier232 = (PlayerIOChannel.identifier254)1, identifier234 = n };
+            return new PlayerIOChannel.ValueObject { ValueType = (PlayerIOChannel.ValueObjectType)1, IntValue = n };
         }
 
-        static PlayerIOChannel.identifier258 Ids(string table, params string[] keys)
+        static PlayerIOChannel.ObjectIds Ids(string table, params string[] keys)
         {
-            return new PlayerIOChannel.identifier258 { identifier259 = table, identifier260 = keys.ToList() };
+            return new PlayerIOChannel.ObjectIds { Table = table, Keys = keys.ToList() };
         }
 
-        static string Text(PlayerIOChannel.identifier249 o, string name)
+        static string Text(PlayerIOChannel.DatabaseObject o, string name)
         {
-            return o.identifier252.Single(p => p.identifier229 == name).identifier230.identifier233;
+            return o.Properties.Single(p => p.Name == name).Value.StringValue;
         }
 
         [Fact]
@@ -80,32 +80,32 @@ namespace PlayerIOClient.Tests
         {
             using (var service = new Service()) {
                 var channel = service.Channel;
-                var scored = new List<PlayerIOChannel.identifier224>();
+                var scored = new List<PlayerIOChannel.NewObject>();
                 foreach (var (key, score) in new[] { ("ann", 5), ("bob", 9), ("cat", 7) })
-                    scored.Add(new PlayerIOChannel.identifier224 { identifier225 = "Scores", identifier226 = key, identifier227 = new List<PlayerIOChannel.identifier228> {
-                        Prop("name", key.ToUpper()), new PlayerIOChannel.identifier228 { identifier229 = "score", identifier230 = Number(score) } } });
-                var created = Await<List<PlayerIOChannel.identifier249>>((ok, error) => channel.CreateObjects(scored, false, ok, error));
-                Assert.Equal(new[] { "1", "1", "1" }, created.Select(o => o.identifier251));
+                    scored.Add(new PlayerIOChannel.NewObject { Table = "Scores", Key = key, Properties = new List<PlayerIOChannel.ObjectProperty> {
+                        Prop("name", key.ToUpper()), new PlayerIOChannel.ObjectProperty { Name = "score", Value = Number(score) } } });
+                var created = Await<List<PlayerIOChannel.DatabaseObject>>((ok, error) => channel.CreateObjects(scored, false, ok, error));
+                Assert.Equal(new[] { "1", "1", "1" }, created.Select(o => o.Version));
 
-                var loaded = Await<List<PlayerIOChannel.identifier249>>((ok, error) => channel.LoadObjects(new List<PlayerIOChannel.identifier258> { Ids("Scores", "bob", "nobody") }, ok, error));
+                var loaded = Await<List<PlayerIOChannel.DatabaseObject>>((ok, error) => channel.LoadObjects(new List<PlayerIOChannel.ObjectIds> { Ids("Scores", "bob", "nobody") }, ok, error));
                 Assert.Equal("BOB", Text(loaded.Single(), "name"));
 
-                var change = new PlayerIOChannel.Changeset { Table = "Scores", Key = "bob", OnlyIfVersion = "1", Changes = new List<PlayerIOChannel.identifier228> { Prop("name", "Robert") } };
-                Assert.Equal(new[] { "2" }, Await<List<string>>((ok, error) => channel.SaveObjectChanges(PlayerIOChannel.identifier276.NoLocks, new List<PlayerIOChannel.Changeset> { change }, false, ok, error)));
-                Assert.Contains("version 2", Fails<List<string>>((ok, error) => channel.SaveObjectChanges(PlayerIOChannel.identifier276.NoLocks, new List<PlayerIOChannel.Changeset> { change }, false, ok, error)).Message);
+                var change = new PlayerIOChannel.Changeset { Table = "Scores", Key = "bob", OnlyIfVersion = "1", Changes = new List<PlayerIOChannel.ObjectProperty> { Prop("name", "Robert") } };
+                Assert.Equal(new[] { "2" }, Await<List<string>>((ok, error) => channel.SaveObjectChanges(PlayerIOChannel.LockType.NoLocks, new List<PlayerIOChannel.Changeset> { change }, false, ok, error)));
+                Assert.Contains("version 2", Fails<List<string>>((ok, error) => channel.SaveObjectChanges(PlayerIOChannel.LockType.NoLocks, new List<PlayerIOChannel.Changeset> { change }, false, ok, error)).Message);
 
-                var matching = Await<List<PlayerIOChannel.identifier249>>((ok, error) => channel.LoadMatchingObjects("Scores", "score", new List<PlayerIOChannel.identifier231> { Number(9) }, 0, ok, error));
+                var matching = Await<List<PlayerIOChannel.DatabaseObject>>((ok, error) => channel.LoadMatchingObjects("Scores", "score", new List<PlayerIOChannel.ValueObject> { Number(9) }, 0, ok, error));
                 Assert.Equal("Robert", Text(matching.Single(), "name"));
-                var range = Await<List<PlayerIOChannel.identifier249>>((ok, error) => channel.LoadIndexRange("Scores", "score", new List<PlayerIOChannel.identifier231> { Number(6) }, null, 0, ok, error));
-                Assert.Equal(new[] { "cat", "bob" }, range.Select(o => o.identifier250));
+                var range = Await<List<PlayerIOChannel.DatabaseObject>>((ok, error) => channel.LoadIndexRange("Scores", "score", new List<PlayerIOChannel.ValueObject> { Number(6) }, null, 0, ok, error));
+                Assert.Equal(new[] { "cat", "bob" }, range.Select(o => o.Key));
 
-                Await((ok, error) => channel.DeleteObjects(new List<PlayerIOChannel.identifier258> { Ids("Scores", "cat") }, ok, error));
-                Await((ok, error) => channel.DeleteIndexRange("Scores", "score", null, new List<PlayerIOChannel.identifier231> { Number(5) }, ok, error));
-                var left = Await<List<PlayerIOChannel.identifier249>>((ok, error) => channel.LoadIndexRange("Scores", "score", null, null, 0, ok, error));
-                Assert.Equal(new[] { "bob" }, left.Select(o => o.identifier250));
+                Await((ok, error) => channel.DeleteObjects(new List<PlayerIOChannel.ObjectIds> { Ids("Scores", "cat") }, ok, error));
+                Await((ok, error) => channel.DeleteIndexRange("Scores", "score", null, new List<PlayerIOChannel.ValueObject> { Number(5) }, ok, error));
+                var left = Await<List<PlayerIOChannel.DatabaseObject>>((ok, error) => channel.LoadIndexRange("Scores", "score", null, null, 0, ok, error));
+                Assert.Equal(new[] { "bob" }, left.Select(o => o.Key));
 
                 service.SignIn("eve");
-                Assert.Equal("eve", Await<PlayerIOChannel.identifier249>((ok, error) => channel.LoadMyPlayerObject(ok, error)).identifier250);
+                Assert.Equal("eve", Await<PlayerIOChannel.DatabaseObject>((ok, error) => channel.LoadMyPlayerObject(ok, error)).Key);
             }
         }
     }

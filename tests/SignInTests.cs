@@ -18,15 +18,15 @@ namespace PlayerIOClient.Tests
         {
             using (var service = new Service()) {
                 var channel = service.Channel;
-                var registered = Await<PlayerIOChannel.identifier567>((ok, error) => channel.SimpleRegister("game", "ann", "pw", "ann@example.org", null, null, null, "partner1", new List<string> { "tier:gold" }, "unity", null, ok, e => error(e)));
-                Assert.Equal("simpleann", registered.identifier569);
-                Assert.Equal("partner1", registered.identifier572);
-                Assert.Equal("gold", KeyValuePairConverter.Convert(registered.identifier573.Segments)["tier"]);
-                Assert.Equal(registered.identifier568, channel.Token);
+                var registered = Await<PlayerIOChannel.SimpleRegisterOutput>((ok, error) => channel.SimpleRegister("game", "ann", "pw", "ann@example.org", null, null, null, "partner1", new List<string> { "tier:gold" }, "unity", null, ok, e => error(e)));
+                Assert.Equal("simpleann", registered.UserId);
+                Assert.Equal("partner1", registered.PartnerId);
+                Assert.Equal("gold", KeyValuePairConverter.Convert(registered.PlayerInsightState.Segments)["tier"]);
+                Assert.Equal(registered.Token, channel.Token);
 
-                var connected = Await<PlayerIOChannel.identifier547>((ok, error) => channel.SimpleConnect("game", "ann@example.org", "pw", null, "unity", null, ok, error));
-                Assert.Equal("simpleann", connected.identifier549);
-                Assert.Equal(1, connected.identifier553.PlayersOnline);
+                var connected = Await<PlayerIOChannel.SimpleConnectOutput>((ok, error) => channel.SimpleConnect("game", "ann@example.org", "pw", null, "unity", null, ok, error));
+                Assert.Equal("simpleann", connected.UserId);
+                Assert.Equal(1, connected.PlayerInsightState.PlayersOnline);
 
                 Await((ok, error) => channel.SimpleRecoverPassword("game", "ann", ok, error));
                 Assert.Equal(new[] { "simpleann" }, service.Web.PasswordRecoveries);
@@ -36,10 +36,10 @@ namespace PlayerIOClient.Tests
                 Assert.Contains("width=120&height=40", captcha.CaptchaImageUrl);
                 Assert.Contains(captcha.CaptchaKey, captcha.CaptchaImageUrl);
 
-                var login1 = Await<PlayerIOChannel.identifier641>((ok, error) => channel.SimpleUserGetSecureLoginInfo(ok, error));
-                var login2 = Await<PlayerIOChannel.identifier641>((ok, error) => channel.SimpleUserGetSecureLoginInfo(ok, error));
-                Assert.Equal(login1.identifier642, login2.identifier642);
-                Assert.NotEqual(login1.identifier643, login2.identifier643);
+                var login1 = Await<PlayerIOChannel.SimpleUserGetSecureLoginInfoOutput>((ok, error) => channel.SimpleUserGetSecureLoginInfo(ok, error));
+                var login2 = Await<PlayerIOChannel.SimpleUserGetSecureLoginInfoOutput>((ok, error) => channel.SimpleUserGetSecureLoginInfo(ok, error));
+                Assert.Equal(login1.PublicKey, login2.PublicKey);
+                Assert.NotEqual(login1.Nonce, login2.Nonce);
 
                 var connect = Await<PlayerIOChannel.AuthenticateOutput>((ok, error) => channel.Connect("game", null, "bob", "auth", "p2", null, "unity", new Dictionary<string, string> { { "os", "linux" } }, ok, error));
                 Assert.Equal("bob", connect.UserId);
@@ -51,8 +51,8 @@ namespace PlayerIOClient.Tests
                 Assert.Equal(new[] { "code1" }, authenticated.NewPlayCodes);
                 Assert.Equal("bob", service.Web.LastUserId);
 
-                var kong = Await<PlayerIOChannel.identifier594>((ok, error) => channel.KongregateConnect("game", "42", "kongtoken", null, "unity", null, ok, error));
-                Assert.Equal("kong42", kong.identifier596);
+                var kong = Await<PlayerIOChannel.KongregateConnectOutput>((ok, error) => channel.KongregateConnect("game", "42", "kongtoken", null, "unity", null, ok, error));
+                Assert.Equal("kong42", kong.UserId);
                 Assert.Equal("carl", service.Web.LastUserId);
 
                 var facebook = Await<PlayerIOChannel.V_InitPlayerInsightResponse>((ok, error) => channel.FacebookOAuthConnect("game", "fbuser", null, null, "unity", null, ok, error));
@@ -70,20 +70,20 @@ namespace PlayerIOClient.Tests
         {
             using (var service = new Service()) {
                 var channel = service.Channel;
-                var wrong = Fails<PlayerIOChannel.identifier547>((ok, error) => channel.SimpleConnect("game", "nobody", "pw", null, "unity", null, ok, error));
+                var wrong = Fails<PlayerIOChannel.SimpleConnectOutput>((ok, error) => channel.SimpleConnect("game", "nobody", "pw", null, "unity", null, ok, error));
                 Assert.Equal(ErrorCode.AccessDenied, wrong.ErrorCode);
                 Assert.Contains("wrong password", wrong.Message);
 
-                Await<PlayerIOChannel.identifier567>((ok, error) => channel.SimpleRegister("game", "ann", "pw", "a@b", null, null, null, null, null, "unity", null, ok, e => error(e)));
-                var taken = (PlayerIORegistrationError)Fails<PlayerIOChannel.identifier567>((ok, error) => channel.SimpleRegister("game", "ann", "", "a@b", null, null, null, null, null, "unity", null, ok, e => error(e)));
+                Await<PlayerIOChannel.SimpleRegisterOutput>((ok, error) => channel.SimpleRegister("game", "ann", "pw", "a@b", null, null, null, null, null, "unity", null, ok, e => error(e)));
+                var taken = (PlayerIORegistrationError)Fails<PlayerIOChannel.SimpleRegisterOutput>((ok, error) => channel.SimpleRegister("game", "ann", "", "a@b", null, null, null, null, null, "unity", null, ok, e => error(e)));
                 Assert.Equal("Username is taken", taken.UsernameError);
                 Assert.Equal("Password is empty", taken.PasswordError);
                 Assert.Null(taken.EmailError);
 
-                Assert.NotNull(Fails<PlayerIOChannel.identifier585>((ok, error) => channel.SimpleRecoverPassword("game", "nobody", () => ok(null), error)));
+                Assert.NotNull(Fails<PlayerIOChannel.SimpleRecoverPasswordOutput>((ok, error) => channel.SimpleRecoverPassword("game", "nobody", () => ok(null), error)));
 
                 var refused = new PlayerIOChannel.MessageSocket("http://127.0.0.1:1/api");
-                Assert.Equal(ErrorCode.GeneralError, Fails<PlayerIOChannel.identifier641>((ok, error) => refused.SimpleUserGetSecureLoginInfo(ok, error)).ErrorCode);
+                Assert.Equal(ErrorCode.GeneralError, Fails<PlayerIOChannel.SimpleUserGetSecureLoginInfoOutput>((ok, error) => refused.SimpleUserGetSecureLoginInfo(ok, error)).ErrorCode);
 
                 Assert.Throws<PlayerIOError>(() => channel.SimpleUserGetSecureLoginInfo());
             }

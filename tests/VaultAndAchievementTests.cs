@@ -4,7 +4,7 @@ using PlayerIOClient.Internal;
 using Xunit;
 using static PlayerIOClient.Tests.Service;
 using Item = PlayerIOClient.Internal.PlayerIOChannel.cloudVaultUnlockItem;
-using Vault = PlayerIOClient.Internal.PlayerIOChannel.identifier328;
+using Vault = PlayerIOClient.Internal.PlayerIOChannel.VaultContents;
 
 namespace PlayerIOClient.Tests
 {
@@ -24,20 +24,20 @@ namespace PlayerIOClient.Tests
                 Await<Vault>((ok, error) => channel.PayVaultCredit(100, "gift", ok, error));
                 Await<Vault>((ok, error) => channel.PayVaultDebit(30, "fee", ok, error));
                 var refreshed = Await<Vault>((ok, error) => channel.PayVaultRefresh(null, ok, error));
-                Assert.Equal(70, refreshed.identifier330);
+                Assert.Equal(70, refreshed.Coins);
                 Assert.Contains("70", Fails<Vault>((ok, error) => channel.PayVaultDebit(71, "too much", ok, error)).Message);
 
                 var bought = Await<Vault>((ok, error) => channel.PayVaultBuy(Items("sword"), true, ok, error));
-                Assert.Equal(20, bought.identifier330);
+                Assert.Equal(20, bought.Coins);
                 var given = Await<Vault>((ok, error) => channel.PayVaultGive(Items("potion", "potion"), ok, error));
-                Assert.Equal(new[] { "sword", "potion", "potion" }, given.identifier331.Select(i => i.ItemKey));
-                Assert.NotEqual(bought.identifier329, given.identifier329);
-                var consumed = Await<Vault>((ok, error) => channel.PayVaultConsume(new List<string> { given.identifier331[0].Id, given.identifier331[1].Id }, ok, error));
-                Assert.Equal(new[] { "potion" }, consumed.identifier331.Select(i => i.ItemKey));
+                Assert.Equal(new[] { "sword", "potion", "potion" }, given.Items.Select(i => i.ItemKey));
+                Assert.NotEqual(bought.Version, given.Version);
+                var consumed = Await<Vault>((ok, error) => channel.PayVaultConsume(new List<string> { given.Items[0].Id, given.Items[1].Id }, ok, error));
+                Assert.Equal(new[] { "potion" }, consumed.Items.Select(i => i.ItemKey));
 
-                var history = Await<List<PlayerIOChannel.identifier315>>((ok, error) => channel.PayVaultReadHistory(0, 10, ok, error));
-                Assert.Equal(new[] { "consume", "give", "buy", "debit", "credit" }, history.Select(h => h.identifier317));
-                Assert.Equal(new[] { 0, 0, -50, -30, 100 }, history.Select(h => h.identifier316));
+                var history = Await<List<PlayerIOChannel.PayVaultHistoryEntry>>((ok, error) => channel.PayVaultReadHistory(0, 10, ok, error));
+                Assert.Equal(new[] { "consume", "give", "buy", "debit", "credit" }, history.Select(h => h.Type));
+                Assert.Equal(new[] { 0, 0, -50, -30, 100 }, history.Select(h => h.Amount));
             }
         }
 
@@ -55,7 +55,7 @@ namespace PlayerIOClient.Tests
                 Assert.Contains("unpaid", Fails<PlayerIOChannel.VaultInventoryPaymentOutput>((ok, error) => channel.PayVaultUsePaymentInfo("paypal", coins, ok, error)).Message);
                 service.Web.MarkPaid(coins["purchaseid"]);
                 var used = Await<PlayerIOChannel.VaultInventoryPaymentOutput>((ok, error) => channel.PayVaultUsePaymentInfo("paypal", coins, ok, error));
-                Assert.Equal(500, used.VaultContents.identifier330);
+                Assert.Equal(500, used.VaultContents.Coins);
                 Assert.Equal("paid", KeyValuePairConverter.Convert(used.ProviderResults)["status"]);
                 Assert.NotNull(Fails<PlayerIOChannel.VaultInventoryPaymentOutput>((ok, error) => channel.PayVaultUsePaymentInfo("paypal", coins, ok, error)));
             }
@@ -84,25 +84,25 @@ namespace PlayerIOClient.Tests
             using (var service = new Service()) {
                 var channel = service.Channel;
                 service.SignIn("ann");
-                var set = Await<PlayerIOChannel.identifier487>((ok, error) => channel.AchievementsProgressSet("collector", 4, ok, error));
-                Assert.Equal(4u, set.identifier488.identifier473);
-                Assert.False(set.identifier489);
-                var added = Await<PlayerIOChannel.identifier494>((ok, error) => channel.AchievementsProgressAdd("collector", 7, ok, error));
-                Assert.Equal(10u, added.identifier495.identifier473);
-                Assert.True(added.identifier496);
-                Assert.False(Await<PlayerIOChannel.identifier494>((ok, error) => channel.AchievementsProgressAdd("collector", 1, ok, error)).identifier496);
-                var maxed = Await<PlayerIOChannel.identifier501>((ok, error) => channel.AchievementsProgressMax("veteran", 40, ok, error));
-                Assert.Equal(40u, Await<PlayerIOChannel.identifier501>((ok, error) => channel.AchievementsProgressMax("veteran", 12, ok, error)).identifier502.identifier473);
-                Assert.True(Await<PlayerIOChannel.identifier507>((ok, error) => channel.AchievementsProgressComplete("firstwin", ok, error)).identifier509);
-                Assert.False(Await<PlayerIOChannel.identifier507>((ok, error) => channel.AchievementsProgressComplete("firstwin", ok, error)).identifier509);
-                Assert.NotNull(Fails<PlayerIOChannel.identifier507>((ok, error) => channel.AchievementsProgressComplete("nothing", ok, error)));
+                var set = Await<PlayerIOChannel.AchievementsProgressSetOutput>((ok, error) => channel.AchievementsProgressSet("collector", 4, ok, error));
+                Assert.Equal(4u, set.Achievement.Progress);
+                Assert.False(set.CompletedNow);
+                var added = Await<PlayerIOChannel.AchievementsProgressAddOutput>((ok, error) => channel.AchievementsProgressAdd("collector", 7, ok, error));
+                Assert.Equal(10u, added.Achievement.Progress);
+                Assert.True(added.CompletedNow);
+                Assert.False(Await<PlayerIOChannel.AchievementsProgressAddOutput>((ok, error) => channel.AchievementsProgressAdd("collector", 1, ok, error)).CompletedNow);
+                var maxed = Await<PlayerIOChannel.AchievementsProgressMaxOutput>((ok, error) => channel.AchievementsProgressMax("veteran", 40, ok, error));
+                Assert.Equal(40u, Await<PlayerIOChannel.AchievementsProgressMaxOutput>((ok, error) => channel.AchievementsProgressMax("veteran", 12, ok, error)).Achievement.Progress);
+                Assert.True(Await<PlayerIOChannel.AchievementsProgressCompleteOutput>((ok, error) => channel.AchievementsProgressComplete("firstwin", ok, error)).CompletedNow);
+                Assert.False(Await<PlayerIOChannel.AchievementsProgressCompleteOutput>((ok, error) => channel.AchievementsProgressComplete("firstwin", ok, error)).CompletedNow);
+                Assert.NotNull(Fails<PlayerIOChannel.AchievementsProgressCompleteOutput>((ok, error) => channel.AchievementsProgressComplete("nothing", ok, error)));
 
-                var refreshed = Await<PlayerIOChannel.identifier464>((ok, error) => channel.AchievementsRefresh(null, ok, error));
-                Assert.Equal(new uint[] { 1, 10, 40 }, refreshed.identifier466.Select(a => a.identifier473));
+                var refreshed = Await<PlayerIOChannel.AchievementsRefreshOutput>((ok, error) => channel.AchievementsRefresh(null, ok, error));
+                Assert.Equal(new uint[] { 1, 10, 40 }, refreshed.Achievements.Select(a => a.Progress));
                 service.SignIn("bob");
-                var loaded = Await<List<PlayerIOChannel.identifier480>>((ok, error) => channel.AchievementsLoad(new List<string> { "ann" }, ok, error)).Single();
-                Assert.Equal("ann", loaded.identifier481);
-                Assert.Equal(new uint[] { 1, 10, 40 }, loaded.identifier482.Select(a => a.identifier473));
+                var loaded = Await<List<PlayerIOChannel.AchievementsProgress>>((ok, error) => channel.AchievementsLoad(new List<string> { "ann" }, ok, error)).Single();
+                Assert.Equal("ann", loaded.UserId);
+                Assert.Equal(new uint[] { 1, 10, 40 }, loaded.Achievements.Select(a => a.Progress));
             }
         }
 

@@ -77,7 +77,7 @@ namespace PlayerIOClient.Tests
                 Assert.Equal("224", arguments["price"]);
                 var bought = service.Web.Purchases[arguments["purchaseid"]].Items;
                 Assert.Equal(new[] { "sword", "potion" }, bought.Select(i => i.ItemKey));
-                Assert.Equal("red", bought[0].Payload.Single(p => p.identifier229 == "color").identifier230.identifier233);
+                Assert.Equal("red", bought[0].Payload.Single(p => p.Name == "color").Value.StringValue);
             }
         }
 

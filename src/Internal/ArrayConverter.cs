@@ -14,7 +14,7 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// The item's named values as property messages holding strings.
         /// </summary>
-        public static List<PlayerIOChannel.identifier228> GetProperties(BuyItemInfo item) {
+        public static List<PlayerIOChannel.ObjectProperty> GetProperties(BuyItemInfo item) {
             return KeyValuePairConverter.GetObjectProperties(item.Data);
         }
     }

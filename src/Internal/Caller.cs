@@ -11,27 +11,27 @@ namespace PlayerIOClient.Internal
 		/// Async only: sends request type 510 and hands the reply to onSuccess. A null onSuccess is
 		/// passed on as null, so the reply is dropped while onError is still used.
 		/// </summary>
-		public void ServerHeartbeat(string serverId, int appDomains, int serverTypes, int machineCPU, int processCPU, int memoryUsage, int avaliableMemory, int freeMemory, List<identifier697> runningRooms, List<identifier703> usedResources, uint aPIRequests, uint aPIRequestsError, uint aPIRequestsFailed, uint aPIRequestsExecuting, uint aPIRequestsQueued, uint aPIRequestsTime, long serverUnixTimeUtc, Callback<identifier720> onSuccess, Callback<PlayerIOError> onError)
+		public void ServerHeartbeat(string serverId, int appDomains, int serverTypes, int machineCPU, int processCPU, int memoryUsage, int avaliableMemory, int freeMemory, List<RunningRoom> runningRooms, List<UsedResources> usedResources, uint aPIRequests, uint aPIRequestsError, uint aPIRequestsFailed, uint aPIRequestsExecuting, uint aPIRequestsQueued, uint aPIRequestsTime, long serverUnixTimeUtc, Callback<ServerHeartbeatOutput> onSuccess, Callback<PlayerIOError> onError)
 		{
-			this.Call<identifier679, identifier720, PlayerIOError>(510, new identifier679{
-				identifier680 = serverId,
-				identifier681 = appDomains,
-				identifier682 = serverTypes,
-				identifier683 = machineCPU,
-				identifier684 = processCPU,
-				identifier685 = memoryUsage,
-				identifier686 = avaliableMemory,
-				identifier687 = freeMemory,
-				identifier688 = runningRooms,
-				identifier689 = usedResources,
-				identifier690 = aPIRequests,
-				identifier691 = aPIRequestsError,
-				identifier692 = aPIRequestsFailed,
-				identifier693 = aPIRequestsExecuting,
-				identifier694 = aPIRequestsQueued,
-				identifier695 = aPIRequestsTime,
-				identifier696 = serverUnixTimeUtc,
-			}, onSuccess == null ? null : new Callback<identifier720>(output => onSuccess(output)), onError);
+			this.Call<ServerHeartbeatInput, ServerHeartbeatOutput, PlayerIOError>(510, new ServerHeartbeatInput{
+				ServerId = serverId,
+				AppDomains = appDomains,
+				ServerTypes = serverTypes,
+				MachineCPU = machineCPU,
+				ProcessCPU = processCPU,
+				MemoryUsage = memoryUsage,
+				AvaliableMemory = avaliableMemory,
+				FreeMemory = freeMemory,
+				RunningRooms = runningRooms,
+				UsedResources = usedResources,
+				APIRequests = aPIRequests,
+				APIRequestsError = aPIRequestsError,
+				APIRequestsFailed = aPIRequestsFailed,
+				APIRequestsExecuting = aPIRequestsExecuting,
+				APIRequestsQueued = aPIRequestsQueued,
+				APIRequestsTime = aPIRequestsTime,
+				ServerUnixTimeUtc = serverUnixTimeUtc,
+			}, onSuccess == null ? null : new Callback<ServerHeartbeatOutput>(output => onSuccess(output)), onError);
 		}
 
 		/// <summary>
@@ -40,41 +40,41 @@ namespace PlayerIOClient.Internal
 		/// </summary>
 		public List<string> GetGameAssemblyUrl(string clusterAccessKey, string gameCodeId, string machineId)
 		{
-			identifier728 output = this.Call<identifier724, identifier728, PlayerIOError>(513, new identifier724{
-				identifier725 = clusterAccessKey,
-				identifier726 = gameCodeId,
-				identifier727 = machineId,
+			GetGameAssemblyUrlOutput output = this.Call<GetGameAssemblyUrlArgs, GetGameAssemblyUrlOutput, PlayerIOError>(513, new GetGameAssemblyUrlArgs{
+				ClusterAccessKey = clusterAccessKey,
+				GameCodeId = gameCodeId,
+				MachineId = machineId,
 			});
-			return output.identifier729;
+			return output.FileUrls;
 		}
 
 		public void GetGameAssemblyUrl(string clusterAccessKey, string gameCodeId, string machineId, Callback<List<string>> onSuccess, Callback<PlayerIOError> onError)
 		{
-			this.Call<identifier724, identifier728, PlayerIOError>(513, new identifier724{
-				identifier725 = clusterAccessKey,
-				identifier726 = gameCodeId,
-				identifier727 = machineId,
-			}, onSuccess == null ? null : new Callback<identifier728>(output => onSuccess(output.identifier729)), onError);
+			this.Call<GetGameAssemblyUrlArgs, GetGameAssemblyUrlOutput, PlayerIOError>(513, new GetGameAssemblyUrlArgs{
+				ClusterAccessKey = clusterAccessKey,
+				GameCodeId = gameCodeId,
+				MachineId = machineId,
+			}, onSuccess == null ? null : new Callback<GetGameAssemblyUrlOutput>(output => onSuccess(output.FileUrls)), onError);
 		}
 
 		/// <summary>
 		/// Blocking call of type 524 that returns the reply message itself, not one field of it.
 		/// </summary>
-		public identifier734 DevServerLogin(string username, string password)
+		public DevServerLoginOutput DevServerLogin(string username, string password)
 		{
-			identifier734 output = this.Call<identifier731, identifier734, PlayerIOError>(524, new identifier731{
-				identifier732 = username,
-				identifier733 = password,
+			DevServerLoginOutput output = this.Call<DevServerLoginArgs, DevServerLoginOutput, PlayerIOError>(524, new DevServerLoginArgs{
+				Username = username,
+				Password = password,
 			});
 			return output;
 		}
 
-		public void DevServerLogin(string username, string password, Callback<identifier734> onSuccess, Callback<PlayerIOError> onError)
+		public void DevServerLogin(string username, string password, Callback<DevServerLoginOutput> onSuccess, Callback<PlayerIOError> onError)
 		{
-			this.Call<identifier731, identifier734, PlayerIOError>(524, new identifier731{
-				identifier732 = username,
-				identifier733 = password,
-			}, onSuccess == null ? null : new Callback<identifier734>(output => onSuccess(output)), onError);
+			this.Call<DevServerLoginArgs, DevServerLoginOutput, PlayerIOError>(524, new DevServerLoginArgs{
+				Username = username,
+				Password = password,
+			}, onSuccess == null ? null : new Callback<DevServerLoginOutput>(output => onSuccess(output)), onError);
 		}
 
 		/// <summary>
@@ -83,13 +83,13 @@ namespace PlayerIOClient.Internal
 		/// </summary>
 		public string WebserviceOnlineTest()
 		{
-			identifier739 output = this.Call<identifier738, identifier739, PlayerIOError>(533, new identifier738());
-			return output.identifier740;
+			WebserviceOnlineTestOutput output = this.Call<WebserviceOnlineTestArgs, WebserviceOnlineTestOutput, PlayerIOError>(533, new WebserviceOnlineTestArgs());
+			return output.Message;
 		}
 
 		public void WebserviceOnlineTest(Callback<string> onSuccess, Callback<PlayerIOError> onError)
 		{
-			this.Call<identifier738, identifier739, PlayerIOError>(533, new identifier738(), onSuccess == null ? null : new Callback<identifier739>(output => onSuccess(output.identifier740)), onError);
+			this.Call<WebserviceOnlineTestArgs, WebserviceOnlineTestOutput, PlayerIOError>(533, new WebserviceOnlineTestArgs(), onSuccess == null ? null : new Callback<WebserviceOnlineTestOutput>(output => onSuccess(output.Message)), onError);
 		}
 
 		/// <summary>
@@ -98,16 +98,16 @@ namespace PlayerIOClient.Internal
 		/// </summary>
 		public List<int> GetServerInfo(string machineId)
 		{
-			GetMachineIdOutput output = this.Call<identifier742, GetMachineIdOutput, PlayerIOError>(540, new identifier742{
-				identifier743 = machineId,
+			GetMachineIdOutput output = this.Call<GetMachineIdOperation, GetMachineIdOutput, PlayerIOError>(540, new GetMachineIdOperation{
+				MachineId = machineId,
 			});
 			return output.ListenPorts;
 		}
 
 		public void GetServerInfo(string machineId, Callback<List<int>> onSuccess, Callback<PlayerIOError> onError)
 		{
-			this.Call<identifier742, GetMachineIdOutput, PlayerIOError>(540, new identifier742{
-				identifier743 = machineId,
+			this.Call<GetMachineIdOperation, GetMachineIdOutput, PlayerIOError>(540, new GetMachineIdOperation{
+				MachineId = machineId,
 			}, onSuccess == null ? null : new Callback<GetMachineIdOutput>(output => onSuccess(output.ListenPorts)), onError);
 		}
 
@@ -157,8 +157,8 @@ namespace PlayerIOClient.Internal
 				// does not define passes through as a bare number and is not rejected.
 				return (object)new PlayerIOError((ErrorCode)error.ErrorCode, error.Message) as E;
 			} else if (typeof(E) == typeof(PlayerIORegistrationError)) {
-				identifier574 error = MessageSerializer.Deserialize<identifier574>(errorStream);
-				return (object)new PlayerIORegistrationError((ErrorCode)error.identifier575, error.identifier576, error.identifier577, error.identifier578, error.identifier579, error.identifier580) as E;
+				SimpleRegisterError error = MessageSerializer.Deserialize<SimpleRegisterError>(errorStream);
+				return (object)new PlayerIORegistrationError((ErrorCode)error.ErrorCode, error.Message, error.UsernameError, error.PasswordError, error.EmailError, error.CaptchaError) as E;
 			} else {
 				return (object)new Exception("Unexpected error type: " + typeof(E)) as E;
 			}

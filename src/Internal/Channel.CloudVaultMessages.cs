@@ -33,8 +33,8 @@ namespace PlayerIOClient.Internal
                 set { _purchaseDate = value; }
             }
 
-            private List<identifier228> _properties;
-            public List<identifier228> Properties
+            private List<ObjectProperty> _properties;
+            public List<ObjectProperty> Properties
             {
                 get { return _properties; }
                 set { _properties = value; }
@@ -108,8 +108,8 @@ namespace PlayerIOClient.Internal
                                 // The list is created only when the first field 4 arrives, so a
                                 // message with no properties deserializes to a null list, not an
                                 // empty one.
-                                if (Properties == null) Properties = new List<identifier228>();
-                                Properties.Add(reader.ReadMessage(new identifier228()));
+                                if (Properties == null) Properties = new List<ObjectProperty>();
+                                Properties.Add(reader.ReadMessage(new ObjectProperty()));
                             }
                             else
                                 throw new ProtocolException.InvalidWireTypeException(4, "Properties");
@@ -178,7 +178,7 @@ namespace PlayerIOClient.Internal
             /// </summary>
             bool inUse = false;
 
-            public abstract T Convert(identifier326 output);
+            public abstract T Convert(cloudVaultLoadOutput output);
             
             /// <summary>
             /// Blocking variant; it does not check or set inUse, so it may run any number of times.
@@ -187,9 +187,9 @@ namespace PlayerIOClient.Internal
             {
                 // The argument object is built from the public field at call time, so later
                 // changes to LastVersion affect only later calls.
-                return Convert(Channel.Call<identifier324, identifier326, PlayerIOError>(163, new identifier324()
+                return Convert(Channel.Call<cloudVaultLoadArgs, cloudVaultLoadOutput, PlayerIOError>(163, new cloudVaultLoadArgs()
                 {
-                    identifier325 = LastVersion
+                    LastVersion = LastVersion
                 }));
             }
 
@@ -201,9 +201,9 @@ namespace PlayerIOClient.Internal
                 {
                     inUse = true;
                     this.onSuccess = onSuccess;
-                    Channel.Call<identifier324, identifier326, PlayerIOError>(163, new identifier324()
+                    Channel.Call<cloudVaultLoadArgs, cloudVaultLoadOutput, PlayerIOError>(163, new cloudVaultLoadArgs()
                     {
-                        identifier325 = LastVersion
+                        LastVersion = LastVersion
                     }, success, onError);
                 }
                 else
@@ -216,7 +216,7 @@ namespace PlayerIOClient.Internal
             /// Convert runs before the null check, so it still executes when no success callback
             /// was given.
             /// </summary>
-            private void success(identifier326 output)
+            private void success(cloudVaultLoadOutput output)
             {
                 var result = Convert(output);
                 if (onSuccess != null) onSuccess(result);
@@ -303,8 +303,8 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public class cloudVaultLoadMultipleOutput : IMessage
         {
-            private identifier328 _vaultContents;
-            public identifier328 VaultContents
+            private VaultContents _vaultContents;
+            public VaultContents VaultContents
             {
                 get { return _vaultContents; }
                 set { _vaultContents = value; }
@@ -329,7 +329,7 @@ namespace PlayerIOClient.Internal
                     {
                         case 1:
                             if (wireType == WireType.LengthDelimited)
-                                VaultContents = reader.ReadMessage(new identifier328());
+                                VaultContents = reader.ReadMessage(new VaultContents());
                             else
                                 throw new ProtocolException.InvalidWireTypeException(1, "VaultContents");
                             break;
@@ -491,8 +491,8 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public class cloudVaultEarnOutput : IMessage
         {
-            private identifier328 _vaultContents;
-            public identifier328 VaultContents
+            private VaultContents _vaultContents;
+            public VaultContents VaultContents
             {
                 get { return _vaultContents; }
                 set { _vaultContents = value; }
@@ -517,7 +517,7 @@ namespace PlayerIOClient.Internal
                     {
                         case 1:
                             if (wireType == WireType.LengthDelimited)
-                                VaultContents = reader.ReadMessage(new identifier328());
+                                VaultContents = reader.ReadMessage(new VaultContents());
                             else
                                 throw new ProtocolException.InvalidWireTypeException(1, "VaultContents");
                             break;
@@ -676,8 +676,8 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public class cloudVaultSpendOutput : IMessage
         {
-            private identifier328 _vaultContents;
-            public identifier328 VaultContents
+            private VaultContents _vaultContents;
+            public VaultContents VaultContents
             {
                 get { return _vaultContents; }
                 set { _vaultContents = value; }
@@ -702,7 +702,7 @@ namespace PlayerIOClient.Internal
                     {
                         case 1:
                             if (wireType == WireType.LengthDelimited)
-                                VaultContents = reader.ReadMessage(new identifier328());
+                                VaultContents = reader.ReadMessage(new VaultContents());
                             else
                                 throw new ProtocolException.InvalidWireTypeException(1, "VaultContents");
                             break;
@@ -887,8 +887,8 @@ namespace PlayerIOClient.Internal
                 set { _itemKey = value; }
             }
 
-            private List<identifier228> _payload;
-            public List<identifier228> Payload
+            private List<ObjectProperty> _payload;
+            public List<ObjectProperty> Payload
             {
                 get { return _payload; }
                 set { _payload = value; }
@@ -932,8 +932,8 @@ namespace PlayerIOClient.Internal
                             if (wireType == WireType.LengthDelimited)
                             {
                                 // A payload with no properties stays null after reading.
-                                if (Payload == null) Payload = new List<identifier228>();
-                                Payload.Add(reader.ReadMessage(new identifier228()));
+                                if (Payload == null) Payload = new List<ObjectProperty>();
+                                Payload.Add(reader.ReadMessage(new ObjectProperty()));
                             }
                             else
                                 throw new ProtocolException.InvalidWireTypeException(2, "Payload");
@@ -976,8 +976,8 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public class cloudVaultUnlockOutput : IMessage
         {
-            private identifier328 _vaultContents;
-            public identifier328 VaultContents
+            private VaultContents _vaultContents;
+            public VaultContents VaultContents
             {
                 get { return _vaultContents; }
                 set { _vaultContents = value; }
@@ -1002,7 +1002,7 @@ namespace PlayerIOClient.Internal
                     {
                         case 1:
                             if (wireType == WireType.LengthDelimited)
-                                VaultContents = reader.ReadMessage(new identifier328());
+                                VaultContents = reader.ReadMessage(new VaultContents());
                             else
                                 throw new ProtocolException.InvalidWireTypeException(1, "VaultContents");
                             break;

@@ -5,7 +5,7 @@ using PlayerIOClient.Internal;
 
 namespace PlayerIOClient.Internal {
 public abstract partial class PlayerIOChannel {
-	 public partial class identifier601 : IMessage  {
+	 public partial class V_GetBackdrop : IMessage  {
 
 		public int CalculateSize(object sizeCacheId) {
 			// The cache is keyed by object identity, not by field values: passing the same
@@ -15,16 +15,16 @@ public abstract partial class PlayerIOChannel {
 				return cachedSize;
 			}
 			int size = 0;
-			if (identifier602 != null) {
-				size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier602);
+			if (GameId != null) {
+				size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(GameId);
 			}
-			// Zero ints are omitted from the wire, so a identifier603 of 0 is indistinguishable from an
-			// unset identifier603 to the receiver.
-			if (identifier603 != 0) {
-				size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(identifier603);
+			// Zero ints are omitted from the wire, so a Width of 0 is indistinguishable from an
+			// unset Width to the receiver.
+			if (Width != 0) {
+				size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(Width);
 			}
-			if (identifier604 != 0) {
-				size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetInt32Size(identifier604);
+			if (Height != 0) {
+				size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetInt32Size(Height);
 			}
 			// The id is stored only after the size is fully computed, so an exception thrown part
 			// way through leaves the previous cached pair intact.
@@ -146,7 +146,7 @@ public abstract partial class PlayerIOChannel {
 			// 415 selects the remote method for this request type and must match the id used in
 			// CallAsync; the blocking path converts whatever the channel returns, and failures
 			// surface from Channel.Call itself.
-			return Convert(Channel.Call<identifier601, V_GetBackdropResponse, PlayerIOError>(415, new identifier601(){identifier602 = GameId, identifier603 = Width, identifier604 = Height}));
+			return Convert(Channel.Call<V_GetBackdrop, V_GetBackdropResponse, PlayerIOError>(415, new V_GetBackdrop(){GameId = GameId, Width = Width, Height = Height}));
 		}
 /// <summary>
 /// Call the remote method asynchronously
@@ -162,7 +162,7 @@ public abstract partial class PlayerIOChannel {
 			this.onSuccess = onSuccess;
 			// success wraps Convert and onSuccess, while onError goes straight to the channel, so
 			// Convert runs only for successful replies.
-			Channel.Call<identifier601, V_GetBackdropResponse, PlayerIOError>(415, new identifier601() {identifier602 = GameId, identifier603 = Width, identifier604 = Height}, success, onError);
+			Channel.Call<V_GetBackdrop, V_GetBackdropResponse, PlayerIOError>(415, new V_GetBackdrop() {GameId = GameId, Width = Width, Height = Height}, success, onError);
 		}
 		bool inUse;
 		

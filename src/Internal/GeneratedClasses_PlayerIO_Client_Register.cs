@@ -10,7 +10,7 @@ namespace PlayerIOClient.Internal
 
 public abstract partial class PlayerIOChannel
 {
-public partial class identifier567 : IMessage
+public partial class SimpleRegisterOutput : IMessage
 {
   /// <summary>
   /// Fields are written in field-number order and only when set. A false flag or a null string
@@ -19,37 +19,37 @@ public partial class identifier567 : IMessage
   /// </summary>
   public void Serialize(ProtobufWriter writer, object sizeCacheId)
   {
-    if(identifier568 != null)
+    if(Token != null)
     {
       writer.WriteTag(1, WireType.LengthDelimited);
-      writer.WriteString(identifier568);
+      writer.WriteString(Token);
     }
-    if(identifier569 != null)
+    if(UserId != null)
     {
       writer.WriteTag(2, WireType.LengthDelimited);
-      writer.WriteString(identifier569);
+      writer.WriteString(UserId);
     }
-    if(identifier570)
+    if(ShowBranding)
     {
       writer.WriteTag(3, WireType.Varint);
-      writer.WriteBool(identifier570);
+      writer.WriteBool(ShowBranding);
     }
-    if(identifier571 != null)
+    if(GameFSRedirectMap != null)
     {
       writer.WriteTag(4, WireType.LengthDelimited);
-      writer.WriteString(identifier571);
+      writer.WriteString(GameFSRedirectMap);
     }
-    if(identifier572 != null)
+    if(PartnerId != null)
     {
       writer.WriteTag(5, WireType.LengthDelimited);
-      writer.WriteString(identifier572);
+      writer.WriteString(PartnerId);
     }
-    if(identifier573 != null)
+    if(PlayerInsightState != null)
     {
       writer.WriteTag(6, WireType.LengthDelimited);
       // The nested message gets the same sizeCacheId, so its size from the sizing pass can be
       // reused here and not worked out again.
-      writer.WriteMessage(identifier573, sizeCacheId);
+      writer.WriteMessage(PlayerInsightState, sizeCacheId);
     }
   }
   public void Deserialize(ProtobufReader reader)
@@ -65,7 +65,7 @@ public partial class identifier567 : IMessage
         case 1:
           if(wireType == WireType.LengthDelimited)
           {
-            identifier568 = reader.ReadString();
+            Token = reader.ReadString();
           }
           else
           {
@@ -77,7 +77,7 @@ public partial class identifier567 : IMessage
         case 2:
           if(wireType == WireType.LengthDelimited)
           {
-            identifier569 = reader.ReadString();
+            UserId = reader.ReadString();
           }
           else
           {
@@ -87,7 +87,7 @@ public partial class identifier567 : IMessage
         case 3:
           if(wireType == WireType.Varint)
           {
-            identifier570 = reader.ReadBool();
+            ShowBranding = reader.ReadBool();
           }
           else
           {
@@ -97,7 +97,7 @@ public partial class identifier567 : IMessage
         case 4:
           if(wireType == WireType.LengthDelimited)
           {
-            identifier571 = reader.ReadString();
+            GameFSRedirectMap = reader.ReadString();
           }
           else
           {
@@ -107,7 +107,7 @@ public partial class identifier567 : IMessage
         case 5:
           if(wireType == WireType.LengthDelimited)
           {
-            identifier572 = reader.ReadString();
+            PartnerId = reader.ReadString();
           }
           else
           {
@@ -117,7 +117,7 @@ public partial class identifier567 : IMessage
         case 6:
           if(wireType == WireType.LengthDelimited)
           {
-            identifier573 = reader.ReadMessage<PlayerInsightState>(new PlayerInsightState());
+            PlayerInsightState = reader.ReadMessage<PlayerInsightState>(new PlayerInsightState());
           }
           else
           {
@@ -144,31 +144,31 @@ public partial class identifier567 : IMessage
         return cachedSize;
     }
     int size = 0;
-    if(identifier568 != null)
+    if(Token != null)
     {
-      size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier568);
+      size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Token);
     }
-    if(identifier569 != null)
+    if(UserId != null)
     {
-      size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier569);
+      size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(UserId);
     }
     // Matches Serialize: the flag counts toward the size only when true, because false is never
     // written.
-    if(identifier570)
+    if(ShowBranding)
     {
-      size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetBoolSize(identifier570);
+      size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetBoolSize(ShowBranding);
     }
-    if(identifier571 != null)
+    if(GameFSRedirectMap != null)
     {
-      size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(identifier571);
+      size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(GameFSRedirectMap);
     }
-    if(identifier572 != null)
+    if(PartnerId != null)
     {
-      size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(identifier572);
+      size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(PartnerId);
     }
-    if(identifier573 != null)
+    if(PlayerInsightState != null)
     {
-      size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetMessageSize(identifier573, sizeCacheId);
+      size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetMessageSize(PlayerInsightState, sizeCacheId);
     }
     cachedSizeId = sizeCacheId;
     cachedSize = size;
@@ -180,46 +180,46 @@ public partial class identifier567 : IMessage
   /// </summary>
   private object cachedSizeId = null;
   private int cachedSize = 0;
-} // end class identifier567
+} // end class SimpleRegisterOutput
 
 /// <summary>
 /// Reply carrying an error code, a message and one error text per input that failed. Every field
 /// may be absent; an absent error code reads back as 0.
 /// </summary>
-public class identifier574 : IMessage
+public class SimpleRegisterError : IMessage
 {
   int errorCode;
-  public int identifier575
+  public int ErrorCode
   {
     get {return errorCode;}
     set {errorCode = value;}
   }
   string message;
-  public string identifier576
+  public string Message
   {
     get {return message;}
     set {message = value;}
   }
   string usernameError;
-  public string identifier577
+  public string UsernameError
   {
     get {return usernameError;}
     set {usernameError = value;}
   }
   string passwordError;
-  public string identifier578
+  public string PasswordError
   {
     get {return passwordError;}
     set {passwordError = value;}
   }
   string emailError;
-  public string identifier579
+  public string EmailError
   {
     get {return emailError;}
     set {emailError = value;}
   }
   string captchaError;
-  public string identifier580
+  public string CaptchaError
   {
     get {return captchaError;}
     set {captchaError = value;}
@@ -227,35 +227,35 @@ public class identifier574 : IMessage
   public void Serialize(ProtobufWriter writer, object sizeCacheId)
   {
     // Zero is the unset value here, so an error code of 0 is not written and decodes back as 0.
-    if(identifier575 != 0)
+    if(ErrorCode != 0)
     {
       writer.WriteTag(1, WireType.Varint);
-      writer.WriteInt32(identifier575);
+      writer.WriteInt32(ErrorCode);
     }
-    if(identifier576 != null)
+    if(Message != null)
     {
       writer.WriteTag(2, WireType.LengthDelimited);
-      writer.WriteString(identifier576);
+      writer.WriteString(Message);
     }
-    if(identifier577 != null)
+    if(UsernameError != null)
     {
       writer.WriteTag(3, WireType.LengthDelimited);
-      writer.WriteString(identifier577);
+      writer.WriteString(UsernameError);
     }
-    if(identifier578 != null)
+    if(PasswordError != null)
     {
       writer.WriteTag(4, WireType.LengthDelimited);
-      writer.WriteString(identifier578);
+      writer.WriteString(PasswordError);
     }
-    if(identifier579 != null)
+    if(EmailError != null)
     {
       writer.WriteTag(5, WireType.LengthDelimited);
-      writer.WriteString(identifier579);
+      writer.WriteString(EmailError);
     }
-    if(identifier580 != null)
+    if(CaptchaError != null)
     {
       writer.WriteTag(6, WireType.LengthDelimited);
-      writer.WriteString(identifier580);
+      writer.WriteString(CaptchaError);
     }
   }
   public void Deserialize(ProtobufReader reader)
@@ -269,7 +269,7 @@ public class identifier574 : IMessage
         case 1:
           if(wireType == WireType.Varint)
           {
-            identifier575 = reader.ReadInt32();
+            ErrorCode = reader.ReadInt32();
           }
           else
           {
@@ -279,7 +279,7 @@ public class identifier574 : IMessage
         case 2:
           if(wireType == WireType.LengthDelimited)
           {
-            identifier576 = reader.ReadString();
+            Message = reader.ReadString();
           }
           else
           {
@@ -289,7 +289,7 @@ public class identifier574 : IMessage
         case 3:
           if(wireType == WireType.LengthDelimited)
           {
-            identifier577 = reader.ReadString();
+            UsernameError = reader.ReadString();
           }
           else
           {
@@ -299,7 +299,7 @@ public class identifier574 : IMessage
         case 4:
           if(wireType == WireType.LengthDelimited)
           {
-            identifier578 = reader.ReadString();
+            PasswordError = reader.ReadString();
           }
           else
           {
@@ -309,7 +309,7 @@ public class identifier574 : IMessage
         case 5:
           if(wireType == WireType.LengthDelimited)
           {
-            identifier579 = reader.ReadString();
+            EmailError = reader.ReadString();
           }
           else
           {
@@ -319,7 +319,7 @@ public class identifier574 : IMessage
         case 6:
           if(wireType == WireType.LengthDelimited)
           {
-            identifier580 = reader.ReadString();
+            CaptchaError = reader.ReadString();
           }
           else
           {
@@ -339,29 +339,29 @@ public class identifier574 : IMessage
         return cachedSize;
     }
     int size = 0;
-    if(identifier575 != 0)
+    if(ErrorCode != 0)
     {
-      size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetInt32Size(identifier575);
+      size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetInt32Size(ErrorCode);
     }
-    if(identifier576 != null)
+    if(Message != null)
     {
-      size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier576);
+      size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Message);
     }
-    if(identifier577 != null)
+    if(UsernameError != null)
     {
-      size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(identifier577);
+      size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(UsernameError);
     }
-    if(identifier578 != null)
+    if(PasswordError != null)
     {
-      size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(identifier578);
+      size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(PasswordError);
     }
-    if(identifier579 != null)
+    if(EmailError != null)
     {
-      size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(identifier579);
+      size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(EmailError);
     }
-    if(identifier580 != null)
+    if(CaptchaError != null)
     {
-      size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetStringSize(identifier580);
+      size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetStringSize(CaptchaError);
     }
     cachedSizeId = sizeCacheId;
     cachedSize = size;
@@ -369,14 +369,14 @@ public class identifier574 : IMessage
   }
   private object cachedSizeId = null;
   private int cachedSize = 0;
-} // end class identifier574
+} // end class SimpleRegisterError
 
 /// <summary>
 /// One-shot wrapper for call 403. The public fields are copied into a request when the call is
 /// made, so set them before Call or CallAsync. The two dictionaries are passed through
 /// KeyValuePairConverter.Convert before sending.
 /// </summary>
-public abstract class identifier581<T>
+public abstract class SimpleRegisterCaller<T>
 {
   public PlayerIOChannel Channel;
   Callback<T> onSuccess;
@@ -395,14 +395,14 @@ public abstract class identifier581<T>
   /// Maps the raw reply to the caller's result type. It runs on both the blocking and the async
   /// path.
   /// </summary>
-  public abstract T Convert(PlayerIOChannel.identifier567 output);
+  public abstract T Convert(PlayerIOChannel.SimpleRegisterOutput output);
   /// <summary>
   /// The blocking form returns the converted reply directly, with no callback. Errors of type
   /// PlayerIORegistrationError surface from Channel.Call instead of through a callback.
   /// </summary>
   public T Call()
   {
-    return Convert(Channel.Call<PlayerIOChannel.identifier555, PlayerIOChannel.identifier567, PlayerIORegistrationError>(403, new PlayerIOChannel.identifier555() { identifier556 = GameId, identifier557 = Username, identifier558 = Password, identifier559 = Email, identifier560 = CaptchaKey, identifier561 = CaptchaValue, identifier562 = KeyValuePairConverter.Convert(ExtraData), identifier563 = PartnerId, identifier564 = PlayerInsightSegments, identifier565 = ClientAPI, identifier566 = KeyValuePairConverter.Convert(ClientInfo) }));
+    return Convert(Channel.Call<PlayerIOChannel.SimpleRegisterInput, PlayerIOChannel.SimpleRegisterOutput, PlayerIORegistrationError>(403, new PlayerIOChannel.SimpleRegisterInput() { GameId = GameId, Username = Username, Password = Password, Email = Email, CaptchaKey = CaptchaKey, CaptchaValue = CaptchaValue, ExtraData = KeyValuePairConverter.Convert(ExtraData), PartnerId = PartnerId, PlayerInsightSegments = PlayerInsightSegments, ClientAPI = ClientAPI, ClientInfo = KeyValuePairConverter.Convert(ClientInfo) }));
   }
   /// <summary>
   /// Guards a single instance against a second CallAsync. The second attempt throws before any
@@ -417,13 +417,13 @@ public abstract class identifier581<T>
       this.onSuccess = onSuccess;
       // The private success method is handed to the channel instead of onSuccess, so Convert runs
       // before the caller's callback. onError goes to the channel unchanged.
-      Channel.Call<PlayerIOChannel.identifier555, PlayerIOChannel.identifier567, PlayerIORegistrationError>(403, new PlayerIOChannel.identifier555() { identifier556 = GameId, identifier557 = Username, identifier558 = Password, identifier559 = Email, identifier560 = CaptchaKey, identifier561 = CaptchaValue, identifier562 = KeyValuePairConverter.Convert(ExtraData), identifier563 = PartnerId, identifier564 = PlayerInsightSegments, identifier565 = ClientAPI, identifier566 = KeyValuePairConverter.Convert(ClientInfo) }, success, onError);    }
+      Channel.Call<PlayerIOChannel.SimpleRegisterInput, PlayerIOChannel.SimpleRegisterOutput, PlayerIORegistrationError>(403, new PlayerIOChannel.SimpleRegisterInput() { GameId = GameId, Username = Username, Password = Password, Email = Email, CaptchaKey = CaptchaKey, CaptchaValue = CaptchaValue, ExtraData = KeyValuePairConverter.Convert(ExtraData), PartnerId = PartnerId, PlayerInsightSegments = PlayerInsightSegments, ClientAPI = ClientAPI, ClientInfo = KeyValuePairConverter.Convert(ClientInfo) }, success, onError);    }
     else
     {
       throw new System.Exception("Caller already in use");
     }
   }
-  void success(PlayerIOChannel.identifier567 output)
+  void success(PlayerIOChannel.SimpleRegisterOutput output)
   {
     // Convert runs even when no success callback was given. Any exception it throws is raised here
     // and does not go to onError.
@@ -439,31 +439,31 @@ public abstract class identifier581<T>
 /// Request for call 406 with the game id and a username or email. Each is written only when
 /// non-null.
 /// </summary>
-public class identifier582 : IMessage
+public class SimpleRecoverPasswordInput : IMessage
 {
   string gameId;
-  public string identifier583
+  public string GameId
   {
     get {return gameId;}
     set {gameId = value;}
   }
   string usernameOrEmail;
-  public string identifier584
+  public string UsernameOrEmail
   {
     get {return usernameOrEmail;}
     set {usernameOrEmail = value;}
   }
   public void Serialize(ProtobufWriter writer, object sizeCacheId)
   {
-    if(identifier583 != null)
+    if(GameId != null)
     {
       writer.WriteTag(1, WireType.LengthDelimited);
-      writer.WriteString(identifier583);
+      writer.WriteString(GameId);
     }
-    if(identifier584 != null)
+    if(UsernameOrEmail != null)
     {
       writer.WriteTag(2, WireType.LengthDelimited);
-      writer.WriteString(identifier584);
+      writer.WriteString(UsernameOrEmail);
     }
   }
   public void Deserialize(ProtobufReader reader)
@@ -477,7 +477,7 @@ public class identifier582 : IMessage
         case 1:
           if(wireType == WireType.LengthDelimited)
           {
-            identifier583 = reader.ReadString();
+            GameId = reader.ReadString();
           }
           else
           {
@@ -487,7 +487,7 @@ public class identifier582 : IMessage
         case 2:
           if(wireType == WireType.LengthDelimited)
           {
-            identifier584 = reader.ReadString();
+            UsernameOrEmail = reader.ReadString();
           }
           else
           {
@@ -507,13 +507,13 @@ public class identifier582 : IMessage
         return cachedSize;
     }
     int size = 0;
-    if(identifier583 != null)
+    if(GameId != null)
     {
-      size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier583);
+      size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(GameId);
     }
-    if(identifier584 != null)
+    if(UsernameOrEmail != null)
     {
-      size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier584);
+      size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(UsernameOrEmail);
     }
     cachedSizeId = sizeCacheId;
     cachedSize = size;
@@ -521,13 +521,13 @@ public class identifier582 : IMessage
   }
   private object cachedSizeId = null;
   private int cachedSize = 0;
-} // end class identifier582
+} // end class SimpleRecoverPasswordInput
 
 /// <summary>
 /// Empty reply. Nothing is written and the size is always 0, but every incoming field is still read
 /// and skipped so the reader is fully consumed.
 /// </summary>
-public class identifier585 : IMessage
+public class SimpleRecoverPasswordOutput : IMessage
 {
   public void Serialize(ProtobufWriter writer, object sizeCacheId)
   {
@@ -553,13 +553,13 @@ public class identifier585 : IMessage
   }
   private object cachedSizeId = null;
   private int cachedSize = 0;
-} // end class identifier585
+} // end class SimpleRecoverPasswordOutput
 
 /// <summary>
 /// One-shot wrapper for call 406. It has no result to convert, so a successful reply only triggers
 /// the parameterless callback.
 /// </summary>
-public class identifier586
+public class SimpleRecoverPasswordCaller
 {
   public PlayerIOChannel Channel;
   Callback onSuccess;
@@ -569,7 +569,7 @@ public class identifier586
   {
     // The reply is decoded and thrown away. A failure surfaces as a PlayerIOError from
     // Channel.Call.
-    Channel.Call<PlayerIOChannel.identifier582, PlayerIOChannel.identifier585, PlayerIOError>(406, new PlayerIOChannel.identifier582() { identifier583 = GameId, identifier584 = UsernameOrEmail });
+    Channel.Call<PlayerIOChannel.SimpleRecoverPasswordInput, PlayerIOChannel.SimpleRecoverPasswordOutput, PlayerIOError>(406, new PlayerIOChannel.SimpleRecoverPasswordInput() { GameId = GameId, UsernameOrEmail = UsernameOrEmail });
   }
   bool inUse = false;
   public void CallAsync(Callback onSuccess, Callback<PlayerIOError> onError)
@@ -580,13 +580,13 @@ public class identifier586
       this.onSuccess = onSuccess;
       // The channel calls success, which ignores the empty reply and calls onSuccess if one was
       // given.
-      Channel.Call<PlayerIOChannel.identifier582, PlayerIOChannel.identifier585, PlayerIOError>(406, new PlayerIOChannel.identifier582() { identifier583 = GameId, identifier584 = UsernameOrEmail }, success, onError);    }
+      Channel.Call<PlayerIOChannel.SimpleRecoverPasswordInput, PlayerIOChannel.SimpleRecoverPasswordOutput, PlayerIOError>(406, new PlayerIOChannel.SimpleRecoverPasswordInput() { GameId = GameId, UsernameOrEmail = UsernameOrEmail }, success, onError);    }
     else
     {
       throw new System.Exception("Caller already in use");
     }
   }
-  void success(PlayerIOChannel.identifier585 output)
+  void success(PlayerIOChannel.SimpleRecoverPasswordOutput output)
   {
     if(onSuccess != null)
     {
@@ -599,66 +599,66 @@ public class identifier586
 /// Request for call 412. Fields 4 and 6 are repeated: each list element gets its own tag, not one
 /// packed block.
 /// </summary>
-public class identifier587 : IMessage
+public class KongregateConnectInput : IMessage
 {
   string gameId;
-  public string identifier588
+  public string GameId
   {
     get {return gameId;}
     set {gameId = value;}
   }
   string userId;
-  public string identifier589
+  public string UserId
   {
     get {return userId;}
     set {userId = value;}
   }
   string gameAuthToken;
-  public string identifier590
+  public string GameAuthToken
   {
     get {return gameAuthToken;}
     set {gameAuthToken = value;}
   }
   System.Collections.Generic.List<string> playerInsightSegments;
-  public System.Collections.Generic.List<string> identifier591
+  public System.Collections.Generic.List<string> PlayerInsightSegments
   {
     get {return playerInsightSegments;}
     set {playerInsightSegments = value;}
   }
   string clientApi;
-  public string identifier592
+  public string ClientAPI
   {
     get {return clientApi;}
     set {clientApi = value;}
   }
   System.Collections.Generic.List<PlayerIOChannel.KeyValuePair> clientInfo;
-  public System.Collections.Generic.List<PlayerIOChannel.KeyValuePair> identifier593
+  public System.Collections.Generic.List<PlayerIOChannel.KeyValuePair> ClientInfo
   {
     get {return clientInfo;}
     set {clientInfo = value;}
   }
   public void Serialize(ProtobufWriter writer, object sizeCacheId)
   {
-    if(identifier588 != null)
+    if(GameId != null)
     {
       writer.WriteTag(1, WireType.LengthDelimited);
-      writer.WriteString(identifier588);
+      writer.WriteString(GameId);
     }
-    if(identifier589 != null)
+    if(UserId != null)
     {
       writer.WriteTag(2, WireType.LengthDelimited);
-      writer.WriteString(identifier589);
+      writer.WriteString(UserId);
     }
-    if(identifier590 != null)
+    if(GameAuthToken != null)
     {
       writer.WriteTag(3, WireType.LengthDelimited);
-      writer.WriteString(identifier590);
+      writer.WriteString(GameAuthToken);
     }
     // A null or empty list writes nothing. Null elements are skipped silently, so the decoded list
     // can be shorter than the sent one.
-    if(identifier591 != null && identifier591.Count > 0)
+    if(PlayerInsightSegments != null && PlayerInsightSegments.Count > 0)
     {
-      foreach (string segment in identifier591)
+      foreach (string segment in PlayerInsightSegments)
       {
         if(segment != null)
         {
@@ -667,14 +667,14 @@ public class identifier587 : IMessage
         }
       }
     }
-    if(identifier592 != null)
+    if(ClientAPI != null)
     {
       writer.WriteTag(5, WireType.LengthDelimited);
-      writer.WriteString(identifier592);
+      writer.WriteString(ClientAPI);
     }
-    if(identifier593 != null && identifier593.Count > 0)
+    if(ClientInfo != null && ClientInfo.Count > 0)
     {
-      foreach (PlayerIOChannel.KeyValuePair info in identifier593)
+      foreach (PlayerIOChannel.KeyValuePair info in ClientInfo)
       {
         if(info != null)
         {
@@ -695,7 +695,7 @@ public class identifier587 : IMessage
         case 1:
           if(wireType == WireType.LengthDelimited)
           {
-            identifier588 = reader.ReadString();
+            GameId = reader.ReadString();
           }
           else
           {
@@ -705,7 +705,7 @@ public class identifier587 : IMessage
         case 2:
           if(wireType == WireType.LengthDelimited)
           {
-            identifier589 = reader.ReadString();
+            UserId = reader.ReadString();
           }
           else
           {
@@ -715,7 +715,7 @@ public class identifier587 : IMessage
         case 3:
           if(wireType == WireType.LengthDelimited)
           {
-            identifier590 = reader.ReadString();
+            GameAuthToken = reader.ReadString();
           }
           else
           {
@@ -728,11 +728,11 @@ public class identifier587 : IMessage
             // The list is created only when the first element arrives. With no occurrences it
             // stays null, not empty. Decoding into an object that already has a list appends to
             // it.
-            if(identifier591 == null)
+            if(PlayerInsightSegments == null)
             {
-              identifier591 = new System.Collections.Generic.List<string>();
+              PlayerInsightSegments = new System.Collections.Generic.List<string>();
             }
-            identifier591.Add(reader.ReadString());
+            PlayerInsightSegments.Add(reader.ReadString());
           }
           else
           {
@@ -742,7 +742,7 @@ public class identifier587 : IMessage
         case 5:
           if(wireType == WireType.LengthDelimited)
           {
-            identifier592 = reader.ReadString();
+            ClientAPI = reader.ReadString();
           }
           else
           {
@@ -754,11 +754,11 @@ public class identifier587 : IMessage
           {
             // Same lazy creation as field 4. Each occurrence is a whole nested message appended in
             // arrival order.
-            if(identifier593 == null)
+            if(ClientInfo == null)
             {
-              identifier593 = new System.Collections.Generic.List<PlayerIOChannel.KeyValuePair>();
+              ClientInfo = new System.Collections.Generic.List<PlayerIOChannel.KeyValuePair>();
             }
-            identifier593.Add(reader.ReadMessage<PlayerIOChannel.KeyValuePair>(new PlayerIOChannel.KeyValuePair()));
+            ClientInfo.Add(reader.ReadMessage<PlayerIOChannel.KeyValuePair>(new PlayerIOChannel.KeyValuePair()));
           }
           else
           {
@@ -778,23 +778,23 @@ public class identifier587 : IMessage
         return cachedSize;
     }
     int size = 0;
-    if(identifier588 != null)
+    if(GameId != null)
     {
-      size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier588);
+      size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(GameId);
     }
-    if(identifier589 != null)
+    if(UserId != null)
     {
-      size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier589);
+      size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(UserId);
     }
-    if(identifier590 != null)
+    if(GameAuthToken != null)
     {
-      size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(identifier590);
+      size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(GameAuthToken);
     }
     // Must skip null elements exactly as Serialize does so the size matches the written bytes.
     // Example: two non-null segments and one null segment add two tag-plus-string sizes.
-    if(identifier591 != null && identifier591.Count > 0)
+    if(PlayerInsightSegments != null && PlayerInsightSegments.Count > 0)
     {
-      foreach (string segment in identifier591)
+      foreach (string segment in PlayerInsightSegments)
       {
         if(segment != null)
         {
@@ -802,13 +802,13 @@ public class identifier587 : IMessage
         }
       }
     }
-    if(identifier592 != null)
+    if(ClientAPI != null)
     {
-      size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(identifier592);
+      size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(ClientAPI);
     }
-    if(identifier593 != null && identifier593.Count > 0)
+    if(ClientInfo != null && ClientInfo.Count > 0)
     {
-      foreach (PlayerIOChannel.KeyValuePair info in identifier593)
+      foreach (PlayerIOChannel.KeyValuePair info in ClientInfo)
       {
         if(info != null)
         {
@@ -822,71 +822,71 @@ public class identifier587 : IMessage
   }
   private object cachedSizeId = null;
   private int cachedSize = 0;
-} // end class identifier587
+} // end class KongregateConnectInput
 
 /// <summary>
-/// Reply to call 412, with the same layout as identifier567 except that field 5 holds the nested
+/// Reply to call 412, with the same layout as SimpleRegisterOutput except that field 5 holds the nested
 /// state and there is no field 6.
 /// </summary>
-public class identifier594 : IMessage
+public class KongregateConnectOutput : IMessage
 {
   string token;
-  public string identifier595
+  public string Token
   {
     get {return token;}
     set {token = value;}
   }
   string userId;
-  public string identifier596
+  public string UserId
   {
     get {return userId;}
     set {userId = value;}
   }
   bool showBranding;
-  public bool identifier597
+  public bool ShowBranding
   {
     get {return showBranding;}
     set {showBranding = value;}
   }
   string gameFSRedirectMap;
-  public string identifier598
+  public string GameFSRedirectMap
   {
     get {return gameFSRedirectMap;}
     set {gameFSRedirectMap = value;}
   }
   PlayerIOChannel.PlayerInsightState playerInsightState;
-  public PlayerIOChannel.PlayerInsightState identifier599
+  public PlayerIOChannel.PlayerInsightState PlayerInsightState
   {
     get {return playerInsightState;}
     set {playerInsightState = value;}
   }
   public void Serialize(ProtobufWriter writer, object sizeCacheId)
   {
-    if(identifier595 != null)
+    if(Token != null)
     {
       writer.WriteTag(1, WireType.LengthDelimited);
-      writer.WriteString(identifier595);
+      writer.WriteString(Token);
     }
-    if(identifier596 != null)
+    if(UserId != null)
     {
       writer.WriteTag(2, WireType.LengthDelimited);
-      writer.WriteString(identifier596);
+      writer.WriteString(UserId);
     }
     // Only a true flag is sent. A reader cannot tell an absent flag from false.
-    if(identifier597)
+    if(ShowBranding)
     {
       writer.WriteTag(3, WireType.Varint);
-      writer.WriteBool(identifier597);
+      writer.WriteBool(ShowBranding);
     }
-    if(identifier598 != null)
+    if(GameFSRedirectMap != null)
     {
       writer.WriteTag(4, WireType.LengthDelimited);
-      writer.WriteString(identifier598);
+      writer.WriteString(GameFSRedirectMap);
     }
-    if(identifier599 != null)
+    if(PlayerInsightState != null)
     {
       writer.WriteTag(5, WireType.LengthDelimited);
-      writer.WriteMessage(identifier599, sizeCacheId);
+      writer.WriteMessage(PlayerInsightState, sizeCacheId);
     }
   }
   public void Deserialize(ProtobufReader reader)
@@ -900,7 +900,7 @@ public class identifier594 : IMessage
         case 1:
           if(wireType == WireType.LengthDelimited)
           {
-            identifier595 = reader.ReadString();
+            Token = reader.ReadString();
           }
           else
           {
@@ -910,7 +910,7 @@ public class identifier594 : IMessage
         case 2:
           if(wireType == WireType.LengthDelimited)
           {
-            identifier596 = reader.ReadString();
+            UserId = reader.ReadString();
           }
           else
           {
@@ -920,7 +920,7 @@ public class identifier594 : IMessage
         case 3:
           if(wireType == WireType.Varint)
           {
-            identifier597 = reader.ReadBool();
+            ShowBranding = reader.ReadBool();
           }
           else
           {
@@ -930,7 +930,7 @@ public class identifier594 : IMessage
         case 4:
           if(wireType == WireType.LengthDelimited)
           {
-            identifier598 = reader.ReadString();
+            GameFSRedirectMap = reader.ReadString();
           }
           else
           {
@@ -942,7 +942,7 @@ public class identifier594 : IMessage
           {
             // A fresh nested instance is decoded each time, so a repeated field 5 replaces the
             // earlier state instead of merging with it.
-            identifier599 = reader.ReadMessage<PlayerInsightState>(new PlayerInsightState());
+            PlayerInsightState = reader.ReadMessage<PlayerInsightState>(new PlayerInsightState());
           }
           else
           {
@@ -962,25 +962,25 @@ public class identifier594 : IMessage
         return cachedSize;
     }
     int size = 0;
-    if(identifier595 != null)
+    if(Token != null)
     {
-      size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier595);
+      size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Token);
     }
-    if(identifier596 != null)
+    if(UserId != null)
     {
-      size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier596);
+      size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(UserId);
     }
-    if(identifier597)
+    if(ShowBranding)
     {
-      size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetBoolSize(identifier597);
+      size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetBoolSize(ShowBranding);
     }
-    if(identifier598 != null)
+    if(GameFSRedirectMap != null)
     {
-      size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(identifier598);
+      size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(GameFSRedirectMap);
     }
-    if(identifier599 != null)
+    if(PlayerInsightState != null)
     {
-      size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetMessageSize(identifier599, sizeCacheId);
+      size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetMessageSize(PlayerInsightState, sizeCacheId);
     }
     cachedSizeId = sizeCacheId;
     cachedSize = size;
@@ -988,14 +988,14 @@ public class identifier594 : IMessage
   }
   private object cachedSizeId = null;
   private int cachedSize = 0;
-} // end class identifier594
+} // end class KongregateConnectOutput
 
 /// <summary>
-/// One-shot wrapper for call 412. As with identifier581, the public fields are read when the call
+/// One-shot wrapper for call 412. As with SimpleRegisterCaller, the public fields are read when the call
 /// starts. PlayerInsightSegments is passed as the same list instance, while ClientInfo goes through
 /// KeyValuePairConverter.Convert.
 /// </summary>
-public abstract class identifier600<T>
+public abstract class KongregateConnectCaller<T>
 {
   public PlayerIOChannel Channel;
   Callback<T> onSuccess;
@@ -1005,10 +1005,10 @@ public abstract class identifier600<T>
   public System.Collections.Generic.List<string> PlayerInsightSegments;
   public string ClientAPI;
   public System.Collections.Generic.Dictionary<string, string> ClientInfo;
-  public abstract T Convert(PlayerIOChannel.identifier594 output);
+  public abstract T Convert(PlayerIOChannel.KongregateConnectOutput output);
   public T Call()
   {
-    return Convert(Channel.Call<PlayerIOChannel.identifier587, PlayerIOChannel.identifier594, PlayerIOError>(412, new PlayerIOChannel.identifier587() { identifier588 = GameId, identifier589 = UserId, identifier590 = GameAuthToken, identifier591 = PlayerInsightSegments, identifier592 = ClientAPI, identifier593 = KeyValuePairConverter.Convert(ClientInfo) }));
+    return Convert(Channel.Call<PlayerIOChannel.KongregateConnectInput, PlayerIOChannel.KongregateConnectOutput, PlayerIOError>(412, new PlayerIOChannel.KongregateConnectInput() { GameId = GameId, UserId = UserId, GameAuthToken = GameAuthToken, PlayerInsightSegments = PlayerInsightSegments, ClientAPI = ClientAPI, ClientInfo = KeyValuePairConverter.Convert(ClientInfo) }));
   }
   bool inUse = false;
   public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
@@ -1019,13 +1019,13 @@ public abstract class identifier600<T>
       this.onSuccess = onSuccess;
       // The reply is routed through success so that Convert runs before onSuccess. Errors go
       // straight to onError.
-      Channel.Call<PlayerIOChannel.identifier587, PlayerIOChannel.identifier594, PlayerIOError>(412, new PlayerIOChannel.identifier587() { identifier588 = GameId, identifier589 = UserId, identifier590 = GameAuthToken, identifier591 = PlayerInsightSegments, identifier592 = ClientAPI, identifier593 = KeyValuePairConverter.Convert(ClientInfo) }, success, onError);    }
+      Channel.Call<PlayerIOChannel.KongregateConnectInput, PlayerIOChannel.KongregateConnectOutput, PlayerIOError>(412, new PlayerIOChannel.KongregateConnectInput() { GameId = GameId, UserId = UserId, GameAuthToken = GameAuthToken, PlayerInsightSegments = PlayerInsightSegments, ClientAPI = ClientAPI, ClientInfo = KeyValuePairConverter.Convert(ClientInfo) }, success, onError);    }
     else
     {
       throw new System.Exception("Caller already in use");
     }
   }
-  void success(PlayerIOChannel.identifier594 output)
+  void success(PlayerIOChannel.KongregateConnectOutput output)
   {
     // Convert runs even without a callback. An exception from Convert is raised here and does not
     // go to onError.
@@ -1037,22 +1037,22 @@ public abstract class identifier600<T>
   }
 }
 
-public partial class identifier601 : IMessage
+public partial class V_GetBackdrop : IMessage
 {
   string gameId;
-  public string identifier602
+  public string GameId
   {
     get {return gameId;}
     set {gameId = value;}
   }
   int width;
-  public int identifier603
+  public int Width
   {
     get {return width;}
     set {width = value;}
   }
   int height;
-  public int identifier604
+  public int Height
   {
     get {return height;}
     set {height = value;}
@@ -1063,20 +1063,20 @@ public partial class identifier601 : IMessage
   /// </summary>
   public void Serialize(ProtobufWriter writer, object sizeCacheId)
   {
-    if(identifier602 != null)
+    if(GameId != null)
     {
       writer.WriteTag(1, WireType.LengthDelimited);
-      writer.WriteString(identifier602);
+      writer.WriteString(GameId);
     }
-    if(identifier603 != 0)
+    if(Width != 0)
     {
       writer.WriteTag(2, WireType.Varint);
-      writer.WriteInt32(identifier603);
+      writer.WriteInt32(Width);
     }
-    if(identifier604 != 0)
+    if(Height != 0)
     {
       writer.WriteTag(3, WireType.Varint);
-      writer.WriteInt32(identifier604);
+      writer.WriteInt32(Height);
     }
   }
   public void Deserialize(ProtobufReader reader)
@@ -1090,7 +1090,7 @@ public partial class identifier601 : IMessage
         case 1:
           if(wireType == WireType.LengthDelimited)
           {
-            identifier602 = reader.ReadString();
+            GameId = reader.ReadString();
           }
           else
           {
@@ -1102,7 +1102,7 @@ public partial class identifier601 : IMessage
           {
             // The values are read as Int32 varints, matching WriteInt32 in Serialize. No range
             // check is made on width or height here.
-            identifier603 = reader.ReadInt32();
+            Width = reader.ReadInt32();
           }
           else
           {
@@ -1112,7 +1112,7 @@ public partial class identifier601 : IMessage
         case 3:
           if(wireType == WireType.Varint)
           {
-            identifier604 = reader.ReadInt32();
+            Height = reader.ReadInt32();
           }
           else
           {
@@ -1125,6 +1125,6 @@ public partial class identifier601 : IMessage
       }
     }
   }
-} // end class identifier601
+} // end class V_GetBackdrop
 } // end class PlayerIOChannel
 } // end namespace PlayerIOClient.Internal

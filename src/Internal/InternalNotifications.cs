@@ -47,8 +47,8 @@ namespace PlayerIOClient.Internal {
             // once. Before the first load, get returns null, so the request is always sent.
             NotificationEndpoint element = this.get(endpointType, identifier);
             if (((element == null) || (element.Enabled != enabled)) || !this.areEqual(element.Configuration, configuration)) {
-                this.channel.NotificationsRegisterEndpoints(this.version, new List<PlayerIOChannel.PaymentProviderEndpoint>(new PlayerIOChannel.PaymentProviderEndpoint[] { new PlayerIOChannel.PaymentProviderEndpoint { Id = endpointType, Type = identifier, Arguments = KeyValuePairConverter.Convert(configuration), IsOctotyped = enabled } }), delegate(PlayerIOChannel.identifier406 output) {
-                    this.refreshed(output.identifier407, output.identifier408);
+                this.channel.NotificationsRegisterEndpoints(this.version, new List<PlayerIOChannel.PaymentProviderEndpoint>(new PlayerIOChannel.PaymentProviderEndpoint[] { new PlayerIOChannel.PaymentProviderEndpoint { Id = endpointType, Type = identifier, Arguments = KeyValuePairConverter.Convert(configuration), IsOctotyped = enabled } }), delegate(PlayerIOChannel.NotificationsRegisterEndpointsOutput output) {
+                    this.refreshed(output.Version, output.Endpoints);
                     if ((object)successCallback != null) {
                         successCallback();
                     }
@@ -62,7 +62,7 @@ namespace PlayerIOClient.Internal {
 
         }
         public override void Send(Notification[] notifications, Callback successCallback, Callback<PlayerIOError> errorCallback) {
-            List<PlayerIOChannel.identifier412> notifications2 = this.convert(notifications);
+            List<PlayerIOChannel.NotificationsOutgoingNotification> notifications2 = this.convert(notifications);
             // A null or empty array sends nothing and reports success straight away. Sending does
             // not touch the cached version or endpoints.
             if (notifications2.Count > 0) {
@@ -74,21 +74,21 @@ namespace PlayerIOClient.Internal {
             }
 
         }
-        private List<PlayerIOChannel.identifier412> convert(Notification[] notifications) {
-            List<PlayerIOChannel.identifier412> list = new List<PlayerIOChannel.identifier412>();
+        private List<PlayerIOChannel.NotificationsOutgoingNotification> convert(Notification[] notifications) {
+            List<PlayerIOChannel.NotificationsOutgoingNotification> list = new List<PlayerIOChannel.NotificationsOutgoingNotification>();
             if (notifications != null) {
                 foreach (Notification notification in notifications) {
-                    list.Add(new PlayerIOChannel.identifier412 { identifier413 = notification.RecipientUserId, identifier414 = notification.EndpointType, identifier416 = KeyValuePairConverter.GetObjectProperties(notification.Data) });
+                    list.Add(new PlayerIOChannel.NotificationsOutgoingNotification { Recipient = notification.RecipientUserId, EndpointType = notification.EndpointType, Data = KeyValuePairConverter.GetObjectProperties(notification.Data) });
                 }
             }
             return list;
         }
         public override void ToggleEndpoints(NotificationEndpoint[] endpoints, bool enable, Callback successCallback, Callback<PlayerIOError> errorCallback) {
-            List<PlayerIOChannel.identifier423> list = this.convert(endpoints);
+            List<PlayerIOChannel.NotificationEndpointId> list = this.convert(endpoints);
             // A null or empty endpoint list reports success without a request.
             if (list.Count > 0) {
-                this.channel.NotificationsToggleEndpoints(this.version, list, enable, delegate(PlayerIOChannel.identifier426 output) {
-                    this.refreshed(output.identifier427, output.identifier428);
+                this.channel.NotificationsToggleEndpoints(this.version, list, enable, delegate(PlayerIOChannel.NotificationsToggleEndpointsOutput output) {
+                    this.refreshed(output.Version, output.Endpoints);
                     if ((object)successCallback != null) {
                         successCallback();
                     }
@@ -102,7 +102,7 @@ namespace PlayerIOClient.Internal {
 
         }
         public override void DeleteEndpoints(NotificationEndpoint[] endpoints, Callback successCallback, Callback<PlayerIOError> errorCallback) {
-            List<PlayerIOChannel.identifier423> list = this.convert(endpoints);
+            List<PlayerIOChannel.NotificationEndpointId> list = this.convert(endpoints);
             // A null or empty endpoint list reports success without a request.
             if (list.Count > 0) {
                 this.channel.NotificationsDeleteEndpoints(this.version, list, delegate(PlayerIOChannel.GetSegmentsGrantInfo_internal output) {
@@ -126,13 +126,13 @@ namespace PlayerIOClient.Internal {
             }
             return null;
         }
-        private List<PlayerIOChannel.identifier423> convert(NotificationEndpoint[] endpoints) {
-            List<PlayerIOChannel.identifier423> list = new List<PlayerIOChannel.identifier423>();
+        private List<PlayerIOChannel.NotificationEndpointId> convert(NotificationEndpoint[] endpoints) {
+            List<PlayerIOChannel.NotificationEndpointId> list = new List<PlayerIOChannel.NotificationEndpointId>();
             if (endpoints != null) {
                 foreach (NotificationEndpoint endpoint in endpoints) {
                     // Only type and identifier are sent. The Enabled and Configuration values of
                     // the passed endpoints are ignored.
-                    list.Add(new PlayerIOChannel.identifier423 { identifier424 = endpoint.Type, identifier425 = endpoint.Identifier });
+                    list.Add(new PlayerIOChannel.NotificationEndpointId { Type = endpoint.Type, Identifier = endpoint.Identifier });
                 }
             }
             return list;

@@ -69,7 +69,7 @@ namespace PlayerIOClient.Internal {
         }
         public override void TrackEvent(string eventType, int value, Callback successCallback, Callback<PlayerIOError> errorCallback) {
             // A single event is wrapped in a one-element list for the batch call.
-            this.Channel.PlayerInsightTrackEvents(new List<PlayerIOChannel.identifier527>(new PlayerIOChannel.identifier527[] { new PlayerIOChannel.identifier527 { identifier528 = eventType, identifier529 = value } }), successCallback, errorCallback);
+            this.Channel.PlayerInsightTrackEvents(new List<PlayerIOChannel.PlayerInsightEvent>(new PlayerIOChannel.PlayerInsightEvent[] { new PlayerIOChannel.PlayerInsightEvent { EventType = eventType, Value = value } }), successCallback, errorCallback);
         }
         public override void TrackExternalPayment(string currency, int amount, Callback successCallback, Callback<PlayerIOError> errorCallback) {
             this.Channel.PlayerInsightTrackExternalPayment(currency, amount, successCallback, errorCallback);

@@ -40,13 +40,13 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// Each entry becomes a property holding a string value.
 		/// </summary>
-		public static List<PlayerIOChannel.identifier228> GetObjectProperties(Dictionary<string, string> dictionary)
+		public static List<PlayerIOChannel.ObjectProperty> GetObjectProperties(Dictionary<string, string> dictionary)
 		{
 			if (dictionary == null)
 				return null;
-			List<PlayerIOChannel.identifier228> list = new List<PlayerIOChannel.identifier228>();
+			List<PlayerIOChannel.ObjectProperty> list = new List<PlayerIOChannel.ObjectProperty>();
 			foreach (KeyValuePair<string, string> pair in dictionary)
-				list.Add(new PlayerIOChannel.identifier228 { identifier229 = pair.Key, identifier230 = new PlayerIOChannel.identifier231 { identifier232 = PlayerIOChannel.identifier254.String, identifier233 = pair.Value } });
+				list.Add(new PlayerIOChannel.ObjectProperty { Name = pair.Key, Value = new PlayerIOChannel.ValueObject { ValueType = PlayerIOChannel.ValueObjectType.String, StringValue = pair.Value } });
 			return list;
 		}
 	}

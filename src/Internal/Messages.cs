@@ -9,7 +9,7 @@ namespace PlayerIOClient.Internal
 {
     public abstract partial class PlayerIOChannel
     {
-        public partial class identifier742 : IMessage
+        public partial class GetMachineIdOperation : IMessage
         {
             public void Deserialize(ProtobufReader reader)
             {
@@ -25,7 +25,7 @@ namespace PlayerIOClient.Internal
                             // protocol error rather than skipped.
                             if ((tagWireType == WireType.LengthDelimited))
                             {
-                                identifier743 = reader.ReadString();
+                                MachineId = reader.ReadString();
                             }
                             else
                             {
@@ -60,9 +60,9 @@ namespace PlayerIOClient.Internal
                     return cachedSize;
                 }
                 int returnSize = 0;
-                if ((identifier743 != null))
+                if ((MachineId != null))
                 {
-                    returnSize += (SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier743));
+                    returnSize += (SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(MachineId));
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = returnSize;
@@ -168,9 +168,9 @@ namespace PlayerIOClient.Internal
             {
                 // Method id 540 selects the machine-id operation on the server. It must match the
                 // server's numbering.
-                GetMachineIdOutput outMessage = Channel.Call<identifier742, GetMachineIdOutput, PlayerIOError>(540, new identifier742
+                GetMachineIdOutput outMessage = Channel.Call<GetMachineIdOperation, GetMachineIdOutput, PlayerIOError>(540, new GetMachineIdOperation
                 {
-                    identifier743 = this.MachineId,
+                    MachineId = this.MachineId,
                 });
                 return Convert(outMessage);
             }
@@ -184,9 +184,9 @@ namespace PlayerIOClient.Internal
                 {
                     this.inUse = true;
                     this.onSuccess = onSuccess;
-                    this.Channel.Call<identifier742, GetMachineIdOutput, PlayerIOError>(540, new identifier742
+                    this.Channel.Call<GetMachineIdOperation, GetMachineIdOutput, PlayerIOError>(540, new GetMachineIdOperation
                     {
-                        identifier743 = this.MachineId,
+                        MachineId = this.MachineId,
                     }, success, onError);
                 }
                 else

@@ -5,9 +5,9 @@ namespace PlayerIOClient.Internal {
     public abstract partial class PlayerIOChannel {
         
         public class VaultBuyOutput : IMessage {
-            private identifier328 vaultContents;
+            private VaultContents vaultContents;
             
-            public identifier328 VaultContents {
+            public VaultContents VaultContents {
                 get { return vaultContents; }
                 set { vaultContents = value; }
             }
@@ -37,7 +37,7 @@ namespace PlayerIOClient.Internal {
                             if (tag == WireType.LengthDelimited) {
                                 // If field 1 appears more than once, the last occurrence wins;
                                 // earlier contents are replaced, not merged.
-                                vaultContents = reader.ReadMessage<identifier328>(new identifier328());
+                                vaultContents = reader.ReadMessage<VaultContents>(new VaultContents());
                             } else {
                                 throw new ProtocolException.InvalidWireTypeException(1, "VaultContents");
                             }
@@ -477,14 +477,14 @@ namespace PlayerIOClient.Internal {
         /// </summary>
         public class VaultInventoryPaymentOutput : IMessage {
             private List<KeyValuePair> providerResults;
-            private identifier328 vaultContents;
+            private VaultContents vaultContents;
             
             public List<KeyValuePair> ProviderResults {
                 get { return providerResults; }
                 set { providerResults = value; }
             }
             
-            public identifier328 VaultContents {
+            public VaultContents VaultContents {
                 get { return vaultContents; }
                 set { vaultContents = value; }
             }
@@ -523,7 +523,7 @@ namespace PlayerIOClient.Internal {
                             if (tag == WireType.LengthDelimited) {
                                 // A repeated field 2 replaces the earlier contents; only the last
                                 // one is kept.
-                                vaultContents = reader.ReadMessage<identifier328>(new identifier328());
+                                vaultContents = reader.ReadMessage<VaultContents>(new VaultContents());
                             } else {
                                 throw new ProtocolException.InvalidWireTypeException(2, "VaultContents");
                             }

@@ -3,7 +3,7 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// This is the empty reply message for method 314.
         /// </summary>
-        public class identifier535 : PlayerIOClient.Internal.IMessage {
+        public class PlayerInsightTrackExternalPaymentOutput : PlayerIOClient.Internal.IMessage {
             public void Serialize(PlayerIOClient.Internal.ProtobufWriter writer, object sizeCacheId) {
             }
             public void Deserialize(PlayerIOClient.Internal.ProtobufReader reader) {
@@ -34,16 +34,16 @@ namespace PlayerIOClient.Internal {
             private int cachedSize = 0;
         }
         ///<summary>Client API synchronous/asynchronous caller</summary>
-        public class identifier536 {
+        public class PlayerInsightTrackExternalPaymentCaller {
             public PlayerIOClient.Internal.PlayerIOChannel Channel;
             public string Currency;
             public int Amount;
             public void Call() {
                 // This is a blocking call with method id 314. The empty reply is thrown away, so
                 // the call only shows success by returning without an exception.
-                Channel.Call<PlayerIOClient.Internal.PlayerIOChannel.identifier532, PlayerIOClient.Internal.PlayerIOChannel.identifier535, PlayerIOClient.PlayerIOError>(314, new PlayerIOClient.Internal.PlayerIOChannel.identifier532 {
-                    identifier533 = Currency,
-                    identifier534 = Amount
+                Channel.Call<PlayerIOClient.Internal.PlayerIOChannel.PlayerInsightTrackExternalPaymentInput, PlayerIOClient.Internal.PlayerIOChannel.PlayerInsightTrackExternalPaymentOutput, PlayerIOClient.PlayerIOError>(314, new PlayerIOClient.Internal.PlayerIOChannel.PlayerInsightTrackExternalPaymentInput {
+                    Currency = Currency,
+                    Amount = Amount
                 });
             }
             public void CallAsync(PlayerIOClient.Callback onSuccess, PlayerIOClient.Callback<PlayerIOClient.PlayerIOError> onError) {
@@ -54,10 +54,10 @@ namespace PlayerIOClient.Internal {
                     inUse = true;
                     this.onSuccess = onSuccess;
                     // Method id 314 selects the remote operation. The request carries Currency and
-                    // Amount, and the reply type identifier535 has no fields.
-                    Channel.Call<PlayerIOClient.Internal.PlayerIOChannel.identifier532, PlayerIOClient.Internal.PlayerIOChannel.identifier535, PlayerIOClient.PlayerIOError>(314, new PlayerIOClient.Internal.PlayerIOChannel.identifier532 {
-                        identifier533 = Currency,
-                        identifier534 = Amount
+                    // Amount, and the reply type PlayerInsightTrackExternalPaymentOutput has no fields.
+                    Channel.Call<PlayerIOClient.Internal.PlayerIOChannel.PlayerInsightTrackExternalPaymentInput, PlayerIOClient.Internal.PlayerIOChannel.PlayerInsightTrackExternalPaymentOutput, PlayerIOClient.PlayerIOError>(314, new PlayerIOClient.Internal.PlayerIOChannel.PlayerInsightTrackExternalPaymentInput {
+                        Currency = Currency,
+                        Amount = Amount
                     }, success, onError);
                 } else throw new System.Exception("Caller already in use");
             }
@@ -65,7 +65,7 @@ namespace PlayerIOClient.Internal {
             /// The reply has no fields, so the callback gets no arguments. A null onSuccess is
             /// allowed and simply drops the completion.
             /// </summary>
-            private void success(identifier535 output) {
+            private void success(PlayerInsightTrackExternalPaymentOutput output) {
                 if (onSuccess != null) onSuccess();
             }
             private bool inUse = false;
@@ -74,7 +74,7 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// This is the empty request message for method 317.
         /// </summary>
-        public class identifier537 : PlayerIOClient.Internal.IMessage {
+        public class PlayerInsightSessionKeepAliveInput : PlayerIOClient.Internal.IMessage {
             public void Serialize(PlayerIOClient.Internal.ProtobufWriter writer, object sizeCacheId) {
             }
             public void Deserialize(PlayerIOClient.Internal.ProtobufReader reader) {
@@ -100,7 +100,7 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// This is the empty reply message for method 317.
         /// </summary>
-        public class identifier538 : PlayerIOClient.Internal.IMessage {
+        public class PlayerInsightSessionKeepAliveOutput : PlayerIOClient.Internal.IMessage {
             public void Serialize(PlayerIOClient.Internal.ProtobufWriter writer, object sizeCacheId) {
             }
             public void Deserialize(PlayerIOClient.Internal.ProtobufReader reader) {
@@ -123,12 +123,12 @@ namespace PlayerIOClient.Internal {
             private int cachedSize = 0;
         }
         ///<summary>Client API synchronous/asynchronous caller</summary>
-        public class identifier539 {
+        public class PlayerInsightSessionKeepAliveCaller {
             public PlayerIOClient.Internal.PlayerIOChannel Channel;
             public void Call() {
                 // This is a blocking call with method id 317. It sends an empty request and
                 // ignores the empty reply.
-                Channel.Call<PlayerIOClient.Internal.PlayerIOChannel.identifier537, PlayerIOClient.Internal.PlayerIOChannel.identifier538, PlayerIOClient.PlayerIOError>(317, new PlayerIOClient.Internal.PlayerIOChannel.identifier537 { });
+                Channel.Call<PlayerIOClient.Internal.PlayerIOChannel.PlayerInsightSessionKeepAliveInput, PlayerIOClient.Internal.PlayerIOChannel.PlayerInsightSessionKeepAliveOutput, PlayerIOClient.PlayerIOError>(317, new PlayerIOClient.Internal.PlayerIOChannel.PlayerInsightSessionKeepAliveInput { });
             }
 
             public void CallAsync(PlayerIOClient.Callback onSuccess, PlayerIOClient.Callback<PlayerIOClient.PlayerIOError> onError) {
@@ -137,10 +137,10 @@ namespace PlayerIOClient.Internal {
                     this.onSuccess = onSuccess;
                     // Method id 317 takes no input. As with the other callers, this instance
                     // accepts only one CallAsync.
-                    Channel.Call<PlayerIOClient.Internal.PlayerIOChannel.identifier537, PlayerIOClient.Internal.PlayerIOChannel.identifier538, PlayerIOClient.PlayerIOError>(317, new PlayerIOClient.Internal.PlayerIOChannel.identifier537 { }, success, onError);
+                    Channel.Call<PlayerIOClient.Internal.PlayerIOChannel.PlayerInsightSessionKeepAliveInput, PlayerIOClient.Internal.PlayerIOChannel.PlayerInsightSessionKeepAliveOutput, PlayerIOClient.PlayerIOError>(317, new PlayerIOClient.Internal.PlayerIOChannel.PlayerInsightSessionKeepAliveInput { }, success, onError);
                 } else throw new System.Exception("Caller already in use");
             }
-            private void success(identifier538 output) {
+            private void success(PlayerInsightSessionKeepAliveOutput output) {
                 if (onSuccess != null) onSuccess();
             }
             private bool inUse = false;
@@ -150,36 +150,36 @@ namespace PlayerIOClient.Internal {
         /// This is the request message for method 400. Strings go in fields 1, 2, 3 and 5, repeated
         /// strings in field 4, and repeated nested messages in field 6.
         /// </summary>
-        public class identifier540 : PlayerIOClient.Internal.IMessage {
-            public string identifier541 { get; set; }
+        public class SimpleConnectInput : PlayerIOClient.Internal.IMessage {
+            public string GameId { get; set; }
 
-            public string identifier542 { get; set; }
+            public string UsernameOrEmail { get; set; }
 
-            public string identifier543 { get; set; }
+            public string Password { get; set; }
 
-            public System.Collections.Generic.List<string> identifier544 { get; set; }
+            public System.Collections.Generic.List<string> PlayerInsightSegments { get; set; }
 
-            public string identifier545 { get; set; }
+            public string ClientAPI { get; set; }
 
-            public System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair> identifier546 { get; set; }
+            public System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair> ClientInfo { get; set; }
 
             public void Serialize(PlayerIOClient.Internal.ProtobufWriter writer, object sizeCacheId) {
                 // A null string is left out entirely, while an empty string is still written as a
                 // tag followed by a zero length.
-                if (identifier541 != null) {
+                if (GameId != null) {
                     writer.WriteTag(1, PlayerIOClient.Internal.WireType.LengthDelimited);
-                    writer.WriteString(identifier541);
+                    writer.WriteString(GameId);
                 }
-                if (identifier542 != null) {
+                if (UsernameOrEmail != null) {
                     writer.WriteTag(2, PlayerIOClient.Internal.WireType.LengthDelimited);
-                    writer.WriteString(identifier542);
+                    writer.WriteString(UsernameOrEmail);
                 }
-                if (identifier543 != null) {
+                if (Password != null) {
                     writer.WriteTag(3, PlayerIOClient.Internal.WireType.LengthDelimited);
-                    writer.WriteString(identifier543);
+                    writer.WriteString(Password);
                 }
-                if (identifier544 != null && identifier544.Count > 0)
-                    foreach (string item in identifier544) {
+                if (PlayerInsightSegments != null && PlayerInsightSegments.Count > 0)
+                    foreach (string item in PlayerInsightSegments) {
                         // A null entry is dropped without an error, so a list of three with one
                         // null sends two repeated field-4 entries.
                         if (item != null) {
@@ -187,12 +187,12 @@ namespace PlayerIOClient.Internal {
                             writer.WriteString(item);
                         }
                     }
-                if (identifier545 != null) {
+                if (ClientAPI != null) {
                     writer.WriteTag(5, PlayerIOClient.Internal.WireType.LengthDelimited);
-                    writer.WriteString(identifier545);
+                    writer.WriteString(ClientAPI);
                 }
-                if (identifier546 != null && identifier546.Count > 0)
-                    foreach (PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair item in identifier546) {
+                if (ClientInfo != null && ClientInfo.Count > 0)
+                    foreach (PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair item in ClientInfo) {
                         if (item != null) {
                             writer.WriteTag(6, PlayerIOClient.Internal.WireType.LengthDelimited);
                             // Passing the same sizeCacheId that was used for sizing lets the child
@@ -211,17 +211,17 @@ namespace PlayerIOClient.Internal {
                             if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
                                 // If a scalar field appears more than once, the last value read
                                 // wins.
-                                identifier541 = reader.ReadString();
+                                GameId = reader.ReadString();
                             } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1, "GameId");
                             break;
                         case 2:
                             if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
-                                identifier542 = reader.ReadString();
+                                UsernameOrEmail = reader.ReadString();
                             } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(2, "UsernameOrEmail");
                             break;
                         case 3:
                             if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
-                                identifier543 = reader.ReadString();
+                                Password = reader.ReadString();
                             } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(3, "Password");
                             break;
                         case 4:
@@ -229,15 +229,15 @@ namespace PlayerIOClient.Internal {
                                 // The list is created on the first field-4 entry and appended to
                                 // after that. Each repeated entry adds one item, and an existing
                                 // list on a reused instance keeps its old items.
-                                if (identifier544 == null) {
-                                    identifier544 = new System.Collections.Generic.List<string>();
+                                if (PlayerInsightSegments == null) {
+                                    PlayerInsightSegments = new System.Collections.Generic.List<string>();
                                 }
-                                identifier544.Add(reader.ReadString());
+                                PlayerInsightSegments.Add(reader.ReadString());
                             } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(4, "PlayerInsightSegments");
                             break;
                         case 5:
                             if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
-                                identifier545 = reader.ReadString();
+                                ClientAPI = reader.ReadString();
                             } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(5, "ClientAPI");
                             break;
                         case 6:
@@ -245,10 +245,10 @@ namespace PlayerIOClient.Internal {
                                 // Each field-6 entry is read into a new KeyValuePair and
                                 // appended. On a reused instance, the entries from an earlier read
                                 // stay in front.
-                                if (identifier546 == null) {
-                                    identifier546 = new System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair>();
+                                if (ClientInfo == null) {
+                                    ClientInfo = new System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair>();
                                 }
-                                identifier546.Add(reader.ReadMessage<PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair>
+                                ClientInfo.Add(reader.ReadMessage<PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair>
                                     (new PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair { }));
                             } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(6, "ClientInfo");
                             break;
@@ -268,20 +268,20 @@ namespace PlayerIOClient.Internal {
                     // Every field set here must match the fields Serialize writes, with the same
                     // null and empty rules. This total is what the writer relies on for this
                     // message's length.
-                    if (identifier541 != null) {
+                    if (GameId != null) {
                         size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(1)
-                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier541);
+                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(GameId);
                     }
-                    if (identifier542 != null) {
+                    if (UsernameOrEmail != null) {
                         size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(2)
-                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier542);
+                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(UsernameOrEmail);
                     }
-                    if (identifier543 != null) {
+                    if (Password != null) {
                         size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(3)
-                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier543);
+                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(Password);
                     }
-                    if (identifier544 != null && identifier544.Count > 0)
-                        foreach (string item in identifier544) {
+                    if (PlayerInsightSegments != null && PlayerInsightSegments.Count > 0)
+                        foreach (string item in PlayerInsightSegments) {
                             // Null items are skipped here just as Serialize skips them. If either
                             // side stops skipping, the size computed for this message no longer
                             // matches what is written.
@@ -290,12 +290,12 @@ namespace PlayerIOClient.Internal {
                                     + PlayerIOClient.Internal.SizeCalculator.GetStringSize(item);
                             }
                         }
-                    if (identifier545 != null) {
+                    if (ClientAPI != null) {
                         size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(5)
-                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier545);
+                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(ClientAPI);
                     }
-                    if (identifier546 != null && identifier546.Count > 0)
-                        foreach (PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair item in identifier546) {
+                    if (ClientInfo != null && ClientInfo.Count > 0)
+                        foreach (PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair item in ClientInfo) {
                             if (item != null) {
                                 // Nested messages are sized with the same sizeCacheId. Each
                                 // child's cached size is then reused when Serialize calls
@@ -317,14 +317,14 @@ namespace PlayerIOClient.Internal {
         /// This is the reply message for method 400. Fields 1 to 6 hold strings, a bool and a
         /// nested PlayerInsightState.
         /// </summary>
-        public class identifier547 : PlayerIOClient.Internal.IMessage {
+        public class SimpleConnectOutput : PlayerIOClient.Internal.IMessage {
             private string token;
-            public string identifier548 {
+            public string Token {
                 get { return token; }
                 set { token = value; }
             }
             private string userId;
-            public string identifier549 {
+            public string UserId {
                 get { return userId; }
                 set { userId = value; }
             }
@@ -333,22 +333,22 @@ namespace PlayerIOClient.Internal {
             /// absent.
             /// </summary>
             private bool showBranding = false;
-            public bool identifier550 {
+            public bool ShowBranding {
                 get { return showBranding; }
                 set { showBranding = value; }
             }
             private string gameFSRedirectMap;
-            public string identifier551 {
+            public string GameFSRedirectMap {
                 get { return gameFSRedirectMap; }
                 set { gameFSRedirectMap = value; }
             }
             private string partnerId;
-            public string identifier552 {
+            public string PartnerId {
                 get { return partnerId; }
                 set { partnerId = value; }
             }
             private PlayerInsightState playerInsightState;
-            public PlayerInsightState identifier553 {
+            public PlayerInsightState PlayerInsightState {
                 get { return playerInsightState; }
                 set { playerInsightState = value; }
             }
@@ -357,31 +357,31 @@ namespace PlayerIOClient.Internal {
             /// nothing set writes nothing.
             /// </summary>
             public void Serialize(PlayerIOClient.Internal.ProtobufWriter writer, object sizeCacheId) {
-                if (identifier548 != null) {
+                if (Token != null) {
                     writer.WriteTag(1, PlayerIOClient.Internal.WireType.LengthDelimited);
-                    writer.WriteString(identifier548);
+                    writer.WriteString(Token);
                 }
-                if (identifier549 != null) {
+                if (UserId != null) {
                     writer.WriteTag(2, PlayerIOClient.Internal.WireType.LengthDelimited);
-                    writer.WriteString(identifier549);
+                    writer.WriteString(UserId);
                 }
                 // A false value is never sent. The reader then keeps the field at its default of
                 // false, so false and absent read back the same.
-                if (identifier550 == true) {
+                if (ShowBranding == true) {
                     writer.WriteTag(3, PlayerIOClient.Internal.WireType.Varint);
-                    writer.WriteBool(identifier550);
+                    writer.WriteBool(ShowBranding);
                 }
-                if (identifier551 != null) {
+                if (GameFSRedirectMap != null) {
                     writer.WriteTag(4, PlayerIOClient.Internal.WireType.LengthDelimited);
-                    writer.WriteString(identifier551);
+                    writer.WriteString(GameFSRedirectMap);
                 }
-                if (identifier552 != null) {
+                if (PartnerId != null) {
                     writer.WriteTag(5, PlayerIOClient.Internal.WireType.LengthDelimited);
-                    writer.WriteString(identifier552);
+                    writer.WriteString(PartnerId);
                 }
-                if (identifier553 != null) {
+                if (PlayerInsightState != null) {
                     writer.WriteTag(6, PlayerIOClient.Internal.WireType.LengthDelimited);
-                    writer.WriteMessage(identifier553, sizeCacheId);
+                    writer.WriteMessage(PlayerInsightState, sizeCacheId);
                 }
             }
             public void Deserialize(PlayerIOClient.Internal.ProtobufReader reader) {
@@ -392,27 +392,27 @@ namespace PlayerIOClient.Internal {
                     switch (tag) {
                         case 1:
                             if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
-                                identifier548 = reader.ReadString();
+                                Token = reader.ReadString();
                             } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1, "Token");
                             break;
                         case 2:
                             if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
-                                identifier549 = reader.ReadString();
+                                UserId = reader.ReadString();
                             } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(2, "UserId");
                             break;
                         case 3:
                             if (wireType == PlayerIOClient.Internal.WireType.Varint) {
-                                identifier550 = reader.ReadBool();
+                                ShowBranding = reader.ReadBool();
                             } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(3, "ShowBranding");
                             break;
                         case 4:
                             if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
-                                identifier551 = reader.ReadString();
+                                GameFSRedirectMap = reader.ReadString();
                             } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(4, "GameFSRedirectMap");
                             break;
                         case 5:
                             if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
-                                identifier552 = reader.ReadString();
+                                PartnerId = reader.ReadString();
                             } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(5, "PartnerId");
                             break;
                         case 6:
@@ -420,7 +420,7 @@ namespace PlayerIOClient.Internal {
                                 // The nested message is read into a new PlayerInsightState, so a
                                 // repeated field 6 replaces the earlier value instead of merging
                                 // with it.
-                                identifier553 = reader.ReadMessage<PlayerInsightState>(new PlayerInsightState { });
+                                PlayerInsightState = reader.ReadMessage<PlayerInsightState>(new PlayerInsightState { });
                             } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(6, "PlayerInsightState");
                             break;
                         default:
@@ -434,34 +434,34 @@ namespace PlayerIOClient.Internal {
                     return cachedSize;
                 } else {
                     int size = 0;
-                    if (identifier548 != null) {
+                    if (Token != null) {
                         size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(1)
-                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier548);
+                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(Token);
                     }
-                    if (identifier549 != null) {
+                    if (UserId != null) {
                         size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(2)
-                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier549);
+                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(UserId);
                     }
                     // This condition must match the one in Serialize. A false value adds no bytes,
                     // just as Serialize writes nothing for it. If the two disagree, the cached
                     // size no longer matches the bytes written.
-                    if (identifier550 == true) {
+                    if (ShowBranding == true) {
                         size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(3)
-                            + PlayerIOClient.Internal.SizeCalculator.GetBoolSize(identifier550);
+                            + PlayerIOClient.Internal.SizeCalculator.GetBoolSize(ShowBranding);
                     }
-                    if (identifier551 != null) {
+                    if (GameFSRedirectMap != null) {
                         size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(4)
-                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier551);
+                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(GameFSRedirectMap);
                     }
-                    if (identifier552 != null) {
+                    if (PartnerId != null) {
                         size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(5)
-                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier552);
+                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(PartnerId);
                     }
                     // The nested message's size is taken with the same sizeCacheId, so Serialize
                     // can reuse it.
-                    if (identifier553 != null) {
+                    if (PlayerInsightState != null) {
                         size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(6)
-                            + PlayerIOClient.Internal.SizeCalculator.GetMessageSize(identifier553, sizeCacheId);
+                            + PlayerIOClient.Internal.SizeCalculator.GetMessageSize(PlayerInsightState, sizeCacheId);
                     }
                     cachedSizeId = sizeCacheId;
                     cachedSize = size;
@@ -473,7 +473,7 @@ namespace PlayerIOClient.Internal {
             private int cachedSize = 0;
         }
         ///<summary>Client API synchronous/asynchronous caller</summary>
-        public abstract class identifier554<T> {
+        public abstract class SimpleConnectCaller<T> {
             public PlayerIOClient.Internal.PlayerIOChannel Channel;
             public string GameId;
             public string UsernameOrEmail;
@@ -481,19 +481,19 @@ namespace PlayerIOClient.Internal {
             public System.Collections.Generic.List<string> PlayerInsightSegments;
             public string ClientAPI;
             public System.Collections.Generic.Dictionary<string, string> ClientInfo;
-            public abstract T Convert(PlayerIOClient.Internal.PlayerIOChannel.identifier547 output);
+            public abstract T Convert(PlayerIOClient.Internal.PlayerIOChannel.SimpleConnectOutput output);
             public T Call() {
                 // Method id 400 is a blocking call. The reply is passed through the subclass's
                 // Convert before it is returned, so T is whatever Convert builds from
-                // identifier547.
-                return Convert(Channel.Call<PlayerIOClient.Internal.PlayerIOChannel.identifier540, PlayerIOClient.Internal.PlayerIOChannel.identifier547, PlayerIOClient.PlayerIOError>
-                    (400, new PlayerIOClient.Internal.PlayerIOChannel.identifier540 {
-                        identifier541 = GameId,
-                        identifier542 = UsernameOrEmail,
-                        identifier543 = Password,
-                        identifier544 = PlayerInsightSegments,
-                        identifier545 = ClientAPI,
-                        identifier546 = PlayerIOClient.Internal.KeyValuePairConverter.Convert(ClientInfo)
+                // SimpleConnectOutput.
+                return Convert(Channel.Call<PlayerIOClient.Internal.PlayerIOChannel.SimpleConnectInput, PlayerIOClient.Internal.PlayerIOChannel.SimpleConnectOutput, PlayerIOClient.PlayerIOError>
+                    (400, new PlayerIOClient.Internal.PlayerIOChannel.SimpleConnectInput {
+                        GameId = GameId,
+                        UsernameOrEmail = UsernameOrEmail,
+                        Password = Password,
+                        PlayerInsightSegments = PlayerInsightSegments,
+                        ClientAPI = ClientAPI,
+                        ClientInfo = PlayerIOClient.Internal.KeyValuePairConverter.Convert(ClientInfo)
                     }));
             }
 
@@ -504,14 +504,14 @@ namespace PlayerIOClient.Internal {
                     // This is the same request as Call, built again from the field values at the
                     // time of the call. Changing the fields later does not affect a request that
                     // is already sent.
-                    Channel.Call<PlayerIOClient.Internal.PlayerIOChannel.identifier540, PlayerIOClient.Internal.PlayerIOChannel.identifier547, PlayerIOClient.PlayerIOError>
-                        (400, new PlayerIOClient.Internal.PlayerIOChannel.identifier540 {
-                            identifier541 = GameId,
-                            identifier542 = UsernameOrEmail,
-                            identifier543 = Password,
-                            identifier544 = PlayerInsightSegments,
-                            identifier545 = ClientAPI,
-                            identifier546 = PlayerIOClient.Internal.KeyValuePairConverter.Convert(ClientInfo)
+                    Channel.Call<PlayerIOClient.Internal.PlayerIOChannel.SimpleConnectInput, PlayerIOClient.Internal.PlayerIOChannel.SimpleConnectOutput, PlayerIOClient.PlayerIOError>
+                        (400, new PlayerIOClient.Internal.PlayerIOChannel.SimpleConnectInput {
+                            GameId = GameId,
+                            UsernameOrEmail = UsernameOrEmail,
+                            Password = Password,
+                            PlayerInsightSegments = PlayerInsightSegments,
+                            ClientAPI = ClientAPI,
+                            ClientInfo = PlayerIOClient.Internal.KeyValuePairConverter.Convert(ClientInfo)
                         }, success, onError);
                 } else throw new System.Exception("Caller already in use");
             }
@@ -519,7 +519,7 @@ namespace PlayerIOClient.Internal {
             /// Convert always runs, even when onSuccess is null, so any side effects in a
             /// subclass's Convert happen either way.
             /// </summary>
-            private void success(identifier547 output) {
+            private void success(SimpleConnectOutput output) {
                 T output_ = Convert(output);
                 if (onSuccess != null) onSuccess(output_);
             }
@@ -530,81 +530,81 @@ namespace PlayerIOClient.Internal {
         /// This is a request message with tags 1 to 11. Fields 5, 9 and 11 are repeated, and fields
         /// 5 and 11 hold KeyValuePair messages.
         /// </summary>
-        public class identifier555 : PlayerIOClient.Internal.IMessage {
-            public string identifier556 { get; set; }
+        public class SimpleRegisterInput : PlayerIOClient.Internal.IMessage {
+            public string GameId { get; set; }
 
-            public string identifier557 { get; set; }
+            public string Username { get; set; }
 
-            public string identifier558 { get; set; }
+            public string Password { get; set; }
 
-            public string identifier559 { get; set; }
-            public string identifier560 { get; set; }
-            public string identifier561 { get; set; }
+            public string Email { get; set; }
+            public string CaptchaKey { get; set; }
+            public string CaptchaValue { get; set; }
 
-            public System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair> identifier562 { get; set; }
-            public string identifier563 { get; set; }
+            public System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair> ExtraData { get; set; }
+            public string PartnerId { get; set; }
 
-            public System.Collections.Generic.List<string> identifier564 { get; set; }
+            public System.Collections.Generic.List<string> PlayerInsightSegments { get; set; }
 
-            public string identifier565 { get; set; }
+            public string ClientAPI { get; set; }
 
-            public System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair> identifier566 { get; set; }
+            public System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair> ClientInfo { get; set; }
 
             public void Serialize(PlayerIOClient.Internal.ProtobufWriter writer, object sizeCacheId) {
-                if (identifier556 != null) {
+                if (GameId != null) {
                     writer.WriteTag(1, PlayerIOClient.Internal.WireType.LengthDelimited);
-                    writer.WriteString(identifier556);
+                    writer.WriteString(GameId);
                 }
-                if (identifier557 != null) {
+                if (Username != null) {
                     writer.WriteTag(2, PlayerIOClient.Internal.WireType.LengthDelimited);
-                    writer.WriteString(identifier557);
+                    writer.WriteString(Username);
                 }
-                if (identifier558 != null) {
+                if (Password != null) {
                     writer.WriteTag(3, PlayerIOClient.Internal.WireType.LengthDelimited);
-                    writer.WriteString(identifier558);
+                    writer.WriteString(Password);
                 }
-                if (identifier559 != null) {
+                if (Email != null) {
                     writer.WriteTag(4, PlayerIOClient.Internal.WireType.LengthDelimited);
-                    writer.WriteString(identifier559);
+                    writer.WriteString(Email);
                 }
-                if (identifier560 != null) {
+                if (CaptchaKey != null) {
                     // Field 5 is written after fields 6 and 7, so the bytes are not in tag order.
                     // Deserialize matches by tag in a switch and accepts any order, and
                     // CalculateSize only sums sizes, so this order can change without breaking
                     // either side.
                     writer.WriteTag(6, PlayerIOClient.Internal.WireType.LengthDelimited);
-                    writer.WriteString(identifier560);
+                    writer.WriteString(CaptchaKey);
                 }
-                if (identifier561 != null) {
+                if (CaptchaValue != null) {
                     writer.WriteTag(7, PlayerIOClient.Internal.WireType.LengthDelimited);
-                    writer.WriteString(identifier561);
+                    writer.WriteString(CaptchaValue);
                 }
-                if (identifier562 != null && identifier562.Count > 0)
-                    foreach (PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair item in identifier562) {
+                if (ExtraData != null && ExtraData.Count > 0)
+                    foreach (PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair item in ExtraData) {
                         if (item != null) {
                             writer.WriteTag(5, PlayerIOClient.Internal.WireType.LengthDelimited);
                             writer.WriteMessage(item, sizeCacheId);
                         }
                     }
-                if (identifier563 != null) {
+                if (PartnerId != null) {
                     writer.WriteTag(8, PlayerIOClient.Internal.WireType.LengthDelimited);
-                    writer.WriteString(identifier563);
+                    writer.WriteString(PartnerId);
                 }
                 // Null entries are skipped in this list as well. CalculateSize applies the same
                 // rule to field 9.
-                if (identifier564 != null && identifier564.Count > 0)
-                    foreach (string item in identifier564) {
+                if (PlayerInsightSegments != null && PlayerInsightSegments.Count > 0)
+                    foreach (string item in PlayerInsightSegments) {
                         if (item != null) {
                             writer.WriteTag(9, PlayerIOClient.Internal.WireType.LengthDelimited);
                             writer.WriteString(item);
                         }
                     }
-                if (identifier565 != null) {
+                if (ClientAPI != null) {
                     writer.WriteTag(10, PlayerIOClient.Internal.WireType.LengthDelimited);
-                    writer.WriteString(identifier565);
+                    writer.WriteString(ClientAPI);
                 }
-                if (identifier566 != null && identifier566.Count > 0)
-                    foreach (PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair item in identifier566) {
+                if (ClientInfo != null && ClientInfo.Count > 0)
+                    foreach (PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair item in ClientInfo) {
                         if (item != null) {
                             writer.WriteTag(11, PlayerIOClient.Internal.WireType.LengthDelimited);
                             writer.WriteMessage(item, sizeCacheId);
@@ -619,32 +619,32 @@ namespace PlayerIOClient.Internal {
                     switch (tag) {
                         case 1:
                             if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
-                                identifier556 = reader.ReadString();
+                                GameId = reader.ReadString();
                             } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1, "GameId");
                             break;
                         case 2:
                             if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
-                                identifier557 = reader.ReadString();
+                                Username = reader.ReadString();
                             } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(2, "Username");
                             break;
                         case 3:
                             if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
-                                identifier558 = reader.ReadString();
+                                Password = reader.ReadString();
                             } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(3, "Password");
                             break;
                         case 4:
                             if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
-                                identifier559 = reader.ReadString();
+                                Email = reader.ReadString();
                             } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(4, "Email");
                             break;
                         case 6:
                             if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
-                                identifier560 = reader.ReadString();
+                                CaptchaKey = reader.ReadString();
                             } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(6, "CaptchaKey");
                             break;
                         case 7:
                             if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
-                                identifier561 = reader.ReadString();
+                                CaptchaValue = reader.ReadString();
                             } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(7, "CaptchaValue");
                             break;
                         // Case 5 is placed after cases 6 and 7 to mirror the write order. Switch
@@ -653,37 +653,37 @@ namespace PlayerIOClient.Internal {
                             if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
                                 // Repeated entries for field 5 are appended in the order they
                                 // arrive. The list is created only when the first entry is read.
-                                if (identifier562 == null) {
-                                    identifier562 = new System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair>();
+                                if (ExtraData == null) {
+                                    ExtraData = new System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair>();
                                 }
-                                identifier562.Add(reader.ReadMessage<PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair>
+                                ExtraData.Add(reader.ReadMessage<PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair>
                                     (new PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair { }));
                             } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(5, "ExtraData");
                             break;
                         case 8:
                             if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
-                                identifier563 = reader.ReadString();
+                                PartnerId = reader.ReadString();
                             } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(8, "PartnerId");
                             break;
                         case 9:
                             if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
-                                if (identifier564 == null) {
-                                    identifier564 = new System.Collections.Generic.List<string>();
+                                if (PlayerInsightSegments == null) {
+                                    PlayerInsightSegments = new System.Collections.Generic.List<string>();
                                 }
-                                identifier564.Add(reader.ReadString());
+                                PlayerInsightSegments.Add(reader.ReadString());
                             } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(9, "PlayerInsightSegments");
                             break;
                         case 10:
                             if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
-                                identifier565 = reader.ReadString();
+                                ClientAPI = reader.ReadString();
                             } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(10, "ClientAPI");
                             break;
                         case 11:
                             if (wireType == PlayerIOClient.Internal.WireType.LengthDelimited) {
-                                if (identifier566 == null) {
-                                    identifier566 = new System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair>();
+                                if (ClientInfo == null) {
+                                    ClientInfo = new System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair>();
                                 }
-                                identifier566.Add(reader.ReadMessage<PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair>
+                                ClientInfo.Add(reader.ReadMessage<PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair>
                                     (new PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair { }));
                             } else throw new PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(11, "ClientInfo");
                             break;
@@ -698,56 +698,56 @@ namespace PlayerIOClient.Internal {
                     return cachedSize;
                 } else {
                     int size = 0;
-                    if (identifier556 != null) {
+                    if (GameId != null) {
                         size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(1)
-                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier556);
+                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(GameId);
                     }
-                    if (identifier557 != null) {
+                    if (Username != null) {
                         size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(2)
-                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier557);
+                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(Username);
                     }
-                    if (identifier558 != null) {
+                    if (Password != null) {
                         size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(3)
-                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier558);
+                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(Password);
                     }
-                    if (identifier559 != null) {
+                    if (Email != null) {
                         size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(4)
-                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier559);
+                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(Email);
                     }
-                    if (identifier560 != null) {
+                    if (CaptchaKey != null) {
                         size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(6)
-                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier560);
+                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(CaptchaKey);
                     }
-                    if (identifier561 != null) {
+                    if (CaptchaValue != null) {
                         size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(7)
-                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier561);
+                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(CaptchaValue);
                     }
                     // The size of field 5 is counted here, in the same position as in Serialize.
                     // Only the set of counted fields has to match; the order does not.
-                    if (identifier562 != null && identifier562.Count > 0)
-                        foreach (PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair item in identifier562) {
+                    if (ExtraData != null && ExtraData.Count > 0)
+                        foreach (PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair item in ExtraData) {
                             if (item != null) {
                                 size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(5)
                                     + PlayerIOClient.Internal.SizeCalculator.GetMessageSize(item, sizeCacheId);
                             }
                         }
-                    if (identifier563 != null) {
+                    if (PartnerId != null) {
                         size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(8)
-                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier563);
+                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(PartnerId);
                     }
-                    if (identifier564 != null && identifier564.Count > 0)
-                        foreach (string item in identifier564) {
+                    if (PlayerInsightSegments != null && PlayerInsightSegments.Count > 0)
+                        foreach (string item in PlayerInsightSegments) {
                             if (item != null) {
                                 size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(9)
                                     + PlayerIOClient.Internal.SizeCalculator.GetStringSize(item);
                             }
                         }
-                    if (identifier565 != null) {
+                    if (ClientAPI != null) {
                         size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(10)
-                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier565);
+                            + PlayerIOClient.Internal.SizeCalculator.GetStringSize(ClientAPI);
                     }
-                    if (identifier566 != null && identifier566.Count > 0)
-                        foreach (PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair item in identifier566) {
+                    if (ClientInfo != null && ClientInfo.Count > 0)
+                        foreach (PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair item in ClientInfo) {
                             if (item != null) {
                                 size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(11)
                                     + PlayerIOClient.Internal.SizeCalculator.GetMessageSize(item, sizeCacheId);
@@ -762,34 +762,34 @@ namespace PlayerIOClient.Internal {
             private object cachedSizeId = null;
             private int cachedSize = 0;
         }
-        public partial class identifier567 : PlayerIOClient.Internal.IMessage {
+        public partial class SimpleRegisterOutput : PlayerIOClient.Internal.IMessage {
             private string token;
-            public string identifier568 {
+            public string Token {
                 get { return token; }
                 set { token = value; }
             }
             private string userId;
-            public string identifier569 {
+            public string UserId {
                 get { return userId; }
                 set { userId = value; }
             }
             private bool showBranding = false;
-            public bool identifier570 {
+            public bool ShowBranding {
                 get { return showBranding; }
                 set { showBranding = value; }
             }
             private string gameFSRedirectMap;
-            public string identifier571 {
+            public string GameFSRedirectMap {
                 get { return gameFSRedirectMap; }
                 set { gameFSRedirectMap = value; }
             }
             private string partnerId;
-            public string identifier572 {
+            public string PartnerId {
                 get { return partnerId; }
                 set { partnerId = value; }
             }
             private PlayerInsightState playerInsightState;
-            public PlayerInsightState identifier573 {
+            public PlayerInsightState PlayerInsightState {
                 get { return playerInsightState; }
                 set { playerInsightState = value; }
             }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 namespace PlayerIOClient.Internal {
   public abstract partial class PlayerIOChannel {
-    public partial class identifier660 : IMessage
+    public partial class JoinClusterOutput : IMessage
     {
       private object cachedSizeId = null;
       private int cachedSize = 0;
@@ -17,73 +17,73 @@ namespace PlayerIOClient.Internal {
         // (null, 0 or false) are neither counted nor written, so a message with every field at its
         // default sizes to 0.
         int size = 0;
-        if (identifier661 != null) {
+        if (InstanceId != null) {
           // String size includes a length prefix before the UTF-8 bytes. For example, "abc" costs
           // 1 tag byte, 1 length byte and 3 data bytes, which is 5 in total.
-          size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier661);
+          size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(InstanceId);
         }
-        if (identifier662 != null) {
-          size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier662);
+        if (JoinedClusterName != null) {
+          size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(JoinedClusterName);
         }
-        if (identifier663 != 0) {
+        if (MaxPlayersPerRoom != 0) {
           // A uint is written as a varint carrying 7 bits per byte. For example, 100 takes 1 byte
           // and 300 takes 2 bytes.
-          size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetUInt32Size(identifier663);
+          size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetUInt32Size(MaxPlayersPerRoom);
         }
-        if (identifier664 != 0) {
-          size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetUInt32Size(identifier664);
+        if (MaxCPUWatchTime != 0) {
+          size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetUInt32Size(MaxCPUWatchTime);
         }
-        if (identifier665 != 0) {
-          size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetUInt32Size(identifier665);
+        if (MaxRoomMB != 0) {
+          size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetUInt32Size(MaxRoomMB);
         }
-        if (identifier666 != false) {
-          size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetBoolSize(identifier666);
+        if (CodescanGameCode != false) {
+          size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetBoolSize(CodescanGameCode);
         }
-        if (identifier667 != null) {
-          size += SizeCalculator.GetTagSize(7) + SizeCalculator.GetBytesSize(identifier667);
+        if (EncryptionKey != null) {
+          size += SizeCalculator.GetTagSize(7) + SizeCalculator.GetBytesSize(EncryptionKey);
         }
-        if (identifier668 != null) {
+        if (ValidEndpoints != null) {
           // A repeated message field adds one tag and one length-prefixed body per element. Null
           // elements are skipped here, and they must also be skipped when writing, so that the
           // size and the output agree.
-          foreach (global::PlayerIOClient.Internal.PlayerIOChannel.Endpoint element in identifier668) {
+          foreach (global::PlayerIOClient.Internal.PlayerIOChannel.Endpoint element in ValidEndpoints) {
             if (element != null) {
               size += SizeCalculator.GetTagSize(8) + SizeCalculator.GetMessageSize(element, sizeCacheId);
             }
           }
         }
-        if (identifier669 != null) {
-          size += SizeCalculator.GetTagSize(9) + SizeCalculator.GetStringSize(identifier669);
+        if (DevelopmentServerRequiredVersion != null) {
+          size += SizeCalculator.GetTagSize(9) + SizeCalculator.GetStringSize(DevelopmentServerRequiredVersion);
         }
-        if (identifier670 != null) {
-          size += SizeCalculator.GetTagSize(10) + SizeCalculator.GetStringSize(identifier670);
+        if (DevelopmentServerLatestVersion != null) {
+          size += SizeCalculator.GetTagSize(10) + SizeCalculator.GetStringSize(DevelopmentServerLatestVersion);
         }
-        if (identifier671 != null) {
-          size += SizeCalculator.GetTagSize(11) + SizeCalculator.GetStringSize(identifier671);
+        if (DevelopmentServerDownloadUrl != null) {
+          size += SizeCalculator.GetTagSize(11) + SizeCalculator.GetStringSize(DevelopmentServerDownloadUrl);
         }
-        if (identifier672 != null) {
-          size += SizeCalculator.GetTagSize(12) + SizeCalculator.GetStringSize(identifier672);
+        if (DevelopmentServerReleaseNotes != null) {
+          size += SizeCalculator.GetTagSize(12) + SizeCalculator.GetStringSize(DevelopmentServerReleaseNotes);
         }
-        if (identifier673 != null) {
-          foreach (string element in identifier673) {
+        if (APIEndpoints != null) {
+          foreach (string element in APIEndpoints) {
             if (element != null) {
               size += SizeCalculator.GetTagSize(13) + SizeCalculator.GetStringSize(element);
             }
           }
         }
-        if (identifier674 != 0) {
+        if (MaxRoomCloseAPIRequests != 0) {
           // Tags for field numbers 1 to 15 fit in 1 byte. From 16 upward, as here, the tag takes 2
           // bytes.
-          size += SizeCalculator.GetTagSize(14) + SizeCalculator.GetUInt32Size(identifier674);
+          size += SizeCalculator.GetTagSize(14) + SizeCalculator.GetUInt32Size(MaxRoomCloseAPIRequests);
         }
-        if (identifier675 != null) {
-          size += SizeCalculator.GetTagSize(15) + SizeCalculator.GetStringSize(identifier675);
+        if (ApiServerName != null) {
+          size += SizeCalculator.GetTagSize(15) + SizeCalculator.GetStringSize(ApiServerName);
         }
-        if (identifier676 != null) {
-          size += SizeCalculator.GetTagSize(16) + SizeCalculator.GetStringSize(identifier676);
+        if (ApiServerVersion != null) {
+          size += SizeCalculator.GetTagSize(16) + SizeCalculator.GetStringSize(ApiServerVersion);
         }
-        if (identifier677 != null) {
-          size += SizeCalculator.GetTagSize(17) + SizeCalculator.GetStringSize(identifier677);
+        if (ActivityLog != null) {
+          size += SizeCalculator.GetTagSize(17) + SizeCalculator.GetStringSize(ActivityLog);
         }
         // The id and the size are stored only after the full sum is computed. An exception partway
         // through therefore leaves the previous cache entry intact.
@@ -98,7 +98,7 @@ namespace PlayerIOClient.Internal {
     /// This is a reusable caller for request 504. The public fields are copied into a new request
     /// message each time a call is made, and the reply is turned into T by Convert.
     /// </summary>
-    public abstract class identifier678<T> {
+    public abstract class JoinClusterCaller<T> {
       /// <summary>The channel the calls are sent through.</summary>
       public PlayerIOChannel Channel;
       private Callback<T> onSuccess;
@@ -120,17 +120,17 @@ namespace PlayerIOClient.Internal {
       /// <summary>Output converter.</summary>
       /// <param name="output">The raw output.</param>
       /// <returns>Returns the value after any conversion.</returns>
-      public abstract T Convert(PlayerIOChannel.identifier660 output);
+      public abstract T Convert(PlayerIOChannel.JoinClusterOutput output);
 
       /// <summary>Call synchronously.</summary>
       /// <returns>Returns the response.</returns>
       public T Call() {
         // This blocks until the channel returns the reply message. Errors come back through the
         // channel as PlayerIOError rather than through a callback.
-        return Convert(Channel.Call<PlayerIOChannel.identifier645, PlayerIOChannel.identifier660, PlayerIOError>(
+        return Convert(Channel.Call<PlayerIOChannel.JoinClusterInput, PlayerIOChannel.JoinClusterOutput, PlayerIOError>(
           504,
-          new PlayerIOChannel.identifier645 {
-            identifier646 = ClusterAccessKey, identifier647 = IsDevelopmentServer, identifier648 = Ports, identifier649 = MachineName, identifier650 = Version, identifier651 = MachineId, identifier652 = os, identifier653 = cpu, identifier654 = cpuCores, identifier655 = cpuLogicalCores, identifier656 = cpuAddressWidth, identifier657 = cpuMaxClockSpeed, identifier658 = ramMegabytes, identifier659 = ramSpeed
+          new PlayerIOChannel.JoinClusterInput {
+            ClusterAccessKey = ClusterAccessKey, IsDevelopmentServer = IsDevelopmentServer, Ports = Ports, MachineName = MachineName, Version = Version, MachineId = MachineId, Os = os, Cpu = cpu, CpuCores = cpuCores, CpuLogicalCores = cpuLogicalCores, CpuAddressWidth = cpuAddressWidth, CpuMaxClockSpeed = cpuMaxClockSpeed, RamMegabytes = ramMegabytes, RamSpeed = ramSpeed
           }));
       }
       /// <summary>Call asynchronously.</summary>
@@ -144,18 +144,18 @@ namespace PlayerIOClient.Internal {
           // The callback is stored before the request is sent, so that success can find it even if
           // the reply arrives quickly.
           this.onSuccess = onSuccess;
-          Channel.Call<PlayerIOChannel.identifier645, PlayerIOChannel.identifier660, PlayerIOError>(
+          Channel.Call<PlayerIOChannel.JoinClusterInput, PlayerIOChannel.JoinClusterOutput, PlayerIOError>(
             504,
-            new PlayerIOChannel.identifier645 {
-              identifier646 = this.ClusterAccessKey, identifier647 = this.IsDevelopmentServer, identifier648 = this.Ports, identifier649 = this.MachineName, identifier650 = this.Version, identifier651 = this.MachineId, identifier652 = this.os, identifier653 = this.cpu, identifier654 = this.cpuCores, identifier655 = this.cpuLogicalCores, identifier656 = this.cpuAddressWidth, identifier657 = this.cpuMaxClockSpeed, identifier658 = this.ramMegabytes, identifier659 = this.ramSpeed
+            new PlayerIOChannel.JoinClusterInput {
+              ClusterAccessKey = this.ClusterAccessKey, IsDevelopmentServer = this.IsDevelopmentServer, Ports = this.Ports, MachineName = this.MachineName, Version = this.Version, MachineId = this.MachineId, Os = this.os, Cpu = this.cpu, CpuCores = this.cpuCores, CpuLogicalCores = this.cpuLogicalCores, CpuAddressWidth = this.cpuAddressWidth, CpuMaxClockSpeed = this.cpuMaxClockSpeed, RamMegabytes = this.ramMegabytes, RamSpeed = this.ramSpeed
             },
-            new Callback<PlayerIOChannel.identifier660>(success), onError);
+            new Callback<PlayerIOChannel.JoinClusterOutput>(success), onError);
         } else {
           throw new Exception("Caller already in use");
         }
       }
       bool inUse = false;
-      private void success(PlayerIOChannel.identifier660 output) {
+      private void success(PlayerIOChannel.JoinClusterOutput output) {
         // Convert runs before the user callback. If it throws, onSuccess is not invoked.
         T result = Convert(output);
         // A null onSuccess is allowed, and the converted result is then dropped.
@@ -169,7 +169,7 @@ namespace PlayerIOClient.Internal {
     /// This is the load report message. Field numbers start at 2, and 10 is not used, so they must
     /// match the numbers the receiving side expects.
     /// </summary>
-    public class identifier679 : IMessage
+    public class ServerHeartbeatInput : IMessage
     {
       private string serverId;
       private int appDomains;
@@ -179,8 +179,8 @@ namespace PlayerIOClient.Internal {
       private int memoryUsage;
       private int availableMemory;
       private int freeMemory;
-      private System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.identifier697> runningRooms;
-      private System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.identifier703> usedResources;
+      private System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.RunningRoom> runningRooms;
+      private System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.UsedResources> usedResources;
       private uint apiRequests;
       private uint apiRequestsError;
       private uint apiRequestsFailed;
@@ -189,86 +189,86 @@ namespace PlayerIOClient.Internal {
       private uint apiRequestsTime;
       private long serverUnixTimeUtc;
 
-      public string identifier680 {
+      public string ServerId {
         get { return serverId; }
         set { serverId = value; }
       }
 
-      public int identifier681 {
+      public int AppDomains {
         get { return appDomains; }
         set { appDomains = value; }
       }
 
-      public int identifier682 {
+      public int ServerTypes {
         get { return serverTypes; }
         set { serverTypes = value; }
       }
 
-      public int identifier683 {
+      public int MachineCPU {
         get { return machineCpu; }
         set { machineCpu = value; }
       }
 
-      public int identifier684 {
+      public int ProcessCPU {
         get { return processCpu; }
         set { processCpu = value; }
       }
 
-      public int identifier685 {
+      public int MemoryUsage {
         get { return memoryUsage; }
         set { memoryUsage = value; }
       }
 
-      public int identifier686 {
+      public int AvaliableMemory {
         get { return availableMemory; }
         set { availableMemory = value; }
       }
 
-      public int identifier687 {
+      public int FreeMemory {
         get { return freeMemory; }
         set { freeMemory = value; }
       }
 
-      public System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.identifier697> identifier688 {
+      public System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.RunningRoom> RunningRooms {
         get { return runningRooms; }
         set { runningRooms = value; }
       }
-      public System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.identifier703> identifier689 {
+      public System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.UsedResources> UsedResources {
         get { return usedResources; }
         set { usedResources = value; }
       }
 
-      public uint identifier690 {
+      public uint APIRequests {
         get { return apiRequests; }
         set { apiRequests = value; }
       }
 
-      public uint identifier691 {
+      public uint APIRequestsError {
         get { return apiRequestsError; }
         set { apiRequestsError = value; }
       }
 
-      public uint identifier692 {
+      public uint APIRequestsFailed {
         get { return apiRequestsFailed; }
         set { apiRequestsFailed = value; }
       }
 
-      public uint identifier693 {
+      public uint APIRequestsExecuting {
         get { return apiRequestsExecuting; }
         set { apiRequestsExecuting = value; }
       }
 
-      public uint identifier694 {
+      public uint APIRequestsQueued {
         get { return apiRequestsQueued; }
         set { apiRequestsQueued = value; }
       }
 
-      public uint identifier695 {
+      public uint APIRequestsTime {
         get { return apiRequestsTime; }
         set { apiRequestsTime = value; }
       }
 
-      public long identifier696 {
+      public long ServerUnixTimeUtc {
         get { return serverUnixTimeUtc; }
         set { serverUnixTimeUtc = value; }
       }
@@ -278,42 +278,42 @@ namespace PlayerIOClient.Internal {
       /// written by a parent message will be wrong.
       /// </summary>
       public void Serialize(ProtobufWriter writer, object sizeCacheId) {
-        if (identifier680 != null) {
+        if (ServerId != null) {
           writer.WriteTag(2, WireType.LengthDelimited);
-          writer.WriteString(identifier680);
+          writer.WriteString(ServerId);
         }
-        if (identifier681 != 0) {
+        if (AppDomains != 0) {
           writer.WriteTag(3, WireType.Varint);
           // A negative int32 is written as a 10-byte varint, because it is sign-extended to 64
           // bits. Zero is not written at all.
-          writer.WriteInt32(identifier681);
+          writer.WriteInt32(AppDomains);
         }
-        if (identifier682 != 0) {
+        if (ServerTypes != 0) {
           writer.WriteTag(4, WireType.Varint);
-          writer.WriteInt32(identifier682);
+          writer.WriteInt32(ServerTypes);
         }
-        if (identifier683 != 0) {
+        if (MachineCPU != 0) {
           writer.WriteTag(5, WireType.Varint);
-          writer.WriteInt32(identifier683);
+          writer.WriteInt32(MachineCPU);
         }
-        if (identifier684 != 0) {
+        if (ProcessCPU != 0) {
           writer.WriteTag(6, WireType.Varint);
-          writer.WriteInt32(identifier684);
+          writer.WriteInt32(ProcessCPU);
         }
-        if (identifier685 != 0) {
+        if (MemoryUsage != 0) {
           writer.WriteTag(7, WireType.Varint);
-          writer.WriteInt32(identifier685);
+          writer.WriteInt32(MemoryUsage);
         }
-        if (identifier686 != 0) {
+        if (AvaliableMemory != 0) {
           writer.WriteTag(8, WireType.Varint);
-          writer.WriteInt32(identifier686);
+          writer.WriteInt32(AvaliableMemory);
         }
-        if (identifier687 != 0) {
+        if (FreeMemory != 0) {
           writer.WriteTag(9, WireType.Varint);
-          writer.WriteInt32(identifier687);
+          writer.WriteInt32(FreeMemory);
         }
-        if (identifier688 != null) {
-          foreach (global::PlayerIOClient.Internal.PlayerIOChannel.identifier697 element in identifier688) {
+        if (RunningRooms != null) {
+          foreach (global::PlayerIOClient.Internal.PlayerIOChannel.RunningRoom element in RunningRooms) {
             if (element != null) {
               // Each element becomes its own field-11 entry. On read these entries are appended in
               // order, so the list order is preserved.
@@ -322,43 +322,43 @@ namespace PlayerIOClient.Internal {
             }
           }
         }
-        if (identifier689 != null) {
-          foreach (global::PlayerIOClient.Internal.PlayerIOChannel.identifier703 element in identifier689) {
+        if (UsedResources != null) {
+          foreach (global::PlayerIOClient.Internal.PlayerIOChannel.UsedResources element in UsedResources) {
             if (element != null) {
               writer.WriteTag(12, WireType.LengthDelimited);
               writer.WriteMessage(element, sizeCacheId);
             }
           }
         }
-        if (identifier690 != 0) {
+        if (APIRequests != 0) {
           writer.WriteTag(13, WireType.Varint);
-          writer.WriteUInt32(identifier690);
+          writer.WriteUInt32(APIRequests);
         }
-        if (identifier691 != 0) {
+        if (APIRequestsError != 0) {
           writer.WriteTag(14, WireType.Varint);
-          writer.WriteUInt32(identifier691);
+          writer.WriteUInt32(APIRequestsError);
         }
-        if (identifier692 != 0) {
+        if (APIRequestsFailed != 0) {
           writer.WriteTag(15, WireType.Varint);
-          writer.WriteUInt32(identifier692);
+          writer.WriteUInt32(APIRequestsFailed);
         }
-        if (identifier693 != 0) {
+        if (APIRequestsExecuting != 0) {
           writer.WriteTag(16, WireType.Varint);
-          writer.WriteUInt32(identifier693);
+          writer.WriteUInt32(APIRequestsExecuting);
         }
-        if (identifier694 != 0) {
+        if (APIRequestsQueued != 0) {
           writer.WriteTag(17, WireType.Varint);
-          writer.WriteUInt32(identifier694);
+          writer.WriteUInt32(APIRequestsQueued);
         }
-        if (identifier695 != 0) {
+        if (APIRequestsTime != 0) {
           writer.WriteTag(18, WireType.Varint);
-          writer.WriteUInt32(identifier695);
+          writer.WriteUInt32(APIRequestsTime);
         }
-        if (identifier696 != 0) {
+        if (ServerUnixTimeUtc != 0) {
           writer.WriteTag(19, WireType.Varint);
           // The int64 is written as a plain varint, not zigzag-encoded. For example, 1 takes 1
           // byte, and any negative value takes 10 bytes.
-          writer.WriteInt64(identifier696);
+          writer.WriteInt64(ServerUnixTimeUtc);
         }
       }
       public void Deserialize(ProtobufReader reader) {
@@ -372,7 +372,7 @@ namespace PlayerIOClient.Internal {
                 // A known field number with an unexpected wire type is rejected with an exception
                 // that names the field, rather than being skipped.
                 if (wireType == WireType.LengthDelimited) {
-                  identifier680 = reader.ReadString();
+                  ServerId = reader.ReadString();
                 } else {
                   throw new ProtocolException.InvalidWireTypeException(2, "ServerId");
                 }
@@ -380,7 +380,7 @@ namespace PlayerIOClient.Internal {
               }
             case 3: {
                 if (wireType == WireType.Varint) {
-                  identifier681 = reader.ReadInt32();
+                  AppDomains = reader.ReadInt32();
                 } else {
                   throw new ProtocolException.InvalidWireTypeException(3, "AppDomains");
                 }
@@ -388,7 +388,7 @@ namespace PlayerIOClient.Internal {
               }
             case 4: {
                 if (wireType == WireType.Varint) {
-                  identifier682 = reader.ReadInt32();
+                  ServerTypes = reader.ReadInt32();
                 } else {
                   throw new ProtocolException.InvalidWireTypeException(4, "ServerTypes");
                 }
@@ -396,7 +396,7 @@ namespace PlayerIOClient.Internal {
               }
             case 5: {
                 if (wireType == WireType.Varint) {
-                  identifier683 = reader.ReadInt32();
+                  MachineCPU = reader.ReadInt32();
                 } else {
                   throw new ProtocolException.InvalidWireTypeException(5, "MachineCPU");
                 }
@@ -404,7 +404,7 @@ namespace PlayerIOClient.Internal {
               }
             case 6: {
                 if (wireType == WireType.Varint) {
-                  identifier684 = reader.ReadInt32();
+                  ProcessCPU = reader.ReadInt32();
                 } else {
                   throw new ProtocolException.InvalidWireTypeException(6, "ProcessCPU");
                 }
@@ -412,7 +412,7 @@ namespace PlayerIOClient.Internal {
               }
             case 7: {
                 if (wireType == WireType.Varint) {
-                  identifier685 = reader.ReadInt32();
+                  MemoryUsage = reader.ReadInt32();
                 } else {
                   throw new ProtocolException.InvalidWireTypeException(7, "MemoryUsage");
                 }
@@ -420,7 +420,7 @@ namespace PlayerIOClient.Internal {
               }
             case 8: {
                 if (wireType == WireType.Varint) {
-                  identifier686 = reader.ReadInt32();
+                  AvaliableMemory = reader.ReadInt32();
                 } else {
                   throw new ProtocolException.InvalidWireTypeException(8, "AvaliableMemory");
                 }
@@ -428,7 +428,7 @@ namespace PlayerIOClient.Internal {
               }
             case 9: {
                 if (wireType == WireType.Varint) {
-                  identifier687 = reader.ReadInt32();
+                  FreeMemory = reader.ReadInt32();
                 } else {
                   throw new ProtocolException.InvalidWireTypeException(9, "FreeMemory");
                 }
@@ -439,8 +439,8 @@ namespace PlayerIOClient.Internal {
                   // The list is created only when the first element arrives. An absent field
                   // therefore leaves the property null, not empty, and reading into an object that
                   // already holds a list appends to it.
-                  if (identifier688 == null) identifier688 = new System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.identifier697>();
-                  identifier688.Add(reader.ReadMessage(new global::PlayerIOClient.Internal.PlayerIOChannel.identifier697()));
+                  if (RunningRooms == null) RunningRooms = new System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.RunningRoom>();
+                  RunningRooms.Add(reader.ReadMessage(new global::PlayerIOClient.Internal.PlayerIOChannel.RunningRoom()));
                 } else {
                   throw new ProtocolException.InvalidWireTypeException(11, "RunningRooms");
                 }
@@ -448,8 +448,8 @@ namespace PlayerIOClient.Internal {
               }
             case 12: {
                 if (wireType == WireType.LengthDelimited) {
-                  if (identifier689 == null) identifier689 = new System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.identifier703>();
-                  identifier689.Add(reader.ReadMessage(new global::PlayerIOClient.Internal.PlayerIOChannel.identifier703()));
+                  if (UsedResources == null) UsedResources = new System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.UsedResources>();
+                  UsedResources.Add(reader.ReadMessage(new global::PlayerIOClient.Internal.PlayerIOChannel.UsedResources()));
                 } else {
                   throw new ProtocolException.InvalidWireTypeException(12, "UsedResources");
                 }
@@ -457,7 +457,7 @@ namespace PlayerIOClient.Internal {
               }
             case 13: {
                 if (wireType == WireType.Varint) {
-                  identifier690 = reader.ReadUInt32();
+                  APIRequests = reader.ReadUInt32();
                 } else {
                   throw new ProtocolException.InvalidWireTypeException(13, "APIRequests");
                 }
@@ -465,7 +465,7 @@ namespace PlayerIOClient.Internal {
               }
             case 14: {
                 if (wireType == WireType.Varint) {
-                  identifier691 = reader.ReadUInt32();
+                  APIRequestsError = reader.ReadUInt32();
                 } else {
                   throw new ProtocolException.InvalidWireTypeException(14, "APIRequestsError");
                 }
@@ -473,7 +473,7 @@ namespace PlayerIOClient.Internal {
               }
             case 15: {
                 if (wireType == WireType.Varint) {
-                  identifier692 = reader.ReadUInt32();
+                  APIRequestsFailed = reader.ReadUInt32();
                 } else {
                   throw new ProtocolException.InvalidWireTypeException(15, "APIRequestsFailed");
                 }
@@ -481,7 +481,7 @@ namespace PlayerIOClient.Internal {
               }
             case 16: {
                 if (wireType == WireType.Varint) {
-                  identifier693 = reader.ReadUInt32();
+                  APIRequestsExecuting = reader.ReadUInt32();
                 } else {
                   throw new ProtocolException.InvalidWireTypeException(16, "APIRequestsExecuting");
                 }
@@ -489,7 +489,7 @@ namespace PlayerIOClient.Internal {
               }
             case 17: {
                 if (wireType == WireType.Varint) {
-                  identifier694 = reader.ReadUInt32();
+                  APIRequestsQueued = reader.ReadUInt32();
                 } else {
                   throw new ProtocolException.InvalidWireTypeException(17, "APIRequestsQueued");
                 }
@@ -497,7 +497,7 @@ namespace PlayerIOClient.Internal {
               }
             case 18: {
                 if (wireType == WireType.Varint) {
-                  identifier695 = reader.ReadUInt32();
+                  APIRequestsTime = reader.ReadUInt32();
                 } else {
                   throw new ProtocolException.InvalidWireTypeException(18, "APIRequestsTime");
                 }
@@ -505,7 +505,7 @@ namespace PlayerIOClient.Internal {
               }
             case 19: {
                 if (wireType == WireType.Varint) {
-                  identifier696 = reader.ReadInt64();
+                  ServerUnixTimeUtc = reader.ReadInt64();
                 } else {
                   throw new ProtocolException.InvalidWireTypeException(19, "ServerUnixTimeUtc");
                 }
@@ -528,66 +528,66 @@ namespace PlayerIOClient.Internal {
       public int CalculateSize(object sizeCacheId) {
         if (cachedSizeId == sizeCacheId) return cachedSize;
         int size = 0;
-        if (identifier680 != null) {
-          size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier680);
+        if (ServerId != null) {
+          size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(ServerId);
         }
-        if (identifier681 != 0) {
-          size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetInt32Size(identifier681);
+        if (AppDomains != 0) {
+          size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetInt32Size(AppDomains);
         }
-        if (identifier682 != 0) {
-          size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetInt32Size(identifier682);
+        if (ServerTypes != 0) {
+          size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetInt32Size(ServerTypes);
         }
-        if (identifier683 != 0) {
-          size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetInt32Size(identifier683);
+        if (MachineCPU != 0) {
+          size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetInt32Size(MachineCPU);
         }
-        if (identifier684 != 0) {
-          size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetInt32Size(identifier684);
+        if (ProcessCPU != 0) {
+          size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetInt32Size(ProcessCPU);
         }
-        if (identifier685 != 0) {
-          size += SizeCalculator.GetTagSize(7) + SizeCalculator.GetInt32Size(identifier685);
+        if (MemoryUsage != 0) {
+          size += SizeCalculator.GetTagSize(7) + SizeCalculator.GetInt32Size(MemoryUsage);
         }
-        if (identifier686 != 0) {
-          size += SizeCalculator.GetTagSize(8) + SizeCalculator.GetInt32Size(identifier686);
+        if (AvaliableMemory != 0) {
+          size += SizeCalculator.GetTagSize(8) + SizeCalculator.GetInt32Size(AvaliableMemory);
         }
-        if (identifier687 != 0) {
-          size += SizeCalculator.GetTagSize(9) + SizeCalculator.GetInt32Size(identifier687);
+        if (FreeMemory != 0) {
+          size += SizeCalculator.GetTagSize(9) + SizeCalculator.GetInt32Size(FreeMemory);
         }
-        if (identifier688 != null) {
-          foreach (global::PlayerIOClient.Internal.PlayerIOChannel.identifier697 element in identifier688) {
+        if (RunningRooms != null) {
+          foreach (global::PlayerIOClient.Internal.PlayerIOChannel.RunningRoom element in RunningRooms) {
             if (element != null) {
               size += SizeCalculator.GetTagSize(11) + SizeCalculator.GetMessageSize(element, sizeCacheId);
             }
           }
         }
-        if (identifier689 != null) {
-          foreach (global::PlayerIOClient.Internal.PlayerIOChannel.identifier703 element in identifier689) {
+        if (UsedResources != null) {
+          foreach (global::PlayerIOClient.Internal.PlayerIOChannel.UsedResources element in UsedResources) {
             if (element != null) {
               size += SizeCalculator.GetTagSize(12) + SizeCalculator.GetMessageSize(element, sizeCacheId);
             }
           }
         }
-        if (identifier690 != 0) {
-          size += SizeCalculator.GetTagSize(13) + SizeCalculator.GetUInt32Size(identifier690);
+        if (APIRequests != 0) {
+          size += SizeCalculator.GetTagSize(13) + SizeCalculator.GetUInt32Size(APIRequests);
         }
-        if (identifier691 != 0) {
-          size += SizeCalculator.GetTagSize(14) + SizeCalculator.GetUInt32Size(identifier691);
+        if (APIRequestsError != 0) {
+          size += SizeCalculator.GetTagSize(14) + SizeCalculator.GetUInt32Size(APIRequestsError);
         }
-        if (identifier692 != 0) {
-          size += SizeCalculator.GetTagSize(15) + SizeCalculator.GetUInt32Size(identifier692);
+        if (APIRequestsFailed != 0) {
+          size += SizeCalculator.GetTagSize(15) + SizeCalculator.GetUInt32Size(APIRequestsFailed);
         }
-        if (identifier693 != 0) {
-          size += SizeCalculator.GetTagSize(16) + SizeCalculator.GetUInt32Size(identifier693);
+        if (APIRequestsExecuting != 0) {
+          size += SizeCalculator.GetTagSize(16) + SizeCalculator.GetUInt32Size(APIRequestsExecuting);
         }
-        if (identifier694 != 0) {
-          size += SizeCalculator.GetTagSize(17) + SizeCalculator.GetUInt32Size(identifier694);
+        if (APIRequestsQueued != 0) {
+          size += SizeCalculator.GetTagSize(17) + SizeCalculator.GetUInt32Size(APIRequestsQueued);
         }
-        if (identifier695 != 0) {
-          size += SizeCalculator.GetTagSize(18) + SizeCalculator.GetUInt32Size(identifier695);
+        if (APIRequestsTime != 0) {
+          size += SizeCalculator.GetTagSize(18) + SizeCalculator.GetUInt32Size(APIRequestsTime);
         }
-        if (identifier696 != 0) {
+        if (ServerUnixTimeUtc != 0) {
           // A negative value costs 10 bytes here, matching the unzigzagged varint written by
           // Serialize.
-          size += SizeCalculator.GetTagSize(19) + SizeCalculator.GetInt64Size(identifier696);
+          size += SizeCalculator.GetTagSize(19) + SizeCalculator.GetInt64Size(ServerUnixTimeUtc);
         }
         cachedSizeId = sizeCacheId;
         cachedSize = size;
@@ -600,7 +600,7 @@ namespace PlayerIOClient.Internal {
     /// This describes one running room. The user id list and the token list are separate repeated
     /// fields, so nothing in this message ties their lengths together.
     /// </summary>
-    public class identifier697 : IMessage
+    public class RunningRoom : IMessage
     {
       private string extendedRoomId;
       private int onlineCount;
@@ -608,56 +608,56 @@ namespace PlayerIOClient.Internal {
       private System.Collections.Generic.List<uint> onlineUserIds;
       private System.Collections.Generic.List<string> onlinePlayerTokens;
 
-      public string identifier698 {
+      public string ExtendedRoomId {
         get { return extendedRoomId; }
         set { extendedRoomId = value; }
       }
-      public int identifier699 {
+      public int OnlineCount {
         get { return onlineCount; }
         set { onlineCount = value; }
       }
 
-      public System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair> identifier700 {
+      public System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair> RoomData {
         get { return roomData; }
         set { roomData = value; }
       }
 
-      public System.Collections.Generic.List<uint> identifier701 {
+      public System.Collections.Generic.List<uint> OnlineUserIds {
         get { return onlineUserIds; }
         set { onlineUserIds = value; }
       }
 
-      public System.Collections.Generic.List<string> identifier702 {
+      public System.Collections.Generic.List<string> OnlinePlayerTokens {
         get { return onlinePlayerTokens; }
         set { onlinePlayerTokens = value; }
       }
       public void Serialize(ProtobufWriter writer, object sizeCacheId) {
-        if (identifier698 != null) {
+        if (ExtendedRoomId != null) {
           writer.WriteTag(1, WireType.LengthDelimited);
-          writer.WriteString(identifier698);
+          writer.WriteString(ExtendedRoomId);
         }
-        if (identifier699 != 0) {
+        if (OnlineCount != 0) {
           writer.WriteTag(2, WireType.Varint);
-          writer.WriteInt32(identifier699);
+          writer.WriteInt32(OnlineCount);
         }
-        if (identifier700 != null) {
-          foreach (global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair element in identifier700) {
+        if (RoomData != null) {
+          foreach (global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair element in RoomData) {
             if (element != null) {
               writer.WriteTag(3, WireType.LengthDelimited);
               writer.WriteMessage(element, sizeCacheId);
             }
           }
         }
-        if (identifier701 != null) {
+        if (OnlineUserIds != null) {
           // The uint elements cannot be null, so every element is written, including zeros. Each
           // one gets its own tag, because the values are not packed.
-          foreach (uint element in identifier701) {
+          foreach (uint element in OnlineUserIds) {
             writer.WriteTag(4, WireType.Varint);
             writer.WriteUInt32(element);
           }
         }
-        if (identifier702 != null) {
-          foreach (string element in identifier702) {
+        if (OnlinePlayerTokens != null) {
+          foreach (string element in OnlinePlayerTokens) {
             // Null tokens are dropped on write, so after a round trip the list can be shorter than
             // it was.
             if (element != null) {
@@ -674,7 +674,7 @@ namespace PlayerIOClient.Internal {
           switch (num) {
             case 1: {
                 if (wireType == WireType.LengthDelimited) {
-                  identifier698 = reader.ReadString();
+                  ExtendedRoomId = reader.ReadString();
                 } else {
                   throw new ProtocolException.InvalidWireTypeException(1, "ExtendedRoomId");
                 }
@@ -682,7 +682,7 @@ namespace PlayerIOClient.Internal {
               }
             case 2: {
                 if (wireType == WireType.Varint) {
-                  identifier699 = reader.ReadInt32();
+                  OnlineCount = reader.ReadInt32();
                 } else {
                   throw new ProtocolException.InvalidWireTypeException(2, "OnlineCount");
                 }
@@ -690,8 +690,8 @@ namespace PlayerIOClient.Internal {
               }
             case 3: {
                 if (wireType == WireType.LengthDelimited) {
-                  if (identifier700 == null) identifier700 = new System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair>();
-                  identifier700.Add(reader.ReadMessage(new global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair()));
+                  if (RoomData == null) RoomData = new System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair>();
+                  RoomData.Add(reader.ReadMessage(new global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair()));
                 } else {
                   throw new ProtocolException.InvalidWireTypeException(3, "RoomData");
                 }
@@ -701,8 +701,8 @@ namespace PlayerIOClient.Internal {
                 if (wireType == WireType.Varint) {
                   // Each varint field-4 entry adds one id. A packed, length-delimited encoding of
                   // this field is rejected by the wire-type check.
-                  if (identifier701 == null) identifier701 = new System.Collections.Generic.List<uint>();
-                  identifier701.Add(reader.ReadUInt32());
+                  if (OnlineUserIds == null) OnlineUserIds = new System.Collections.Generic.List<uint>();
+                  OnlineUserIds.Add(reader.ReadUInt32());
                 } else {
                   throw new ProtocolException.InvalidWireTypeException(4, "OnlineUserIds");
                 }
@@ -710,8 +710,8 @@ namespace PlayerIOClient.Internal {
               }
             case 5: {
                 if (wireType == WireType.LengthDelimited) {
-                  if (identifier702 == null) identifier702 = new System.Collections.Generic.List<string>();
-                  identifier702.Add(reader.ReadString());
+                  if (OnlinePlayerTokens == null) OnlinePlayerTokens = new System.Collections.Generic.List<string>();
+                  OnlinePlayerTokens.Add(reader.ReadString());
                 } else {
                   throw new ProtocolException.InvalidWireTypeException(5, "OnlinePlayerTokens");
                 }
@@ -728,27 +728,27 @@ namespace PlayerIOClient.Internal {
       public int CalculateSize(object sizeCacheId) {
         if (cachedSizeId == sizeCacheId) return cachedSize;
         int size = 0;
-        if (identifier698 != null) {
-          size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier698);
+        if (ExtendedRoomId != null) {
+          size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(ExtendedRoomId);
         }
-        if (identifier699 != 0) {
-          size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(identifier699);
+        if (OnlineCount != 0) {
+          size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(OnlineCount);
         }
-        if (identifier700 != null) {
-          foreach (global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair element in identifier700) {
+        if (RoomData != null) {
+          foreach (global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair element in RoomData) {
             if (element != null) {
               size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(element, sizeCacheId);
             }
           }
         }
-        if (identifier701 != null) {
-          foreach (uint element in identifier701) {
+        if (OnlineUserIds != null) {
+          foreach (uint element in OnlineUserIds) {
             // Each id costs 1 tag byte plus its varint. For example, id 200 takes 1 + 2 = 3 bytes.
             size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetUInt32Size(element);
           }
         }
-        if (identifier702 != null) {
-          foreach (string element in identifier702) {
+        if (OnlinePlayerTokens != null) {
+          foreach (string element in OnlinePlayerTokens) {
             if (element != null) {
               size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(element);
             }
@@ -762,7 +762,7 @@ namespace PlayerIOClient.Internal {
       private int cachedSize = 0;
     }
 
-    public partial class identifier703 : IMessage
+    public partial class UsedResources : IMessage
     {
       /// <summary>
       /// This message holds plain value fields exposed through get/set properties. value705 is the
@@ -785,67 +785,67 @@ namespace PlayerIOClient.Internal {
       private uint value718;
       private uint value719;
 
-      public uint identifier704 {
+      public uint GameId {
         get { return value704; }
         set { value704 = value; }
       }
 
-      public long identifier705 {
+      public long CodeTicks {
         get { return value705; }
         set { value705 = value; }
       }
 
-      public uint identifier706 {
+      public uint ServerToClientBytesSent {
         get { return value706; }
         set { value706 = value; }
       }
 
-      public uint identifier707 {
+      public uint ServerToClientBytesReceived {
         get { return value707; }
         set { value707 = value; }
       }
 
-      public uint identifier708 {
+      public uint ServerToClientMessagesSent {
         get { return value708; }
         set { value708 = value; }
       }
 
-      public uint identifier709 {
+      public uint ServerToClientMessagesReceived {
         get { return value709; }
         set { value709 = value; }
       }
 
-      public uint identifier710 {
+      public uint ServerToWebserviceBytesSent {
         get { return value710; }
         set { value710 = value; }
       }
 
-      public uint identifier711 {
+      public uint ServerToWebserviceBytesReceived {
         get { return value711; }
         set { value711 = value; }
       }
 
-      public uint identifier712 {
+      public uint ServerToWebserviceRequests {
         get { return value712; }
         set { value712 = value; }
       }
 
-      public uint identifier713 {
+      public uint ServerToWebserviceRequestsError {
         get { return value713; }
         set { value713 = value; }
       }
 
-      public uint identifier714 {
+      public uint ServerToWebserviceRequestsFailed {
         get { return value714; }
         set { value714 = value; }
       }
 
-      public uint identifier715 {
+      public uint ServerToWebserviceRequestsTime {
         get { return value715; }
         set { value715 = value; }
       }
 
-      public uint identifier716 {
+      public uint ServerToExternalSiteBytesSent {
         get { return value716; }
         set { value716 = value; }
       }

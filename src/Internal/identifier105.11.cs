@@ -5,22 +5,22 @@ namespace PlayerIOClient.Internal
 
 
         
-        public partial class identifier703 : IMessage
+        public partial class UsedResources : IMessage
         {
             #region Properties
-            public uint identifier717
+            public uint ServerToExternalSiteBytesReceived
             {
                 get { return td; }
                 set { td = value; }
             }
             
-            public uint identifier718
+            public uint ServerToExternalSiteRequests
             {
                 get { return te; }
                 set { te = value; }
             }
             
-            public uint identifier719
+            public uint ServerCPUAborts
             {
                 get { return tf; }
                 set { tf = value; }
@@ -36,100 +36,100 @@ namespace PlayerIOClient.Internal
             /// </summary>
             public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
-                if ((identifier704 != 0))
+                if ((GameId != 0))
                 {
                     writer.WriteTag(1, PlayerIOClient.Internal.WireType.Varint);
-                    writer.WriteUInt32(identifier704);
+                    writer.WriteUInt32(GameId);
                 }
                 
-                if ((identifier705 != 0))
+                if ((CodeTicks != 0))
                 {
                     writer.WriteTag(2, PlayerIOClient.Internal.WireType.Varint);
-                    writer.WriteInt64(identifier705);
+                    writer.WriteInt64(CodeTicks);
                 }
                 
-                if ((identifier706 != 0))
+                if ((ServerToClientBytesSent != 0))
                 {
                     writer.WriteTag(3, PlayerIOClient.Internal.WireType.Varint);
-                    writer.WriteUInt32(identifier706);
+                    writer.WriteUInt32(ServerToClientBytesSent);
                 }
                 
-                if ((identifier707 != 0))
+                if ((ServerToClientBytesReceived != 0))
                 {
                     writer.WriteTag(4, PlayerIOClient.Internal.WireType.Varint);
-                    writer.WriteUInt32(identifier707);
+                    writer.WriteUInt32(ServerToClientBytesReceived);
                 }
                 
-                if ((identifier708 != 0))
+                if ((ServerToClientMessagesSent != 0))
                 {
                     writer.WriteTag(10, PlayerIOClient.Internal.WireType.Varint);
-                    writer.WriteUInt32(identifier708);
+                    writer.WriteUInt32(ServerToClientMessagesSent);
                 }
                 
-                if ((identifier709 != 0))
+                if ((ServerToClientMessagesReceived != 0))
                 {
                     writer.WriteTag(11, PlayerIOClient.Internal.WireType.Varint);
-                    writer.WriteUInt32(identifier709);
+                    writer.WriteUInt32(ServerToClientMessagesReceived);
                 }
                 
-                if ((identifier710 != 0))
+                if ((ServerToWebserviceBytesSent != 0))
                 {
                     writer.WriteTag(5, PlayerIOClient.Internal.WireType.Varint);
-                    writer.WriteUInt32(identifier710);
+                    writer.WriteUInt32(ServerToWebserviceBytesSent);
                 }
                 
-                if ((identifier711 != 0))
+                if ((ServerToWebserviceBytesReceived != 0))
                 {
                     writer.WriteTag(6, PlayerIOClient.Internal.WireType.Varint);
-                    writer.WriteUInt32(identifier711);
+                    writer.WriteUInt32(ServerToWebserviceBytesReceived);
                 }
                 
-                if ((identifier712 != 0))
+                if ((ServerToWebserviceRequests != 0))
                 {
                     writer.WriteTag(14, PlayerIOClient.Internal.WireType.Varint);
-                    writer.WriteUInt32(identifier712);
+                    writer.WriteUInt32(ServerToWebserviceRequests);
                 }
                 
-                if ((identifier713 != 0))
+                if ((ServerToWebserviceRequestsError != 0))
                 {
                     writer.WriteTag(15, PlayerIOClient.Internal.WireType.Varint);
-                    writer.WriteUInt32(identifier713);
+                    writer.WriteUInt32(ServerToWebserviceRequestsError);
                 }
                 
-                if ((identifier714 != 0))
+                if ((ServerToWebserviceRequestsFailed != 0))
                 {
                     writer.WriteTag(16, PlayerIOClient.Internal.WireType.Varint);
-                    writer.WriteUInt32(identifier714);
+                    writer.WriteUInt32(ServerToWebserviceRequestsFailed);
                 }
                 
-                if ((identifier715 != 0))
+                if ((ServerToWebserviceRequestsTime != 0))
                 {
                     writer.WriteTag(17, PlayerIOClient.Internal.WireType.Varint);
-                    writer.WriteUInt32(identifier715);
+                    writer.WriteUInt32(ServerToWebserviceRequestsTime);
                 }
                 
-                if ((identifier716 != 0))
+                if ((ServerToExternalSiteBytesSent != 0))
                 {
                     writer.WriteTag(7, PlayerIOClient.Internal.WireType.Varint);
-                    writer.WriteUInt32(identifier716);
+                    writer.WriteUInt32(ServerToExternalSiteBytesSent);
                 }
                 
-                if ((identifier717 != 0))
+                if ((ServerToExternalSiteBytesReceived != 0))
                 {
                     writer.WriteTag(8, PlayerIOClient.Internal.WireType.Varint);
-                    writer.WriteUInt32(identifier717);
+                    writer.WriteUInt32(ServerToExternalSiteBytesReceived);
                 }
                 
-                if ((identifier718 != 0))
+                if ((ServerToExternalSiteRequests != 0))
                 {
                     writer.WriteTag(12, PlayerIOClient.Internal.WireType.Varint);
-                    writer.WriteUInt32(identifier718);
+                    writer.WriteUInt32(ServerToExternalSiteRequests);
                 }
                 
-                if ((identifier719 != 0))
+                if ((ServerCPUAborts != 0))
                 {
                     writer.WriteTag(9, PlayerIOClient.Internal.WireType.Varint);
-                    writer.WriteUInt32(identifier719);
+                    writer.WriteUInt32(ServerCPUAborts);
                 }
                 
             }
@@ -158,7 +158,7 @@ namespace PlayerIOClient.Internal
                             {
                                 if ((wireType == PlayerIOClient.Internal.WireType.Varint))
                                 {
-                                    identifier704 = reader.ReadUInt32();
+                                    GameId = reader.ReadUInt32();
                                 }
                                 else
                                 {
@@ -170,7 +170,7 @@ namespace PlayerIOClient.Internal
                             {
                                 if ((wireType == PlayerIOClient.Internal.WireType.Varint))
                                 {
-                                    identifier705 = reader.ReadInt64();
+                                    CodeTicks = reader.ReadInt64();
                                 }
                                 else
                                 {
@@ -182,7 +182,7 @@ namespace PlayerIOClient.Internal
                             {
                                 if ((wireType == PlayerIOClient.Internal.WireType.Varint))
                                 {
-                                    identifier706 = reader.ReadUInt32();
+                                    ServerToClientBytesSent = reader.ReadUInt32();
                                 }
                                 else
                                 {
@@ -194,7 +194,7 @@ namespace PlayerIOClient.Internal
                             {
                                 if ((wireType == PlayerIOClient.Internal.WireType.Varint))
                                 {
-                                    identifier707 = reader.ReadUInt32();
+                                    ServerToClientBytesReceived = reader.ReadUInt32();
                                 }
                                 else
                                 {
@@ -206,7 +206,7 @@ namespace PlayerIOClient.Internal
                             {
                                 if ((wireType == PlayerIOClient.Internal.WireType.Varint))
                                 {
-                                    identifier708 = reader.ReadUInt32();
+                                    ServerToClientMessagesSent = reader.ReadUInt32();
                                 }
                                 else
                                 {
@@ -218,7 +218,7 @@ namespace PlayerIOClient.Internal
                             {
                                 if ((wireType == PlayerIOClient.Internal.WireType.Varint))
                                 {
-                                    identifier709 = reader.ReadUInt32();
+                                    ServerToClientMessagesReceived = reader.ReadUInt32();
                                 }
                                 else
                                 {
@@ -230,7 +230,7 @@ namespace PlayerIOClient.Internal
                             {
                                 if ((wireType == PlayerIOClient.Internal.WireType.Varint))
                                 {
-                                    identifier710 = reader.ReadUInt32();
+                                    ServerToWebserviceBytesSent = reader.ReadUInt32();
                                 }
                                 else
                                 {
@@ -242,7 +242,7 @@ namespace PlayerIOClient.Internal
                             {
                                 if ((wireType == PlayerIOClient.Internal.WireType.Varint))
                                 {
-                                    identifier711 = reader.ReadUInt32();
+                                    ServerToWebserviceBytesReceived = reader.ReadUInt32();
                                 }
                                 else
                                 {
@@ -254,7 +254,7 @@ namespace PlayerIOClient.Internal
                             {
                                 if ((wireType == PlayerIOClient.Internal.WireType.Varint))
                                 {
-                                    identifier712 = reader.ReadUInt32();
+                                    ServerToWebserviceRequests = reader.ReadUInt32();
                                 }
                                 else
                                 {
@@ -266,7 +266,7 @@ namespace PlayerIOClient.Internal
                             {
                                 if ((wireType == PlayerIOClient.Internal.WireType.Varint))
                                 {
-                                    identifier713 = reader.ReadUInt32();
+                                    ServerToWebserviceRequestsError = reader.ReadUInt32();
                                 }
                                 else
                                 {
@@ -278,7 +278,7 @@ namespace PlayerIOClient.Internal
                             {
                                 if ((wireType == PlayerIOClient.Internal.WireType.Varint))
                                 {
-                                    identifier714 = reader.ReadUInt32();
+                                    ServerToWebserviceRequestsFailed = reader.ReadUInt32();
                                 }
                                 else
                                 {
@@ -290,7 +290,7 @@ namespace PlayerIOClient.Internal
                             {
                                 if ((wireType == PlayerIOClient.Internal.WireType.Varint))
                                 {
-                                    identifier715 = reader.ReadUInt32();
+                                    ServerToWebserviceRequestsTime = reader.ReadUInt32();
                                 }
                                 else
                                 {
@@ -302,7 +302,7 @@ namespace PlayerIOClient.Internal
                             {
                                 if ((wireType == PlayerIOClient.Internal.WireType.Varint))
                                 {
-                                    identifier716 = reader.ReadUInt32();
+                                    ServerToExternalSiteBytesSent = reader.ReadUInt32();
                                 }
                                 else
                                 {
@@ -314,7 +314,7 @@ namespace PlayerIOClient.Internal
                             {
                                 if ((wireType == PlayerIOClient.Internal.WireType.Varint))
                                 {
-                                    identifier717 = reader.ReadUInt32();
+                                    ServerToExternalSiteBytesReceived = reader.ReadUInt32();
                                 }
                                 else
                                 {
@@ -326,7 +326,7 @@ namespace PlayerIOClient.Internal
                             {
                                 if ((wireType == PlayerIOClient.Internal.WireType.Varint))
                                 {
-                                    identifier718 = reader.ReadUInt32();
+                                    ServerToExternalSiteRequests = reader.ReadUInt32();
                                 }
                                 else
                                 {
@@ -338,7 +338,7 @@ namespace PlayerIOClient.Internal
                             {
                                 if ((wireType == PlayerIOClient.Internal.WireType.Varint))
                                 {
-                                    identifier719 = reader.ReadUInt32();
+                                    ServerCPUAborts = reader.ReadUInt32();
                                 }
                                 else
                                 {
@@ -376,91 +376,91 @@ namespace PlayerIOClient.Internal
                     // is counted but not written, or written but not counted, makes this size
                     // disagree with the bytes produced. Worked numbers in the varint format: field
                     // 1 has tag value (1 << 3) | 0 = 8, which fits in one byte, and a count of 300
-                    // needs two varint bytes. So identifier704 = 300 adds 3 to the size.
-                    if ((identifier704 != 0))
+                    // needs two varint bytes. So GameId = 300 adds 3 to the size.
+                    if ((GameId != 0))
                     {
-                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(identifier704);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(GameId);
                     }
                     
-                    if ((identifier705 != 0))
+                    if ((CodeTicks != 0))
                     {
                         // Field 2 is the only 64-bit value in this message. Its size must come
                         // from the Int64 helper, matching WriteInt64 in Serialize and ReadInt64 in
                         // Deserialize. If its type changes, all three places must change together.
-                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + PlayerIOClient.Internal.SizeCalculator.GetInt64Size(identifier705);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + PlayerIOClient.Internal.SizeCalculator.GetInt64Size(CodeTicks);
                     }
                     
-                    if ((identifier706 != 0))
+                    if ((ServerToClientBytesSent != 0))
                     {
-                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(3) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(identifier706);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(3) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(ServerToClientBytesSent);
                     }
                     
-                    if ((identifier707 != 0))
+                    if ((ServerToClientBytesReceived != 0))
                     {
-                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(4) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(identifier707);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(4) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(ServerToClientBytesReceived);
                     }
                     
-                    if ((identifier708 != 0))
+                    if ((ServerToClientMessagesSent != 0))
                     {
-                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(10) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(identifier708);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(10) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(ServerToClientMessagesSent);
                     }
                     
-                    if ((identifier709 != 0))
+                    if ((ServerToClientMessagesReceived != 0))
                     {
-                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(11) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(identifier709);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(11) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(ServerToClientMessagesReceived);
                     }
                     
-                    if ((identifier710 != 0))
+                    if ((ServerToWebserviceBytesSent != 0))
                     {
-                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(5) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(identifier710);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(5) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(ServerToWebserviceBytesSent);
                     }
                     
-                    if ((identifier711 != 0))
+                    if ((ServerToWebserviceBytesReceived != 0))
                     {
-                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(6) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(identifier711);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(6) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(ServerToWebserviceBytesReceived);
                     }
                     
-                    if ((identifier712 != 0))
+                    if ((ServerToWebserviceRequests != 0))
                     {
-                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(14) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(identifier712);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(14) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(ServerToWebserviceRequests);
                     }
                     
-                    if ((identifier713 != 0))
+                    if ((ServerToWebserviceRequestsError != 0))
                     {
-                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(15) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(identifier713);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(15) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(ServerToWebserviceRequestsError);
                     }
                     
-                    if ((identifier714 != 0))
+                    if ((ServerToWebserviceRequestsFailed != 0))
                     {
                         // Field 16 has tag value 16 << 3 = 128, which no longer fits in seven
                         // bits. Tags for fields 16 and 17 therefore cost two bytes, while fields 1
                         // to 15 cost one (field 15 gives 120).
-                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(16) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(identifier714);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(16) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(ServerToWebserviceRequestsFailed);
                     }
                     
-                    if ((identifier715 != 0))
+                    if ((ServerToWebserviceRequestsTime != 0))
                     {
-                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(17) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(identifier715);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(17) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(ServerToWebserviceRequestsTime);
                     }
                     
-                    if ((identifier716 != 0))
+                    if ((ServerToExternalSiteBytesSent != 0))
                     {
-                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(7) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(identifier716);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(7) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(ServerToExternalSiteBytesSent);
                     }
                     
-                    if ((identifier717 != 0))
+                    if ((ServerToExternalSiteBytesReceived != 0))
                     {
-                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(8) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(identifier717);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(8) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(ServerToExternalSiteBytesReceived);
                     }
                     
-                    if ((identifier718 != 0))
+                    if ((ServerToExternalSiteRequests != 0))
                     {
-                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(12) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(identifier718);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(12) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(ServerToExternalSiteRequests);
                     }
                     
-                    if ((identifier719 != 0))
+                    if ((ServerCPUAborts != 0))
                     {
-                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(9) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(identifier719);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(9) + PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(ServerCPUAborts);
                     }
                     
                     cachedSizeId = sizeCacheId;
@@ -478,7 +478,7 @@ namespace PlayerIOClient.Internal
         /// Reply message: string field 1 and repeated string field 2, both length-delimited. A null
         /// State is omitted on write and stays null on read if the field is absent.
         /// </summary>
-        public class identifier720 : IMessage
+        public class ServerHeartbeatOutput : IMessage
         {
             
             #region Fields
@@ -486,13 +486,13 @@ namespace PlayerIOClient.Internal
             private System.Collections.Generic.List<string> apiEndpoints;
             #endregion
             #region Properties
-            public string identifier721
+            public string State
             {
                 get { return state; }
                 set { state = value; }
             }
             
-            public System.Collections.Generic.List<string> identifier722
+            public System.Collections.Generic.List<string> APIEndpoints
             {
                 get { return apiEndpoints; }
                 set { apiEndpoints = value; }
@@ -504,20 +504,20 @@ namespace PlayerIOClient.Internal
             {
                 // A null State writes nothing. Any non-null string is written with its tag and
                 // length prefix.
-                if ((identifier721 != null))
+                if ((State != null))
                 {
                     writer.WriteTag(1, PlayerIOClient.Internal.WireType.LengthDelimited);
-                    writer.WriteString(identifier721);
+                    writer.WriteString(State);
                 }
                 
-                if (((identifier722 != null) 
-                            && (identifier722.Count > 0)))
+                if (((APIEndpoints != null) 
+                            && (APIEndpoints.Count > 0)))
                 {
                     // Each non-null element is written as its own tag-2 entry. Null elements are
                     // dropped, so the reader receives a shorter list. An empty list writes nothing
-                    // at all, and Deserialize then leaves identifier722 null rather than creating
+                    // at all, and Deserialize then leaves APIEndpoints null rather than creating
                     // an empty list.
-                    foreach (string element in identifier722)
+                    foreach (string element in APIEndpoints)
                     {
                         if ((element != null))
                         {
@@ -545,7 +545,7 @@ namespace PlayerIOClient.Internal
                             {
                                 if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited))
                                 {
-                                    identifier721 = reader.ReadString();
+                                    State = reader.ReadString();
                                 }
                                 else
                                 {
@@ -561,12 +561,12 @@ namespace PlayerIOClient.Internal
                                     // repeated entries are appended in wire order. Reading into an
                                     // instance that already holds a list adds to that list rather
                                     // than replacing it.
-                                    if ((identifier722 == null))
+                                    if ((APIEndpoints == null))
                                     {
-                                        identifier722 = new System.Collections.Generic.List<string>();
+                                        APIEndpoints = new System.Collections.Generic.List<string>();
                                     }
                                     
-                                    identifier722.Add(reader.ReadString());
+                                    APIEndpoints.Add(reader.ReadString());
                                 }
                                 else
                                 {
@@ -596,17 +596,17 @@ namespace PlayerIOClient.Internal
                 
                 {
                     int size = 0;
-                    if ((identifier721 != null))
+                    if ((State != null))
                     {
                         // One tag byte for field 1 plus the length-delimited string size. A null
                         // State contributes nothing, matching Serialize.
-                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier721);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + PlayerIOClient.Internal.SizeCalculator.GetStringSize(State);
                     }
                     
-                    if (((identifier722 != null) 
-                                && (identifier722.Count > 0)))
+                    if (((APIEndpoints != null) 
+                                && (APIEndpoints.Count > 0)))
                     {
-                        foreach (string element in identifier722)
+                        foreach (string element in APIEndpoints)
                         {
                             if ((element != null))
                             {
@@ -630,11 +630,11 @@ namespace PlayerIOClient.Internal
         }
 
         /// <summary>
-        /// Typed caller. A subclass supplies Convert to turn the identifier720 reply into T.
+        /// Typed caller. A subclass supplies Convert to turn the ServerHeartbeatOutput reply into T.
         /// Channel and the parameter fields must be set before Call or CallAsync. Channel is
         /// dereferenced without a check, so a null Channel throws NullReferenceException.
         /// </summary>
-        public abstract class identifier723<T>
+        public abstract class ServerHeartbeatCaller<T>
         {
             public PlayerIOChannel Channel;
 
@@ -653,9 +653,9 @@ namespace PlayerIOClient.Internal
             /// <summary>
             /// Passed to the request by reference, not copied. See the note in CallAsync.
             /// </summary>
-            public System.Collections.Generic.List<PlayerIOChannel.identifier697> RunningRooms;
+            public System.Collections.Generic.List<PlayerIOChannel.RunningRoom> RunningRooms;
 
-            public System.Collections.Generic.List<PlayerIOChannel.identifier703> UsedResources;
+            public System.Collections.Generic.List<PlayerIOChannel.UsedResources> UsedResources;
 
             public uint APIRequests;
             public uint APIRequestsError;
@@ -667,7 +667,7 @@ namespace PlayerIOClient.Internal
             public long ServerUnixTimeUtc;
             #endregion
 
-            public abstract T Convert(PlayerIOChannel.identifier720 output);
+            public abstract T Convert(PlayerIOChannel.ServerHeartbeatOutput output);
 
             public T Call()
             {
@@ -675,26 +675,26 @@ namespace PlayerIOClient.Internal
                 // the reply in the calling thread. Call and CallAsync must use the same number,
                 // 510, and the same request and reply types. Otherwise the blocking and
                 // asynchronous paths send different requests.
-                return Convert(Channel.Call<PlayerIOChannel.identifier679, PlayerIOChannel.identifier720, PlayerIOError>(510,
-                    new PlayerIOChannel.identifier679
+                return Convert(Channel.Call<PlayerIOChannel.ServerHeartbeatInput, PlayerIOChannel.ServerHeartbeatOutput, PlayerIOError>(510,
+                    new PlayerIOChannel.ServerHeartbeatInput
                     {
-                        identifier680 = ServerId,
-                        identifier681 = AppDomains,
-                        identifier682 = ServerTypes,
-                        identifier683 = MachineCPU,
-                        identifier684 = ProcessCPU,
-                        identifier685 = MemoryUsage,
-                        identifier686 = AvaliableMemory,
-                        identifier687 = FreeMemory,
-                        identifier688 = RunningRooms,
-                        identifier689 = UsedResources,
-                        identifier690 = APIRequests,
-                        identifier691 = APIRequestsError,
-                        identifier692 = APIRequestsFailed,
-                        identifier693 = APIRequestsExecuting,
-                        identifier694 = APIRequestsQueued,
-                        identifier695 = APIRequestsTime,
-                        identifier696 = ServerUnixTimeUtc,
+                        ServerId = ServerId,
+                        AppDomains = AppDomains,
+                        ServerTypes = ServerTypes,
+                        MachineCPU = MachineCPU,
+                        ProcessCPU = ProcessCPU,
+                        MemoryUsage = MemoryUsage,
+                        AvaliableMemory = AvaliableMemory,
+                        FreeMemory = FreeMemory,
+                        RunningRooms = RunningRooms,
+                        UsedResources = UsedResources,
+                        APIRequests = APIRequests,
+                        APIRequestsError = APIRequestsError,
+                        APIRequestsFailed = APIRequestsFailed,
+                        APIRequestsExecuting = APIRequestsExecuting,
+                        APIRequestsQueued = APIRequestsQueued,
+                        APIRequestsTime = APIRequestsTime,
+                        ServerUnixTimeUtc = ServerUnixTimeUtc,
                     }));
             }
             
@@ -717,26 +717,26 @@ namespace PlayerIOClient.Internal
                     // RunningRooms and UsedResources are List references shared with this caller,
                     // though. Changing those lists after this call, but before the channel
                     // serializes the request, can change what is sent.
-                    Channel.Call<PlayerIOChannel.identifier679, PlayerIOChannel.identifier720, PlayerIOError>(510, new PlayerIOChannel.identifier679()
+                    Channel.Call<PlayerIOChannel.ServerHeartbeatInput, PlayerIOChannel.ServerHeartbeatOutput, PlayerIOError>(510, new PlayerIOChannel.ServerHeartbeatInput()
                     {
-                        identifier680 = ServerId,
-                        identifier681 = AppDomains,
-                        identifier682 = ServerTypes,
-                        identifier683 = MachineCPU,
-                        identifier684 = ProcessCPU,
-                        identifier685 = MemoryUsage,
-                        identifier686 = AvaliableMemory,
-                        identifier687 = FreeMemory,
-                        identifier688 = RunningRooms,
-                        identifier689 = UsedResources,
-                        identifier690 = APIRequests,
-                        identifier691 = APIRequestsError,
-                        identifier692 = APIRequestsFailed,
-                        identifier693 = APIRequestsExecuting,
-                        identifier694 = APIRequestsQueued,
-                        identifier695 = APIRequestsTime,
-                        identifier696 = ServerUnixTimeUtc,
-                    }, new Callback<PlayerIOChannel.identifier720>(success), onError);
+                        ServerId = ServerId,
+                        AppDomains = AppDomains,
+                        ServerTypes = ServerTypes,
+                        MachineCPU = MachineCPU,
+                        ProcessCPU = ProcessCPU,
+                        MemoryUsage = MemoryUsage,
+                        AvaliableMemory = AvaliableMemory,
+                        FreeMemory = FreeMemory,
+                        RunningRooms = RunningRooms,
+                        UsedResources = UsedResources,
+                        APIRequests = APIRequests,
+                        APIRequestsError = APIRequestsError,
+                        APIRequestsFailed = APIRequestsFailed,
+                        APIRequestsExecuting = APIRequestsExecuting,
+                        APIRequestsQueued = APIRequestsQueued,
+                        APIRequestsTime = APIRequestsTime,
+                        ServerUnixTimeUtc = ServerUnixTimeUtc,
+                    }, new Callback<PlayerIOChannel.ServerHeartbeatOutput>(success), onError);
                 }
                 else
                     throw new System.Exception("Caller already in use");
@@ -746,7 +746,7 @@ namespace PlayerIOClient.Internal
             /// surfaces here, and a converted result is simply discarded. Errors reach onError
             /// directly from the channel and never pass through Convert.
             /// </summary>
-            private void success(PlayerIOChannel.identifier720 output)
+            private void success(PlayerIOChannel.ServerHeartbeatOutput output)
             {
                 T realOutput = Convert(output);
                 if (this.onSuccess != null)
@@ -761,7 +761,7 @@ namespace PlayerIOClient.Internal
         /// string is left out of the output, and the reader keeps its earlier value for any field
         /// that is absent.
         /// </summary>
-        public class identifier724 : IMessage
+        public class GetGameAssemblyUrlArgs : IMessage
         {
             
             #region Fields
@@ -770,19 +770,19 @@ namespace PlayerIOClient.Internal
             private string machineId;
             #endregion
             #region Properties
-            public string identifier725
+            public string ClusterAccessKey
             {
                 get { return clusterAccessKey; }
                 set { clusterAccessKey = value; }
             }
             
-            public string identifier726
+            public string GameCodeId
             {
                 get { return gameCodeId; }
                 set { gameCodeId = value; }
             }
             
-            public string identifier727
+            public string MachineId
             {
                 get { return machineId; }
                 set { machineId = value; }
@@ -794,22 +794,22 @@ namespace PlayerIOClient.Internal
             {
                 // Each string is written only when non-null. The order 1, 2, 3 here must match the
                 // null checks in CalculateSize so that both produce the same byte count.
-                if ((identifier725 != null))
+                if ((ClusterAccessKey != null))
                 {
                     writer.WriteTag(1, PlayerIOClient.Internal.WireType.LengthDelimited);
-                    writer.WriteString(identifier725);
+                    writer.WriteString(ClusterAccessKey);
                 }
                 
-                if ((identifier726 != null))
+                if ((GameCodeId != null))
                 {
                     writer.WriteTag(2, PlayerIOClient.Internal.WireType.LengthDelimited);
-                    writer.WriteString(identifier726);
+                    writer.WriteString(GameCodeId);
                 }
                 
-                if ((identifier727 != null))
+                if ((MachineId != null))
                 {
                     writer.WriteTag(3, PlayerIOClient.Internal.WireType.LengthDelimited);
-                    writer.WriteString(identifier727);
+                    writer.WriteString(MachineId);
                 }
                 
             }
@@ -828,7 +828,7 @@ namespace PlayerIOClient.Internal
                             {
                                 if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited))
                                 {
-                                    identifier725 = reader.ReadString();
+                                    ClusterAccessKey = reader.ReadString();
                                 }
                                 else
                                 {
@@ -840,7 +840,7 @@ namespace PlayerIOClient.Internal
                             {
                                 if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited))
                                 {
-                                    identifier726 = reader.ReadString();
+                                    GameCodeId = reader.ReadString();
                                 }
                                 else
                                 {
@@ -852,7 +852,7 @@ namespace PlayerIOClient.Internal
                             {
                                 if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited))
                                 {
-                                    identifier727 = reader.ReadString();
+                                    MachineId = reader.ReadString();
                                 }
                                 else
                                 {
@@ -883,19 +883,19 @@ namespace PlayerIOClient.Internal
                     int size = 0;
                     // These conditions mirror Serialize one for one. Each field present adds one
                     // tag byte plus the length-delimited string size.
-                    if ((identifier725 != null))
+                    if ((ClusterAccessKey != null))
                     {
-                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier725);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + PlayerIOClient.Internal.SizeCalculator.GetStringSize(ClusterAccessKey);
                     }
                     
-                    if ((identifier726 != null))
+                    if ((GameCodeId != null))
                     {
-                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier726);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + PlayerIOClient.Internal.SizeCalculator.GetStringSize(GameCodeId);
                     }
                     
-                    if ((identifier727 != null))
+                    if ((MachineId != null))
                     {
-                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(3) + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier727);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(3) + PlayerIOClient.Internal.SizeCalculator.GetStringSize(MachineId);
                     }
                     
                     cachedSizeId = sizeCacheId;
@@ -914,14 +914,14 @@ namespace PlayerIOClient.Internal
         /// Reply message holding only repeated string field 1. An empty list and a null list encode
         /// the same way, as zero bytes.
         /// </summary>
-        public class identifier728 : IMessage
+        public class GetGameAssemblyUrlOutput : IMessage
         {
             
             #region Fields
             private System.Collections.Generic.List<string> fileUrls;
             #endregion
             #region Properties
-            public System.Collections.Generic.List<string> identifier729
+            public System.Collections.Generic.List<string> FileUrls
             {
                 get { return fileUrls; }
                 set { fileUrls = value; }
@@ -931,12 +931,12 @@ namespace PlayerIOClient.Internal
             #region Methods
             public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
-                if (((identifier729 != null) 
-                            && (identifier729.Count > 0)))
+                if (((FileUrls != null) 
+                            && (FileUrls.Count > 0)))
                 {
                     // Null URLs are skipped, and an empty or null list writes zero bytes. The
-                    // reader then sees identifier729 as null.
-                    foreach (string element in identifier729)
+                    // reader then sees FileUrls as null.
+                    foreach (string element in FileUrls)
                     {
                         if ((element != null))
                         {
@@ -963,15 +963,15 @@ namespace PlayerIOClient.Internal
                                 if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited))
                                 {
                                     // Same lazy creation as in the reply with APIEndpoints. If
-                                    // field 1 never appears, identifier729 stays null. Repeated
+                                    // field 1 never appears, FileUrls stays null. Repeated
                                     // entries append, and an existing list is extended, not
                                     // replaced.
-                                    if ((identifier729 == null))
+                                    if ((FileUrls == null))
                                     {
-                                        identifier729 = new System.Collections.Generic.List<string>();
+                                        FileUrls = new System.Collections.Generic.List<string>();
                                     }
                                     
-                                    identifier729.Add(reader.ReadString());
+                                    FileUrls.Add(reader.ReadString());
                                 }
                                 else
                                 {
@@ -1001,10 +1001,10 @@ namespace PlayerIOClient.Internal
                 
                 {
                     int size = 0;
-                    if (((identifier729 != null) 
-                                && (identifier729.Count > 0)))
+                    if (((FileUrls != null) 
+                                && (FileUrls.Count > 0)))
                     {
-                        foreach (string element in identifier729)
+                        foreach (string element in FileUrls)
                         {
                             if ((element != null))
                             {
@@ -1026,11 +1026,11 @@ namespace PlayerIOClient.Internal
         }
 
         /// <summary>
-        /// Typed caller for the identifier724 request and the identifier728 reply. It follows the
+        /// Typed caller for the GetGameAssemblyUrlArgs request and the GetGameAssemblyUrlOutput reply. It follows the
         /// same rules as the other callers: Channel must be set, and CallAsync may be used only
         /// once per instance.
         /// </summary>
-        public abstract class identifier730<T>
+        public abstract class GetGameAssemblyUrlCaller<T>
         {
             public PlayerIOChannel Channel;
 
@@ -1040,19 +1040,19 @@ namespace PlayerIOClient.Internal
             public string MachineId;
             #endregion
 
-            public abstract T Convert(PlayerIOChannel.identifier728 output);
+            public abstract T Convert(PlayerIOChannel.GetGameAssemblyUrlOutput output);
 
             public T Call()
             {
                 // The three string parameters are copied when the request is built. A null
-                // parameter leaves its field out of the request, because identifier724.Serialize
+                // parameter leaves its field out of the request, because GetGameAssemblyUrlArgs.Serialize
                 // writes only non-null strings.
-                return Convert(Channel.Call<PlayerIOChannel.identifier724, PlayerIOChannel.identifier728, PlayerIOError>(513,
-                    new PlayerIOChannel.identifier724
+                return Convert(Channel.Call<PlayerIOChannel.GetGameAssemblyUrlArgs, PlayerIOChannel.GetGameAssemblyUrlOutput, PlayerIOError>(513,
+                    new PlayerIOChannel.GetGameAssemblyUrlArgs
                     {
-                        identifier725 = ClusterAccessKey,
-                        identifier726 = GameCodeId,
-                        identifier727 = MachineId,
+                        ClusterAccessKey = ClusterAccessKey,
+                        GameCodeId = GameCodeId,
+                        MachineId = MachineId,
                     }));
             }
             private Callback<T> onSuccess;
@@ -1065,12 +1065,12 @@ namespace PlayerIOClient.Internal
                     // instance unusable for CallAsync.
                     inUse = true;
                     this.onSuccess = onSuccess;
-                    Channel.Call<PlayerIOChannel.identifier724, PlayerIOChannel.identifier728, PlayerIOError>(513, new PlayerIOChannel.identifier724()
+                    Channel.Call<PlayerIOChannel.GetGameAssemblyUrlArgs, PlayerIOChannel.GetGameAssemblyUrlOutput, PlayerIOError>(513, new PlayerIOChannel.GetGameAssemblyUrlArgs()
                     {
-                        identifier725 = ClusterAccessKey,
-                        identifier726 = GameCodeId,
-                        identifier727 = MachineId,
-                    }, new Callback<PlayerIOChannel.identifier728>(success), onError);
+                        ClusterAccessKey = ClusterAccessKey,
+                        GameCodeId = GameCodeId,
+                        MachineId = MachineId,
+                    }, new Callback<PlayerIOChannel.GetGameAssemblyUrlOutput>(success), onError);
                 }
                 else
                     throw new System.Exception("Caller already in use");
@@ -1079,7 +1079,7 @@ namespace PlayerIOClient.Internal
             /// Convert runs whether or not onSuccess was supplied. onSuccess is never replaced
             /// after the first CallAsync, because inUse blocks any second call.
             /// </summary>
-            private void success(PlayerIOChannel.identifier728 output)
+            private void success(PlayerIOChannel.GetGameAssemblyUrlOutput output)
             {
                 T realOutput = Convert(output);
                 if (this.onSuccess != null)
@@ -1093,7 +1093,7 @@ namespace PlayerIOClient.Internal
         /// Request message with string fields 1 and 2. A null value is omitted, so the reader
         /// cannot tell it from a field that was never set.
         /// </summary>
-        public class identifier731 : IMessage
+        public class DevServerLoginArgs : IMessage
         {
             
             #region Fields
@@ -1101,13 +1101,13 @@ namespace PlayerIOClient.Internal
             private string password;
             #endregion
             #region Properties
-            public string identifier732
+            public string Username
             {
                 get { return username; }
                 set { username = value; }
             }
             
-            public string identifier733
+            public string Password
             {
                 get { return password; }
                 set { password = value; }
@@ -1121,16 +1121,16 @@ namespace PlayerIOClient.Internal
             /// </summary>
             public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
-                if ((identifier732 != null))
+                if ((Username != null))
                 {
                     writer.WriteTag(1, PlayerIOClient.Internal.WireType.LengthDelimited);
-                    writer.WriteString(identifier732);
+                    writer.WriteString(Username);
                 }
                 
-                if ((identifier733 != null))
+                if ((Password != null))
                 {
                     writer.WriteTag(2, PlayerIOClient.Internal.WireType.LengthDelimited);
-                    writer.WriteString(identifier733);
+                    writer.WriteString(Password);
                 }
                 
             }
@@ -1149,7 +1149,7 @@ namespace PlayerIOClient.Internal
                             {
                                 if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited))
                                 {
-                                    identifier732 = reader.ReadString();
+                                    Username = reader.ReadString();
                                 }
                                 else
                                 {
@@ -1161,7 +1161,7 @@ namespace PlayerIOClient.Internal
                             {
                                 if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited))
                                 {
-                                    identifier733 = reader.ReadString();
+                                    Password = reader.ReadString();
                                 }
                                 else
                                 {
@@ -1190,14 +1190,14 @@ namespace PlayerIOClient.Internal
                 
                 {
                     int size = 0;
-                    if ((identifier732 != null))
+                    if ((Username != null))
                     {
-                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier732);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + PlayerIOClient.Internal.SizeCalculator.GetStringSize(Username);
                     }
                     
-                    if ((identifier733 != null))
+                    if ((Password != null))
                     {
-                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier733);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + PlayerIOClient.Internal.SizeCalculator.GetStringSize(Password);
                     }
                     
                     cachedSizeId = sizeCacheId;
@@ -1216,7 +1216,7 @@ namespace PlayerIOClient.Internal
         /// Reply message with string fields 1 and 2, each length-delimited. Missing fields keep the
         /// value the instance already held.
         /// </summary>
-        public class identifier734 : IMessage
+        public class DevServerLoginOutput : IMessage
         {
             
             #region Fields
@@ -1224,13 +1224,13 @@ namespace PlayerIOClient.Internal
             private string username;
             #endregion
             #region Properties
-            public string identifier735
+            public string ClusterAccessKey
             {
                 get { return clusterAccessKey; }
                 set { clusterAccessKey = value; }
             }
             
-            public string identifier736
+            public string Username
             {
                 get { return username; }
                 set { username = value; }
@@ -1243,16 +1243,16 @@ namespace PlayerIOClient.Internal
             /// </summary>
             public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
-                if ((identifier735 != null))
+                if ((ClusterAccessKey != null))
                 {
                     writer.WriteTag(1, PlayerIOClient.Internal.WireType.LengthDelimited);
-                    writer.WriteString(identifier735);
+                    writer.WriteString(ClusterAccessKey);
                 }
                 
-                if ((identifier736 != null))
+                if ((Username != null))
                 {
                     writer.WriteTag(2, PlayerIOClient.Internal.WireType.LengthDelimited);
-                    writer.WriteString(identifier736);
+                    writer.WriteString(Username);
                 }
                 
             }
@@ -1275,7 +1275,7 @@ namespace PlayerIOClient.Internal
                             {
                                 if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited))
                                 {
-                                    identifier735 = reader.ReadString();
+                                    ClusterAccessKey = reader.ReadString();
                                 }
                                 else
                                 {
@@ -1287,7 +1287,7 @@ namespace PlayerIOClient.Internal
                             {
                                 if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited))
                                 {
-                                    identifier736 = reader.ReadString();
+                                    Username = reader.ReadString();
                                 }
                                 else
                                 {
@@ -1316,14 +1316,14 @@ namespace PlayerIOClient.Internal
                 
                 {
                     int size = 0;
-                    if ((identifier735 != null))
+                    if ((ClusterAccessKey != null))
                     {
-                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier735);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + PlayerIOClient.Internal.SizeCalculator.GetStringSize(ClusterAccessKey);
                     }
                     
-                    if ((identifier736 != null))
+                    if ((Username != null))
                     {
-                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier736);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + PlayerIOClient.Internal.SizeCalculator.GetStringSize(Username);
                     }
                     
                     cachedSizeId = sizeCacheId;
@@ -1337,10 +1337,10 @@ namespace PlayerIOClient.Internal
         }
 
         /// <summary>
-        /// Typed caller that sends the identifier731 request and converts the identifier734 reply.
+        /// Typed caller that sends the DevServerLoginArgs request and converts the DevServerLoginOutput reply.
         /// Same single-use rule for CallAsync as the other callers.
         /// </summary>
-        public abstract class identifier737<T>
+        public abstract class DevServerLoginCaller<T>
         {
             public PlayerIOChannel Channel;
 
@@ -1349,17 +1349,17 @@ namespace PlayerIOClient.Internal
             public string Password;
             #endregion
 
-            public abstract T Convert(PlayerIOChannel.identifier734 output);
+            public abstract T Convert(PlayerIOChannel.DevServerLoginOutput output);
 
             public T Call()
             {
                 // Username and Password are copied into a new request on each call. A null value
                 // is omitted from the request rather than sent as an empty field.
-                return Convert(Channel.Call<PlayerIOChannel.identifier731, PlayerIOChannel.identifier734, PlayerIOError>(524,
-                    new PlayerIOChannel.identifier731
+                return Convert(Channel.Call<PlayerIOChannel.DevServerLoginArgs, PlayerIOChannel.DevServerLoginOutput, PlayerIOError>(524,
+                    new PlayerIOChannel.DevServerLoginArgs
                     {
-                        identifier732 = Username,
-                        identifier733 = Password,
+                        Username = Username,
+                        Password = Password,
                     }));
             }
             private Callback<T> onSuccess;
@@ -1372,16 +1372,16 @@ namespace PlayerIOClient.Internal
                     // marked as in use.
                     inUse = true;
                     this.onSuccess = onSuccess;
-                    Channel.Call<PlayerIOChannel.identifier731, PlayerIOChannel.identifier734, PlayerIOError>(524, new PlayerIOChannel.identifier731()
+                    Channel.Call<PlayerIOChannel.DevServerLoginArgs, PlayerIOChannel.DevServerLoginOutput, PlayerIOError>(524, new PlayerIOChannel.DevServerLoginArgs()
                     {
-                        identifier732 = Username,
-                        identifier733 = Password,
-                    }, new Callback<PlayerIOChannel.identifier734>(success), onError);
+                        Username = Username,
+                        Password = Password,
+                    }, new Callback<PlayerIOChannel.DevServerLoginOutput>(success), onError);
                 }
                 else
                     throw new System.Exception("Caller already in use");
             }
-            private void success(PlayerIOChannel.identifier734 output)
+            private void success(PlayerIOChannel.DevServerLoginOutput output)
             {
                 T realOutput = Convert(output);
                 if (this.onSuccess != null)
@@ -1395,7 +1395,7 @@ namespace PlayerIOClient.Internal
         /// Request message with no fields. It always serializes to nothing and ignores every field
         /// it reads.
         /// </summary>
-        public class identifier738 : IMessage
+        public class WebserviceOnlineTestArgs : IMessage
         {
             
             #region Methods
@@ -1451,14 +1451,14 @@ namespace PlayerIOClient.Internal
         /// Reply message with a single string field 1. A null value is omitted on write and remains
         /// null after reading input that lacks field 1.
         /// </summary>
-        public class identifier739 : IMessage
+        public class WebserviceOnlineTestOutput : IMessage
         {
             
             #region Fields
             private string message;
             #endregion
             #region Properties
-            public string identifier740
+            public string Message
             {
                 get { return message; }
                 set { message = value; }
@@ -1468,10 +1468,10 @@ namespace PlayerIOClient.Internal
             #region Methods
             public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
-                if ((identifier740 != null))
+                if ((Message != null))
                 {
                     writer.WriteTag(1, PlayerIOClient.Internal.WireType.LengthDelimited);
-                    writer.WriteString(identifier740);
+                    writer.WriteString(Message);
                 }
                 
             }
@@ -1494,7 +1494,7 @@ namespace PlayerIOClient.Internal
                             {
                                 if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited))
                                 {
-                                    identifier740 = reader.ReadString();
+                                    Message = reader.ReadString();
                                 }
                                 else
                                 {
@@ -1525,9 +1525,9 @@ namespace PlayerIOClient.Internal
                     int size = 0;
                     // One tag byte plus the length-delimited string, only when non-null. This
                     // matches the check in Serialize.
-                    if ((identifier740 != null))
+                    if ((Message != null))
                     {
-                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier740);
+                        size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + PlayerIOClient.Internal.SizeCalculator.GetStringSize(Message);
                     }
                     
                     cachedSizeId = sizeCacheId;
@@ -1543,21 +1543,21 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Typed caller for a request with no parameters. Only Channel must be set before calling.
         /// </summary>
-        public abstract class identifier741<T>
+        public abstract class WebserviceOnlineTestCaller<T>
         {
             public PlayerIOChannel Channel;
 
             #region Parameters
             #endregion
 
-            public abstract T Convert(PlayerIOChannel.identifier739 output);
+            public abstract T Convert(PlayerIOChannel.WebserviceOnlineTestOutput output);
 
             public T Call()
             {
                 // The request body is empty, so the number 533 is the only part of this call that
                 // varies. It must stay the same in CallAsync.
-                return Convert(Channel.Call<PlayerIOChannel.identifier738, PlayerIOChannel.identifier739, PlayerIOError>(533,
-                    new PlayerIOChannel.identifier738
+                return Convert(Channel.Call<PlayerIOChannel.WebserviceOnlineTestArgs, PlayerIOChannel.WebserviceOnlineTestOutput, PlayerIOError>(533,
+                    new PlayerIOChannel.WebserviceOnlineTestArgs
                     {
                     }));
             }
@@ -1571,9 +1571,9 @@ namespace PlayerIOClient.Internal
                     // marked as in use.
                     inUse = true;
                     this.onSuccess = onSuccess;
-                    Channel.Call<PlayerIOChannel.identifier738, PlayerIOChannel.identifier739, PlayerIOError>(533, new PlayerIOChannel.identifier738()
+                    Channel.Call<PlayerIOChannel.WebserviceOnlineTestArgs, PlayerIOChannel.WebserviceOnlineTestOutput, PlayerIOError>(533, new PlayerIOChannel.WebserviceOnlineTestArgs()
                     {
-                    }, new Callback<PlayerIOChannel.identifier739>(success), onError);
+                    }, new Callback<PlayerIOChannel.WebserviceOnlineTestOutput>(success), onError);
                 }
                 else
                     throw new System.Exception("Caller already in use");
@@ -1582,7 +1582,7 @@ namespace PlayerIOClient.Internal
             /// Convert runs even if no success callback was given. A null onSuccess only discards
             /// the converted result.
             /// </summary>
-            private void success(PlayerIOChannel.identifier739 output)
+            private void success(PlayerIOChannel.WebserviceOnlineTestOutput output)
             {
                 T realOutput = Convert(output);
                 if (this.onSuccess != null)
@@ -1592,14 +1592,14 @@ namespace PlayerIOClient.Internal
         
 
         
-        public partial class identifier742 : IMessage
+        public partial class GetMachineIdOperation : IMessage
         {
             
             #region Fields
             private string text;
             #endregion
             #region Properties
-            public string identifier743
+            public string MachineId
             {
                 get { return text; }
                 set { text = value; }
@@ -1613,10 +1613,10 @@ namespace PlayerIOClient.Internal
             /// </summary>
             public void Serialize(ProtobufWriter writer, object sizeCacheId)
             {
-                if ((identifier743 != null))
+                if ((MachineId != null))
                 {
                     writer.WriteTag(1, PlayerIOClient.Internal.WireType.LengthDelimited);
-                    writer.WriteString(identifier743);
+                    writer.WriteString(MachineId);
                 }
                 
             }

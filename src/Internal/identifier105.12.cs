@@ -5,31 +5,31 @@ namespace PlayerIOClient.Internal
 	/// <summary>
 	/// The parts of the channel's messages that no other file holds: the notification messages,
 	/// the serialization of PaymentProviderEndpoint and ConnectionSettings, the properties of
-	/// identifier430, and backing fields that identifier133 and identifier703 read.
+	/// NotificationsDeleteEndpointsInput, and backing fields that ConnectArgs and UsedResources read.
 	/// </summary>
 	public abstract partial class PlayerIOChannel
 	{
-		public enum identifier254
+		public enum ValueObjectType
 		{
 			String = 0
 		}
 
-		public enum identifier276
+		public enum LockType
 		{
 			NoLocks = 0
 		}
 
-		public partial class identifier403 : IMessage
+		public partial class NotificationsRegisterEndpointsInput : IMessage
 		{
 			private string field1;
 			private List<PaymentProviderEndpoint> field2;
 
-			public string identifier404
+			public string LastVersion
 			{
 				get { return field1; }
 				set { field1 = value; }
 			}
-			public List<PaymentProviderEndpoint> identifier405
+			public List<PaymentProviderEndpoint> Endpoints
 			{
 				get { return field2; }
 				set { field2 = value; }
@@ -37,12 +37,12 @@ namespace PlayerIOClient.Internal
 
 			public void Serialize(ProtobufWriter writer, object sizeCacheId)
 			{
-				if (identifier404 != null) {
+				if (LastVersion != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteString(identifier404);
+					writer.WriteString(LastVersion);
 				}
-				if (identifier405 != null && identifier405.Count > 0) {
-					foreach (var value in identifier405) {
+				if (Endpoints != null && Endpoints.Count > 0) {
+					foreach (var value in Endpoints) {
 						if (value != null) {
 							writer.WriteTag(2, WireType.LengthDelimited);
 							writer.WriteMessage(value, sizeCacheId);
@@ -59,15 +59,15 @@ namespace PlayerIOClient.Internal
 					switch (fieldNumber) {
 						case 1:
 							if (wireType != WireType.LengthDelimited)
-								throw new ProtocolException.InvalidWireTypeException(1, "identifier404");
-							identifier404 = reader.ReadString();
+								throw new ProtocolException.InvalidWireTypeException(1, "LastVersion");
+							LastVersion = reader.ReadString();
 							break;
 						case 2:
 							if (wireType != WireType.LengthDelimited)
-								throw new ProtocolException.InvalidWireTypeException(2, "identifier405");
-							if (identifier405 == null)
-								identifier405 = new List<PaymentProviderEndpoint>();
-							identifier405.Add(reader.ReadMessage(new PaymentProviderEndpoint()));
+								throw new ProtocolException.InvalidWireTypeException(2, "Endpoints");
+							if (Endpoints == null)
+								Endpoints = new List<PaymentProviderEndpoint>();
+							Endpoints.Add(reader.ReadMessage(new PaymentProviderEndpoint()));
 							break;
 						default:
 							reader.Skip(fieldNumber, wireType);
@@ -84,10 +84,10 @@ namespace PlayerIOClient.Internal
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int size = 0;
-				if (identifier404 != null)
-					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier404);
-				if (identifier405 != null && identifier405.Count > 0) {
-					foreach (var value in identifier405) {
+				if (LastVersion != null)
+					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(LastVersion);
+				if (Endpoints != null && Endpoints.Count > 0) {
+					foreach (var value in Endpoints) {
 						if (value != null)
 							size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(value, sizeCacheId);
 					}
@@ -98,17 +98,17 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public partial class identifier406 : IMessage
+		public partial class NotificationsRegisterEndpointsOutput : IMessage
 		{
 			private string field1;
 			private List<PaymentProviderEndpoint> field2;
 
-			public string identifier407
+			public string Version
 			{
 				get { return field1; }
 				set { field1 = value; }
 			}
-			public List<PaymentProviderEndpoint> identifier408
+			public List<PaymentProviderEndpoint> Endpoints
 			{
 				get { return field2; }
 				set { field2 = value; }
@@ -116,12 +116,12 @@ namespace PlayerIOClient.Internal
 
 			public void Serialize(ProtobufWriter writer, object sizeCacheId)
 			{
-				if (identifier407 != null) {
+				if (Version != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteString(identifier407);
+					writer.WriteString(Version);
 				}
-				if (identifier408 != null && identifier408.Count > 0) {
-					foreach (var value in identifier408) {
+				if (Endpoints != null && Endpoints.Count > 0) {
+					foreach (var value in Endpoints) {
 						if (value != null) {
 							writer.WriteTag(2, WireType.LengthDelimited);
 							writer.WriteMessage(value, sizeCacheId);
@@ -138,15 +138,15 @@ namespace PlayerIOClient.Internal
 					switch (fieldNumber) {
 						case 1:
 							if (wireType != WireType.LengthDelimited)
-								throw new ProtocolException.InvalidWireTypeException(1, "identifier407");
-							identifier407 = reader.ReadString();
+								throw new ProtocolException.InvalidWireTypeException(1, "Version");
+							Version = reader.ReadString();
 							break;
 						case 2:
 							if (wireType != WireType.LengthDelimited)
-								throw new ProtocolException.InvalidWireTypeException(2, "identifier408");
-							if (identifier408 == null)
-								identifier408 = new List<PaymentProviderEndpoint>();
-							identifier408.Add(reader.ReadMessage(new PaymentProviderEndpoint()));
+								throw new ProtocolException.InvalidWireTypeException(2, "Endpoints");
+							if (Endpoints == null)
+								Endpoints = new List<PaymentProviderEndpoint>();
+							Endpoints.Add(reader.ReadMessage(new PaymentProviderEndpoint()));
 							break;
 						default:
 							reader.Skip(fieldNumber, wireType);
@@ -163,10 +163,10 @@ namespace PlayerIOClient.Internal
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int size = 0;
-				if (identifier407 != null)
-					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier407);
-				if (identifier408 != null && identifier408.Count > 0) {
-					foreach (var value in identifier408) {
+				if (Version != null)
+					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Version);
+				if (Endpoints != null && Endpoints.Count > 0) {
+					foreach (var value in Endpoints) {
 						if (value != null)
 							size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(value, sizeCacheId);
 					}
@@ -177,11 +177,11 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public partial class identifier410 : IMessage
+		public partial class NotificationsSendInput : IMessage
 		{
-			private List<identifier412> field1;
+			private List<NotificationsOutgoingNotification> field1;
 
-			public List<identifier412> identifier411
+			public List<NotificationsOutgoingNotification> Notifications
 			{
 				get { return field1; }
 				set { field1 = value; }
@@ -189,8 +189,8 @@ namespace PlayerIOClient.Internal
 
 			public void Serialize(ProtobufWriter writer, object sizeCacheId)
 			{
-				if (identifier411 != null && identifier411.Count > 0) {
-					foreach (var value in identifier411) {
+				if (Notifications != null && Notifications.Count > 0) {
+					foreach (var value in Notifications) {
 						if (value != null) {
 							writer.WriteTag(1, WireType.LengthDelimited);
 							writer.WriteMessage(value, sizeCacheId);
@@ -207,10 +207,10 @@ namespace PlayerIOClient.Internal
 					switch (fieldNumber) {
 						case 1:
 							if (wireType != WireType.LengthDelimited)
-								throw new ProtocolException.InvalidWireTypeException(1, "identifier411");
-							if (identifier411 == null)
-								identifier411 = new List<identifier412>();
-							identifier411.Add(reader.ReadMessage(new identifier412()));
+								throw new ProtocolException.InvalidWireTypeException(1, "Notifications");
+							if (Notifications == null)
+								Notifications = new List<NotificationsOutgoingNotification>();
+							Notifications.Add(reader.ReadMessage(new NotificationsOutgoingNotification()));
 							break;
 						default:
 							reader.Skip(fieldNumber, wireType);
@@ -227,8 +227,8 @@ namespace PlayerIOClient.Internal
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int size = 0;
-				if (identifier411 != null && identifier411.Count > 0) {
-					foreach (var value in identifier411) {
+				if (Notifications != null && Notifications.Count > 0) {
+					foreach (var value in Notifications) {
 						if (value != null)
 							size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(value, sizeCacheId);
 					}
@@ -239,19 +239,19 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public partial class identifier412 : IMessage
+		public partial class NotificationsOutgoingNotification : IMessage
 		{
 			private string field1;
 			private string field2;
 			private string field3;
-			private List<identifier228> field4;
+			private List<ObjectProperty> field4;
 
-			public string identifier413
+			public string Recipient
 			{
 				get { return field1; }
 				set { field1 = value; }
 			}
-			public string identifier414
+			public string EndpointType
 			{
 				get { return field2; }
 				set { field2 = value; }
@@ -261,7 +261,7 @@ namespace PlayerIOClient.Internal
 				get { return field3; }
 				set { field3 = value; }
 			}
-			public List<identifier228> identifier416
+			public List<ObjectProperty> Data
 			{
 				get { return field4; }
 				set { field4 = value; }
@@ -269,20 +269,20 @@ namespace PlayerIOClient.Internal
 
 			public void Serialize(ProtobufWriter writer, object sizeCacheId)
 			{
-				if (identifier413 != null) {
+				if (Recipient != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteString(identifier413);
+					writer.WriteString(Recipient);
 				}
-				if (identifier414 != null) {
+				if (EndpointType != null) {
 					writer.WriteTag(2, WireType.LengthDelimited);
-					writer.WriteString(identifier414);
+					writer.WriteString(EndpointType);
 				}
 				if (identifier415 != null) {
 					writer.WriteTag(3, WireType.LengthDelimited);
 					writer.WriteString(identifier415);
 				}
-				if (identifier416 != null && identifier416.Count > 0) {
-					foreach (var value in identifier416) {
+				if (Data != null && Data.Count > 0) {
+					foreach (var value in Data) {
 						if (value != null) {
 							writer.WriteTag(4, WireType.LengthDelimited);
 							writer.WriteMessage(value, sizeCacheId);
@@ -299,13 +299,13 @@ namespace PlayerIOClient.Internal
 					switch (fieldNumber) {
 						case 1:
 							if (wireType != WireType.LengthDelimited)
-								throw new ProtocolException.InvalidWireTypeException(1, "identifier413");
-							identifier413 = reader.ReadString();
+								throw new ProtocolException.InvalidWireTypeException(1, "Recipient");
+							Recipient = reader.ReadString();
 							break;
 						case 2:
 							if (wireType != WireType.LengthDelimited)
-								throw new ProtocolException.InvalidWireTypeException(2, "identifier414");
-							identifier414 = reader.ReadString();
+								throw new ProtocolException.InvalidWireTypeException(2, "EndpointType");
+							EndpointType = reader.ReadString();
 							break;
 						case 3:
 							if (wireType != WireType.LengthDelimited)
@@ -314,10 +314,10 @@ namespace PlayerIOClient.Internal
 							break;
 						case 4:
 							if (wireType != WireType.LengthDelimited)
-								throw new ProtocolException.InvalidWireTypeException(4, "identifier416");
-							if (identifier416 == null)
-								identifier416 = new List<identifier228>();
-							identifier416.Add(reader.ReadMessage(new identifier228()));
+								throw new ProtocolException.InvalidWireTypeException(4, "Data");
+							if (Data == null)
+								Data = new List<ObjectProperty>();
+							Data.Add(reader.ReadMessage(new ObjectProperty()));
 							break;
 						default:
 							reader.Skip(fieldNumber, wireType);
@@ -334,14 +334,14 @@ namespace PlayerIOClient.Internal
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int size = 0;
-				if (identifier413 != null)
-					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier413);
-				if (identifier414 != null)
-					size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier414);
+				if (Recipient != null)
+					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Recipient);
+				if (EndpointType != null)
+					size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(EndpointType);
 				if (identifier415 != null)
 					size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(identifier415);
-				if (identifier416 != null && identifier416.Count > 0) {
-					foreach (var value in identifier416) {
+				if (Data != null && Data.Count > 0) {
+					foreach (var value in Data) {
 						if (value != null)
 							size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetMessageSize(value, sizeCacheId);
 					}
@@ -352,7 +352,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public partial class identifier417 : IMessage
+		public partial class NotificationsSendOutput : IMessage
 		{
 
 
@@ -387,23 +387,23 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public partial class identifier419 : IMessage
+		public partial class NotificationsToggleEndpointsInput : IMessage
 		{
 			private string field1;
-			private List<identifier423> field2;
+			private List<NotificationEndpointId> field2;
 			private bool field3;
 
-			public string identifier420
+			public string LastVersion
 			{
 				get { return field1; }
 				set { field1 = value; }
 			}
-			public List<identifier423> identifier421
+			public List<NotificationEndpointId> Endpoints
 			{
 				get { return field2; }
 				set { field2 = value; }
 			}
-			public bool identifier422
+			public bool Enabled
 			{
 				get { return field3; }
 				set { field3 = value; }
@@ -411,21 +411,21 @@ namespace PlayerIOClient.Internal
 
 			public void Serialize(ProtobufWriter writer, object sizeCacheId)
 			{
-				if (identifier420 != null) {
+				if (LastVersion != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteString(identifier420);
+					writer.WriteString(LastVersion);
 				}
-				if (identifier421 != null && identifier421.Count > 0) {
-					foreach (var value in identifier421) {
+				if (Endpoints != null && Endpoints.Count > 0) {
+					foreach (var value in Endpoints) {
 						if (value != null) {
 							writer.WriteTag(2, WireType.LengthDelimited);
 							writer.WriteMessage(value, sizeCacheId);
 						}
 					}
 				}
-				if (identifier422) {
+				if (Enabled) {
 					writer.WriteTag(3, WireType.Varint);
-					writer.WriteBool(identifier422);
+					writer.WriteBool(Enabled);
 				}
 			}
 
@@ -437,20 +437,20 @@ namespace PlayerIOClient.Internal
 					switch (fieldNumber) {
 						case 1:
 							if (wireType != WireType.LengthDelimited)
-								throw new ProtocolException.InvalidWireTypeException(1, "identifier420");
-							identifier420 = reader.ReadString();
+								throw new ProtocolException.InvalidWireTypeException(1, "LastVersion");
+							LastVersion = reader.ReadString();
 							break;
 						case 2:
 							if (wireType != WireType.LengthDelimited)
-								throw new ProtocolException.InvalidWireTypeException(2, "identifier421");
-							if (identifier421 == null)
-								identifier421 = new List<identifier423>();
-							identifier421.Add(reader.ReadMessage(new identifier423()));
+								throw new ProtocolException.InvalidWireTypeException(2, "Endpoints");
+							if (Endpoints == null)
+								Endpoints = new List<NotificationEndpointId>();
+							Endpoints.Add(reader.ReadMessage(new NotificationEndpointId()));
 							break;
 						case 3:
 							if (wireType != WireType.Varint)
-								throw new ProtocolException.InvalidWireTypeException(3, "identifier422");
-							identifier422 = reader.ReadBool();
+								throw new ProtocolException.InvalidWireTypeException(3, "Enabled");
+							Enabled = reader.ReadBool();
 							break;
 						default:
 							reader.Skip(fieldNumber, wireType);
@@ -467,33 +467,33 @@ namespace PlayerIOClient.Internal
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int size = 0;
-				if (identifier420 != null)
-					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier420);
-				if (identifier421 != null && identifier421.Count > 0) {
-					foreach (var value in identifier421) {
+				if (LastVersion != null)
+					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(LastVersion);
+				if (Endpoints != null && Endpoints.Count > 0) {
+					foreach (var value in Endpoints) {
 						if (value != null)
 							size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(value, sizeCacheId);
 					}
 				}
-				if (identifier422)
-					size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetBoolSize(identifier422);
+				if (Enabled)
+					size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetBoolSize(Enabled);
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
 				return size;
 			}
 		}
 
-		public partial class identifier423 : IMessage
+		public partial class NotificationEndpointId : IMessage
 		{
 			private string field1;
 			private string field2;
 
-			public string identifier424
+			public string Type
 			{
 				get { return field1; }
 				set { field1 = value; }
 			}
-			public string identifier425
+			public string Identifier
 			{
 				get { return field2; }
 				set { field2 = value; }
@@ -501,13 +501,13 @@ namespace PlayerIOClient.Internal
 
 			public void Serialize(ProtobufWriter writer, object sizeCacheId)
 			{
-				if (identifier424 != null) {
+				if (Type != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteString(identifier424);
+					writer.WriteString(Type);
 				}
-				if (identifier425 != null) {
+				if (Identifier != null) {
 					writer.WriteTag(2, WireType.LengthDelimited);
-					writer.WriteString(identifier425);
+					writer.WriteString(Identifier);
 				}
 			}
 
@@ -519,13 +519,13 @@ namespace PlayerIOClient.Internal
 					switch (fieldNumber) {
 						case 1:
 							if (wireType != WireType.LengthDelimited)
-								throw new ProtocolException.InvalidWireTypeException(1, "identifier424");
-							identifier424 = reader.ReadString();
+								throw new ProtocolException.InvalidWireTypeException(1, "Type");
+							Type = reader.ReadString();
 							break;
 						case 2:
 							if (wireType != WireType.LengthDelimited)
-								throw new ProtocolException.InvalidWireTypeException(2, "identifier425");
-							identifier425 = reader.ReadString();
+								throw new ProtocolException.InvalidWireTypeException(2, "Identifier");
+							Identifier = reader.ReadString();
 							break;
 						default:
 							reader.Skip(fieldNumber, wireType);
@@ -542,27 +542,27 @@ namespace PlayerIOClient.Internal
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int size = 0;
-				if (identifier424 != null)
-					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier424);
-				if (identifier425 != null)
-					size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier425);
+				if (Type != null)
+					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Type);
+				if (Identifier != null)
+					size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Identifier);
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
 				return size;
 			}
 		}
 
-		public partial class identifier426 : IMessage
+		public partial class NotificationsToggleEndpointsOutput : IMessage
 		{
 			private string field1;
 			private List<PaymentProviderEndpoint> field2;
 
-			public string identifier427
+			public string Version
 			{
 				get { return field1; }
 				set { field1 = value; }
 			}
-			public List<PaymentProviderEndpoint> identifier428
+			public List<PaymentProviderEndpoint> Endpoints
 			{
 				get { return field2; }
 				set { field2 = value; }
@@ -570,12 +570,12 @@ namespace PlayerIOClient.Internal
 
 			public void Serialize(ProtobufWriter writer, object sizeCacheId)
 			{
-				if (identifier427 != null) {
+				if (Version != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteString(identifier427);
+					writer.WriteString(Version);
 				}
-				if (identifier428 != null && identifier428.Count > 0) {
-					foreach (var value in identifier428) {
+				if (Endpoints != null && Endpoints.Count > 0) {
+					foreach (var value in Endpoints) {
 						if (value != null) {
 							writer.WriteTag(2, WireType.LengthDelimited);
 							writer.WriteMessage(value, sizeCacheId);
@@ -592,15 +592,15 @@ namespace PlayerIOClient.Internal
 					switch (fieldNumber) {
 						case 1:
 							if (wireType != WireType.LengthDelimited)
-								throw new ProtocolException.InvalidWireTypeException(1, "identifier427");
-							identifier427 = reader.ReadString();
+								throw new ProtocolException.InvalidWireTypeException(1, "Version");
+							Version = reader.ReadString();
 							break;
 						case 2:
 							if (wireType != WireType.LengthDelimited)
-								throw new ProtocolException.InvalidWireTypeException(2, "identifier428");
-							if (identifier428 == null)
-								identifier428 = new List<PaymentProviderEndpoint>();
-							identifier428.Add(reader.ReadMessage(new PaymentProviderEndpoint()));
+								throw new ProtocolException.InvalidWireTypeException(2, "Endpoints");
+							if (Endpoints == null)
+								Endpoints = new List<PaymentProviderEndpoint>();
+							Endpoints.Add(reader.ReadMessage(new PaymentProviderEndpoint()));
 							break;
 						default:
 							reader.Skip(fieldNumber, wireType);
@@ -617,10 +617,10 @@ namespace PlayerIOClient.Internal
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int size = 0;
-				if (identifier427 != null)
-					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier427);
-				if (identifier428 != null && identifier428.Count > 0) {
-					foreach (var value in identifier428) {
+				if (Version != null)
+					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Version);
+				if (Endpoints != null && Endpoints.Count > 0) {
+					foreach (var value in Endpoints) {
 						if (value != null)
 							size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(value, sizeCacheId);
 					}
@@ -869,24 +869,24 @@ namespace PlayerIOClient.Internal
 		}
 
 
-		public partial class identifier430
+		public partial class NotificationsDeleteEndpointsInput
 		{
 			private string field1;
-			private List<identifier423> field2;
+			private List<NotificationEndpointId> field2;
 
-			public string identifier431
+			public string LastVersion
 			{
 				get { return field1; }
 				set { field1 = value; }
 			}
-			public List<identifier423> identifier432
+			public List<NotificationEndpointId> Endpoints
 			{
 				get { return field2; }
 				set { field2 = value; }
 			}
 		}
 
-		public partial class identifier133
+		public partial class ConnectArgs
 		{
 			private string du;
 			private string dv;
@@ -897,7 +897,7 @@ namespace PlayerIOClient.Internal
 			private List<string> ea;
 		}
 
-		public partial class identifier703
+		public partial class UsedResources
 		{
 			private uint td;
 			private uint te;

@@ -114,7 +114,7 @@ namespace PlayerIOClient.Internal {
     /// Base for a room-listing request. Subclasses decide how the reply is turned into T through
     /// Convert.
     /// </summary>
-    public abstract class identifier200<T> {
+    public abstract class ListRoomsCaller<T> {
       public PlayerIOChannel Channel;
       private Callback<T> onSuccess;
       public string RoomType;
@@ -155,22 +155,22 @@ namespace PlayerIOClient.Internal {
       }
     }
 
-    public class identifier201 : IMessage {
+    public class UserLeftRoomArgs : IMessage {
       private string extendedRoomId;
       private int newPlayerCount;
       private bool closed;
 
-      public string identifier202{
+      public string ExtendedRoomId{
         get { return extendedRoomId; }
         set { extendedRoomId = value; }
       }
 
-      public int identifier203{
+      public int NewPlayerCount{
         get { return newPlayerCount; }
         set { newPlayerCount = value; }
       }
 
-      public bool identifier204{
+      public bool Closed{
         get { return closed; }
         set { closed = value; }
       }
@@ -182,20 +182,20 @@ namespace PlayerIOClient.Internal {
       /// field 1.
       /// </summary>
       public void Serialize(ProtobufWriter writer, object sizeCacheId) {
-        if (identifier202 != null) {
+        if (ExtendedRoomId != null) {
           writer.WriteTag(1, WireType.LengthDelimited);
-          writer.WriteString(identifier202);
+          writer.WriteString(ExtendedRoomId);
         }
         // Because zero is omitted, an explicit count of zero cannot be told apart from "not sent"
         // on the receiving side.
-        if (identifier203 != 0) {
+        if (NewPlayerCount != 0) {
           writer.WriteTag(2, WireType.Varint);
-          writer.WriteInt32(identifier203);
+          writer.WriteInt32(NewPlayerCount);
         }
         // Only true is written. False is the value a reader gets when field 3 is absent.
-        if (identifier204 != false) {
+        if (Closed != false) {
           writer.WriteTag(3, WireType.Varint);
-          writer.WriteBool(identifier204);
+          writer.WriteBool(Closed);
         }
       }
 
@@ -206,19 +206,19 @@ namespace PlayerIOClient.Internal {
           switch (field_number) {
             case 1: {
               if (wire_type == WireType.LengthDelimited) {
-                identifier202 = reader.ReadString();
+                ExtendedRoomId = reader.ReadString();
               } else throw new ProtocolException.InvalidWireTypeException(1, "ExtendedRoomId");
               break;
             }
             case 2: {
               if (wire_type == WireType.Varint) {
-                identifier203 = reader.ReadInt32();
+                NewPlayerCount = reader.ReadInt32();
               } else throw new ProtocolException.InvalidWireTypeException(2, "NewPlayerCount");
               break;
             }
             case 3: {
               if (wire_type == WireType.Varint) {
-                identifier204 = reader.ReadBool();
+                Closed = reader.ReadBool();
               } else throw new ProtocolException.InvalidWireTypeException(3, "Closed");
               break;
             }
@@ -233,7 +233,7 @@ namespace PlayerIOClient.Internal {
       #region MessageDecoder
 
       // cached size when serialized
-      public identifier201() {
+      public UserLeftRoomArgs() {
       }
 
       private object cachedSizeId = null;
@@ -244,14 +244,14 @@ namespace PlayerIOClient.Internal {
           return cachedSize;
         } else {
           int size = 0;
-          if (identifier202 != null) {
-            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier202);
+          if (ExtendedRoomId != null) {
+            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(ExtendedRoomId);
           }
-          if (identifier203 != 0) {
-            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(identifier203);
+          if (NewPlayerCount != 0) {
+            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(NewPlayerCount);
           }
-          if (identifier204 != false) {
-            size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetBoolSize(identifier204);
+          if (Closed != false) {
+            size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetBoolSize(Closed);
           }
           cachedSizeId = sizeCacheId;
           cachedSize = size;
@@ -262,7 +262,7 @@ namespace PlayerIOClient.Internal {
       #endregion
     }
 
-    public class identifier205 : IMessage {
+    public class UserLeftRoomOutput : IMessage {
 
       /// <summary>
       /// Order rule for every CalculateSize here: the cached total is reused whenever the same
@@ -287,7 +287,7 @@ namespace PlayerIOClient.Internal {
       #region MessageDecoder
 
       // cached size when serialized
-      public identifier205() {
+      public UserLeftRoomOutput() {
       }
 
       private object cachedSizeId = null;
@@ -308,7 +308,7 @@ namespace PlayerIOClient.Internal {
       #endregion
     }
 
-    public class identifier206 {
+    public class UserLeftRoomCaller {
       public PlayerIOChannel Channel;
       private Callback onSuccess;
       public string ExtendedRoomId;
@@ -320,7 +320,7 @@ namespace PlayerIOClient.Internal {
       /// through the channel.
       /// </summary>
       public void Call() {
-        Channel.Call<PlayerIOChannel.identifier201, PlayerIOChannel.identifier205, PlayerIOError>(40, new PlayerIOChannel.identifier201{identifier202 = ExtendedRoomId, identifier203 = NewPlayerCount, identifier204 = Closed});
+        Channel.Call<PlayerIOChannel.UserLeftRoomArgs, PlayerIOChannel.UserLeftRoomOutput, PlayerIOError>(40, new PlayerIOChannel.UserLeftRoomArgs{ExtendedRoomId = ExtendedRoomId, NewPlayerCount = NewPlayerCount, Closed = Closed});
       }
 
       private bool inUse = false;
@@ -332,44 +332,44 @@ namespace PlayerIOClient.Internal {
         if (!this.inUse) {
           this.inUse = true;
           this.onSuccess = onSuccess;
-          Channel.Call<PlayerIOChannel.identifier201, PlayerIOChannel.identifier205, PlayerIOError>(40, new PlayerIOChannel.identifier201{identifier202 = ExtendedRoomId, identifier203 = NewPlayerCount, identifier204 = Closed}, success, onError);
+          Channel.Call<PlayerIOChannel.UserLeftRoomArgs, PlayerIOChannel.UserLeftRoomOutput, PlayerIOError>(40, new PlayerIOChannel.UserLeftRoomArgs{ExtendedRoomId = ExtendedRoomId, NewPlayerCount = NewPlayerCount, Closed = Closed}, success, onError);
         } else throw new System.Exception("Caller already in use");
       }
 
-      private void success(PlayerIOChannel.identifier205 output) {
+      private void success(PlayerIOChannel.UserLeftRoomOutput output) {
         // A null success callback is allowed, and the reply is then dropped.
         if (onSuccess != null) onSuccess();
       }
     }
 
-    public class identifier207 : IMessage {
+    public class WriteErrorArgs : IMessage {
       private string source;
       private string error;
       private string details;
       private string stacktrace;
       private scg::List<PlayerIOChannel.KeyValuePair> extraData;
 
-      public string identifier208{
+      public string Source{
         get { return source; }
         set { source = value; }
       }
 
-      public string identifier209{
+      public string Error{
         get { return error; }
         set { error = value; }
       }
 
-      public string identifier210{
+      public string Details{
         get { return details; }
         set { details = value; }
       }
 
-      public string identifier211{
+      public string Stacktrace{
         get { return stacktrace; }
         set { stacktrace = value; }
       }
 
-      public scg::List<PlayerIOChannel.KeyValuePair> identifier212 {
+      public scg::List<PlayerIOChannel.KeyValuePair> ExtraData {
         get { return extraData; }
         set { extraData = value; }
       }
@@ -379,26 +379,26 @@ namespace PlayerIOClient.Internal {
       /// omitted, so an empty string is sent but null is not.
       /// </summary>
       public void Serialize(ProtobufWriter writer, object sizeCacheId) {
-        if (identifier208 != null) {
+        if (Source != null) {
           writer.WriteTag(1, WireType.LengthDelimited);
-          writer.WriteString(identifier208);
+          writer.WriteString(Source);
         }
-        if (identifier209 != null) {
+        if (Error != null) {
           writer.WriteTag(2, WireType.LengthDelimited);
-          writer.WriteString(identifier209);
+          writer.WriteString(Error);
         }
-        if (identifier210 != null) {
+        if (Details != null) {
           writer.WriteTag(3, WireType.LengthDelimited);
-          writer.WriteString(identifier210);
+          writer.WriteString(Details);
         }
-        if (identifier211 != null) {
+        if (Stacktrace != null) {
           writer.WriteTag(4, WireType.LengthDelimited);
-          writer.WriteString(identifier211);
+          writer.WriteString(Stacktrace);
         }
         // Null entries in the extra-data list are skipped here and in CalculateSize alike, which
         // keeps the written length and the computed size equal.
-        if (identifier212 != null && identifier212.Count > 0) {
-          foreach (PlayerIOChannel.KeyValuePair element in identifier212) {
+        if (ExtraData != null && ExtraData.Count > 0) {
+          foreach (PlayerIOChannel.KeyValuePair element in ExtraData) {
             if (element != null) {
               writer.WriteTag(5, WireType.LengthDelimited);
               writer.WriteMessage(element, sizeCacheId);
@@ -414,33 +414,33 @@ namespace PlayerIOClient.Internal {
           switch (field_number) {
             case 1: {
               if (wire_type == WireType.LengthDelimited) {
-                identifier208 = reader.ReadString();
+                Source = reader.ReadString();
               } else throw new ProtocolException.InvalidWireTypeException(1, "Source");
               break;
             }
             case 2: {
               if (wire_type == WireType.LengthDelimited) {
-                identifier209 = reader.ReadString();
+                Error = reader.ReadString();
               } else throw new ProtocolException.InvalidWireTypeException(2, "Error");
               break;
             }
             case 3: {
               if (wire_type == WireType.LengthDelimited) {
-                identifier210 = reader.ReadString();
+                Details = reader.ReadString();
               } else throw new ProtocolException.InvalidWireTypeException(3, "Details");
               break;
             }
             case 4: {
               if (wire_type == WireType.LengthDelimited) {
-                identifier211 = reader.ReadString();
+                Stacktrace = reader.ReadString();
               } else throw new ProtocolException.InvalidWireTypeException(4, "Stacktrace");
               break;
             }
             case 5: {
               if (wire_type == WireType.LengthDelimited) {
                 // The extra-data list stays null when no field-5 entries arrive.
-                if (identifier212 == null) identifier212 = new scg::List<PlayerIOChannel.KeyValuePair>();
-                identifier212.Add(reader.ReadMessage<PlayerIOChannel.KeyValuePair>(new PlayerIOChannel.KeyValuePair()));
+                if (ExtraData == null) ExtraData = new scg::List<PlayerIOChannel.KeyValuePair>();
+                ExtraData.Add(reader.ReadMessage<PlayerIOChannel.KeyValuePair>(new PlayerIOChannel.KeyValuePair()));
               } else throw new ProtocolException.InvalidWireTypeException(5, "ExtraData");
               break;
             }
@@ -455,7 +455,7 @@ namespace PlayerIOClient.Internal {
       #region MessageDecoder
 
       // cached size when serialized
-      public identifier207() {
+      public WriteErrorArgs() {
       }
 
       private object cachedSizeId = null;
@@ -466,20 +466,20 @@ namespace PlayerIOClient.Internal {
           return cachedSize;
         } else {
           int size = 0;
-          if (identifier208 != null) {
-            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier208);
+          if (Source != null) {
+            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Source);
           }
-          if (identifier209 != null) {
-            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier209);
+          if (Error != null) {
+            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Error);
           }
-          if (identifier210 != null) {
-            size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(identifier210);
+          if (Details != null) {
+            size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(Details);
           }
-          if (identifier211 != null) {
-            size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(identifier211);
+          if (Stacktrace != null) {
+            size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(Stacktrace);
           }
-          if (identifier212 != null && identifier212.Count > 0) {
-            foreach (PlayerIOChannel.KeyValuePair element in identifier212) {
+          if (ExtraData != null && ExtraData.Count > 0) {
+            foreach (PlayerIOChannel.KeyValuePair element in ExtraData) {
               if (element != null) {
                 size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetMessageSize(element, sizeCacheId);
               }
@@ -494,7 +494,7 @@ namespace PlayerIOClient.Internal {
       #endregion
     }
 
-    public class identifier213 : IMessage {
+    public class WriteErrorOutput : IMessage {
 
       public void Serialize(ProtobufWriter writer, object sizeCacheId) {
       }
@@ -510,7 +510,7 @@ namespace PlayerIOClient.Internal {
       #region MessageDecoder
 
       // cached size when serialized
-      public identifier213() {
+      public WriteErrorOutput() {
       }
 
       private object cachedSizeId = null;
@@ -530,7 +530,7 @@ namespace PlayerIOClient.Internal {
       #endregion
     }
 
-    public class identifier214 {
+    public class WriteErrorCaller {
       public PlayerIOChannel Channel;
       private Callback onSuccess;
       public string Source;
@@ -542,7 +542,7 @@ namespace PlayerIOClient.Internal {
       public void Call() {
         // Request 50. ExtraData is converted from the dictionary into the list form before
         // sending. The async path repeats the same construction.
-        Channel.Call<PlayerIOChannel.identifier207, PlayerIOChannel.identifier213, PlayerIOError>(50, new PlayerIOChannel.identifier207{identifier208 = Source, identifier209 = Error, identifier210 = Details, identifier211 = Stacktrace, identifier212 = KeyValuePairConverter.Convert(ExtraData)});
+        Channel.Call<PlayerIOChannel.WriteErrorArgs, PlayerIOChannel.WriteErrorOutput, PlayerIOError>(50, new PlayerIOChannel.WriteErrorArgs{Source = Source, Error = Error, Details = Details, Stacktrace = Stacktrace, ExtraData = KeyValuePairConverter.Convert(ExtraData)});
       }
 
       private bool inUse = false;
@@ -554,31 +554,31 @@ namespace PlayerIOClient.Internal {
         if (!this.inUse) {
           this.inUse = true;
           this.onSuccess = onSuccess;
-          Channel.Call<PlayerIOChannel.identifier207, PlayerIOChannel.identifier213, PlayerIOError>(50, new PlayerIOChannel.identifier207{identifier208 = Source, identifier209 = Error, identifier210 = Details, identifier211 = Stacktrace, identifier212 = KeyValuePairConverter.Convert(ExtraData)}, success, onError);
+          Channel.Call<PlayerIOChannel.WriteErrorArgs, PlayerIOChannel.WriteErrorOutput, PlayerIOError>(50, new PlayerIOChannel.WriteErrorArgs{Source = Source, Error = Error, Details = Details, Stacktrace = Stacktrace, ExtraData = KeyValuePairConverter.Convert(ExtraData)}, success, onError);
         } else throw new System.Exception("Caller already in use");
       }
 
-      private void success(PlayerIOChannel.identifier213 output) {
+      private void success(PlayerIOChannel.WriteErrorOutput output) {
         if (onSuccess != null) onSuccess();
       }
     }
 
-    public class identifier215 : IMessage {
+    public class UpdateRoomArgs : IMessage {
       private string extendedRoomId;
       private int visible;
       private scg::List<PlayerIOChannel.KeyValuePair> roomData;
 
-      public string identifier216{
+      public string ExtendedRoomId{
         get { return extendedRoomId; }
         set { extendedRoomId = value; }
       }
 
-      public int identifier217{
+      public int Visible{
         get { return visible; }
         set { visible = value; }
       }
 
-      public scg::List<PlayerIOChannel.KeyValuePair> identifier218 {
+      public scg::List<PlayerIOChannel.KeyValuePair> RoomData {
         get { return roomData; }
         set { roomData = value; }
       }
@@ -588,17 +588,17 @@ namespace PlayerIOClient.Internal {
       /// back the same.
       /// </summary>
       public void Serialize(ProtobufWriter writer, object sizeCacheId) {
-        if (identifier216 != null) {
+        if (ExtendedRoomId != null) {
           writer.WriteTag(1, WireType.LengthDelimited);
-          writer.WriteString(identifier216);
+          writer.WriteString(ExtendedRoomId);
         }
-        if (identifier217 != 0) {
+        if (Visible != 0) {
           writer.WriteTag(2, WireType.Varint);
-          writer.WriteInt32(identifier217);
+          writer.WriteInt32(Visible);
         }
         // Each non-null room-data entry becomes its own field-3 record.
-        if (identifier218 != null && identifier218.Count > 0) {
-          foreach (PlayerIOChannel.KeyValuePair element in identifier218) {
+        if (RoomData != null && RoomData.Count > 0) {
+          foreach (PlayerIOChannel.KeyValuePair element in RoomData) {
             if (element != null) {
               writer.WriteTag(3, WireType.LengthDelimited);
               writer.WriteMessage(element, sizeCacheId);
@@ -614,13 +614,13 @@ namespace PlayerIOClient.Internal {
           switch (field_number) {
             case 1: {
               if (wire_type == WireType.LengthDelimited) {
-                identifier216 = reader.ReadString();
+                ExtendedRoomId = reader.ReadString();
               } else throw new ProtocolException.InvalidWireTypeException(1, "ExtendedRoomId");
               break;
             }
             case 2: {
               if (wire_type == WireType.Varint) {
-                identifier217 = reader.ReadInt32();
+                Visible = reader.ReadInt32();
               } else throw new ProtocolException.InvalidWireTypeException(2, "Visible");
               break;
             }
@@ -628,8 +628,8 @@ namespace PlayerIOClient.Internal {
               if (wire_type == WireType.LengthDelimited) {
                 // The room-data list is created lazily and stays null if the message has no
                 // field-3 records.
-                if (identifier218 == null) identifier218 = new scg::List<PlayerIOChannel.KeyValuePair>();
-                identifier218.Add(reader.ReadMessage<PlayerIOChannel.KeyValuePair>(new PlayerIOChannel.KeyValuePair()));
+                if (RoomData == null) RoomData = new scg::List<PlayerIOChannel.KeyValuePair>();
+                RoomData.Add(reader.ReadMessage<PlayerIOChannel.KeyValuePair>(new PlayerIOChannel.KeyValuePair()));
               } else throw new ProtocolException.InvalidWireTypeException(3, "RoomData");
               break;
             }
@@ -644,7 +644,7 @@ namespace PlayerIOClient.Internal {
       #region MessageDecoder
 
       // cached size when serialized
-      public identifier215() {
+      public UpdateRoomArgs() {
       }
 
       private object cachedSizeId = null;
@@ -655,14 +655,14 @@ namespace PlayerIOClient.Internal {
           return cachedSize;
         } else {
           int size = 0;
-          if (identifier216 != null) {
-            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier216);
+          if (ExtendedRoomId != null) {
+            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(ExtendedRoomId);
           }
-          if (identifier217 != 0) {
-            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(identifier217);
+          if (Visible != 0) {
+            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(Visible);
           }
-          if (identifier218 != null && identifier218.Count > 0) {
-            foreach (PlayerIOChannel.KeyValuePair element in identifier218) {
+          if (RoomData != null && RoomData.Count > 0) {
+            foreach (PlayerIOChannel.KeyValuePair element in RoomData) {
               if (element != null) {
                 size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(element, sizeCacheId);
               }
@@ -677,7 +677,7 @@ namespace PlayerIOClient.Internal {
       #endregion
     }
 
-    public class identifier219 : IMessage {
+    public class UpdateRoomOutput : IMessage {
 
       public void Serialize(ProtobufWriter writer, object sizeCacheId) {
       }
@@ -693,7 +693,7 @@ namespace PlayerIOClient.Internal {
       #region MessageDecoder
 
       // cached size when serialized
-      public identifier219() {
+      public UpdateRoomOutput() {
       }
 
       private object cachedSizeId = null;
@@ -713,7 +713,7 @@ namespace PlayerIOClient.Internal {
       #endregion
     }
 
-    public class identifier220 {
+    public class UpdateRoomCaller {
       public PlayerIOChannel Channel;
       private Callback onSuccess;
       public string ExtendedRoomId;
@@ -723,7 +723,7 @@ namespace PlayerIOClient.Internal {
       public void Call() {
         // Request 53. RoomData is converted from the dictionary before sending, matching the async
         // call below.
-        Channel.Call<PlayerIOChannel.identifier215, PlayerIOChannel.identifier219, PlayerIOError>(53, new PlayerIOChannel.identifier215{identifier216 = ExtendedRoomId, identifier217 = Visible, identifier218 = KeyValuePairConverter.Convert(RoomData)});
+        Channel.Call<PlayerIOChannel.UpdateRoomArgs, PlayerIOChannel.UpdateRoomOutput, PlayerIOError>(53, new PlayerIOChannel.UpdateRoomArgs{ExtendedRoomId = ExtendedRoomId, Visible = Visible, RoomData = KeyValuePairConverter.Convert(RoomData)});
       }
 
       private bool inUse = false;
@@ -735,25 +735,25 @@ namespace PlayerIOClient.Internal {
         if (!this.inUse) {
           this.inUse = true;
           this.onSuccess = onSuccess;
-          Channel.Call<PlayerIOChannel.identifier215, PlayerIOChannel.identifier219, PlayerIOError>(53, new PlayerIOChannel.identifier215{identifier216 = ExtendedRoomId, identifier217 = Visible, identifier218 = KeyValuePairConverter.Convert(RoomData)}, success, onError);
+          Channel.Call<PlayerIOChannel.UpdateRoomArgs, PlayerIOChannel.UpdateRoomOutput, PlayerIOError>(53, new PlayerIOChannel.UpdateRoomArgs{ExtendedRoomId = ExtendedRoomId, Visible = Visible, RoomData = KeyValuePairConverter.Convert(RoomData)}, success, onError);
         } else throw new System.Exception("Caller already in use");
       }
 
-      private void success(PlayerIOChannel.identifier219 output) {
+      private void success(PlayerIOChannel.UpdateRoomOutput output) {
         if (onSuccess != null) onSuccess();
       }
     }
 
-    public class identifier221 : IMessage {
-      private scg::List<PlayerIOChannel.identifier224> objects;
+    public class CreateObjectsArgs : IMessage {
+      private scg::List<PlayerIOChannel.NewObject> objects;
       private bool loadExisting;
 
-      public scg::List<PlayerIOChannel.identifier224> identifier222 {
+      public scg::List<PlayerIOChannel.NewObject> Objects {
         get { return objects; }
         set { objects = value; }
       }
 
-      public bool identifier223{
+      public bool LoadExisting{
         get { return loadExisting; }
         set { loadExisting = value; }
       }
@@ -763,17 +763,17 @@ namespace PlayerIOClient.Internal {
       /// and only when true.
       /// </summary>
       public void Serialize(ProtobufWriter writer, object sizeCacheId) {
-        if (identifier222 != null && identifier222.Count > 0) {
-          foreach (PlayerIOChannel.identifier224 element in identifier222) {
+        if (Objects != null && Objects.Count > 0) {
+          foreach (PlayerIOChannel.NewObject element in Objects) {
             if (element != null) {
               writer.WriteTag(1, WireType.LengthDelimited);
               writer.WriteMessage(element, sizeCacheId);
             }
           }
         }
-        if (identifier223 != false) {
+        if (LoadExisting != false) {
           writer.WriteTag(2, WireType.Varint);
-          writer.WriteBool(identifier223);
+          writer.WriteBool(LoadExisting);
         }
       }
 
@@ -785,14 +785,14 @@ namespace PlayerIOClient.Internal {
             case 1: {
               if (wire_type == WireType.LengthDelimited) {
                 // Objects accumulate in arrival order. The list stays null when none are present.
-                if (identifier222 == null) identifier222 = new scg::List<PlayerIOChannel.identifier224>();
-                identifier222.Add(reader.ReadMessage<PlayerIOChannel.identifier224>(new PlayerIOChannel.identifier224()));
+                if (Objects == null) Objects = new scg::List<PlayerIOChannel.NewObject>();
+                Objects.Add(reader.ReadMessage<PlayerIOChannel.NewObject>(new PlayerIOChannel.NewObject()));
               } else throw new ProtocolException.InvalidWireTypeException(1, "Objects");
               break;
             }
             case 2: {
               if (wire_type == WireType.Varint) {
-                identifier223 = reader.ReadBool();
+                LoadExisting = reader.ReadBool();
               } else throw new ProtocolException.InvalidWireTypeException(2, "LoadExisting");
               break;
             }
@@ -807,7 +807,7 @@ namespace PlayerIOClient.Internal {
       #region MessageDecoder
 
       // cached size when serialized
-      public identifier221() {
+      public CreateObjectsArgs() {
       }
 
       private object cachedSizeId = null;
@@ -818,15 +818,15 @@ namespace PlayerIOClient.Internal {
           return cachedSize;
         } else {
           int size = 0;
-          if (identifier222 != null && identifier222.Count > 0) {
-            foreach (PlayerIOChannel.identifier224 element in identifier222) {
+          if (Objects != null && Objects.Count > 0) {
+            foreach (PlayerIOChannel.NewObject element in Objects) {
               if (element != null) {
                 size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(element, sizeCacheId);
               }
             }
           }
-          if (identifier223 != false) {
-            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetBoolSize(identifier223);
+          if (LoadExisting != false) {
+            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetBoolSize(LoadExisting);
           }
           cachedSizeId = sizeCacheId;
           cachedSize = size;
@@ -837,22 +837,22 @@ namespace PlayerIOClient.Internal {
       #endregion
     }
 
-    public class identifier224 : IMessage {
+    public class NewObject : IMessage {
       private string table;
       private string key;
-      private scg::List<PlayerIOChannel.identifier228> properties;
+      private scg::List<PlayerIOChannel.ObjectProperty> properties;
 
-      public string identifier225{
+      public string Table{
         get { return table; }
         set { table = value; }
       }
 
-      public string identifier226{
+      public string Key{
         get { return key; }
         set { key = value; }
       }
 
-      public scg::List<PlayerIOChannel.identifier228> identifier227 {
+      public scg::List<PlayerIOChannel.ObjectProperty> Properties {
         get { return properties; }
         set { properties = value; }
       }
@@ -862,16 +862,16 @@ namespace PlayerIOClient.Internal {
       /// skipping null entries.
       /// </summary>
       public void Serialize(ProtobufWriter writer, object sizeCacheId) {
-        if (identifier225 != null) {
+        if (Table != null) {
           writer.WriteTag(1, WireType.LengthDelimited);
-          writer.WriteString(identifier225);
+          writer.WriteString(Table);
         }
-        if (identifier226 != null) {
+        if (Key != null) {
           writer.WriteTag(2, WireType.LengthDelimited);
-          writer.WriteString(identifier226);
+          writer.WriteString(Key);
         }
-        if (identifier227 != null && identifier227.Count > 0) {
-          foreach (PlayerIOChannel.identifier228 element in identifier227) {
+        if (Properties != null && Properties.Count > 0) {
+          foreach (PlayerIOChannel.ObjectProperty element in Properties) {
             if (element != null) {
               writer.WriteTag(3, WireType.LengthDelimited);
               writer.WriteMessage(element, sizeCacheId);
@@ -887,13 +887,13 @@ namespace PlayerIOClient.Internal {
           switch (field_number) {
             case 1: {
               if (wire_type == WireType.LengthDelimited) {
-                identifier225 = reader.ReadString();
+                Table = reader.ReadString();
               } else throw new ProtocolException.InvalidWireTypeException(1, "Table");
               break;
             }
             case 2: {
               if (wire_type == WireType.LengthDelimited) {
-                identifier226 = reader.ReadString();
+                Key = reader.ReadString();
               } else throw new ProtocolException.InvalidWireTypeException(2, "Key");
               break;
             }
@@ -901,8 +901,8 @@ namespace PlayerIOClient.Internal {
               if (wire_type == WireType.LengthDelimited) {
                 // The property list is created lazily and stays null when the message has no
                 // field-3 records.
-                if (identifier227 == null) identifier227 = new scg::List<PlayerIOChannel.identifier228>();
-                identifier227.Add(reader.ReadMessage<PlayerIOChannel.identifier228>(new PlayerIOChannel.identifier228()));
+                if (Properties == null) Properties = new scg::List<PlayerIOChannel.ObjectProperty>();
+                Properties.Add(reader.ReadMessage<PlayerIOChannel.ObjectProperty>(new PlayerIOChannel.ObjectProperty()));
               } else throw new ProtocolException.InvalidWireTypeException(3, "Properties");
               break;
             }
@@ -917,7 +917,7 @@ namespace PlayerIOClient.Internal {
       #region MessageDecoder
 
       // cached size when serialized
-      public identifier224() {
+      public NewObject() {
       }
 
       private object cachedSizeId = null;
@@ -928,14 +928,14 @@ namespace PlayerIOClient.Internal {
           return cachedSize;
         } else {
           int size = 0;
-          if (identifier225 != null) {
-            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier225);
+          if (Table != null) {
+            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Table);
           }
-          if (identifier226 != null) {
-            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier226);
+          if (Key != null) {
+            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Key);
           }
-          if (identifier227 != null && identifier227.Count > 0) {
-            foreach (PlayerIOChannel.identifier228 element in identifier227) {
+          if (Properties != null && Properties.Count > 0) {
+            foreach (PlayerIOChannel.ObjectProperty element in Properties) {
               if (element != null) {
                 size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(element, sizeCacheId);
               }
@@ -950,30 +950,30 @@ namespace PlayerIOClient.Internal {
       #endregion
     }
 
-    public class identifier228 : IMessage {
+    public class ObjectProperty : IMessage {
       private string name;
-      private PlayerIOChannel.identifier231 propertyValue;
+      private PlayerIOChannel.ValueObject propertyValue;
 
-      public string identifier229{
+      public string Name{
         get { return name; }
         set { name = value; }
       }
 
-      public PlayerIOChannel.identifier231 identifier230 {
+      public PlayerIOChannel.ValueObject Value {
         get { return propertyValue; }
         set { propertyValue = value; }
       }
 
       public void Serialize(ProtobufWriter writer, object sizeCacheId) {
-        if (identifier229 != null) {
+        if (Name != null) {
           writer.WriteTag(1, WireType.LengthDelimited);
-          writer.WriteString(identifier229);
+          writer.WriteString(Name);
         }
         // The value is a nested message written only when it is set. A null value sends the name
         // alone.
-        if (identifier230 != null) {
+        if (Value != null) {
           writer.WriteTag(2, WireType.LengthDelimited);
-          writer.WriteMessage(identifier230, sizeCacheId);
+          writer.WriteMessage(Value, sizeCacheId);
         }
       }
 
@@ -984,7 +984,7 @@ namespace PlayerIOClient.Internal {
           switch (field_number) {
             case 1: {
               if (wire_type == WireType.LengthDelimited) {
-                identifier229 = reader.ReadString();
+                Name = reader.ReadString();
               } else throw new ProtocolException.InvalidWireTypeException(1, "Name");
               break;
             }
@@ -992,7 +992,7 @@ namespace PlayerIOClient.Internal {
               if (wire_type == WireType.LengthDelimited) {
                 // A new instance is read for each field-2 record, so a repeated field 2 replaces
                 // the earlier value rather than merging with it.
-                identifier230 = reader.ReadMessage<PlayerIOChannel.identifier231>(new PlayerIOChannel.identifier231());
+                Value = reader.ReadMessage<PlayerIOChannel.ValueObject>(new PlayerIOChannel.ValueObject());
               } else throw new ProtocolException.InvalidWireTypeException(2, "Value");
               break;
             }
@@ -1007,7 +1007,7 @@ namespace PlayerIOClient.Internal {
       #region MessageDecoder
 
       // cached size when serialized
-      public identifier228() {
+      public ObjectProperty() {
       }
 
       private object cachedSizeId = null;
@@ -1018,13 +1018,13 @@ namespace PlayerIOClient.Internal {
           return cachedSize;
         } else {
           int size = 0;
-          if (identifier229 != null) {
-            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier229);
+          if (Name != null) {
+            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Name);
           }
-          if (identifier230 != null) {
+          if (Value != null) {
             // The nested value's size is computed with the same cache id, so its own cache is
             // filled under this pass as well.
-            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(identifier230, sizeCacheId);
+            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(Value, sizeCacheId);
           }
           cachedSizeId = sizeCacheId;
           cachedSize = size;

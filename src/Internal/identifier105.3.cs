@@ -6,9 +6,9 @@ namespace PlayerIOClient.Internal
 {
     public abstract partial class PlayerIOChannel
     {
-        public class identifier231 : IMessage
+        public class ValueObject : IMessage
         {
-            private PlayerIOChannel.identifier254 valueType;
+            private PlayerIOChannel.ValueObjectType valueType;
             private string stringValue;
             private int intValue;
             private uint uintValue;
@@ -18,90 +18,90 @@ namespace PlayerIOClient.Internal
             private double doubleValue;
             private byte[] byteArrayValue;
             private long dateTimeValue;
-            private List<PlayerIOChannel.identifier244> arrayProperties;
-            private List<PlayerIOChannel.identifier228> objectProperties;
+            private List<PlayerIOChannel.ArrayProperty> arrayProperties;
+            private List<PlayerIOChannel.ObjectProperty> objectProperties;
 
-            public PlayerIOChannel.identifier254 identifier232 { get { return valueType; } set { valueType = value; } }
-            public string identifier233 { get { return stringValue; } set { stringValue = value; } }
-            public int identifier234 { get { return intValue; } set { intValue = value; } }
-            public uint identifier235 { get { return uintValue; } set { uintValue = value; } }
-            public long identifier236 { get { return longValue; } set { longValue = value; } }
-            public bool identifier237 { get { return boolValue; } set { boolValue = value; } }
-            public float identifier238 { get { return floatValue; } set { floatValue = value; } }
-            public double identifier239 { get { return doubleValue; } set { doubleValue = value; } }
-            public byte[] identifier240 { get { return byteArrayValue; } set { byteArrayValue = value; } }
-            public long identifier241 { get { return dateTimeValue; } set { dateTimeValue = value; } }
-            public List<PlayerIOChannel.identifier244> identifier242 { get { return arrayProperties; } set { arrayProperties = value; } }
-            public List<PlayerIOChannel.identifier228> identifier243 { get { return objectProperties; } set { objectProperties = value; } }
+            public PlayerIOChannel.ValueObjectType ValueType { get { return valueType; } set { valueType = value; } }
+            public string StringValue { get { return stringValue; } set { stringValue = value; } }
+            public int IntValue { get { return intValue; } set { intValue = value; } }
+            public uint UintValue { get { return uintValue; } set { uintValue = value; } }
+            public long LongValue { get { return longValue; } set { longValue = value; } }
+            public bool BoolValue { get { return boolValue; } set { boolValue = value; } }
+            public float FloatValue { get { return floatValue; } set { floatValue = value; } }
+            public double DoubleValue { get { return doubleValue; } set { doubleValue = value; } }
+            public byte[] ByteArrayValue { get { return byteArrayValue; } set { byteArrayValue = value; } }
+            public long DateTimeValue { get { return dateTimeValue; } set { dateTimeValue = value; } }
+            public List<PlayerIOChannel.ArrayProperty> ArrayProperties { get { return arrayProperties; } set { arrayProperties = value; } }
+            public List<PlayerIOChannel.ObjectProperty> ObjectProperties { get { return objectProperties; } set { objectProperties = value; } }
 
             public void Serialize( ProtobufWriter writer, object sizeCacheId )
             {
                 // The value type is sent only when it differs from String, so String acts as the
                 // default: a reader that sees no field 1 keeps whatever the type's default is, and
                 // this writer relies on that matching String.
-                if( identifier232 != PlayerIOChannel.identifier254.String )
+                if( ValueType != PlayerIOChannel.ValueObjectType.String )
                 {
                     writer.WriteTag( 1, WireType.Varint );
-                    writer.WriteInt32( (int)identifier232 );
+                    writer.WriteInt32( (int)ValueType );
                 }
-                if( identifier233 != null )
+                if( StringValue != null )
                 {
                     writer.WriteTag( 2, WireType.LengthDelimited );
-                    writer.WriteString( identifier233 );
+                    writer.WriteString( StringValue );
                 }
                 // Zero values are never written, so after a round trip a zero int reads back as
                 // the default rather than as an explicitly set value; the same holds for every
                 // numeric and bool field below.
-                if( identifier234 != 0 )
+                if( IntValue != 0 )
                 {
                     writer.WriteTag( 3, WireType.Varint );
-                    writer.WriteInt32( identifier234 );
+                    writer.WriteInt32( IntValue );
                 }
-                if( identifier235 != 0 )
+                if( UintValue != 0 )
                 {
                     writer.WriteTag( 4, WireType.Varint );
-                    writer.WriteUInt32( identifier235 );
+                    writer.WriteUInt32( UintValue );
                 }
-                if( identifier236 != 0 )
+                if( LongValue != 0 )
                 {
                     writer.WriteTag( 5, WireType.Varint );
-                    writer.WriteInt64( identifier236 );
+                    writer.WriteInt64( LongValue );
                 }
-                if( identifier237 != false )
+                if( BoolValue != false )
                 {
                     writer.WriteTag( 6, WireType.Varint );
-                    writer.WriteBool( identifier237 );
+                    writer.WriteBool( BoolValue );
                 }
                 // Comparing with 0f means negative zero is also skipped, since -0f == 0f; it reads
                 // back as positive zero. NaN is not equal to zero, so it is written.
-                if( identifier238 != 0f )
+                if( FloatValue != 0f )
                 {
                     writer.WriteTag( 7, WireType.Fixed32 );
-                    writer.WriteFloat( identifier238 );
+                    writer.WriteFloat( FloatValue );
                 }
-                if( identifier239 != 0D )
+                if( DoubleValue != 0D )
                 {
                     writer.WriteTag( 8, WireType.Fixed64 );
-                    writer.WriteDouble( identifier239 );
+                    writer.WriteDouble( DoubleValue );
                 }
                 // A null array is omitted, but an empty non-null array is written with zero length
                 // and reads back as an empty array, not null.
-                if( identifier240 != null )
+                if( ByteArrayValue != null )
                 {
                     writer.WriteTag( 9, WireType.LengthDelimited );
-                    writer.WriteBytes( identifier240 );
+                    writer.WriteBytes( ByteArrayValue );
                 }
-                if( identifier241 != 0 )
+                if( DateTimeValue != 0 )
                 {
                     writer.WriteTag( 10, WireType.Varint );
-                    writer.WriteInt64( identifier241 );
+                    writer.WriteInt64( DateTimeValue );
                 }
                 // Each non-null element becomes its own field 11 entry; null elements are dropped
                 // silently, so a list of three with one null goes out as two entries and comes
                 // back with two.
-                if( identifier242 != null && identifier242.Count > 0 )
+                if( ArrayProperties != null && ArrayProperties.Count > 0 )
                 {
-                    foreach( PlayerIOChannel.identifier244 arrayProperty in identifier242 )
+                    foreach( PlayerIOChannel.ArrayProperty arrayProperty in ArrayProperties )
                     {
                         if( arrayProperty != null )
                         {
@@ -114,9 +114,9 @@ namespace PlayerIOClient.Internal
                         }
                     }
                 }
-                if( identifier243 != null && identifier243.Count > 0 )
+                if( ObjectProperties != null && ObjectProperties.Count > 0 )
                 {
-                    foreach( PlayerIOChannel.identifier228 objectProperty in identifier243 )
+                    foreach( PlayerIOChannel.ObjectProperty objectProperty in ObjectProperties )
                     {
                         if( objectProperty != null )
                         {
@@ -145,7 +145,7 @@ namespace PlayerIOClient.Internal
                             {
                                 // The integer is cast to the enum without range checking, so an
                                 // unknown value from the wire is kept as an undefined enum value.
-                                identifier232 = (PlayerIOChannel.identifier254)reader.ReadInt32();
+                                ValueType = (PlayerIOChannel.ValueObjectType)reader.ReadInt32();
                             }
                             else
                             {
@@ -155,7 +155,7 @@ namespace PlayerIOClient.Internal
                         case 2:
                             if( tag == WireType.LengthDelimited )
                             {
-                                identifier233 = reader.ReadString();
+                                StringValue = reader.ReadString();
                             }
                             else
                             {
@@ -165,7 +165,7 @@ namespace PlayerIOClient.Internal
                         case 3:
                             if( tag == WireType.Varint )
                             {
-                                identifier234 = reader.ReadInt32();
+                                IntValue = reader.ReadInt32();
                             }
                             else
                             {
@@ -175,7 +175,7 @@ namespace PlayerIOClient.Internal
                         case 4:
                             if( tag == WireType.Varint )
                             {
-                                identifier235 = reader.ReadUInt32();
+                                UintValue = reader.ReadUInt32();
                             }
                             else
                             {
@@ -185,7 +185,7 @@ namespace PlayerIOClient.Internal
                         case 5:
                             if( tag == WireType.Varint )
                             {
-                                identifier236 = reader.ReadInt64();
+                                LongValue = reader.ReadInt64();
                             }
                             else
                             {
@@ -195,7 +195,7 @@ namespace PlayerIOClient.Internal
                         case 6:
                             if( tag == WireType.Varint )
                             {
-                                identifier237 = reader.ReadBool();
+                                BoolValue = reader.ReadBool();
                             }
                             else
                             {
@@ -205,7 +205,7 @@ namespace PlayerIOClient.Internal
                         case 7:
                             if( tag == WireType.Fixed32 )
                             {
-                                identifier238 = reader.ReadFloat();
+                                FloatValue = reader.ReadFloat();
                             }
                             else
                             {
@@ -215,7 +215,7 @@ namespace PlayerIOClient.Internal
                         case 8:
                             if( tag == WireType.Fixed64 )
                             {
-                                identifier239 = reader.ReadDouble();
+                                DoubleValue = reader.ReadDouble();
                             }
                             else
                             {
@@ -225,7 +225,7 @@ namespace PlayerIOClient.Internal
                         case 9:
                             if( tag == WireType.LengthDelimited )
                             {
-                                identifier240 = reader.ReadBytes();
+                                ByteArrayValue = reader.ReadBytes();
                             }
                             else
                             {
@@ -235,7 +235,7 @@ namespace PlayerIOClient.Internal
                         case 10:
                             if( tag == WireType.Varint )
                             {
-                                identifier241 = reader.ReadInt64();
+                                DateTimeValue = reader.ReadInt64();
                             }
                             else
                             {
@@ -248,8 +248,8 @@ namespace PlayerIOClient.Internal
                                 // Repeated fields append, so the list grows across entries; the
                                 // list is created lazily and stays null when no entry arrives,
                                 // which differs from an empty list.
-                                if( identifier242 == null ) identifier242 = new List<PlayerIOChannel.identifier244>();
-                                identifier242.Add( reader.ReadMessage( new PlayerIOChannel.identifier244() ) );
+                                if( ArrayProperties == null ) ArrayProperties = new List<PlayerIOChannel.ArrayProperty>();
+                                ArrayProperties.Add( reader.ReadMessage( new PlayerIOChannel.ArrayProperty() ) );
                             }
                             else
                             {
@@ -259,8 +259,8 @@ namespace PlayerIOClient.Internal
                         case 12:
                             if( tag == WireType.LengthDelimited )
                             {
-                                if( identifier243 == null ) identifier243 = new List<PlayerIOChannel.identifier228>();
-                                identifier243.Add( reader.ReadMessage( new PlayerIOChannel.identifier228() ) );
+                                if( ObjectProperties == null ) ObjectProperties = new List<PlayerIOChannel.ObjectProperty>();
+                                ObjectProperties.Add( reader.ReadMessage( new PlayerIOChannel.ObjectProperty() ) );
                             }
                             else
                             {
@@ -288,49 +288,49 @@ namespace PlayerIOClient.Internal
                 // stale size that no longer matches what Serialize writes.
                 if( cachedSizeId == sizeCacheId ) return cachedSize;
                 int size = 0;
-                if( identifier232 != PlayerIOChannel.identifier254.String )
+                if( ValueType != PlayerIOChannel.ValueObjectType.String )
                 {
-                    size += SizeCalculator.GetTagSize( 1 ) + SizeCalculator.GetInt32Size( (int)identifier232 );
+                    size += SizeCalculator.GetTagSize( 1 ) + SizeCalculator.GetInt32Size( (int)ValueType );
                 }
-                if( identifier233 != null )
+                if( StringValue != null )
                 {
-                    size += SizeCalculator.GetTagSize( 2 ) + SizeCalculator.GetStringSize( identifier233 );
+                    size += SizeCalculator.GetTagSize( 2 ) + SizeCalculator.GetStringSize( StringValue );
                 }
-                if( identifier234 != 0 )
+                if( IntValue != 0 )
                 {
-                    size += SizeCalculator.GetTagSize( 3 ) + SizeCalculator.GetInt32Size( identifier234 );
+                    size += SizeCalculator.GetTagSize( 3 ) + SizeCalculator.GetInt32Size( IntValue );
                 }
-                if( identifier235 != 0 )
+                if( UintValue != 0 )
                 {
-                    size += SizeCalculator.GetTagSize( 4 ) + SizeCalculator.GetUInt32Size( identifier235 );
+                    size += SizeCalculator.GetTagSize( 4 ) + SizeCalculator.GetUInt32Size( UintValue );
                 }
-                if( identifier236 != 0 )
+                if( LongValue != 0 )
                 {
-                    size += SizeCalculator.GetTagSize( 5 ) + SizeCalculator.GetInt64Size( identifier236 );
+                    size += SizeCalculator.GetTagSize( 5 ) + SizeCalculator.GetInt64Size( LongValue );
                 }
-                if( identifier237 != false )
+                if( BoolValue != false )
                 {
-                    size += SizeCalculator.GetTagSize( 6 ) + SizeCalculator.GetBoolSize( identifier237 );
+                    size += SizeCalculator.GetTagSize( 6 ) + SizeCalculator.GetBoolSize( BoolValue );
                 }
-                if( identifier238 != 0f )
+                if( FloatValue != 0f )
                 {
-                    size += SizeCalculator.GetTagSize( 7 ) + SizeCalculator.GetFloatSize( identifier238 );
+                    size += SizeCalculator.GetTagSize( 7 ) + SizeCalculator.GetFloatSize( FloatValue );
                 }
-                if( identifier239 != 0D )
+                if( DoubleValue != 0D )
                 {
-                    size += SizeCalculator.GetTagSize( 8 ) + SizeCalculator.GetDoubleSize( identifier239 );
+                    size += SizeCalculator.GetTagSize( 8 ) + SizeCalculator.GetDoubleSize( DoubleValue );
                 }
-                if( identifier240 != null )
+                if( ByteArrayValue != null )
                 {
-                    size += SizeCalculator.GetTagSize( 9 ) + SizeCalculator.GetBytesSize( identifier240 );
+                    size += SizeCalculator.GetTagSize( 9 ) + SizeCalculator.GetBytesSize( ByteArrayValue );
                 }
-                if( identifier241 != 0 )
+                if( DateTimeValue != 0 )
                 {
-                    size += SizeCalculator.GetTagSize( 10 ) + SizeCalculator.GetInt64Size( identifier241 );
+                    size += SizeCalculator.GetTagSize( 10 ) + SizeCalculator.GetInt64Size( DateTimeValue );
                 }
-                if( identifier242 != null && identifier242.Count > 0 )
+                if( ArrayProperties != null && ArrayProperties.Count > 0 )
                 {
-                    foreach( PlayerIOChannel.identifier244 arrayProperty in identifier242 )
+                    foreach( PlayerIOChannel.ArrayProperty arrayProperty in ArrayProperties )
                     {
                         if( arrayProperty != null )
                         {
@@ -338,9 +338,9 @@ namespace PlayerIOClient.Internal
                         }
                     }
                 }
-                if( identifier243 != null && identifier243.Count > 0 )
+                if( ObjectProperties != null && ObjectProperties.Count > 0 )
                 {
-                    foreach( PlayerIOChannel.identifier228 objectProperty in identifier243 )
+                    foreach( PlayerIOChannel.ObjectProperty objectProperty in ObjectProperties )
                     {
                         if( objectProperty != null )
                         {
@@ -359,25 +359,25 @@ namespace PlayerIOClient.Internal
         /// Array entry: an index paired with a nested value. Index 0 is not written and reads back
         /// as 0, so an entry at index 0 carries only its value on the wire.
         /// </summary>
-        public class identifier244 : IMessage
+        public class ArrayProperty : IMessage
         {
             private int index;
-            private PlayerIOChannel.identifier231 value;
+            private PlayerIOChannel.ValueObject value;
 
-            public int identifier245 { get { return index; } set { index = value; } }
-            public PlayerIOChannel.identifier231 identifier246 { get { return this.value; } set { this.value = value; } }
+            public int Index { get { return index; } set { index = value; } }
+            public PlayerIOChannel.ValueObject Value { get { return this.value; } set { this.value = value; } }
 
             public void Serialize( ProtobufWriter writer, object sizeCacheId )
             {
-                if( identifier245 != 0 )
+                if( Index != 0 )
                 {
                     writer.WriteTag( 1, WireType.Varint );
-                    writer.WriteInt32( identifier245 );
+                    writer.WriteInt32( Index );
                 }
-                if( identifier246 != null )
+                if( Value != null )
                 {
                     writer.WriteTag( 2, WireType.LengthDelimited );
-                    writer.WriteMessage( identifier246, sizeCacheId );
+                    writer.WriteMessage( Value, sizeCacheId );
                 }
             }
 
@@ -392,7 +392,7 @@ namespace PlayerIOClient.Internal
                         case 1:
                             if( tag == WireType.Varint )
                             {
-                                identifier245 = reader.ReadInt32();
+                                Index = reader.ReadInt32();
                             }
                             else
                             {
@@ -404,7 +404,7 @@ namespace PlayerIOClient.Internal
                             {
                                 // A repeated field 2 replaces the earlier value rather than
                                 // merging with it.
-                                identifier246 = reader.ReadMessage( new PlayerIOChannel.identifier231() );
+                                Value = reader.ReadMessage( new PlayerIOChannel.ValueObject() );
                             }
                             else
                             {
@@ -426,13 +426,13 @@ namespace PlayerIOClient.Internal
                 // the same id.
                 if( cachedSizeId == sizeCacheId ) return cachedSize;
                 int size = 0;
-                if( identifier245 != 0 )
+                if( Index != 0 )
                 {
-                    size += SizeCalculator.GetTagSize( 1 ) + SizeCalculator.GetInt32Size( identifier245 );
+                    size += SizeCalculator.GetTagSize( 1 ) + SizeCalculator.GetInt32Size( Index );
                 }
-                if( identifier246 != null )
+                if( Value != null )
                 {
-                    size += SizeCalculator.GetTagSize( 2 ) + SizeCalculator.GetMessageSize( identifier246, sizeCacheId );
+                    size += SizeCalculator.GetTagSize( 2 ) + SizeCalculator.GetMessageSize( Value, sizeCacheId );
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -442,17 +442,17 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// List of stored objects, each written as a separate field 1 entry with nulls dropped.
         /// </summary>
-        public class identifier247 : IMessage
+        public class CreateObjectsOutput : IMessage
         {
-            private List<PlayerIOChannel.identifier249> objects;
+            private List<PlayerIOChannel.DatabaseObject> objects;
 
-            public List<PlayerIOChannel.identifier249> identifier248 { get { return objects; } set { objects = value; } }
+            public List<PlayerIOChannel.DatabaseObject> Objects { get { return objects; } set { objects = value; } }
 
             public void Serialize( ProtobufWriter writer, object sizeCacheId )
             {
-                if( identifier248 != null && identifier248.Count > 0 )
+                if( Objects != null && Objects.Count > 0 )
                 {
-                    foreach( PlayerIOChannel.identifier249 entry in identifier248 )
+                    foreach( PlayerIOChannel.DatabaseObject entry in Objects )
                     {
                         if( entry != null )
                         {
@@ -476,8 +476,8 @@ namespace PlayerIOClient.Internal
                     {
                         if( tag == WireType.LengthDelimited )
                         {
-                            if( identifier248 == null ) identifier248 = new List<PlayerIOChannel.identifier249>();
-                            identifier248.Add( reader.ReadMessage( new PlayerIOChannel.identifier249() ) );
+                            if( Objects == null ) Objects = new List<PlayerIOChannel.DatabaseObject>();
+                            Objects.Add( reader.ReadMessage( new PlayerIOChannel.DatabaseObject() ) );
                         }
                         else
                         {
@@ -497,9 +497,9 @@ namespace PlayerIOClient.Internal
             {
                 if( cachedSizeId == sizeCacheId ) return cachedSize;
                 int size = 0;
-                if( identifier248 != null && identifier248.Count > 0 )
+                if( Objects != null && Objects.Count > 0 )
                 {
-                    foreach( PlayerIOChannel.identifier249 entry in identifier248 )
+                    foreach( PlayerIOChannel.DatabaseObject entry in Objects )
                     {
                         if( entry != null )
                         {
@@ -516,35 +516,35 @@ namespace PlayerIOClient.Internal
         /// Stored object with key, version, properties and creator. Creator 0 is not written, so a
         /// creator of 0 cannot be told apart from an absent one after a round trip.
         /// </summary>
-        public class identifier249 : IMessage
+        public class DatabaseObject : IMessage
         {
             private string key;
             private string version;
-            private List<PlayerIOChannel.identifier228> properties;
+            private List<PlayerIOChannel.ObjectProperty> properties;
             private uint creator;
 
-            public string identifier250 { get { return key; } set { key = value; } }
-            public string identifier251 { get { return version; } set { version = value; } }
-            public List<PlayerIOChannel.identifier228> identifier252 { get { return properties; } set { properties = value; } }
-            public uint identifier253 { get { return creator; } set { creator = value; } }
+            public string Key { get { return key; } set { key = value; } }
+            public string Version { get { return version; } set { version = value; } }
+            public List<PlayerIOChannel.ObjectProperty> Properties { get { return properties; } set { properties = value; } }
+            public uint Creator { get { return creator; } set { creator = value; } }
 
             public void Serialize( ProtobufWriter writer, object sizeCacheId )
             {
-                if( identifier250 != null )
+                if( Key != null )
                 {
                     writer.WriteTag( 1, WireType.LengthDelimited );
-                    writer.WriteString( identifier250 );
+                    writer.WriteString( Key );
                 }
-                if( identifier251 != null )
+                if( Version != null )
                 {
                     writer.WriteTag( 2, WireType.LengthDelimited );
-                    writer.WriteString( identifier251 );
+                    writer.WriteString( Version );
                 }
                 // Properties keep their list order on the wire, and Deserialize appends in arrival
                 // order, so order survives a round trip.
-                if( identifier252 != null && identifier252.Count > 0 )
+                if( Properties != null && Properties.Count > 0 )
                 {
-                    foreach( PlayerIOChannel.identifier228 property in identifier252 )
+                    foreach( PlayerIOChannel.ObjectProperty property in Properties )
                     {
                         if( property != null )
                         {
@@ -553,10 +553,10 @@ namespace PlayerIOClient.Internal
                         }
                     }
                 }
-                if( identifier253 != 0 )
+                if( Creator != 0 )
                 {
                     writer.WriteTag( 4, WireType.Varint );
-                    writer.WriteUInt32( identifier253 );
+                    writer.WriteUInt32( Creator );
                 }
             }
 
@@ -571,7 +571,7 @@ namespace PlayerIOClient.Internal
                         case 1:
                             if( tag == WireType.LengthDelimited )
                             {
-                                identifier250 = reader.ReadString();
+                                Key = reader.ReadString();
                             }
                             else
                             {
@@ -581,7 +581,7 @@ namespace PlayerIOClient.Internal
                         case 2:
                             if( tag == WireType.LengthDelimited )
                             {
-                                identifier251 = reader.ReadString();
+                                Version = reader.ReadString();
                             }
                             else
                             {
@@ -591,8 +591,8 @@ namespace PlayerIOClient.Internal
                         case 3:
                             if( tag == WireType.LengthDelimited )
                             {
-                                if( identifier252 == null ) identifier252 = new List<PlayerIOChannel.identifier228>();
-                                identifier252.Add( reader.ReadMessage( new PlayerIOChannel.identifier228() ) );
+                                if( Properties == null ) Properties = new List<PlayerIOChannel.ObjectProperty>();
+                                Properties.Add( reader.ReadMessage( new PlayerIOChannel.ObjectProperty() ) );
                             }
                             else
                             {
@@ -602,7 +602,7 @@ namespace PlayerIOClient.Internal
                         case 4:
                             if( tag == WireType.Varint )
                             {
-                                identifier253 = reader.ReadUInt32();
+                                Creator = reader.ReadUInt32();
                             }
                             else
                             {
@@ -622,17 +622,17 @@ namespace PlayerIOClient.Internal
             {
                 if( cachedSizeId == sizeCacheId ) return cachedSize;
                 int size = 0;
-                if( identifier250 != null )
+                if( Key != null )
                 {
-                    size += SizeCalculator.GetTagSize( 1 ) + SizeCalculator.GetStringSize( identifier250 );
+                    size += SizeCalculator.GetTagSize( 1 ) + SizeCalculator.GetStringSize( Key );
                 }
-                if( identifier251 != null )
+                if( Version != null )
                 {
-                    size += SizeCalculator.GetTagSize( 2 ) + SizeCalculator.GetStringSize( identifier251 );
+                    size += SizeCalculator.GetTagSize( 2 ) + SizeCalculator.GetStringSize( Version );
                 }
-                if( identifier252 != null && identifier252.Count > 0 )
+                if( Properties != null && Properties.Count > 0 )
                 {
-                    foreach( PlayerIOChannel.identifier228 property in identifier252 )
+                    foreach( PlayerIOChannel.ObjectProperty property in Properties )
                     {
                         if( property != null )
                         {
@@ -640,9 +640,9 @@ namespace PlayerIOClient.Internal
                         }
                     }
                 }
-                if( identifier253 != 0 )
+                if( Creator != 0 )
                 {
-                    size += SizeCalculator.GetTagSize( 4 ) + SizeCalculator.GetUInt32Size( identifier253 );
+                    size += SizeCalculator.GetTagSize( 4 ) + SizeCalculator.GetUInt32Size( Creator );
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -653,13 +653,13 @@ namespace PlayerIOClient.Internal
         /// Base for a caller of request 82. Subclasses supply Convert to turn the response into T;
         /// Channel must be set before either call.
         /// </summary>
-        public abstract class identifier255<T>
+        public abstract class CreateObjectsCaller<T>
         {
             public PlayerIOChannel Channel;
             private Callback<T> onSuccess;
-            public List<PlayerIOChannel.identifier224> Objects;
+            public List<PlayerIOChannel.NewObject> Objects;
             public bool LoadExisting;
-            public abstract T Convert( PlayerIOChannel.identifier247 output );
+            public abstract T Convert( PlayerIOChannel.CreateObjectsOutput output );
 
             /// <summary>
             /// Blocking form: Convert runs on the response before returning; an error from the
@@ -667,10 +667,10 @@ namespace PlayerIOClient.Internal
             /// </summary>
             public T Call()
             {
-                return Convert(Channel.Call<PlayerIOChannel.identifier221, PlayerIOChannel.identifier247, PlayerIOError>( 82, new PlayerIOChannel.identifier221
+                return Convert(Channel.Call<PlayerIOChannel.CreateObjectsArgs, PlayerIOChannel.CreateObjectsOutput, PlayerIOError>( 82, new PlayerIOChannel.CreateObjectsArgs
                 {
-                    identifier222 = Objects,
-                    identifier223 = LoadExisting
+                    Objects = Objects,
+                    LoadExisting = LoadExisting
                 } ) );
             }
 
@@ -687,10 +687,10 @@ namespace PlayerIOClient.Internal
                     // The success callback is stored on the instance because the channel calls
                     // back into success, which needs it to deliver the converted result.
                     this.onSuccess = onSuccess;
-                    Channel.Call<PlayerIOChannel.identifier221, PlayerIOChannel.identifier247, PlayerIOError>( 82, new PlayerIOChannel.identifier221
+                    Channel.Call<PlayerIOChannel.CreateObjectsArgs, PlayerIOChannel.CreateObjectsOutput, PlayerIOError>( 82, new PlayerIOChannel.CreateObjectsArgs
                     {
-                        identifier222 = Objects,
-                        identifier223 = LoadExisting
+                        Objects = Objects,
+                        LoadExisting = LoadExisting
                     }, success, onError );
                 }
                 else
@@ -703,7 +703,7 @@ namespace PlayerIOClient.Internal
             /// Convert runs before onSuccess; if Convert throws, onSuccess is never called. A null
             /// onSuccess still runs Convert and discards the result.
             /// </summary>
-            private void success( PlayerIOChannel.identifier247 output )
+            private void success( PlayerIOChannel.CreateObjectsOutput output )
             {
                 var result = Convert( output );
                 if( onSuccess != null ) onSuccess( result );
@@ -715,17 +715,17 @@ namespace PlayerIOClient.Internal
         /// Request listing object ids to look up; each non-null id becomes a separate field 1
         /// entry.
         /// </summary>
-        public class identifier256 : IMessage
+        public class LoadObjectsArgs : IMessage
         {
-            private List<PlayerIOChannel.identifier258> objectIds;
+            private List<PlayerIOChannel.ObjectIds> objectIds;
 
-            public List<PlayerIOChannel.identifier258> identifier257 { get { return objectIds; } set { objectIds = value; } }
+            public List<PlayerIOChannel.ObjectIds> ObjectIds { get { return objectIds; } set { objectIds = value; } }
 
             public void Serialize( ProtobufWriter writer, object sizeCacheId )
             {
-                if( identifier257 != null && identifier257.Count > 0 )
+                if( ObjectIds != null && ObjectIds.Count > 0 )
                 {
-                    foreach( PlayerIOChannel.identifier258 objectId in identifier257 )
+                    foreach( PlayerIOChannel.ObjectIds objectId in ObjectIds )
                     {
                         if( objectId != null )
                         {
@@ -747,8 +747,8 @@ namespace PlayerIOClient.Internal
                     {
                         if( tag == WireType.LengthDelimited )
                         {
-                            if( identifier257 == null ) identifier257 = new List<PlayerIOChannel.identifier258>();
-                            identifier257.Add( reader.ReadMessage( new PlayerIOChannel.identifier258() ) );
+                            if( ObjectIds == null ) ObjectIds = new List<PlayerIOChannel.ObjectIds>();
+                            ObjectIds.Add( reader.ReadMessage( new PlayerIOChannel.ObjectIds() ) );
                         }
                         else
                         {
@@ -768,9 +768,9 @@ namespace PlayerIOClient.Internal
             {
                 if( cachedSizeId == sizeCacheId ) return cachedSize;
                 int size = 0;
-                if( identifier257 != null && identifier257.Count > 0 )
+                if( ObjectIds != null && ObjectIds.Count > 0 )
                 {
-                    foreach( PlayerIOChannel.identifier258 objectId in identifier257 )
+                    foreach( PlayerIOChannel.ObjectIds objectId in ObjectIds )
                     {
                         if( objectId != null )
                         {
@@ -787,24 +787,24 @@ namespace PlayerIOClient.Internal
         /// Object id made of a table name and a list of keys. Null keys are dropped when writing,
         /// so the key count on the receiving side can be smaller than the local list.
         /// </summary>
-        public class identifier258 : IMessage
+        public class ObjectIds : IMessage
         {
             private string table;
             private List<string> keys;
 
-            public string identifier259 { get { return table; } set { table = value; } }
-            public List<string> identifier260 { get { return keys; } set { keys = value; } }
+            public string Table { get { return table; } set { table = value; } }
+            public List<string> Keys { get { return keys; } set { keys = value; } }
 
             public void Serialize( ProtobufWriter writer, object sizeCacheId )
             {
-                if( identifier259 != null )
+                if( Table != null )
                 {
                     writer.WriteTag( 1, WireType.LengthDelimited );
-                    writer.WriteString( identifier259 );
+                    writer.WriteString( Table );
                 }
-                if( identifier260 != null && identifier260.Count > 0 )
+                if( Keys != null && Keys.Count > 0 )
                 {
-                    foreach( string key in identifier260 )
+                    foreach( string key in Keys )
                     {
                         if( key != null )
                         {
@@ -826,7 +826,7 @@ namespace PlayerIOClient.Internal
                         case 1:
                             if( tag == WireType.LengthDelimited )
                             {
-                                identifier259 = reader.ReadString();
+                                Table = reader.ReadString();
                             }
                             else
                             {
@@ -838,8 +838,8 @@ namespace PlayerIOClient.Internal
                             {
                                 // Each field 2 entry adds one key in arrival order; the list stays
                                 // null when none arrive.
-                                if( identifier260 == null ) identifier260 = new List<string>();
-                                identifier260.Add( reader.ReadString() );
+                                if( Keys == null ) Keys = new List<string>();
+                                Keys.Add( reader.ReadString() );
                             }
                             else
                             {
@@ -859,13 +859,13 @@ namespace PlayerIOClient.Internal
             {
                 if( cachedSizeId == sizeCacheId ) return cachedSize;
                 int size = 0;
-                if( identifier259 != null )
+                if( Table != null )
                 {
-                    size += SizeCalculator.GetTagSize( 1 ) + SizeCalculator.GetStringSize( identifier259 );
+                    size += SizeCalculator.GetTagSize( 1 ) + SizeCalculator.GetStringSize( Table );
                 }
-                if( identifier260 != null && identifier260.Count > 0 )
+                if( Keys != null && Keys.Count > 0 )
                 {
-                    foreach( string key in identifier260 )
+                    foreach( string key in Keys )
                     {
                         if( key != null )
                         {
@@ -881,17 +881,17 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Response holding the looked-up stored objects as repeated field 1 entries.
         /// </summary>
-        public class identifier261 : IMessage
+        public class LoadObjectsOutput : IMessage
         {
-            private List<PlayerIOChannel.identifier249> objects;
+            private List<PlayerIOChannel.DatabaseObject> objects;
 
-            public List<PlayerIOChannel.identifier249> identifier262 { get { return objects; } set { objects = value; } }
+            public List<PlayerIOChannel.DatabaseObject> Objects { get { return objects; } set { objects = value; } }
 
             public void Serialize( ProtobufWriter writer, object sizeCacheId )
             {
-                if( identifier262 != null && identifier262.Count > 0 )
+                if( Objects != null && Objects.Count > 0 )
                 {
-                    foreach( PlayerIOChannel.identifier249 entry in identifier262 )
+                    foreach( PlayerIOChannel.DatabaseObject entry in Objects )
                     {
                         if( entry != null )
                         {
@@ -913,8 +913,8 @@ namespace PlayerIOClient.Internal
                     {
                         if( tag == WireType.LengthDelimited )
                         {
-                            if( identifier262 == null ) identifier262 = new List<PlayerIOChannel.identifier249>();
-                            identifier262.Add( reader.ReadMessage( new PlayerIOChannel.identifier249() ) );
+                            if( Objects == null ) Objects = new List<PlayerIOChannel.DatabaseObject>();
+                            Objects.Add( reader.ReadMessage( new PlayerIOChannel.DatabaseObject() ) );
                         }
                         else
                         {
@@ -934,9 +934,9 @@ namespace PlayerIOClient.Internal
             {
                 if( cachedSizeId == sizeCacheId ) return cachedSize;
                 int size = 0;
-                if( identifier262 != null && identifier262.Count > 0 )
+                if( Objects != null && Objects.Count > 0 )
                 {
-                    foreach( PlayerIOChannel.identifier249 entry in identifier262 )
+                    foreach( PlayerIOChannel.DatabaseObject entry in Objects )
                     {
                         if( entry != null )
                         {
@@ -953,20 +953,20 @@ namespace PlayerIOClient.Internal
         /// Base for a caller of request 85, built the same way as the request 82 caller: Convert
         /// maps the response to T and CallAsync may run only once per instance.
         /// </summary>
-        public abstract class identifier263<T>
+        public abstract class LoadObjectsCaller<T>
         {
             public PlayerIOChannel Channel;
             private Callback<T> onSuccess;
-            public List<PlayerIOChannel.identifier258> ObjectIds;
-            public abstract T Convert( PlayerIOChannel.identifier261 output );
+            public List<PlayerIOChannel.ObjectIds> ObjectIds;
+            public abstract T Convert( PlayerIOChannel.LoadObjectsOutput output );
 
             public T Call()
             {
                 // ObjectIds is passed by reference into the request, so changing the list before
                 // the request is written changes what is sent.
-                return Convert(Channel.Call<PlayerIOChannel.identifier256, PlayerIOChannel.identifier261, PlayerIOError>( 85, new PlayerIOChannel.identifier256
+                return Convert(Channel.Call<PlayerIOChannel.LoadObjectsArgs, PlayerIOChannel.LoadObjectsOutput, PlayerIOError>( 85, new PlayerIOChannel.LoadObjectsArgs
                 {
-                    identifier257 = ObjectIds
+                    ObjectIds = ObjectIds
                 } ) );
             }
 
@@ -978,9 +978,9 @@ namespace PlayerIOClient.Internal
                     // another asynchronous call.
                     inUse = true;
                     this.onSuccess = onSuccess;
-                    Channel.Call<PlayerIOChannel.identifier256, PlayerIOChannel.identifier261, PlayerIOError>( 85, new PlayerIOChannel.identifier256
+                    Channel.Call<PlayerIOChannel.LoadObjectsArgs, PlayerIOChannel.LoadObjectsOutput, PlayerIOError>( 85, new PlayerIOChannel.LoadObjectsArgs
                     {
-                        identifier257 = ObjectIds
+                        ObjectIds = ObjectIds
                     }, success, onError );
                 }
                 else
@@ -993,7 +993,7 @@ namespace PlayerIOClient.Internal
             /// Convert runs before the callback; a null onSuccess means the converted result is
             /// discarded.
             /// </summary>
-            private void success( PlayerIOChannel.identifier261 output )
+            private void success( PlayerIOChannel.LoadObjectsOutput output )
             {
                 var result = Convert( output );
                 if( onSuccess != null ) onSuccess( result );
@@ -1001,15 +1001,15 @@ namespace PlayerIOClient.Internal
 
             private bool inUse = false;
         }
-        public partial class identifier264 : IMessage
+        public partial class SaveChangesArgs : IMessage
         {
-            private PlayerIOChannel.identifier276 item;
+            private PlayerIOChannel.LockType item;
             private List<PlayerIOChannel.Changeset> entries;
             private bool flag;
 
-            public PlayerIOChannel.identifier276 identifier265 { get { return item; } set { item = value; } }
-            public List<PlayerIOChannel.Changeset> identifier266 { get { return entries; } set { entries = value; } }
-            public bool identifier267 { get { return flag; } set { flag = value; } }
+            public PlayerIOChannel.LockType LockType { get { return item; } set { item = value; } }
+            public List<PlayerIOChannel.Changeset> Changesets { get { return entries; } set { entries = value; } }
+            public bool CreateIfMissing { get { return flag; } set { flag = value; } }
         }
     }
 }

@@ -5,7 +5,7 @@ namespace PlayerIOClient.Internal
 {
     public abstract partial class PlayerIOChannel
     {
-        public partial class identifier264 : IMessage
+        public partial class SaveChangesArgs : IMessage
         {
             private object cachedSizeId = null;
             private int cachedSize = 0;
@@ -18,16 +18,16 @@ namespace PlayerIOClient.Internal
             {
                 // NoLocks is the default and is omitted from the wire; a reader that sees no field
                 // 1 leaves the lock type at its default, so omitting it round-trips.
-                if (identifier265 != identifier276.NoLocks)
+                if (LockType != LockType.NoLocks)
                 {
                     writer.WriteTag(1, WireType.Varint);
-                    writer.WriteInt32((int)identifier265);
+                    writer.WriteInt32((int)LockType);
                 }
                 // Null entries in the list are skipped both here and in CalculateSize; keep the
                 // two loops in step so the size stays exact.
-                if (identifier266 != null && identifier266.Count > 0)
+                if (Changesets != null && Changesets.Count > 0)
                 {
-                    foreach (Changeset element in identifier266)
+                    foreach (Changeset element in Changesets)
                     {
                         if (element != null)
                         {
@@ -40,10 +40,10 @@ namespace PlayerIOClient.Internal
                 }
                 // Only true is written; false is the reader's default, so the field is left out to
                 // save bytes.
-                if (identifier267)
+                if (CreateIfMissing)
                 {
                     writer.WriteTag(3, WireType.Varint);
-                    writer.WriteBool(identifier267);
+                    writer.WriteBool(CreateIfMissing);
                 }
             }
 
@@ -62,7 +62,7 @@ namespace PlayerIOClient.Internal
                         case 1:
                             if (wireType == WireType.Varint)
                             {
-                                identifier265 = (identifier276)reader.ReadInt32();
+                                LockType = (LockType)reader.ReadInt32();
                             }
                             else
                             {
@@ -76,11 +76,11 @@ namespace PlayerIOClient.Internal
                             {
                                 // The list is created lazily on the first element, so a message
                                 // with no changesets leaves the property null, not empty.
-                                if (identifier266 == null)
+                                if (Changesets == null)
                                 {
-                                    identifier266 = new List<Changeset>();
+                                    Changesets = new List<Changeset>();
                                 }
-                                identifier266.Add(reader.ReadMessage<Changeset>(new Changeset()));
+                                Changesets.Add(reader.ReadMessage<Changeset>(new Changeset()));
                             }
                             else
                             {
@@ -90,7 +90,7 @@ namespace PlayerIOClient.Internal
                         case 3:
                             if (wireType == WireType.Varint)
                             {
-                                identifier267 = reader.ReadBool();
+                                CreateIfMissing = reader.ReadBool();
                             }
                             else
                             {
@@ -119,13 +119,13 @@ namespace PlayerIOClient.Internal
                 }
 
                 int size = 0;
-                if (identifier265 != identifier276.NoLocks)
+                if (LockType != LockType.NoLocks)
                 {
-                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetInt32Size((int)identifier265);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetInt32Size((int)LockType);
                 }
-                if (identifier266 != null && identifier266.Count > 0)
+                if (Changesets != null && Changesets.Count > 0)
                 {
-                    foreach (Changeset element in identifier266)
+                    foreach (Changeset element in Changesets)
                     {
                         if (element != null)
                         {
@@ -133,9 +133,9 @@ namespace PlayerIOClient.Internal
                         }
                     }
                 }
-                if (identifier267)
+                if (CreateIfMissing)
                 {
-                    size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetBoolSize(identifier267);
+                    size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetBoolSize(CreateIfMissing);
                 }
                 // The token and size are stored together so a later call with the same token skips
                 // the walk over nested messages.
@@ -154,7 +154,7 @@ namespace PlayerIOClient.Internal
             private string table;
             private string key;
             private string onlyIfVersion;
-            private List<identifier228> changes;
+            private List<ObjectProperty> changes;
             private bool fullOverwrite;
             private object cachedSizeId = null;
             private int cachedSize = 0;
@@ -177,7 +177,7 @@ namespace PlayerIOClient.Internal
                 set { onlyIfVersion = value; }
             }
 
-            public List<identifier228> Changes
+            public List<ObjectProperty> Changes
             {
                 get { return changes; }
                 set { changes = value; }
@@ -210,7 +210,7 @@ namespace PlayerIOClient.Internal
                 }
                 if (Changes != null && Changes.Count > 0)
                 {
-                    foreach (identifier228 element in Changes)
+                    foreach (ObjectProperty element in Changes)
                     {
                         if (element != null)
                         {
@@ -271,11 +271,11 @@ namespace PlayerIOClient.Internal
                             {
                                 if (Changes == null)
                                 {
-                                    Changes = new List<identifier228>();
+                                    Changes = new List<ObjectProperty>();
                                 }
                                 // Each repeated field 4 entry is decoded into a fresh instance and
                                 // appended, so order on the wire is preserved in the list.
-                                Changes.Add(reader.ReadMessage<identifier228>(new identifier228()));
+                                Changes.Add(reader.ReadMessage<ObjectProperty>(new ObjectProperty()));
                             }
                             else
                             {
@@ -323,7 +323,7 @@ namespace PlayerIOClient.Internal
                 }
                 if (Changes != null && Changes.Count > 0)
                 {
-                    foreach (identifier228 element in Changes)
+                    foreach (ObjectProperty element in Changes)
                     {
                         if (element != null)
                         {
@@ -433,7 +433,7 @@ namespace PlayerIOClient.Internal
         {
             public PlayerIOChannel Channel;
             private Callback<T> onSuccess;
-            public identifier276 LockType;
+            public LockType LockType;
             public List<Changeset> Changesets;
             public bool CreateIfMissing;
             private bool inUse = false;
@@ -448,13 +448,13 @@ namespace PlayerIOClient.Internal
             {
                 // The argument message shares the Changesets list rather than copying it, so
                 // changes to the list before serialization are sent.
-                identifier264 args = new identifier264();
-                args.identifier265 = LockType;
-                args.identifier266 = Changesets;
-                args.identifier267 = CreateIfMissing;
+                SaveChangesArgs args = new SaveChangesArgs();
+                args.LockType = LockType;
+                args.Changesets = Changesets;
+                args.CreateIfMissing = CreateIfMissing;
                 // Method id 88 selects the save operation on the channel; it must match the
                 // server's id for this request.
-                return Convert(Channel.Call<identifier264, SaveChangesOutput, PlayerIOError>(88, args));
+                return Convert(Channel.Call<SaveChangesArgs, SaveChangesOutput, PlayerIOError>(88, args));
             }
 
             /// <summary>
@@ -471,13 +471,13 @@ namespace PlayerIOClient.Internal
                 }
                 inUse = true;
                 this.onSuccess = onSuccess;
-                identifier264 args = new identifier264();
-                args.identifier265 = LockType;
-                args.identifier266 = Changesets;
-                args.identifier267 = CreateIfMissing;
+                SaveChangesArgs args = new SaveChangesArgs();
+                args.LockType = LockType;
+                args.Changesets = Changesets;
+                args.CreateIfMissing = CreateIfMissing;
                 // Errors go straight to onError; only success passes through this class so Convert
                 // can run first.
-                Channel.Call<identifier264, SaveChangesOutput, PlayerIOError>(88, args, new Callback<SaveChangesOutput>(success), onError);
+                Channel.Call<SaveChangesArgs, SaveChangesOutput, PlayerIOError>(88, args, new Callback<SaveChangesOutput>(success), onError);
             }
 
             /// <summary>
@@ -499,11 +499,11 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public class ObjectIdsArgs : IMessage
         {
-            private List<identifier258> objectIds;
+            private List<ObjectIds> objectIds;
             private object cachedSizeId = null;
             private int cachedSize = 0;
 
-            public List<identifier258> ObjectIds
+            public List<ObjectIds> ObjectIds
             {
                 get { return objectIds; }
                 set { objectIds = value; }
@@ -513,7 +513,7 @@ namespace PlayerIOClient.Internal
             {
                 if (ObjectIds != null && ObjectIds.Count > 0)
                 {
-                    foreach (identifier258 element in ObjectIds)
+                    foreach (ObjectIds element in ObjectIds)
                     {
                         if (element != null)
                         {
@@ -536,9 +536,9 @@ namespace PlayerIOClient.Internal
                         {
                             if (ObjectIds == null)
                             {
-                                ObjectIds = new List<identifier258>();
+                                ObjectIds = new List<ObjectIds>();
                             }
-                            ObjectIds.Add(reader.ReadMessage<identifier258>(new identifier258()));
+                            ObjectIds.Add(reader.ReadMessage<ObjectIds>(new ObjectIds()));
                         }
                         else
                         {
@@ -562,7 +562,7 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if (ObjectIds != null && ObjectIds.Count > 0)
                 {
-                    foreach (identifier258 element in ObjectIds)
+                    foreach (ObjectIds element in ObjectIds)
                     {
                         if (element != null)
                         {
@@ -624,7 +624,7 @@ namespace PlayerIOClient.Internal
         {
             public PlayerIOChannel Channel;
             private Callback onSuccess;
-            public List<identifier258> ObjectIds;
+            public List<ObjectIds> ObjectIds;
             private bool inUse = false;
 
             public void Call()
@@ -670,7 +670,7 @@ namespace PlayerIOClient.Internal
         {
             private string table;
             private string index;
-            private List<identifier231> indexValue;
+            private List<ValueObject> indexValue;
             private int limit;
             private object cachedSizeId = null;
             private int cachedSize = 0;
@@ -687,7 +687,7 @@ namespace PlayerIOClient.Internal
                 set { index = value; }
             }
 
-            public List<identifier231> IndexValue
+            public List<ValueObject> IndexValue
             {
                 get { return indexValue; }
                 set { indexValue = value; }
@@ -715,7 +715,7 @@ namespace PlayerIOClient.Internal
                 // composite value is looked up.
                 if (IndexValue != null && IndexValue.Count > 0)
                 {
-                    foreach (identifier231 element in IndexValue)
+                    foreach (ValueObject element in IndexValue)
                     {
                         if (element != null)
                         {
@@ -766,9 +766,9 @@ namespace PlayerIOClient.Internal
                             {
                                 if (IndexValue == null)
                                 {
-                                    IndexValue = new List<identifier231>();
+                                    IndexValue = new List<ValueObject>();
                                 }
-                                IndexValue.Add(reader.ReadMessage<identifier231>(new identifier231()));
+                                IndexValue.Add(reader.ReadMessage<ValueObject>(new ValueObject()));
                             }
                             else
                             {
@@ -810,7 +810,7 @@ namespace PlayerIOClient.Internal
                 }
                 if (IndexValue != null && IndexValue.Count > 0)
                 {
-                    foreach (identifier231 element in IndexValue)
+                    foreach (ValueObject element in IndexValue)
                     {
                         if (element != null)
                         {
@@ -833,11 +833,11 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public class LoadIndexOutput : IMessage
         {
-            private List<identifier249> objects;
+            private List<DatabaseObject> objects;
             private object cachedSizeId = null;
             private int cachedSize = 0;
 
-            public List<identifier249> Objects
+            public List<DatabaseObject> Objects
             {
                 get { return objects; }
                 set { objects = value; }
@@ -847,7 +847,7 @@ namespace PlayerIOClient.Internal
             {
                 if (Objects != null && Objects.Count > 0)
                 {
-                    foreach (identifier249 element in Objects)
+                    foreach (DatabaseObject element in Objects)
                     {
                         if (element != null)
                         {
@@ -870,9 +870,9 @@ namespace PlayerIOClient.Internal
                         {
                             if (Objects == null)
                             {
-                                Objects = new List<identifier249>();
+                                Objects = new List<DatabaseObject>();
                             }
-                            Objects.Add(reader.ReadMessage<identifier249>(new identifier249()));
+                            Objects.Add(reader.ReadMessage<DatabaseObject>(new DatabaseObject()));
                         }
                         else
                         {
@@ -896,7 +896,7 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if (Objects != null && Objects.Count > 0)
                 {
-                    foreach (identifier249 element in Objects)
+                    foreach (DatabaseObject element in Objects)
                     {
                         if (element != null)
                         {
@@ -920,7 +920,7 @@ namespace PlayerIOClient.Internal
             private Callback<T> onSuccess;
             public string Table;
             public string Index;
-            public List<identifier231> IndexValue;
+            public List<ValueObject> IndexValue;
             public int Limit;
             private bool inUse = false;
 
@@ -975,8 +975,8 @@ namespace PlayerIOClient.Internal
         {
             private string table;
             private string index;
-            private List<identifier231> startIndexValue;
-            private List<identifier231> stopIndexValue;
+            private List<ValueObject> startIndexValue;
+            private List<ValueObject> stopIndexValue;
             private int limit;
             private object cachedSizeId = null;
             private int cachedSize = 0;
@@ -993,13 +993,13 @@ namespace PlayerIOClient.Internal
                 set { index = value; }
             }
 
-            public List<identifier231> StartIndexValue
+            public List<ValueObject> StartIndexValue
             {
                 get { return startIndexValue; }
                 set { startIndexValue = value; }
             }
 
-            public List<identifier231> StopIndexValue
+            public List<ValueObject> StopIndexValue
             {
                 get { return stopIndexValue; }
                 set { stopIndexValue = value; }
@@ -1027,7 +1027,7 @@ namespace PlayerIOClient.Internal
                 // that bound from the message entirely.
                 if (StartIndexValue != null && StartIndexValue.Count > 0)
                 {
-                    foreach (identifier231 element in StartIndexValue)
+                    foreach (ValueObject element in StartIndexValue)
                     {
                         if (element != null)
                         {
@@ -1038,7 +1038,7 @@ namespace PlayerIOClient.Internal
                 }
                 if (StopIndexValue != null && StopIndexValue.Count > 0)
                 {
-                    foreach (identifier231 element in StopIndexValue)
+                    foreach (ValueObject element in StopIndexValue)
                     {
                         if (element != null)
                         {
@@ -1088,9 +1088,9 @@ namespace PlayerIOClient.Internal
                             {
                                 if (StartIndexValue == null)
                                 {
-                                    StartIndexValue = new List<identifier231>();
+                                    StartIndexValue = new List<ValueObject>();
                                 }
-                                StartIndexValue.Add(reader.ReadMessage<identifier231>(new identifier231()));
+                                StartIndexValue.Add(reader.ReadMessage<ValueObject>(new ValueObject()));
                             }
                             else
                             {
@@ -1102,9 +1102,9 @@ namespace PlayerIOClient.Internal
                             {
                                 if (StopIndexValue == null)
                                 {
-                                    StopIndexValue = new List<identifier231>();
+                                    StopIndexValue = new List<ValueObject>();
                                 }
-                                StopIndexValue.Add(reader.ReadMessage<identifier231>(new identifier231()));
+                                StopIndexValue.Add(reader.ReadMessage<ValueObject>(new ValueObject()));
                             }
                             else
                             {
@@ -1150,7 +1150,7 @@ namespace PlayerIOClient.Internal
                 }
                 if (StartIndexValue != null && StartIndexValue.Count > 0)
                 {
-                    foreach (identifier231 element in StartIndexValue)
+                    foreach (ValueObject element in StartIndexValue)
                     {
                         if (element != null)
                         {
@@ -1160,7 +1160,7 @@ namespace PlayerIOClient.Internal
                 }
                 if (StopIndexValue != null && StopIndexValue.Count > 0)
                 {
-                    foreach (identifier231 element in StopIndexValue)
+                    foreach (ValueObject element in StopIndexValue)
                     {
                         if (element != null)
                         {
@@ -1183,11 +1183,11 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public class LoadIndexRangeOutput : IMessage
         {
-            private List<identifier249> objects;
+            private List<DatabaseObject> objects;
             private object cachedSizeId = null;
             private int cachedSize = 0;
 
-            public List<identifier249> Objects
+            public List<DatabaseObject> Objects
             {
                 get { return objects; }
                 set { objects = value; }
@@ -1197,7 +1197,7 @@ namespace PlayerIOClient.Internal
             {
                 if (Objects != null && Objects.Count > 0)
                 {
-                    foreach (identifier249 element in Objects)
+                    foreach (DatabaseObject element in Objects)
                     {
                         if (element != null)
                         {
@@ -1220,9 +1220,9 @@ namespace PlayerIOClient.Internal
                         {
                             if (Objects == null)
                             {
-                                Objects = new List<identifier249>();
+                                Objects = new List<DatabaseObject>();
                             }
-                            Objects.Add(reader.ReadMessage<identifier249>(new identifier249()));
+                            Objects.Add(reader.ReadMessage<DatabaseObject>(new DatabaseObject()));
                         }
                         else
                         {
@@ -1246,7 +1246,7 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if (Objects != null && Objects.Count > 0)
                 {
-                    foreach (identifier249 element in Objects)
+                    foreach (DatabaseObject element in Objects)
                     {
                         if (element != null)
                         {

@@ -8,13 +8,13 @@ namespace PlayerIOClient.Internal {
         /// and Limit. Subclasses supply Convert to turn the reply into T. Call and CallAsync build
         /// the same request and must stay in step.
         /// </summary>
-        public abstract class identifier298<T> {
+        public abstract class LoadIndexRangeCaller<T> {
             public PlayerIOChannel Channel;
             private Callback<T> onSuccess;
             public string Table;
             public string Index;
-            public List<identifier231> StartIndexValue;
-            public List<identifier231> StopIndexValue;
+            public List<ValueObject> StartIndexValue;
+            public List<ValueObject> StopIndexValue;
             public int Limit;
             private bool inUse = false;
             public abstract T Convert(LoadIndexRangeOutput output);
@@ -68,12 +68,12 @@ namespace PlayerIOClient.Internal {
         /// are field 3 and the stop values are field 4. Both lists are repeated, with one tag per
         /// element.
         /// </summary>
-        public class identifier299 : IMessage {
+        public class DeleteIndexRangeArgs : IMessage {
             private string _Table;
             private string _Index;
-            private List<identifier231> _StartIndexValue;
-            private List<identifier231> _StopIndexValue;
-            public string identifier300 {
+            private List<ValueObject> _StartIndexValue;
+            private List<ValueObject> _StopIndexValue;
+            public string Table {
                 get {
                     return _Table;
                 }
@@ -81,7 +81,7 @@ namespace PlayerIOClient.Internal {
                     _Table = value;
                 }
             }
-            public string identifier301 {
+            public string Index {
                 get {
                     return _Index;
                 }
@@ -89,7 +89,7 @@ namespace PlayerIOClient.Internal {
                     _Index = value;
                 }
             }
-            public List<identifier231> identifier302 {
+            public List<ValueObject> StartIndexValue {
                 get {
                     return _StartIndexValue;
                 }
@@ -97,7 +97,7 @@ namespace PlayerIOClient.Internal {
                     _StartIndexValue = value;
                 }
             }
-            public List<identifier231> identifier303 {
+            public List<ValueObject> StopIndexValue {
                 get {
                     return _StopIndexValue;
                 }
@@ -121,14 +121,14 @@ namespace PlayerIOClient.Internal {
                 // Null elements inside the list are dropped silently. A list such as [a, null, b]
                 // goes out as two field-3 entries, so positions after a null shift.
                 if (_StartIndexValue != null && _StartIndexValue.Count > 0)
-                    foreach (identifier231 value in _StartIndexValue) {
+                    foreach (ValueObject value in _StartIndexValue) {
                         if (value != null) {
                             writer.WriteTag(3, WireType.LengthDelimited);
                             writer.WriteMessage(value, sizeCacheId);
                         }
                     }
                 if (_StopIndexValue != null && _StopIndexValue.Count > 0)
-                    foreach (identifier231 value2 in _StopIndexValue) {
+                    foreach (ValueObject value2 in _StopIndexValue) {
                         if (value2 != null) {
                             writer.WriteTag(4, WireType.LengthDelimited);
                             writer.WriteMessage(value2, sizeCacheId);
@@ -161,16 +161,16 @@ namespace PlayerIOClient.Internal {
                                 // the old entries rather than clearing them. A message with no
                                 // field-3 entries leaves the list null.
                                 if (_StartIndexValue == null)
-                                    _StartIndexValue = new List<identifier231>();
-                                _StartIndexValue.Add(reader.ReadMessage(new identifier231()));
+                                    _StartIndexValue = new List<ValueObject>();
+                                _StartIndexValue.Add(reader.ReadMessage(new ValueObject()));
                             } else
                                 throw new ProtocolException.InvalidWireTypeException(3, "StartIndexValue");
                             break;
                         case 4:
                             if (wireType == WireType.LengthDelimited) {
                                 if (_StopIndexValue == null)
-                                    _StopIndexValue = new List<identifier231>();
-                                _StopIndexValue.Add(reader.ReadMessage(new identifier231()));
+                                    _StopIndexValue = new List<ValueObject>();
+                                _StopIndexValue.Add(reader.ReadMessage(new ValueObject()));
                             } else
                                 throw new ProtocolException.InvalidWireTypeException(4, "StopIndexValue");
                             break;
@@ -195,12 +195,12 @@ namespace PlayerIOClient.Internal {
                 // This must skip nulls exactly as Serialize does. Otherwise the computed size
                 // would not match the bytes written.
                 if (_StartIndexValue != null && _StartIndexValue.Count > 0)
-                    foreach (identifier231 startIndexValue in _StartIndexValue) {
+                    foreach (ValueObject startIndexValue in _StartIndexValue) {
                         if (startIndexValue != null)
                             num += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(startIndexValue, sizeCacheId);
                     }
                 if (_StopIndexValue != null && _StopIndexValue.Count > 0)
-                    foreach (identifier231 stopIndexValue in _StopIndexValue) {
+                    foreach (ValueObject stopIndexValue in _StopIndexValue) {
                         if (stopIndexValue != null)
                             num += SizeCalculator.GetTagSize(4) + SizeCalculator.GetMessageSize(stopIndexValue, sizeCacheId);
                     }
@@ -215,7 +215,7 @@ namespace PlayerIOClient.Internal {
         /// Empty reply for call id 100. It writes nothing, skips every field it reads, and always
         /// reports size 0.
         /// </summary>
-        public class identifier304 : IMessage {
+        public class DeleteIndexRangeOutput : IMessage {
             public void Serialize(ProtobufWriter writer, object sizeCacheId) {
             }
             public void Deserialize(ProtobufReader reader) {
@@ -236,24 +236,24 @@ namespace PlayerIOClient.Internal {
         /// Caller for call id 100. It has no Convert step. Success only means the reply arrived,
         /// and no data is handed back.
         /// </summary>
-        public class identifier305 {
+        public class DeleteIndexRangeCaller {
             public PlayerIOChannel Channel;
             private Callback onSuccess;
             public string Table;
             public string Index;
-            public List<identifier231> StartIndexValue;
-            public List<identifier231> StopIndexValue;
+            public List<ValueObject> StartIndexValue;
+            public List<ValueObject> StopIndexValue;
             private bool inUse = false;
             /// <summary>
             /// The reply is discarded. Failures surface only through whatever Channel.Call does on
             /// error.
             /// </summary>
             public void Call() {
-                Channel.Call<identifier299, identifier304, PlayerIOError>(100, new identifier299() {
-                    identifier300 = Table,
-                    identifier301 = Index,
-                    identifier302 = StartIndexValue,
-                    identifier303 = StopIndexValue
+                Channel.Call<DeleteIndexRangeArgs, DeleteIndexRangeOutput, PlayerIOError>(100, new DeleteIndexRangeArgs() {
+                    Table = Table,
+                    Index = Index,
+                    StartIndexValue = StartIndexValue,
+                    StopIndexValue = StopIndexValue
                 });
             }
             /// <summary>
@@ -264,12 +264,12 @@ namespace PlayerIOClient.Internal {
                 if (!inUse) {
                     inUse = true;
                     this.onSuccess = onSuccess;
-                    Channel.Call<identifier299, identifier304, PlayerIOError>(100, new identifier299() {
-                        identifier300 = Table,
-                        identifier301 = Index,
-                        identifier302 = StartIndexValue,
-                        identifier303 = StopIndexValue
-                    }, new Callback<identifier304>(success), onError);
+                    Channel.Call<DeleteIndexRangeArgs, DeleteIndexRangeOutput, PlayerIOError>(100, new DeleteIndexRangeArgs() {
+                        Table = Table,
+                        Index = Index,
+                        StartIndexValue = StartIndexValue,
+                        StopIndexValue = StopIndexValue
+                    }, new Callback<DeleteIndexRangeOutput>(success), onError);
                 } else {
                     throw new Exception("Caller already in use");
                 }
@@ -278,7 +278,7 @@ namespace PlayerIOClient.Internal {
             /// The reply carries no fields, so there is nothing to convert. A null callback makes
             /// success a no-op.
             /// </summary>
-            private void success(identifier304 output) {
+            private void success(DeleteIndexRangeOutput output) {
                 if (onSuccess != null)
                     onSuccess();
             }
@@ -286,7 +286,7 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Empty request for call id 103. Its serialized form is zero bytes.
         /// </summary>
-        public class identifier306 : IMessage {
+        public class LoadMyPlayerObjectArgs : IMessage {
             public void Serialize(ProtobufWriter writer, object sizeCacheId) {
             }
             public void Deserialize(ProtobufReader reader) {
@@ -308,9 +308,9 @@ namespace PlayerIOClient.Internal {
         /// message. When that field is absent the property stays null, so Convert implementations
         /// must allow null.
         /// </summary>
-        public class identifier307 : IMessage {
-            private identifier249 _PlayerObject;
-            public identifier249 identifier308 {
+        public class LoadMyPlayerObjectOutput : IMessage {
+            private DatabaseObject _PlayerObject;
+            public DatabaseObject PlayerObject {
                 get {
                     return _PlayerObject;
                 }
@@ -333,7 +333,7 @@ namespace PlayerIOClient.Internal {
                     switch (fieldNumber) {
                         case 1:
                             if (wireType == WireType.LengthDelimited)
-                                _PlayerObject = reader.ReadMessage(new identifier249());
+                                _PlayerObject = reader.ReadMessage(new DatabaseObject());
                             else
                                 throw new ProtocolException.InvalidWireTypeException(1, "PlayerObject");
                             break;
@@ -359,19 +359,19 @@ namespace PlayerIOClient.Internal {
         /// Caller for call id 103. The request has no parameters, and a subclass's Convert shapes
         /// the reply.
         /// </summary>
-        public abstract class identifier309<T> {
+        public abstract class LoadMyPlayerObjectCaller<T> {
             public PlayerIOChannel Channel;
             private Callback<T> onSuccess;
             private bool inUse = false;
-            public abstract T Convert(identifier307 output);
+            public abstract T Convert(LoadMyPlayerObjectOutput output);
             public T Call() {
-                return Convert(Channel.Call<identifier306, identifier307, PlayerIOError>(103, new identifier306()));
+                return Convert(Channel.Call<LoadMyPlayerObjectArgs, LoadMyPlayerObjectOutput, PlayerIOError>(103, new LoadMyPlayerObjectArgs()));
             }
             public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError) {
                 if (!inUse) {
                     inUse = true;
                     this.onSuccess = onSuccess;
-                    Channel.Call<identifier306, identifier307, PlayerIOError>(103, new identifier306(), new Callback<identifier307>(success), onError);
+                    Channel.Call<LoadMyPlayerObjectArgs, LoadMyPlayerObjectOutput, PlayerIOError>(103, new LoadMyPlayerObjectArgs(), new Callback<LoadMyPlayerObjectOutput>(success), onError);
                 } else {
                     throw new Exception("Caller already in use");
                 }
@@ -379,7 +379,7 @@ namespace PlayerIOClient.Internal {
             /// <summary>
             /// Convert runs before the callback check, as in the other callers.
             /// </summary>
-            private void success(identifier307 output) {
+            private void success(LoadMyPlayerObjectOutput output) {
                 T result = Convert(output);
                 if (onSuccess != null)
                     onSuccess(result);
@@ -389,10 +389,10 @@ namespace PlayerIOClient.Internal {
         /// Request for call id 160, carrying Page and PageSize as unsigned varints in fields 1 and
         /// 2.
         /// </summary>
-        public class identifier310 : IMessage {
+        public class PayVaultReadHistoryArgs : IMessage {
             private uint _Page;
             private uint _PageSize;
-            public uint identifier311 {
+            public uint Page {
                 get {
                     return _Page;
                 }
@@ -400,7 +400,7 @@ namespace PlayerIOClient.Internal {
                     _Page = value;
                 }
             }
-            public uint identifier312 {
+            public uint PageSize {
                 get {
                     return _PageSize;
                 }
@@ -467,9 +467,9 @@ namespace PlayerIOClient.Internal {
         /// Reply for call id 160. Each entry is one repeated field-1 message. An empty page leaves
         /// the list null, not empty.
         /// </summary>
-        public class identifier313 : IMessage {
-            private List<identifier315> _Entries;
-            public List<identifier315> identifier314 {
+        public class PayVaultReadHistoryOutput : IMessage {
+            private List<PayVaultHistoryEntry> _Entries;
+            public List<PayVaultHistoryEntry> Entries {
                 get {
                     return _Entries;
                 }
@@ -479,7 +479,7 @@ namespace PlayerIOClient.Internal {
             }
             public void Serialize(ProtobufWriter writer, object sizeCacheId) {
                 if (_Entries != null && _Entries.Count > 0)
-                    foreach (identifier315 value in _Entries) {
+                    foreach (PayVaultHistoryEntry value in _Entries) {
                         if (value != null) {
                             writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteMessage(value, sizeCacheId);
@@ -496,8 +496,8 @@ namespace PlayerIOClient.Internal {
                         case 1:
                             if (wireType == WireType.LengthDelimited) {
                                 if (_Entries == null)
-                                    _Entries = new List<identifier315>();
-                                _Entries.Add(reader.ReadMessage(new identifier315()));
+                                    _Entries = new List<PayVaultHistoryEntry>();
+                                _Entries.Add(reader.ReadMessage(new PayVaultHistoryEntry()));
                             } else
                                 throw new ProtocolException.InvalidWireTypeException(1, "Entries");
                             break;
@@ -511,7 +511,7 @@ namespace PlayerIOClient.Internal {
                     return cachedSize;
                 int num = 0;
                 if (_Entries != null && _Entries.Count > 0)
-                    foreach (identifier315 entries in _Entries) {
+                    foreach (PayVaultHistoryEntry entries in _Entries) {
                         if (entries != null)
                             num += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(entries, sizeCacheId);
                     }
@@ -527,7 +527,7 @@ namespace PlayerIOClient.Internal {
         /// ProviderTransactionId and ProviderPrice are fields 1 through 7. ProviderPrice travels as
         /// a string, not a number.
         /// </summary>
-        public class identifier315 : IMessage {
+        public class PayVaultHistoryEntry : IMessage {
             private int _Amount;
             private string _Type;
             private long _Timestamp;
@@ -535,7 +535,7 @@ namespace PlayerIOClient.Internal {
             private string _Reason;
             private string _ProviderTransactionId;
             private string _ProviderPrice;
-            public int identifier316 {
+            public int Amount {
                 get {
                     return _Amount;
                 }
@@ -543,7 +543,7 @@ namespace PlayerIOClient.Internal {
                     _Amount = value;
                 }
             }
-            public string identifier317 {
+            public string Type {
                 get {
                     return _Type;
                 }
@@ -551,7 +551,7 @@ namespace PlayerIOClient.Internal {
                     _Type = value;
                 }
             }
-            public long identifier318 {
+            public long Timestamp {
                 get {
                     return _Timestamp;
                 }
@@ -559,7 +559,7 @@ namespace PlayerIOClient.Internal {
                     _Timestamp = value;
                 }
             }
-            public List<string> identifier319 {
+            public List<string> ItemKeys {
                 get {
                     return _ItemKeys;
                 }
@@ -567,7 +567,7 @@ namespace PlayerIOClient.Internal {
                     _ItemKeys = value;
                 }
             }
-            public string identifier320 {
+            public string Reason {
                 get {
                     return _Reason;
                 }
@@ -575,7 +575,7 @@ namespace PlayerIOClient.Internal {
                     _Reason = value;
                 }
             }
-            public string identifier321 {
+            public string ProviderTransactionId {
                 get {
                     return _ProviderTransactionId;
                 }
@@ -583,7 +583,7 @@ namespace PlayerIOClient.Internal {
                     _ProviderTransactionId = value;
                 }
             }
-            public string identifier322 {
+            public string ProviderPrice {
                 get {
                     return _ProviderPrice;
                 }
@@ -721,32 +721,32 @@ namespace PlayerIOClient.Internal {
         /// Caller for call id 160. The Page and PageSize fields are copied into the request when it
         /// is made. Zero values reach the wire as absent fields.
         /// </summary>
-        public abstract class identifier323<T> {
+        public abstract class PayVaultReadHistoryCaller<T> {
             public PlayerIOChannel Channel;
             private Callback<T> onSuccess;
             public uint Page;
             public uint PageSize;
             private bool inUse = false;
-            public abstract T Convert(identifier313 output);
+            public abstract T Convert(PayVaultReadHistoryOutput output);
             public T Call() {
-                return Convert(Channel.Call<identifier310, identifier313, PlayerIOError>(160, new identifier310() {
-                    identifier311 = Page,
-                    identifier312 = PageSize
+                return Convert(Channel.Call<PayVaultReadHistoryArgs, PayVaultReadHistoryOutput, PlayerIOError>(160, new PayVaultReadHistoryArgs() {
+                    Page = Page,
+                    PageSize = PageSize
                 }));
             }
             public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError) {
                 if (!inUse) {
                     inUse = true;
                     this.onSuccess = onSuccess;
-                    Channel.Call<identifier310, identifier313, PlayerIOError>(160, new identifier310() {
-                        identifier311 = Page,
-                        identifier312 = PageSize
-                    }, new Callback<identifier313>(success), onError);
+                    Channel.Call<PayVaultReadHistoryArgs, PayVaultReadHistoryOutput, PlayerIOError>(160, new PayVaultReadHistoryArgs() {
+                        Page = Page,
+                        PageSize = PageSize
+                    }, new Callback<PayVaultReadHistoryOutput>(success), onError);
                 } else {
                     throw new Exception("Caller already in use");
                 }
             }
-            private void success(identifier313 output) {
+            private void success(PayVaultReadHistoryOutput output) {
                 T result = Convert(output);
                 if (onSuccess != null)
                     onSuccess(result);
@@ -756,9 +756,9 @@ namespace PlayerIOClient.Internal {
         /// Request for call id 161 is not shown here. This message carries a single string,
         /// LastVersion, in field 1, and a null LastVersion sends an empty message.
         /// </summary>
-        public class identifier324 : IMessage {
+        public class cloudVaultLoadArgs : IMessage {
             private string _LastVersion;
-            public string identifier325 {
+            public string LastVersion {
                 get {
                     return _LastVersion;
                 }
@@ -805,9 +805,9 @@ namespace PlayerIOClient.Internal {
         /// Reply that holds the vault contents as a nested message in field 1. When that field is
         /// missing, VaultContents stays null.
         /// </summary>
-        public class identifier326 : IMessage {
-            private identifier328 _VaultContents;
-            public identifier328 identifier327 {
+        public class cloudVaultLoadOutput : IMessage {
+            private VaultContents _VaultContents;
+            public VaultContents VaultContents {
                 get {
                     return _VaultContents;
                 }
@@ -826,7 +826,7 @@ namespace PlayerIOClient.Internal {
                     switch (fieldNumber) {
                         case 1:
                             if (wireType == WireType.LengthDelimited)
-                                _VaultContents = reader.ReadMessage(new identifier328());
+                                _VaultContents = reader.ReadMessage(new VaultContents());
                             else
                                 throw new ProtocolException.InvalidWireTypeException(1, "VaultContents");
                             break;
@@ -852,11 +852,11 @@ namespace PlayerIOClient.Internal {
         /// Vault contents: Version (field 1), Coins (field 2) and Items (field 3, repeated nested
         /// messages).
         /// </summary>
-        public class identifier328 : IMessage {
+        public class VaultContents : IMessage {
             private string _Version;
             private int _Coins;
             private List<cloudVaultItem> _Items;
-            public string identifier329 {
+            public string Version {
                 get {
                     return _Version;
                 }
@@ -864,7 +864,7 @@ namespace PlayerIOClient.Internal {
                     _Version = value;
                 }
             }
-            public int identifier330 {
+            public int Coins {
                 get {
                     return _Coins;
                 }
@@ -872,7 +872,7 @@ namespace PlayerIOClient.Internal {
                     _Coins = value;
                 }
             }
-            public List<cloudVaultItem> identifier331 {
+            public List<cloudVaultItem> Items {
                 get {
                     return _Items;
                 }

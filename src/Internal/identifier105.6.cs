@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 namespace PlayerIOClient.Internal {
 public abstract partial class PlayerIOChannel {
-    public partial class identifier430 : IMessage
+    public partial class NotificationsDeleteEndpointsInput : IMessage
     {
         /// <summary>
         /// Fields are written in ascending field-number order and only when present; a null string
@@ -11,16 +11,16 @@ public abstract partial class PlayerIOChannel {
         /// </summary>
         public void Serialize(ProtobufWriter writer, object sizeCacheId)
         {
-            if (identifier431 != null)
+            if (LastVersion != null)
             {
                 writer.WriteTag(1, WireType.LengthDelimited);
-                writer.WriteString(identifier431);
+                writer.WriteString(LastVersion);
             }
             // Null elements are silently dropped on write, so a list with nulls round-trips
             // shorter than it was sent.
-            if (identifier432 != null && identifier432.Count > 0)
+            if (Endpoints != null && Endpoints.Count > 0)
             {
-                foreach (identifier423 elem in identifier432)
+                foreach (NotificationEndpointId elem in Endpoints)
                 {
                     if (elem != null)
                     {
@@ -43,16 +43,16 @@ public abstract partial class PlayerIOChannel {
                     // A known field arriving with the wrong wire type is treated as fatal instead
                     // of being skipped, since reading it as a string would misalign the stream.
                     if (wireType != WireType.LengthDelimited) throw new ProtocolException.InvalidWireTypeException(1, "LastVersion");
-                    identifier431 = reader.ReadString();
+                    LastVersion = reader.ReadString();
                     break;
                 case 2:
                     if (wireType != WireType.LengthDelimited) throw new ProtocolException.InvalidWireTypeException(2, "Endpoints");
                     // The list is created lazily, so a message with no entries for this field
                     // leaves it null rather than empty; callers must handle null.
-                    if (identifier432 == null) identifier432 = new List<identifier423>();
+                    if (Endpoints == null) Endpoints = new List<NotificationEndpointId>();
                     // Repeated fields arrive as one tagged entry per element, and each is
                     // appended, so duplicates are kept in wire order.
-                    identifier432.Add(reader.ReadMessage<identifier423>(new identifier423()));
+                    Endpoints.Add(reader.ReadMessage<NotificationEndpointId>(new NotificationEndpointId()));
                     break;
                 default:
                     reader.Skip(fieldId, wireType);
@@ -71,13 +71,13 @@ public abstract partial class PlayerIOChannel {
             // returns the stale size computed earlier.
             if (cachedSizeId == sizeCacheId) return cachedSize;
             int size = 0;
-            if (identifier431 != null)
+            if (LastVersion != null)
             {
-                size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier431);
+                size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(LastVersion);
             }
-            if (identifier432 != null && identifier432.Count > 0)
+            if (Endpoints != null && Endpoints.Count > 0)
             {
-                foreach (identifier423 elem in identifier432)
+                foreach (NotificationEndpointId elem in Endpoints)
                 {
                     if (elem != null)
                         size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(elem, sizeCacheId);
@@ -185,16 +185,16 @@ public abstract partial class PlayerIOChannel {
         public PlayerIOChannel Channel;
         Callback<T> onSuccess;
         public string LastVersion;
-        public List<identifier423> Endpoints;
+        public List<NotificationEndpointId> Endpoints;
         public abstract T Convert(GetSegmentsGrantInfo_internal output);
         public T Call()
         {
             // The blocking form does not check or set inUse, so it can be called repeatedly and
             // alongside a pending asynchronous call on the same instance.
-            return Convert(Channel.Call<identifier430, GetSegmentsGrantInfo_internal, PlayerIOError>(225,
-                new identifier430 {
-                    identifier431 = LastVersion,
-                    identifier432 = Endpoints
+            return Convert(Channel.Call<NotificationsDeleteEndpointsInput, GetSegmentsGrantInfo_internal, PlayerIOError>(225,
+                new NotificationsDeleteEndpointsInput {
+                    LastVersion = LastVersion,
+                    Endpoints = Endpoints
                 }));
         }
         public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
@@ -208,10 +208,10 @@ public abstract partial class PlayerIOChannel {
                 // The handler is added with += rather than assigned, but because inUse blocks a
                 // second call, at most one handler is ever attached.
                 this.onSuccess += onSuccess;
-                Channel.Call<identifier430, GetSegmentsGrantInfo_internal, PlayerIOError>(225,
-                    new identifier430 {
-                        identifier431 = LastVersion,
-                        identifier432 = Endpoints
+                Channel.Call<NotificationsDeleteEndpointsInput, GetSegmentsGrantInfo_internal, PlayerIOError>(225,
+                    new NotificationsDeleteEndpointsInput {
+                        LastVersion = LastVersion,
+                        Endpoints = Endpoints
                     }
                         , success, onError);
             }
@@ -971,7 +971,7 @@ public abstract partial class PlayerIOChannel {
         }
         bool inUse = false;
     }
-    public partial class identifier462 : IMessage
+    public partial class AchievementsRefreshInput : IMessage
     {
         string deFillCode;
         

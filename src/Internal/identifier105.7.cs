@@ -4,7 +4,7 @@ using PlayerIOClient;
 
 namespace PlayerIOClient.Internal {
 	public abstract partial class PlayerIOChannel {
-		public partial class identifier462: global::PlayerIOClient.Internal.IMessage {
+		public partial class AchievementsRefreshInput: global::PlayerIOClient.Internal.IMessage {
 			
 			/// <summary>
 			/// Reads until the header reader reports no more fields. Both "continue" and "break" go
@@ -66,16 +66,16 @@ namespace PlayerIOClient.Internal {
 		/// This is the response to the request built from LastVersion. It carries an optional
 		/// version string and a list of achievement messages.
 		/// </summary>
-		public class identifier464: global::PlayerIOClient.Internal.IMessage {
+		public class AchievementsRefreshOutput: global::PlayerIOClient.Internal.IMessage {
 			
 			private string version;
-			public string identifier465 {
+			public string Version {
 				get { return this.version; }
 				set { this.version = value; }
 			}
 			
-			private global::System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.identifier467> achievements;
-			public global::System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.identifier467> identifier466 {
+			private global::System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.Achievement> achievements;
+			public global::System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.Achievement> Achievements {
 				get { return this.achievements; }
 				set { this.achievements = value; }
 			}
@@ -85,14 +85,14 @@ namespace PlayerIOClient.Internal {
 			/// while an empty string is still sent.
 			/// </summary>
 			public void Serialize(global::PlayerIOClient.Internal.ProtobufWriter writer, object sizeCacheId) {
-				if (identifier465 != null) {
+				if (Version != null) {
 					writer.WriteTag(1 /* Version */, global::PlayerIOClient.Internal.WireType.LengthDelimited);
-					writer.WriteString(identifier465);
+					writer.WriteString(Version);
 				}
 				// An empty list writes nothing, just as a null list does. After a round trip
 				// through Deserialize the list comes back null, not empty.
-				if (identifier466 != null && identifier466.Count > 0) {
-					foreach (var identifier467xx in identifier466) {
+				if (Achievements != null && Achievements.Count > 0) {
+					foreach (var identifier467xx in Achievements) {
 						// Null entries are dropped silently. The count read back can therefore be
 						// smaller than the count written.
 						if (identifier467xx != null) {
@@ -114,7 +114,7 @@ namespace PlayerIOClient.Internal {
 					switch (fieldNumber) {
 						case 1:
 							if (fieldWireType == global::PlayerIOClient.Internal.WireType.LengthDelimited) {
-								this.identifier465 = reader.ReadString();
+								this.Version = reader.ReadString();
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1 /* Version */, "Version");
 							}
@@ -124,8 +124,8 @@ namespace PlayerIOClient.Internal {
 								// The list is created lazily on the first element and then
 								// appended to. Deserializing into an object that already holds
 								// entries adds to them instead of replacing them.
-								if (this.identifier466 == null) this.identifier466 = new global::System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.identifier467>();
-								this.identifier466.Add(reader.ReadMessage<global::PlayerIOClient.Internal.PlayerIOChannel.identifier467>(new global::PlayerIOClient.Internal.PlayerIOChannel.identifier467()));
+								if (this.Achievements == null) this.Achievements = new global::System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.Achievement>();
+								this.Achievements.Add(reader.ReadMessage<global::PlayerIOClient.Internal.PlayerIOChannel.Achievement>(new global::PlayerIOClient.Internal.PlayerIOChannel.Achievement()));
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(2 /* Achievements */, "Achievements");
 							}
@@ -149,12 +149,12 @@ namespace PlayerIOClient.Internal {
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int size = 0;
-				if (identifier465 != null) {
+				if (Version != null) {
 					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1 /* Version */);
-					size += global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier465);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(Version);
 				}
-				if (identifier466 != null && identifier466.Count > 0) {
-					foreach (var identifier467xx in identifier466) {
+				if (Achievements != null && Achievements.Count > 0) {
+					foreach (var identifier467xx in Achievements) {
 						if (identifier467xx != null) {
 							size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2 /* Achievements */);
 							// The nested size is cached under the same cache object, so the later
@@ -173,85 +173,85 @@ namespace PlayerIOClient.Internal {
 		/// A single achievement entry. It is shared by the list response, the per-user list and the
 		/// two progress-change responses.
 		/// </summary>
-		public class identifier467: global::PlayerIOClient.Internal.IMessage {
+		public class Achievement: global::PlayerIOClient.Internal.IMessage {
 			
 			private string identifier;
-			public string identifier468 {
+			public string Identifier {
 				get { return this.identifier; }
 				set { this.identifier = value; }
 			}
 			
 			private string title;
-			public string identifier469 {
+			public string Title {
 				get { return this.title; }
 				set { this.title = value; }
 			}
 			
 			private string description;
-			public string identifier470 {
+			public string Description {
 				get { return this.description; }
 				set { this.description = value; }
 			}
 			
 			private string imageUrl;
-			public string identifier471 {
+			public string ImageUrl {
 				get { return this.imageUrl; }
 				set { this.imageUrl = value; }
 			}
 			
 			private uint progressGoal;
-			public uint identifier472 {
+			public uint ProgressGoal {
 				get { return this.progressGoal; }
 				set { this.progressGoal = value; }
 			}
 			
 			private uint progress;
-			public uint identifier473 {
+			public uint Progress {
 				get { return this.progress; }
 				set { this.progress = value; }
 			}
 			
 			private long lastUpdated;
-			public long identifier474 {
+			public long LastUpdated {
 				get { return this.lastUpdated; }
 				set { this.lastUpdated = value; }
 			}
 			
 			public void Serialize(global::PlayerIOClient.Internal.ProtobufWriter writer, object sizeCacheId) {
-				if (identifier468 != null) {
+				if (Identifier != null) {
 					writer.WriteTag(1 /* Identifier */, global::PlayerIOClient.Internal.WireType.LengthDelimited);
-					writer.WriteString(identifier468);
+					writer.WriteString(Identifier);
 				}
-				if (identifier469 != null) {
+				if (Title != null) {
 					writer.WriteTag(2 /* Title */, global::PlayerIOClient.Internal.WireType.LengthDelimited);
-					writer.WriteString(identifier469);
+					writer.WriteString(Title);
 				}
-				if (identifier470 != null) {
+				if (Description != null) {
 					writer.WriteTag(3 /* Description */, global::PlayerIOClient.Internal.WireType.LengthDelimited);
-					writer.WriteString(identifier470);
+					writer.WriteString(Description);
 				}
-				if (identifier471 != null) {
+				if (ImageUrl != null) {
 					writer.WriteTag(4 /* ImageUrl */, global::PlayerIOClient.Internal.WireType.LengthDelimited);
-					writer.WriteString(identifier471);
+					writer.WriteString(ImageUrl);
 				}
 				// Zero values are not written, following protobuf's default-value rule. A goal,
 				// progress or timestamp of 0 reads back as 0 only because the field starts out at
 				// 0.
-				if (identifier472 != 0) {
+				if (ProgressGoal != 0) {
 					writer.WriteTag(5 /* ProgressGoal */, global::PlayerIOClient.Internal.WireType.Varint);
 					// The unsigned varint takes 7 bits per byte. For example, a goal of 300 is
 					// encoded in 2 bytes, and values up to 127 fit in 1 byte.
-					writer.WriteUInt32(identifier472);
+					writer.WriteUInt32(ProgressGoal);
 				}
-				if (identifier473 != 0) {
+				if (Progress != 0) {
 					writer.WriteTag(6 /* Progress */, global::PlayerIOClient.Internal.WireType.Varint);
-					writer.WriteUInt32(identifier473);
+					writer.WriteUInt32(Progress);
 				}
-				if (identifier474 != 0) {
+				if (LastUpdated != 0) {
 					writer.WriteTag(7 /* LastUpdated */, global::PlayerIOClient.Internal.WireType.Varint);
 					// The value is written as a plain int64 varint, not zigzag encoded. Any
 					// negative value would always take 10 bytes.
-					writer.WriteInt64(identifier474);
+					writer.WriteInt64(LastUpdated);
 				}
 			}
 			
@@ -263,28 +263,28 @@ namespace PlayerIOClient.Internal {
 					switch (fieldNumber) {
 						case 1:
 							if (fieldWireType == global::PlayerIOClient.Internal.WireType.LengthDelimited) {
-								this.identifier468 = reader.ReadString();
+								this.Identifier = reader.ReadString();
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1 /* Identifier */, "Identifier");
 							}
 							break;
 						case 2:
 							if (fieldWireType == global::PlayerIOClient.Internal.WireType.LengthDelimited) {
-								this.identifier469 = reader.ReadString();
+								this.Title = reader.ReadString();
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(2 /* Title */, "Title");
 							}
 							break;
 						case 3:
 							if (fieldWireType == global::PlayerIOClient.Internal.WireType.LengthDelimited) {
-								this.identifier470 = reader.ReadString();
+								this.Description = reader.ReadString();
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(3 /* Description */, "Description");
 							}
 							break;
 						case 4:
 							if (fieldWireType == global::PlayerIOClient.Internal.WireType.LengthDelimited) {
-								this.identifier471 = reader.ReadString();
+								this.ImageUrl = reader.ReadString();
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(4 /* ImageUrl */, "ImageUrl");
 							}
@@ -293,21 +293,21 @@ namespace PlayerIOClient.Internal {
 							// Every integer field here must arrive as a varint. Any other wire
 							// type for fields 5 to 7 throws.
 							if (fieldWireType == global::PlayerIOClient.Internal.WireType.Varint) {
-								this.identifier472 = reader.ReadUInt32();
+								this.ProgressGoal = reader.ReadUInt32();
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(5 /* ProgressGoal */, "ProgressGoal");
 							}
 							break;
 						case 6:
 							if (fieldWireType == global::PlayerIOClient.Internal.WireType.Varint) {
-								this.identifier473 = reader.ReadUInt32();
+								this.Progress = reader.ReadUInt32();
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(6 /* Progress */, "Progress");
 							}
 							break;
 						case 7:
 							if (fieldWireType == global::PlayerIOClient.Internal.WireType.Varint) {
-								this.identifier474 = reader.ReadInt64();
+								this.LastUpdated = reader.ReadInt64();
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(7 /* LastUpdated */, "LastUpdated");
 							}
@@ -326,33 +326,33 @@ namespace PlayerIOClient.Internal {
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int size = 0;
-				if (identifier468 != null) {
+				if (Identifier != null) {
 					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1 /* Identifier */);
-					size += global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier468);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(Identifier);
 				}
-				if (identifier469 != null) {
+				if (Title != null) {
 					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2 /* Title */);
-					size += global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier469);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(Title);
 				}
-				if (identifier470 != null) {
+				if (Description != null) {
 					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(3 /* Description */);
-					size += global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier470);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(Description);
 				}
-				if (identifier471 != null) {
+				if (ImageUrl != null) {
 					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(4 /* ImageUrl */);
-					size += global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier471);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(ImageUrl);
 				}
-				if (identifier472 != 0) {
+				if (ProgressGoal != 0) {
 					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(5 /* ProgressGoal */);
-					size += global::PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(identifier472);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(ProgressGoal);
 				}
-				if (identifier473 != 0) {
+				if (Progress != 0) {
 					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(6 /* Progress */);
-					size += global::PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(identifier473);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetUInt32Size(Progress);
 				}
-				if (identifier474 != 0) {
+				if (LastUpdated != 0) {
 					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(7 /* LastUpdated */);
-					size += global::PlayerIOClient.Internal.SizeCalculator.GetInt64Size(identifier474);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetInt64Size(LastUpdated);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
@@ -364,7 +364,7 @@ namespace PlayerIOClient.Internal {
 		/// This is a caller for the version-based list request. Subclasses decide, through Convert,
 		/// what the raw response becomes.
 		/// </summary>
-		public abstract class identifier475<T> {
+		public abstract class AchievementsRefreshCaller<T> {
 			
 			public global::PlayerIOClient.Internal.PlayerIOChannel Channel;
 			
@@ -380,7 +380,7 @@ namespace PlayerIOClient.Internal {
 			/// call on the same instance is pending.
 			/// </summary>
 			public T Call() {
-				return Convert(Channel.Call<global::PlayerIOClient.Internal.PlayerIOChannel.identifier462, global::PlayerIOClient.Internal.PlayerIOChannel.identifier464, global::PlayerIOClient.PlayerIOError>(271, new global::PlayerIOClient.Internal.PlayerIOChannel.identifier462 {
+				return Convert(Channel.Call<global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsRefreshInput, global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsRefreshOutput, global::PlayerIOClient.PlayerIOError>(271, new global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsRefreshInput {
 					
 					// The request copies LastVersion at the moment of the call. Changing it
 					// afterwards does not affect a request already sent.
@@ -399,7 +399,7 @@ namespace PlayerIOClient.Internal {
 					// onSuccess is stored on the instance rather than passed along. The private
 					// success handler reads it back when the response arrives.
 					this.onSuccess = onSuccess;
-					Channel.Call<global::PlayerIOClient.Internal.PlayerIOChannel.identifier462, global::PlayerIOClient.Internal.PlayerIOChannel.identifier464, global::PlayerIOClient.PlayerIOError>(271, new global::PlayerIOClient.Internal.PlayerIOChannel.identifier462 {
+					Channel.Call<global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsRefreshInput, global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsRefreshOutput, global::PlayerIOClient.PlayerIOError>(271, new global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsRefreshInput {
 						
 						DefillCode = LastVersion
 						
@@ -414,30 +414,30 @@ namespace PlayerIOClient.Internal {
 			/// Convert always runs, even when no success callback was given. An exception thrown by
 			/// Convert propagates out of this handler and is not routed to onError.
 			/// </summary>
-			private void success(global::PlayerIOClient.Internal.PlayerIOChannel.identifier464 output) {
+			private void success(global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsRefreshOutput output) {
 				T converted = Convert(output);
 				if (onSuccess != null) {
 					onSuccess(converted);
 				}
 			}
 			
-			public abstract T Convert(global::PlayerIOClient.Internal.PlayerIOChannel.identifier464 output);
+			public abstract T Convert(global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsRefreshOutput output);
 		}
 		
 		/// <summary>
 		/// This request asks for the achievements of the listed users.
 		/// </summary>
-		public class identifier476: global::PlayerIOClient.Internal.IMessage {
+		public class AchievementsLoadInput: global::PlayerIOClient.Internal.IMessage {
 			
 			private global::System.Collections.Generic.List<string> userIds;
-			public global::System.Collections.Generic.List<string> identifier477 {
+			public global::System.Collections.Generic.List<string> UserIds {
 				get { return this.userIds; }
 				set { this.userIds = value; }
 			}
 			
 			public void Serialize(global::PlayerIOClient.Internal.ProtobufWriter writer, object sizeCacheId) {
-				if (identifier477 != null && identifier477.Count > 0) {
-					foreach (var identifier477xx in identifier477) {
+				if (UserIds != null && UserIds.Count > 0) {
+					foreach (var identifier477xx in UserIds) {
 						// A null user id is skipped, so it never reaches the server, and it does
 						// not count toward the size either.
 						if (identifier477xx != null) {
@@ -456,8 +456,8 @@ namespace PlayerIOClient.Internal {
 					switch (fieldNumber) {
 						case 1:
 							if (fieldWireType == global::PlayerIOClient.Internal.WireType.LengthDelimited) {
-								if (this.identifier477 == null) this.identifier477 = new global::System.Collections.Generic.List<string>();
-								this.identifier477.Add(reader.ReadString());
+								if (this.UserIds == null) this.UserIds = new global::System.Collections.Generic.List<string>();
+								this.UserIds.Add(reader.ReadString());
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1 /* UserIds */, "UserIds");
 							}
@@ -478,8 +478,8 @@ namespace PlayerIOClient.Internal {
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int size = 0;
-				if (identifier477 != null && identifier477.Count > 0) {
-					foreach (var identifier477xx in identifier477) {
+				if (UserIds != null && UserIds.Count > 0) {
+					foreach (var identifier477xx in UserIds) {
 						if (identifier477xx != null) {
 							size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1 /* UserIds */);
 							size += global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier477xx);
@@ -495,17 +495,17 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// This is the response for a user-id request, with one entry per user.
 		/// </summary>
-		public class identifier478: global::PlayerIOClient.Internal.IMessage {
+		public class AchievementsLoadOutput: global::PlayerIOClient.Internal.IMessage {
 			
-			private global::System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.identifier480> userAchievements;
-			public global::System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.identifier480> identifier479 {
+			private global::System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsProgress> userAchievements;
+			public global::System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsProgress> Progresses {
 				get { return this.userAchievements; }
 				set { this.userAchievements = value; }
 			}
 			
 			public void Serialize(global::PlayerIOClient.Internal.ProtobufWriter writer, object sizeCacheId) {
-				if (identifier479 != null && identifier479.Count > 0) {
-					foreach (var identifier480xx in identifier479) {
+				if (Progresses != null && Progresses.Count > 0) {
+					foreach (var identifier480xx in Progresses) {
 						if (identifier480xx != null) {
 							writer.WriteTag(1 /* UserAchievements */, global::PlayerIOClient.Internal.WireType.LengthDelimited);
 							writer.WriteMessage(identifier480xx, sizeCacheId);
@@ -522,8 +522,8 @@ namespace PlayerIOClient.Internal {
 					switch (fieldNumber) {
 						case 1:
 							if (fieldWireType == global::PlayerIOClient.Internal.WireType.LengthDelimited) {
-								if (this.identifier479 == null) this.identifier479 = new global::System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.identifier480>();
-								this.identifier479.Add(reader.ReadMessage<global::PlayerIOClient.Internal.PlayerIOChannel.identifier480>(new global::PlayerIOClient.Internal.PlayerIOChannel.identifier480()));
+								if (this.Progresses == null) this.Progresses = new global::System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsProgress>();
+								this.Progresses.Add(reader.ReadMessage<global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsProgress>(new global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsProgress()));
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1 /* UserAchievements */, "UserAchievements");
 							}
@@ -542,8 +542,8 @@ namespace PlayerIOClient.Internal {
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int size = 0;
-				if (identifier479 != null && identifier479.Count > 0) {
-					foreach (var identifier480xx in identifier479) {
+				if (Progresses != null && Progresses.Count > 0) {
+					foreach (var identifier480xx in Progresses) {
 						if (identifier480xx != null) {
 							size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1 /* UserAchievements */);
 							size += global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(identifier480xx, sizeCacheId);
@@ -560,27 +560,27 @@ namespace PlayerIOClient.Internal {
 		/// This pairs a user id with that user's achievement list, using the same entry type as the
 		/// plain list response.
 		/// </summary>
-		public class identifier480: global::PlayerIOClient.Internal.IMessage {
+		public class AchievementsProgress: global::PlayerIOClient.Internal.IMessage {
 			
 			private string userId;
-			public string identifier481 {
+			public string UserId {
 				get { return this.userId; }
 				set { this.userId = value; }
 			}
 			
-			private global::System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.identifier467> achievements;
-			public global::System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.identifier467> identifier482 {
+			private global::System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.Achievement> achievements;
+			public global::System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.Achievement> Achievements {
 				get { return this.achievements; }
 				set { this.achievements = value; }
 			}
 			
 			public void Serialize(global::PlayerIOClient.Internal.ProtobufWriter writer, object sizeCacheId) {
-				if (identifier481 != null) {
+				if (UserId != null) {
 					writer.WriteTag(1 /* UserId */, global::PlayerIOClient.Internal.WireType.LengthDelimited);
-					writer.WriteString(identifier481);
+					writer.WriteString(UserId);
 				}
-				if (identifier482 != null && identifier482.Count > 0) {
-					foreach (var identifier467xx in identifier482) {
+				if (Achievements != null && Achievements.Count > 0) {
+					foreach (var identifier467xx in Achievements) {
 						if (identifier467xx != null) {
 							writer.WriteTag(2 /* Achievements */, global::PlayerIOClient.Internal.WireType.LengthDelimited);
 							writer.WriteMessage(identifier467xx, sizeCacheId);
@@ -597,15 +597,15 @@ namespace PlayerIOClient.Internal {
 					switch (fieldNumber) {
 						case 1:
 							if (fieldWireType == global::PlayerIOClient.Internal.WireType.LengthDelimited) {
-								this.identifier481 = reader.ReadString();
+								this.UserId = reader.ReadString();
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1 /* UserId */, "UserId");
 							}
 							break;
 						case 2:
 							if (fieldWireType == global::PlayerIOClient.Internal.WireType.LengthDelimited) {
-								if (this.identifier482 == null) this.identifier482 = new global::System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.identifier467>();
-								this.identifier482.Add(reader.ReadMessage<global::PlayerIOClient.Internal.PlayerIOChannel.identifier467>(new global::PlayerIOClient.Internal.PlayerIOChannel.identifier467()));
+								if (this.Achievements == null) this.Achievements = new global::System.Collections.Generic.List<global::PlayerIOClient.Internal.PlayerIOChannel.Achievement>();
+								this.Achievements.Add(reader.ReadMessage<global::PlayerIOClient.Internal.PlayerIOChannel.Achievement>(new global::PlayerIOClient.Internal.PlayerIOChannel.Achievement()));
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(2 /* Achievements */, "Achievements");
 							}
@@ -624,12 +624,12 @@ namespace PlayerIOClient.Internal {
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int size = 0;
-				if (identifier481 != null) {
+				if (UserId != null) {
 					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1 /* UserId */);
-					size += global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier481);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(UserId);
 				}
-				if (identifier482 != null && identifier482.Count > 0) {
-					foreach (var identifier467xx in identifier482) {
+				if (Achievements != null && Achievements.Count > 0) {
+					foreach (var identifier467xx in Achievements) {
 						if (identifier467xx != null) {
 							size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2 /* Achievements */);
 							size += global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(identifier467xx, sizeCacheId);
@@ -646,7 +646,7 @@ namespace PlayerIOClient.Internal {
 		/// This caller sends the UserIds list as it stands at call time. A null list or an empty
 		/// list both go out with no ids.
 		/// </summary>
-		public abstract class identifier483<T> {
+		public abstract class AchievementsLoadCaller<T> {
 			
 			public global::PlayerIOClient.Internal.PlayerIOChannel Channel;
 			
@@ -658,11 +658,11 @@ namespace PlayerIOClient.Internal {
 			public global::System.Collections.Generic.List<string> UserIds;
 			
 			public T Call() {
-				return Convert(Channel.Call<global::PlayerIOClient.Internal.PlayerIOChannel.identifier476, global::PlayerIOClient.Internal.PlayerIOChannel.identifier478, global::PlayerIOClient.PlayerIOError>(274, new global::PlayerIOClient.Internal.PlayerIOChannel.identifier476 {
+				return Convert(Channel.Call<global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsLoadInput, global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsLoadOutput, global::PlayerIOClient.PlayerIOError>(274, new global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsLoadInput {
 					
 					// The list is passed by reference, not copied. Editing UserIds after a
 					// blocking call starts could change what gets serialized.
-					identifier477 = UserIds
+					UserIds = UserIds
 					
 				}));
 			}
@@ -671,9 +671,9 @@ namespace PlayerIOClient.Internal {
 				if (!inUse) {
 					inUse = true;
 					this.onSuccess = onSuccess;
-					Channel.Call<global::PlayerIOClient.Internal.PlayerIOChannel.identifier476, global::PlayerIOClient.Internal.PlayerIOChannel.identifier478, global::PlayerIOClient.PlayerIOError>(274, new global::PlayerIOClient.Internal.PlayerIOChannel.identifier476 {
+					Channel.Call<global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsLoadInput, global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsLoadOutput, global::PlayerIOClient.PlayerIOError>(274, new global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsLoadInput {
 						
-						identifier477 = UserIds
+						UserIds = UserIds
 						
 					}, success, onError);
 				} else {
@@ -681,44 +681,44 @@ namespace PlayerIOClient.Internal {
 				}
 			}
 			
-			private void success(global::PlayerIOClient.Internal.PlayerIOChannel.identifier478 output) {
+			private void success(global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsLoadOutput output) {
 				T converted = Convert(output);
 				if (onSuccess != null) {
 					onSuccess(converted);
 				}
 			}
 			
-			public abstract T Convert(global::PlayerIOClient.Internal.PlayerIOChannel.identifier478 output);
+			public abstract T Convert(global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsLoadOutput output);
 		}
 		
 		/// <summary>
 		/// This request carries an achievement id and an absolute progress value.
 		/// </summary>
-		public class identifier484: global::PlayerIOClient.Internal.IMessage {
+		public class AchievementsProgressSetInput: global::PlayerIOClient.Internal.IMessage {
 			
 			private string achievementId;
-			public string identifier485 {
+			public string AchievementId {
 				get { return this.achievementId; }
 				set { this.achievementId = value; }
 			}
 			
 			private int progress;
-			public int identifier486 {
+			public int Progress {
 				get { return this.progress; }
 				set { this.progress = value; }
 			}
 			
 			public void Serialize(global::PlayerIOClient.Internal.ProtobufWriter writer, object sizeCacheId) {
-				if (identifier485 != null) {
+				if (AchievementId != null) {
 					writer.WriteTag(1 /* AchievementId */, global::PlayerIOClient.Internal.WireType.LengthDelimited);
-					writer.WriteString(identifier485);
+					writer.WriteString(AchievementId);
 				}
 				// A progress of 0 is not sent, so the receiver sees it only as the default 0.
-				if (identifier486 != 0) {
+				if (Progress != 0) {
 					writer.WriteTag(2 /* Progress */, global::PlayerIOClient.Internal.WireType.Varint);
 					// The value is sent as an int32 varint without zigzag encoding. A negative
 					// progress always takes 10 bytes, so GetInt32Size below must match this.
-					writer.WriteInt32(identifier486);
+					writer.WriteInt32(Progress);
 				}
 			}
 			
@@ -730,14 +730,14 @@ namespace PlayerIOClient.Internal {
 					switch (fieldNumber) {
 						case 1:
 							if (fieldWireType == global::PlayerIOClient.Internal.WireType.LengthDelimited) {
-								this.identifier485 = reader.ReadString();
+								this.AchievementId = reader.ReadString();
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1 /* AchievementId */, "AchievementId");
 							}
 							break;
 						case 2:
 							if (fieldWireType == global::PlayerIOClient.Internal.WireType.Varint) {
-								this.identifier486 = reader.ReadInt32();
+								this.Progress = reader.ReadInt32();
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(2 /* Progress */, "Progress");
 							}
@@ -756,13 +756,13 @@ namespace PlayerIOClient.Internal {
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int size = 0;
-				if (identifier485 != null) {
+				if (AchievementId != null) {
 					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1 /* AchievementId */);
-					size += global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier485);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(AchievementId);
 				}
-				if (identifier486 != 0) {
+				if (Progress != 0) {
 					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2 /* Progress */);
-					size += global::PlayerIOClient.Internal.SizeCalculator.GetInt32Size(identifier486);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetInt32Size(Progress);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
@@ -774,30 +774,30 @@ namespace PlayerIOClient.Internal {
 		/// This response holds the updated achievement and a flag. The flag is written only when
 		/// true.
 		/// </summary>
-		public class identifier487: global::PlayerIOClient.Internal.IMessage {
+		public class AchievementsProgressSetOutput: global::PlayerIOClient.Internal.IMessage {
 			
-			private global::PlayerIOClient.Internal.PlayerIOChannel.identifier467 achievement;
-			public global::PlayerIOClient.Internal.PlayerIOChannel.identifier467 identifier488 {
+			private global::PlayerIOClient.Internal.PlayerIOChannel.Achievement achievement;
+			public global::PlayerIOClient.Internal.PlayerIOChannel.Achievement Achievement {
 				get { return this.achievement; }
 				set { this.achievement = value; }
 			}
 			
 			private bool completedNow;
-			public bool identifier489 {
+			public bool CompletedNow {
 				get { return this.completedNow; }
 				set { this.completedNow = value; }
 			}
 			
 			public void Serialize(global::PlayerIOClient.Internal.ProtobufWriter writer, object sizeCacheId) {
-				if (identifier488 != null) {
+				if (Achievement != null) {
 					writer.WriteTag(1 /* Achievement */, global::PlayerIOClient.Internal.WireType.LengthDelimited);
-					writer.WriteMessage(identifier488, sizeCacheId);
+					writer.WriteMessage(Achievement, sizeCacheId);
 				}
 				// When false, the field is omitted, and a reader relies on the bool's default
 				// value.
-				if (identifier489 != false) {
+				if (CompletedNow != false) {
 					writer.WriteTag(2 /* CompletedNow */, global::PlayerIOClient.Internal.WireType.Varint);
-					writer.WriteBool(identifier489);
+					writer.WriteBool(CompletedNow);
 				}
 			}
 			
@@ -809,14 +809,14 @@ namespace PlayerIOClient.Internal {
 					switch (fieldNumber) {
 						case 1:
 							if (fieldWireType == global::PlayerIOClient.Internal.WireType.LengthDelimited) {
-								this.identifier488 = reader.ReadMessage<global::PlayerIOClient.Internal.PlayerIOChannel.identifier467>(new global::PlayerIOClient.Internal.PlayerIOChannel.identifier467());
+								this.Achievement = reader.ReadMessage<global::PlayerIOClient.Internal.PlayerIOChannel.Achievement>(new global::PlayerIOClient.Internal.PlayerIOChannel.Achievement());
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1 /* Achievement */, "Achievement");
 							}
 							break;
 						case 2:
 							if (fieldWireType == global::PlayerIOClient.Internal.WireType.Varint) {
-								this.identifier489 = reader.ReadBool();
+								this.CompletedNow = reader.ReadBool();
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(2 /* CompletedNow */, "CompletedNow");
 							}
@@ -835,13 +835,13 @@ namespace PlayerIOClient.Internal {
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int size = 0;
-				if (identifier488 != null) {
+				if (Achievement != null) {
 					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1 /* Achievement */);
-					size += global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(identifier488, sizeCacheId);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(Achievement, sizeCacheId);
 				}
-				if (identifier489 != false) {
+				if (CompletedNow != false) {
 					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2 /* CompletedNow */);
-					size += global::PlayerIOClient.Internal.SizeCalculator.GetBoolSize(identifier489);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetBoolSize(CompletedNow);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
@@ -853,7 +853,7 @@ namespace PlayerIOClient.Internal {
 		/// This caller sets progress to an absolute value. AchievementId and Progress are copied
 		/// into the request when the call is made.
 		/// </summary>
-		public abstract class identifier490<T> {
+		public abstract class AchievementsProgressSetCaller<T> {
 			
 			public global::PlayerIOClient.Internal.PlayerIOChannel Channel;
 			
@@ -866,10 +866,10 @@ namespace PlayerIOClient.Internal {
 			public int Progress;
 			
 			public T Call() {
-				return Convert(Channel.Call<global::PlayerIOClient.Internal.PlayerIOChannel.identifier484, global::PlayerIOClient.Internal.PlayerIOChannel.identifier487, global::PlayerIOClient.PlayerIOError>(277, new global::PlayerIOClient.Internal.PlayerIOChannel.identifier484 {
+				return Convert(Channel.Call<global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsProgressSetInput, global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsProgressSetOutput, global::PlayerIOClient.PlayerIOError>(277, new global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsProgressSetInput {
 					
-					identifier485 = AchievementId,
-					identifier486 = Progress
+					AchievementId = AchievementId,
+					Progress = Progress
 					
 				}));
 			}
@@ -878,10 +878,10 @@ namespace PlayerIOClient.Internal {
 				if (!inUse) {
 					inUse = true;
 					this.onSuccess = onSuccess;
-					Channel.Call<global::PlayerIOClient.Internal.PlayerIOChannel.identifier484, global::PlayerIOClient.Internal.PlayerIOChannel.identifier487, global::PlayerIOClient.PlayerIOError>(277, new global::PlayerIOClient.Internal.PlayerIOChannel.identifier484 {
+					Channel.Call<global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsProgressSetInput, global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsProgressSetOutput, global::PlayerIOClient.PlayerIOError>(277, new global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsProgressSetInput {
 						
-						identifier485 = AchievementId,
-						identifier486 = Progress
+						AchievementId = AchievementId,
+						Progress = Progress
 						
 					}, success, onError);
 				} else {
@@ -889,44 +889,44 @@ namespace PlayerIOClient.Internal {
 				}
 			}
 			
-			private void success(global::PlayerIOClient.Internal.PlayerIOChannel.identifier487 output) {
+			private void success(global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsProgressSetOutput output) {
 				T converted = Convert(output);
 				if (onSuccess != null) {
 					onSuccess(converted);
 				}
 			}
 			
-			public abstract T Convert(global::PlayerIOClient.Internal.PlayerIOChannel.identifier487 output);
+			public abstract T Convert(global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsProgressSetOutput output);
 		}
 		
 		/// <summary>
 		/// This request carries an achievement id and a signed change to add to its progress. A
 		/// delta of 0 is not sent.
 		/// </summary>
-		public class identifier491: global::PlayerIOClient.Internal.IMessage {
+		public class AchievementsProgressAddInput: global::PlayerIOClient.Internal.IMessage {
 			
 			private string achievementId;
-			public string identifier492 {
+			public string AchievementId {
 				get { return this.achievementId; }
 				set { this.achievementId = value; }
 			}
 			
 			private int progressDelta;
-			public int identifier493 {
+			public int ProgressDelta {
 				get { return this.progressDelta; }
 				set { this.progressDelta = value; }
 			}
 			
 			public void Serialize(global::PlayerIOClient.Internal.ProtobufWriter writer, object sizeCacheId) {
-				if (identifier492 != null) {
+				if (AchievementId != null) {
 					writer.WriteTag(1 /* AchievementId */, global::PlayerIOClient.Internal.WireType.LengthDelimited);
-					writer.WriteString(identifier492);
+					writer.WriteString(AchievementId);
 				}
-				if (identifier493 != 0) {
+				if (ProgressDelta != 0) {
 					writer.WriteTag(2 /* ProgressDelta */, global::PlayerIOClient.Internal.WireType.Varint);
 					// A negative delta is a plain int32 varint of 10 bytes. For example, -1 costs
 					// 1 byte of tag plus 10 bytes of value.
-					writer.WriteInt32(identifier493);
+					writer.WriteInt32(ProgressDelta);
 				}
 			}
 			
@@ -938,14 +938,14 @@ namespace PlayerIOClient.Internal {
 					switch (fieldNumber) {
 						case 1:
 							if (fieldWireType == global::PlayerIOClient.Internal.WireType.LengthDelimited) {
-								this.identifier492 = reader.ReadString();
+								this.AchievementId = reader.ReadString();
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1 /* AchievementId */, "AchievementId");
 							}
 							break;
 						case 2:
 							if (fieldWireType == global::PlayerIOClient.Internal.WireType.Varint) {
-								this.identifier493 = reader.ReadInt32();
+								this.ProgressDelta = reader.ReadInt32();
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(2 /* ProgressDelta */, "ProgressDelta");
 							}
@@ -964,13 +964,13 @@ namespace PlayerIOClient.Internal {
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int size = 0;
-				if (identifier492 != null) {
+				if (AchievementId != null) {
 					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1 /* AchievementId */);
-					size += global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier492);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(AchievementId);
 				}
-				if (identifier493 != 0) {
+				if (ProgressDelta != 0) {
 					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2 /* ProgressDelta */);
-					size += global::PlayerIOClient.Internal.SizeCalculator.GetInt32Size(identifier493);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetInt32Size(ProgressDelta);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
@@ -982,28 +982,28 @@ namespace PlayerIOClient.Internal {
 		/// This response has the same shape as the set-progress response, but it is a distinct type
 		/// bound to the add-progress call.
 		/// </summary>
-		public class identifier494: global::PlayerIOClient.Internal.IMessage {
+		public class AchievementsProgressAddOutput: global::PlayerIOClient.Internal.IMessage {
 			
-			private global::PlayerIOClient.Internal.PlayerIOChannel.identifier467 achievement;
-			public global::PlayerIOClient.Internal.PlayerIOChannel.identifier467 identifier495 {
+			private global::PlayerIOClient.Internal.PlayerIOChannel.Achievement achievement;
+			public global::PlayerIOClient.Internal.PlayerIOChannel.Achievement Achievement {
 				get { return this.achievement; }
 				set { this.achievement = value; }
 			}
 			
 			private bool completedNow;
-			public bool identifier496 {
+			public bool CompletedNow {
 				get { return this.completedNow; }
 				set { this.completedNow = value; }
 			}
 			
 			public void Serialize(global::PlayerIOClient.Internal.ProtobufWriter writer, object sizeCacheId) {
-				if (identifier495 != null) {
+				if (Achievement != null) {
 					writer.WriteTag(1 /* Achievement */, global::PlayerIOClient.Internal.WireType.LengthDelimited);
-					writer.WriteMessage(identifier495, sizeCacheId);
+					writer.WriteMessage(Achievement, sizeCacheId);
 				}
-				if (identifier496 != false) {
+				if (CompletedNow != false) {
 					writer.WriteTag(2 /* CompletedNow */, global::PlayerIOClient.Internal.WireType.Varint);
-					writer.WriteBool(identifier496);
+					writer.WriteBool(CompletedNow);
 				}
 			}
 			
@@ -1015,14 +1015,14 @@ namespace PlayerIOClient.Internal {
 					switch (fieldNumber) {
 						case 1:
 							if (fieldWireType == global::PlayerIOClient.Internal.WireType.LengthDelimited) {
-								this.identifier495 = reader.ReadMessage<global::PlayerIOClient.Internal.PlayerIOChannel.identifier467>(new global::PlayerIOClient.Internal.PlayerIOChannel.identifier467());
+								this.Achievement = reader.ReadMessage<global::PlayerIOClient.Internal.PlayerIOChannel.Achievement>(new global::PlayerIOClient.Internal.PlayerIOChannel.Achievement());
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(1 /* Achievement */, "Achievement");
 							}
 							break;
 						case 2:
 							if (fieldWireType == global::PlayerIOClient.Internal.WireType.Varint) {
-								this.identifier496 = reader.ReadBool();
+								this.CompletedNow = reader.ReadBool();
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtocolException.InvalidWireTypeException(2 /* CompletedNow */, "CompletedNow");
 							}
@@ -1041,13 +1041,13 @@ namespace PlayerIOClient.Internal {
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int size = 0;
-				if (identifier495 != null) {
+				if (Achievement != null) {
 					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1 /* Achievement */);
-					size += global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(identifier495, sizeCacheId);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(Achievement, sizeCacheId);
 				}
-				if (identifier496 != false) {
+				if (CompletedNow != false) {
 					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2 /* CompletedNow */);
-					size += global::PlayerIOClient.Internal.SizeCalculator.GetBoolSize(identifier496);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetBoolSize(CompletedNow);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
@@ -1059,7 +1059,7 @@ namespace PlayerIOClient.Internal {
 		/// This caller adds ProgressDelta to an achievement's progress. It has the same
 		/// one-async-call-per-instance rule as the other callers.
 		/// </summary>
-		public abstract class identifier497<T> {
+		public abstract class AchievementsProgressAddCaller<T> {
 			
 			public global::PlayerIOClient.Internal.PlayerIOChannel Channel;
 			
@@ -1072,10 +1072,10 @@ namespace PlayerIOClient.Internal {
 			public int ProgressDelta;
 			
 			public T Call() {
-				return Convert(Channel.Call<global::PlayerIOClient.Internal.PlayerIOChannel.identifier491, global::PlayerIOClient.Internal.PlayerIOChannel.identifier494, global::PlayerIOClient.PlayerIOError>(280, new global::PlayerIOClient.Internal.PlayerIOChannel.identifier491 {
+				return Convert(Channel.Call<global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsProgressAddInput, global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsProgressAddOutput, global::PlayerIOClient.PlayerIOError>(280, new global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsProgressAddInput {
 					
-					identifier492 = AchievementId,
-					identifier493 = ProgressDelta
+					AchievementId = AchievementId,
+					ProgressDelta = ProgressDelta
 					
 				}));
 			}
@@ -1084,10 +1084,10 @@ namespace PlayerIOClient.Internal {
 				if (!inUse) {
 					inUse = true;
 					this.onSuccess = onSuccess;
-					Channel.Call<global::PlayerIOClient.Internal.PlayerIOChannel.identifier491, global::PlayerIOClient.Internal.PlayerIOChannel.identifier494, global::PlayerIOClient.PlayerIOError>(280, new global::PlayerIOClient.Internal.PlayerIOChannel.identifier491 {
+					Channel.Call<global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsProgressAddInput, global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsProgressAddOutput, global::PlayerIOClient.PlayerIOError>(280, new global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsProgressAddInput {
 						
-						identifier492 = AchievementId,
-						identifier493 = ProgressDelta
+						AchievementId = AchievementId,
+						ProgressDelta = ProgressDelta
 						
 					}, success, onError);
 				} else {
@@ -1095,14 +1095,14 @@ namespace PlayerIOClient.Internal {
 				}
 			}
 			
-			private void success(global::PlayerIOClient.Internal.PlayerIOChannel.identifier494 output) {
+			private void success(global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsProgressAddOutput output) {
 				T converted = Convert(output);
 				if (onSuccess != null) {
 					onSuccess(converted);
 				}
 			}
 			
-			public abstract T Convert(global::PlayerIOClient.Internal.PlayerIOChannel.identifier494 output);
+			public abstract T Convert(global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsProgressAddOutput output);
 		}
 	}
 }

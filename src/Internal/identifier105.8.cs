@@ -8,14 +8,14 @@ namespace PlayerIOClient.Internal {
 		/// Request that reports a progress value for one achievement. Fields left at their defaults
 		/// (null id, zero progress) are not written at all.
 		/// </summary>
-		public class identifier498 : IMessage {
+		public class AchievementsProgressMaxInput : IMessage {
 			private string achievementId;
 			private int progress;
-			public string identifier499 {
+			public string AchievementId {
 				get { return achievementId; }
 				set { achievementId = value; }
 			}
-			public int identifier500 {
+			public int Progress {
 				get { return progress; }
 				set { progress = value; }
 			}
@@ -26,15 +26,15 @@ namespace PlayerIOClient.Internal {
 			/// message disagrees with its bytes.
 			/// </summary>
 			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
-				if (identifier499 != null) {
+				if (AchievementId != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteString(identifier499);
+					writer.WriteString(AchievementId);
 				}
 				// Zero is the default and is left off the wire, so a reader sees progress 0
 				// whether it was sent as 0 or not sent at all.
-				if (identifier500 != 0) {
+				if (Progress != 0) {
 					writer.WriteTag(2, WireType.Varint);
-					writer.WriteInt32(identifier500);
+					writer.WriteInt32(Progress);
 				}
 			}
 
@@ -55,13 +55,13 @@ namespace PlayerIOClient.Internal {
 							// A known field number with the wrong wire type is treated as corrupt
 							// input and throws, instead of being skipped.
 							if (wireType == WireType.LengthDelimited)
-								identifier499 = reader.ReadString();
+								AchievementId = reader.ReadString();
 							else
 								throw new ProtocolException.InvalidWireTypeException(1, "AchievementId");
 							break;
 						case 2:
 							if (wireType == WireType.Varint)
-								identifier500 = reader.ReadInt32();
+								Progress = reader.ReadInt32();
 							else
 								throw new ProtocolException.InvalidWireTypeException(2, "Progress");
 							break;
@@ -79,11 +79,11 @@ namespace PlayerIOClient.Internal {
 				// initial cached size of 0 without measuring.
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 				int totalSize = 0;
-				if (identifier499 != null) {
-					totalSize += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier499);
+				if (AchievementId != null) {
+					totalSize += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(AchievementId);
 				}
-				if (identifier500 != 0) {
-					totalSize += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(identifier500);
+				if (Progress != 0) {
+					totalSize += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(Progress);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = totalSize;
@@ -98,28 +98,28 @@ namespace PlayerIOClient.Internal {
 		/// Response to the progress request: the achievement as the server now holds it, and
 		/// whether this call completed it.
 		/// </summary>
-		public class identifier501 : IMessage {
-			private PlayerIOChannel.identifier467 achievement;
+		public class AchievementsProgressMaxOutput : IMessage {
+			private PlayerIOChannel.Achievement achievement;
 			private bool completedNow;
-			public PlayerIOChannel.identifier467 identifier502 {
+			public PlayerIOChannel.Achievement Achievement {
 				get { return achievement; }
 				set { achievement = value; }
 			}
-			public bool identifier503 {
+			public bool CompletedNow {
 				get { return completedNow; }
 				set { completedNow = value; }
 			}
 
 			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
-				if (identifier502 != null) {
+				if (Achievement != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
 					// The nested message is written with the same sizeCacheId, so its length
 					// prefix comes from the size cached during CalculateSize for that id.
-					writer.WriteMessage(identifier502, sizeCacheId);
+					writer.WriteMessage(Achievement, sizeCacheId);
 				}
-				if (identifier503 != false) {
+				if (CompletedNow != false) {
 					writer.WriteTag(2, WireType.Varint);
-					writer.WriteBool(identifier503);
+					writer.WriteBool(CompletedNow);
 				}
 			}
 
@@ -134,13 +134,13 @@ namespace PlayerIOClient.Internal {
 							break;
 						case 1:
 							if (wireType == WireType.LengthDelimited)
-								identifier502 = reader.ReadMessage(new PlayerIOChannel.identifier467());
+								Achievement = reader.ReadMessage(new PlayerIOChannel.Achievement());
 							else
 								throw new ProtocolException.InvalidWireTypeException(1, "Achievement");
 							break;
 						case 2:
 							if (wireType == WireType.Varint)
-								identifier503 = reader.ReadBool();
+								CompletedNow = reader.ReadBool();
 							else
 								throw new ProtocolException.InvalidWireTypeException(2, "CompletedNow");
 							break;
@@ -151,13 +151,13 @@ namespace PlayerIOClient.Internal {
 			public int CalculateSize(object sizeCacheId) {
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 				int totalSize = 0;
-				if (identifier502 != null) {
+				if (Achievement != null) {
 					// The nested size is computed under the same cache id that Serialize will
 					// later pass to WriteMessage.
-					totalSize += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(identifier502, sizeCacheId);
+					totalSize += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(Achievement, sizeCacheId);
 				}
-				if (identifier503 != false) {
-					totalSize += SizeCalculator.GetTagSize(2) + SizeCalculator.GetBoolSize(identifier503);
+				if (CompletedNow != false) {
+					totalSize += SizeCalculator.GetTagSize(2) + SizeCalculator.GetBoolSize(CompletedNow);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = totalSize;
@@ -172,7 +172,7 @@ namespace PlayerIOClient.Internal {
 		/// Wraps one request/response round trip for the progress call. Subclasses decide what
 		/// value the caller gets back through Convert.
 		/// </summary>
-		public abstract class identifier504<T> {
+		public abstract class AchievementsProgressMaxCaller<T> {
 			public PlayerIOChannel Channel;
 			Callback<T> onSuccess;
 			public string AchievementId;
@@ -183,7 +183,7 @@ namespace PlayerIOClient.Internal {
 			/// </summary>
 			/// <param name="output">The output-message to convert</param>
 			/// <returns>The value returned by the call</returns>
-			public abstract T Convert(PlayerIOChannel.identifier501 output);
+			public abstract T Convert(PlayerIOChannel.AchievementsProgressMaxOutput output);
 
 			/// <summary>
 			/// Do a blocking call for the message.
@@ -194,15 +194,15 @@ namespace PlayerIOClient.Internal {
 				// The blocking and async paths must use the same method number and message types,
 				// or the two would reach different server calls.
 				return Convert(Channel.Call<
-					PlayerIOChannel.identifier498,
-					PlayerIOChannel.identifier501,
+					PlayerIOChannel.AchievementsProgressMaxInput,
+					PlayerIOChannel.AchievementsProgressMaxOutput,
 					PlayerIOError
 				  >(
 					283,
-					new PlayerIOChannel.identifier498()
+					new PlayerIOChannel.AchievementsProgressMaxInput()
 					{
-						identifier499 = AchievementId,
-						identifier500 = Progress
+						AchievementId = AchievementId,
+						Progress = Progress
 					}
 				));
 			}
@@ -229,15 +229,15 @@ namespace PlayerIOClient.Internal {
 					// The request copies AchievementId and Progress at call time, so changing them
 					// afterwards does not affect the call in flight.
 					Channel.Call<
-						PlayerIOChannel.identifier498,
-						PlayerIOChannel.identifier501,
+						PlayerIOChannel.AchievementsProgressMaxInput,
+						PlayerIOChannel.AchievementsProgressMaxOutput,
 						PlayerIOError
 					  >(
 						283,
-						new PlayerIOChannel.identifier498()
+						new PlayerIOChannel.AchievementsProgressMaxInput()
 						{
-							identifier499 = AchievementId,
-							identifier500 = Progress
+							AchievementId = AchievementId,
+							Progress = Progress
 						},
 						success,
 						onError
@@ -251,7 +251,7 @@ namespace PlayerIOClient.Internal {
 			/// <summary>
 			/// Internal function handling output message and parsing it for async calls
 			/// </summary>
-			private void success(PlayerIOChannel.identifier501 output) {
+			private void success(PlayerIOChannel.AchievementsProgressMaxOutput output) {
 				// Convert runs even when no success callback was given, so any work it does still
 				// happens.
 				T result = Convert(output);
@@ -264,17 +264,17 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Request naming one achievement to complete. A null id sends an empty message.
 		/// </summary>
-		public class identifier505 : IMessage {
+		public class AchievementsProgressCompleteInput : IMessage {
 			private string achievementId;
-			public string identifier506 {
+			public string AchievementId {
 				get { return achievementId; }
 				set { achievementId = value; }
 			}
 
 			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
-				if (identifier506 != null) {
+				if (AchievementId != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteString(identifier506);
+					writer.WriteString(AchievementId);
 				}
 			}
 
@@ -289,7 +289,7 @@ namespace PlayerIOClient.Internal {
 							break;
 						case 1:
 							if (wireType == WireType.LengthDelimited)
-								identifier506 = reader.ReadString();
+								AchievementId = reader.ReadString();
 							else
 								throw new ProtocolException.InvalidWireTypeException(1, "AchievementId");
 							break;
@@ -300,8 +300,8 @@ namespace PlayerIOClient.Internal {
 			public int CalculateSize(object sizeCacheId) {
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 				int totalSize = 0;
-				if (identifier506 != null) {
-					totalSize += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier506);
+				if (AchievementId != null) {
+					totalSize += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(AchievementId);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = totalSize;
@@ -316,26 +316,26 @@ namespace PlayerIOClient.Internal {
 		/// Response to the complete call. It has the same shape and field numbers as the progress
 		/// response, but a separate type so each call can have its own converter.
 		/// </summary>
-		public class identifier507 : IMessage {
-			private PlayerIOChannel.identifier467 achievement;
+		public class AchievementsProgressCompleteOutput : IMessage {
+			private PlayerIOChannel.Achievement achievement;
 			private bool completedNow;
-			public PlayerIOChannel.identifier467 identifier508 {
+			public PlayerIOChannel.Achievement Achievement {
 				get { return achievement; }
 				set { achievement = value; }
 			}
-			public bool identifier509 {
+			public bool CompletedNow {
 				get { return completedNow; }
 				set { completedNow = value; }
 			}
 
 			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
-				if (identifier508 != null) {
+				if (Achievement != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteMessage(identifier508, sizeCacheId);
+					writer.WriteMessage(Achievement, sizeCacheId);
 				}
-				if (identifier509 != false) {
+				if (CompletedNow != false) {
 					writer.WriteTag(2, WireType.Varint);
-					writer.WriteBool(identifier509);
+					writer.WriteBool(CompletedNow);
 				}
 			}
 
@@ -350,13 +350,13 @@ namespace PlayerIOClient.Internal {
 							break;
 						case 1:
 							if (wireType == WireType.LengthDelimited)
-								identifier508 = reader.ReadMessage(new PlayerIOChannel.identifier467());
+								Achievement = reader.ReadMessage(new PlayerIOChannel.Achievement());
 							else
 								throw new ProtocolException.InvalidWireTypeException(1, "Achievement");
 							break;
 						case 2:
 							if (wireType == WireType.Varint)
-								identifier509 = reader.ReadBool();
+								CompletedNow = reader.ReadBool();
 							else
 								throw new ProtocolException.InvalidWireTypeException(2, "CompletedNow");
 							break;
@@ -367,11 +367,11 @@ namespace PlayerIOClient.Internal {
 			public int CalculateSize(object sizeCacheId) {
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 				int totalSize = 0;
-				if (identifier508 != null) {
-					totalSize += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(identifier508, sizeCacheId);
+				if (Achievement != null) {
+					totalSize += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(Achievement, sizeCacheId);
 				}
-				if (identifier509 != false) {
-					totalSize += SizeCalculator.GetTagSize(2) + SizeCalculator.GetBoolSize(identifier509);
+				if (CompletedNow != false) {
+					totalSize += SizeCalculator.GetTagSize(2) + SizeCalculator.GetBoolSize(CompletedNow);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = totalSize;
@@ -385,7 +385,7 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Round-trip wrapper for the complete call. Only AchievementId is sent.
 		/// </summary>
-		public abstract class identifier510<T> {
+		public abstract class AchievementsProgressCompleteCaller<T> {
 			public PlayerIOChannel Channel;
 			Callback<T> onSuccess;
 			public string AchievementId;
@@ -395,7 +395,7 @@ namespace PlayerIOClient.Internal {
 			/// </summary>
 			/// <param name="output">The output-message to convert</param>
 			/// <returns>The value returned by the call</returns>
-			public abstract T Convert(PlayerIOChannel.identifier507 output);
+			public abstract T Convert(PlayerIOChannel.AchievementsProgressCompleteOutput output);
 
 			/// <summary>
 			/// Do a blocking call for the message.
@@ -405,14 +405,14 @@ namespace PlayerIOClient.Internal {
 			public T Call() {
 				// The method number here must match the one used in CallAsync below.
 				return Convert(Channel.Call<
-					PlayerIOChannel.identifier505,
-					PlayerIOChannel.identifier507,
+					PlayerIOChannel.AchievementsProgressCompleteInput,
+					PlayerIOChannel.AchievementsProgressCompleteOutput,
 					PlayerIOError
 				  >(
 					286,
-					new PlayerIOChannel.identifier505()
+					new PlayerIOChannel.AchievementsProgressCompleteInput()
 					{
-						identifier506 = AchievementId
+						AchievementId = AchievementId
 					}
 				));
 			}
@@ -431,14 +431,14 @@ namespace PlayerIOClient.Internal {
 
 					this.onSuccess = onSuccess;
 					Channel.Call<
-						PlayerIOChannel.identifier505,
-						PlayerIOChannel.identifier507,
+						PlayerIOChannel.AchievementsProgressCompleteInput,
+						PlayerIOChannel.AchievementsProgressCompleteOutput,
 						PlayerIOError
 					  >(
 						286,
-						new PlayerIOChannel.identifier505()
+						new PlayerIOChannel.AchievementsProgressCompleteInput()
 						{
-							identifier506 = AchievementId
+							AchievementId = AchievementId
 						},
 						success,
 						onError
@@ -451,7 +451,7 @@ namespace PlayerIOClient.Internal {
 			/// <summary>
 			/// Internal function handling output message and parsing it for async calls
 			/// </summary>
-			private void success(PlayerIOChannel.identifier507 output) {
+			private void success(PlayerIOChannel.AchievementsProgressCompleteOutput output) {
 				T result = Convert(output);
 				if (onSuccess != null) {
 					onSuccess(result);
@@ -463,7 +463,7 @@ namespace PlayerIOClient.Internal {
 		/// Empty request. It writes no bytes and its size is always 0, but Deserialize still skips
 		/// any fields a peer sends.
 		/// </summary>
-		public class identifier511 : IMessage {
+		public class PlayerInsightRefreshInput : IMessage {
 
 			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
 			}
@@ -497,17 +497,17 @@ namespace PlayerIOClient.Internal {
 		/// Response holding the state message. A null state is left off the wire and reads back as
 		/// null.
 		/// </summary>
-		public class identifier512 : IMessage {
+		public class PlayerInsightRefreshOutput : IMessage {
 			private PlayerIOChannel.PlayerInsightState state;
-			public PlayerIOChannel.PlayerInsightState identifier513 {
+			public PlayerIOChannel.PlayerInsightState State {
 				get { return state; }
 				set { state = value; }
 			}
 
 			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
-				if (identifier513 != null) {
+				if (State != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteMessage(identifier513, sizeCacheId);
+					writer.WriteMessage(State, sizeCacheId);
 				}
 			}
 
@@ -522,7 +522,7 @@ namespace PlayerIOClient.Internal {
 							break;
 						case 1:
 							if (wireType == WireType.LengthDelimited)
-								identifier513 = reader.ReadMessage(new PlayerIOChannel.PlayerInsightState());
+								State = reader.ReadMessage(new PlayerIOChannel.PlayerInsightState());
 							else
 								throw new ProtocolException.InvalidWireTypeException(1, "State");
 							break;
@@ -533,8 +533,8 @@ namespace PlayerIOClient.Internal {
 			public int CalculateSize(object sizeCacheId) {
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 				int totalSize = 0;
-				if (identifier513 != null) {
-					totalSize += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(identifier513, sizeCacheId);
+				if (State != null) {
+					totalSize += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(State, sizeCacheId);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = totalSize;
@@ -548,7 +548,7 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Round-trip wrapper for the call that takes no arguments and returns the state message.
 		/// </summary>
-		public abstract class identifier514<T> {
+		public abstract class PlayerInsightRefreshCaller<T> {
 			public PlayerIOChannel Channel;
 			Callback<T> onSuccess;
 
@@ -557,7 +557,7 @@ namespace PlayerIOClient.Internal {
 			/// </summary>
 			/// <param name="output">The output-message to convert</param>
 			/// <returns>The value returned by the call</returns>
-			public abstract T Convert(PlayerIOChannel.identifier512 output);
+			public abstract T Convert(PlayerIOChannel.PlayerInsightRefreshOutput output);
 
 			/// <summary>
 			/// Do a blocking call for the message.
@@ -566,12 +566,12 @@ namespace PlayerIOClient.Internal {
 			/// <exception cref="PlayerIOError">PlayerIOError if an error occures during the call</exception>
 			public T Call() {
 				return Convert(Channel.Call<
-					PlayerIOChannel.identifier511,
-					PlayerIOChannel.identifier512,
+					PlayerIOChannel.PlayerInsightRefreshInput,
+					PlayerIOChannel.PlayerInsightRefreshOutput,
 					PlayerIOError
 				  >(
 					301,
-					new PlayerIOChannel.identifier511()
+					new PlayerIOChannel.PlayerInsightRefreshInput()
 				));
 			}
 
@@ -589,12 +589,12 @@ namespace PlayerIOClient.Internal {
 
 					this.onSuccess = onSuccess;
 					Channel.Call<
-						PlayerIOChannel.identifier511,
-						PlayerIOChannel.identifier512,
+						PlayerIOChannel.PlayerInsightRefreshInput,
+						PlayerIOChannel.PlayerInsightRefreshOutput,
 						PlayerIOError
 					  >(
 						301,
-						new PlayerIOChannel.identifier511(),
+						new PlayerIOChannel.PlayerInsightRefreshInput(),
 						success,
 						onError
 					);
@@ -606,7 +606,7 @@ namespace PlayerIOClient.Internal {
 			/// <summary>
 			/// Internal function handling output message and parsing it for async calls
 			/// </summary>
-			private void success(PlayerIOChannel.identifier512 output) {
+			private void success(PlayerIOChannel.PlayerInsightRefreshOutput output) {
 				T result = Convert(output);
 				if (onSuccess != null) {
 					onSuccess(result);
@@ -617,9 +617,9 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Request carrying a list of segment strings as a repeated field 1, one tag per element.
 		/// </summary>
-		public class identifier515 : IMessage {
+		public class PlayerInsightSetSegmentsInput : IMessage {
 			private System.Collections.Generic.List<string> segments;
-			public System.Collections.Generic.List<string> identifier516 {
+			public System.Collections.Generic.List<string> Segments {
 				get { return segments; }
 				set { segments = value; }
 			}
@@ -627,8 +627,8 @@ namespace PlayerIOClient.Internal {
 			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
 				// A null or empty list writes nothing, so the receiver cannot tell empty from
 				// absent.
-				if (identifier516 != null && identifier516.Count > 0) {
-					foreach (string elem in identifier516) {
+				if (Segments != null && Segments.Count > 0) {
+					foreach (string elem in Segments) {
 						// Null elements are dropped. CalculateSize skips them the same way; the
 						// two loops must stay in step or the length prefix will be wrong.
 						if (elem != null) {
@@ -652,12 +652,12 @@ namespace PlayerIOClient.Internal {
 							if (wireType == WireType.LengthDelimited) {
 								// The list is created lazily on the first element, so a message
 								// with no segments leaves it null rather than empty.
-								if (identifier516 == null) {
-									identifier516 = new System.Collections.Generic.List<string>();
+								if (Segments == null) {
+									Segments = new System.Collections.Generic.List<string>();
 								}
 								// Elements are appended to any list already present. Deserializing
 								// into a reused instance keeps the old entries.
-								identifier516.Add(reader.ReadString());
+								Segments.Add(reader.ReadString());
 							} else
 								throw new ProtocolException.InvalidWireTypeException(1, "Segments");
 							break;
@@ -668,8 +668,8 @@ namespace PlayerIOClient.Internal {
 			public int CalculateSize(object sizeCacheId) {
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 				int totalSize = 0;
-				if (identifier516 != null && identifier516.Count > 0) {
-					foreach (string elem in identifier516) {
+				if (Segments != null && Segments.Count > 0) {
+					foreach (string elem in Segments) {
 						if (elem != null) {
 							totalSize += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(elem);
 						}
@@ -687,17 +687,17 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Response to the segment update, carrying the resulting state.
 		/// </summary>
-		public class identifier517 : IMessage {
+		public class PlayerInsightSetSegmentsOutput : IMessage {
 			private PlayerIOChannel.PlayerInsightState state;
-			public PlayerIOChannel.PlayerInsightState identifier518 {
+			public PlayerIOChannel.PlayerInsightState State {
 				get { return state; }
 				set { state = value; }
 			}
 
 			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
-				if (identifier518 != null) {
+				if (State != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteMessage(identifier518, sizeCacheId);
+					writer.WriteMessage(State, sizeCacheId);
 				}
 			}
 
@@ -712,7 +712,7 @@ namespace PlayerIOClient.Internal {
 							break;
 						case 1:
 							if (wireType == WireType.LengthDelimited)
-								identifier518 = reader.ReadMessage(new PlayerIOChannel.PlayerInsightState());
+								State = reader.ReadMessage(new PlayerIOChannel.PlayerInsightState());
 							else
 								throw new ProtocolException.InvalidWireTypeException(1, "State");
 							break;
@@ -723,8 +723,8 @@ namespace PlayerIOClient.Internal {
 			public int CalculateSize(object sizeCacheId) {
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 				int totalSize = 0;
-				if (identifier518 != null) {
-					totalSize += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(identifier518, sizeCacheId);
+				if (State != null) {
+					totalSize += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(State, sizeCacheId);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = totalSize;
@@ -739,7 +739,7 @@ namespace PlayerIOClient.Internal {
 		/// Round-trip wrapper for the segment update. The Segments list is handed to the request by
 		/// reference, not copied.
 		/// </summary>
-		public abstract class identifier519<T> {
+		public abstract class PlayerInsightSetSegmentsCaller<T> {
 			public PlayerIOChannel Channel;
 			Callback<T> onSuccess;
 			public System.Collections.Generic.List<string> Segments;
@@ -749,7 +749,7 @@ namespace PlayerIOClient.Internal {
 			/// </summary>
 			/// <param name="output">The output-message to convert</param>
 			/// <returns>The value returned by the call</returns>
-			public abstract T Convert(PlayerIOChannel.identifier517 output);
+			public abstract T Convert(PlayerIOChannel.PlayerInsightSetSegmentsOutput output);
 
 			/// <summary>
 			/// Do a blocking call for the message.
@@ -758,14 +758,14 @@ namespace PlayerIOClient.Internal {
 			/// <exception cref="PlayerIOError">PlayerIOError if an error occures during the call</exception>
 			public T Call() {
 				return Convert(Channel.Call<
-					PlayerIOChannel.identifier515,
-					PlayerIOChannel.identifier517,
+					PlayerIOChannel.PlayerInsightSetSegmentsInput,
+					PlayerIOChannel.PlayerInsightSetSegmentsOutput,
 					PlayerIOError
 				  >(
 					304,
-					new PlayerIOChannel.identifier515()
+					new PlayerIOChannel.PlayerInsightSetSegmentsInput()
 					{
-						identifier516 = Segments
+						Segments = Segments
 					}
 				));
 			}
@@ -784,14 +784,14 @@ namespace PlayerIOClient.Internal {
 
 					this.onSuccess = onSuccess;
 					Channel.Call<
-						PlayerIOChannel.identifier515,
-						PlayerIOChannel.identifier517,
+						PlayerIOChannel.PlayerInsightSetSegmentsInput,
+						PlayerIOChannel.PlayerInsightSetSegmentsOutput,
 						PlayerIOError
 					  >(
 						304,
-						new PlayerIOChannel.identifier515()
+						new PlayerIOChannel.PlayerInsightSetSegmentsInput()
 						{
-							identifier516 = Segments
+							Segments = Segments
 						},
 						success,
 						onError
@@ -804,7 +804,7 @@ namespace PlayerIOClient.Internal {
 			/// <summary>
 			/// Internal function handling output message and parsing it for async calls
 			/// </summary>
-			private void success(PlayerIOChannel.identifier517 output) {
+			private void success(PlayerIOChannel.PlayerInsightSetSegmentsOutput output) {
 				T result = Convert(output);
 				if (onSuccess != null) {
 					onSuccess(result);
@@ -816,26 +816,26 @@ namespace PlayerIOClient.Internal {
 		/// Request naming the inviting user and the invitation channel. Either string may be null,
 		/// and a null one is left off the wire.
 		/// </summary>
-		public class identifier520 : IMessage {
+		public class PlayerInsightTrackInvitedByInput : IMessage {
 			private string invitingUserId;
 			private string invitationChannel;
-			public string identifier521 {
+			public string InvitingUserId {
 				get { return invitingUserId; }
 				set { invitingUserId = value; }
 			}
-			public string identifier522 {
+			public string InvitationChannel {
 				get { return invitationChannel; }
 				set { invitationChannel = value; }
 			}
 
 			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
-				if (identifier521 != null) {
+				if (InvitingUserId != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteString(identifier521);
+					writer.WriteString(InvitingUserId);
 				}
-				if (identifier522 != null) {
+				if (InvitationChannel != null) {
 					writer.WriteTag(2, WireType.LengthDelimited);
-					writer.WriteString(identifier522);
+					writer.WriteString(InvitationChannel);
 				}
 			}
 
@@ -850,13 +850,13 @@ namespace PlayerIOClient.Internal {
 							break;
 						case 1:
 							if (wireType == WireType.LengthDelimited)
-								identifier521 = reader.ReadString();
+								InvitingUserId = reader.ReadString();
 							else
 								throw new ProtocolException.InvalidWireTypeException(1, "InvitingUserId");
 							break;
 						case 2:
 							if (wireType == WireType.LengthDelimited)
-								identifier522 = reader.ReadString();
+								InvitationChannel = reader.ReadString();
 							else
 								throw new ProtocolException.InvalidWireTypeException(2, "InvitationChannel");
 							break;
@@ -867,11 +867,11 @@ namespace PlayerIOClient.Internal {
 			public int CalculateSize(object sizeCacheId) {
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 				int totalSize = 0;
-				if (identifier521 != null) {
-					totalSize += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier521);
+				if (InvitingUserId != null) {
+					totalSize += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(InvitingUserId);
 				}
-				if (identifier522 != null) {
-					totalSize += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier522);
+				if (InvitationChannel != null) {
+					totalSize += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(InvitationChannel);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = totalSize;
@@ -885,7 +885,7 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Empty response. Success carries no data, only that the call did not fail.
 		/// </summary>
-		public class identifier523 : IMessage {
+		public class PlayerInsightTrackInvitedByOutput : IMessage {
 
 			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
 			}
@@ -919,7 +919,7 @@ namespace PlayerIOClient.Internal {
 		/// Round-trip wrapper for accepting an invitation. It returns no value, so there is no
 		/// Convert step and it is not generic.
 		/// </summary>
-		public class identifier524 {
+		public class PlayerInsightTrackInvitedByCaller {
 			public PlayerIOChannel Channel;
 			Callback onSuccess;
 			public string InvitingUserId;
@@ -931,15 +931,15 @@ namespace PlayerIOClient.Internal {
 			/// <exception cref="PlayerIOError">PlayerIOError if an error occures during the call</exception>
 			public void Call() {
 				Channel.Call<
-					PlayerIOChannel.identifier520,
-					PlayerIOChannel.identifier523,
+					PlayerIOChannel.PlayerInsightTrackInvitedByInput,
+					PlayerIOChannel.PlayerInsightTrackInvitedByOutput,
 					PlayerIOError
 				  >(
 					307,
-					new PlayerIOChannel.identifier520()
+					new PlayerIOChannel.PlayerInsightTrackInvitedByInput()
 					{
-						identifier521 = InvitingUserId,
-						identifier522 = InvitationChannel
+						InvitingUserId = InvitingUserId,
+						InvitationChannel = InvitationChannel
 					}
 				);
 			}
@@ -958,15 +958,15 @@ namespace PlayerIOClient.Internal {
 
 					this.onSuccess = onSuccess;
 					Channel.Call<
-						PlayerIOChannel.identifier520,
-						PlayerIOChannel.identifier523,
+						PlayerIOChannel.PlayerInsightTrackInvitedByInput,
+						PlayerIOChannel.PlayerInsightTrackInvitedByOutput,
 						PlayerIOError
 					  >(
 						307,
-						new PlayerIOChannel.identifier520()
+						new PlayerIOChannel.PlayerInsightTrackInvitedByInput()
 						{
-							identifier521 = InvitingUserId,
-							identifier522 = InvitationChannel
+							InvitingUserId = InvitingUserId,
+							InvitationChannel = InvitationChannel
 						},
 						success,
 						onError
@@ -979,7 +979,7 @@ namespace PlayerIOClient.Internal {
 			/// <summary>
 			/// Internal function handling output message and parsing it for async calls
 			/// </summary>
-			private void success(PlayerIOChannel.identifier523 output) {
+			private void success(PlayerIOChannel.PlayerInsightTrackInvitedByOutput output) {
 				// The response message is ignored; a null callback makes success a no-op.
 				if (onSuccess != null) {
 					onSuccess();
@@ -990,16 +990,16 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Request carrying a batch of analytics events as a repeated message field 1.
 		/// </summary>
-		public class identifier525 : IMessage {
-			private System.Collections.Generic.List<PlayerIOChannel.identifier527> events;
-			public System.Collections.Generic.List<PlayerIOChannel.identifier527> identifier526 {
+		public class PlayerInsightTrackEventsInput : IMessage {
+			private System.Collections.Generic.List<PlayerIOChannel.PlayerInsightEvent> events;
+			public System.Collections.Generic.List<PlayerIOChannel.PlayerInsightEvent> Events {
 				get { return events; }
 				set { events = value; }
 			}
 
 			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
-				if (identifier526 != null && identifier526.Count > 0) {
-					foreach (PlayerIOChannel.identifier527 elem in identifier526) {
+				if (Events != null && Events.Count > 0) {
+					foreach (PlayerIOChannel.PlayerInsightEvent elem in Events) {
 						// Null events are skipped here and in CalculateSize alike, so the batch on
 						// the wire may be shorter than the list.
 						if (elem != null) {
@@ -1023,12 +1023,12 @@ namespace PlayerIOClient.Internal {
 							break;
 						case 1:
 							if (wireType == WireType.LengthDelimited) {
-								if (identifier526 == null) {
-									identifier526 = new System.Collections.Generic.List<PlayerIOChannel.identifier527>();
+								if (Events == null) {
+									Events = new System.Collections.Generic.List<PlayerIOChannel.PlayerInsightEvent>();
 								}
 								// A new event instance is read for each occurrence and appended,
 								// so the order on the wire is preserved in the list.
-								identifier526.Add(reader.ReadMessage(new PlayerIOChannel.identifier527()));
+								Events.Add(reader.ReadMessage(new PlayerIOChannel.PlayerInsightEvent()));
 							} else
 								throw new ProtocolException.InvalidWireTypeException(1, "Events");
 							break;
@@ -1039,8 +1039,8 @@ namespace PlayerIOClient.Internal {
 			public int CalculateSize(object sizeCacheId) {
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 				int totalSize = 0;
-				if (identifier526 != null && identifier526.Count > 0) {
-					foreach (PlayerIOChannel.identifier527 elem in identifier526) {
+				if (Events != null && Events.Count > 0) {
+					foreach (PlayerIOChannel.PlayerInsightEvent elem in Events) {
 						if (elem != null) {
 							totalSize += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(elem, sizeCacheId);
 						}
@@ -1059,26 +1059,26 @@ namespace PlayerIOClient.Internal {
 		/// One analytics event: a type string and an integer value. A zero value is not written and
 		/// reads back as 0.
 		/// </summary>
-		public class identifier527 : IMessage {
+		public class PlayerInsightEvent : IMessage {
 			private string eventType;
 			private int eventValue;
-			public string identifier528 {
+			public string EventType {
 				get { return eventType; }
 				set { eventType = value; }
 			}
-			public int identifier529 {
+			public int Value {
 				get { return eventValue; }
 				set { eventValue = value; }
 			}
 
 			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
-				if (identifier528 != null) {
+				if (EventType != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteString(identifier528);
+					writer.WriteString(EventType);
 				}
-				if (identifier529 != 0) {
+				if (Value != 0) {
 					writer.WriteTag(2, WireType.Varint);
-					writer.WriteInt32(identifier529);
+					writer.WriteInt32(Value);
 				}
 			}
 
@@ -1093,13 +1093,13 @@ namespace PlayerIOClient.Internal {
 							break;
 						case 1:
 							if (wireType == WireType.LengthDelimited)
-								identifier528 = reader.ReadString();
+								EventType = reader.ReadString();
 							else
 								throw new ProtocolException.InvalidWireTypeException(1, "EventType");
 							break;
 						case 2:
 							if (wireType == WireType.Varint)
-								identifier529 = reader.ReadInt32();
+								Value = reader.ReadInt32();
 							else
 								throw new ProtocolException.InvalidWireTypeException(2, "Value");
 							break;
@@ -1110,11 +1110,11 @@ namespace PlayerIOClient.Internal {
 			public int CalculateSize(object sizeCacheId) {
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 				int totalSize = 0;
-				if (identifier528 != null) {
-					totalSize += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier528);
+				if (EventType != null) {
+					totalSize += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(EventType);
 				}
-				if (identifier529 != 0) {
-					totalSize += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(identifier529);
+				if (Value != 0) {
+					totalSize += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(Value);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = totalSize;
@@ -1128,7 +1128,7 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Empty response for the event batch.
 		/// </summary>
-		public class identifier530 : IMessage {
+		public class PlayerInsightTrackEventsOutput : IMessage {
 
 			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
 			}
@@ -1162,10 +1162,10 @@ namespace PlayerIOClient.Internal {
 		/// Round-trip wrapper for sending events. The Events list is passed by reference, so
 		/// changing it before serialization changes what is sent.
 		/// </summary>
-		public class identifier531 {
+		public class PlayerInsightTrackEventsCaller {
 			public PlayerIOChannel Channel;
 			Callback onSuccess;
-			public System.Collections.Generic.List<PlayerIOChannel.identifier527> Events;
+			public System.Collections.Generic.List<PlayerIOChannel.PlayerInsightEvent> Events;
 
 			/// <summary>
 			///  Do a blocking call for the message.
@@ -1173,14 +1173,14 @@ namespace PlayerIOClient.Internal {
 			/// <exception cref="PlayerIOError">PlayerIOError if an error occures during the call</exception>
 			public void Call() {
 				Channel.Call<
-					PlayerIOChannel.identifier525,
-					PlayerIOChannel.identifier530,
+					PlayerIOChannel.PlayerInsightTrackEventsInput,
+					PlayerIOChannel.PlayerInsightTrackEventsOutput,
 					PlayerIOError
 				  >(
 					311,
-					new PlayerIOChannel.identifier525()
+					new PlayerIOChannel.PlayerInsightTrackEventsInput()
 					{
-						identifier526 = Events
+						Events = Events
 					}
 				);
 			}
@@ -1199,14 +1199,14 @@ namespace PlayerIOClient.Internal {
 
 					this.onSuccess = onSuccess;
 					Channel.Call<
-						PlayerIOChannel.identifier525,
-						PlayerIOChannel.identifier530,
+						PlayerIOChannel.PlayerInsightTrackEventsInput,
+						PlayerIOChannel.PlayerInsightTrackEventsOutput,
 						PlayerIOError
 					  >(
 						311,
-						new PlayerIOChannel.identifier525()
+						new PlayerIOChannel.PlayerInsightTrackEventsInput()
 						{
-							identifier526 = Events
+							Events = Events
 						},
 						success,
 						onError
@@ -1219,7 +1219,7 @@ namespace PlayerIOClient.Internal {
 			/// <summary>
 			/// Internal function handling output message and parsing it for async calls
 			/// </summary>
-			private void success(PlayerIOChannel.identifier530 output) {
+			private void success(PlayerIOChannel.PlayerInsightTrackEventsOutput output) {
 				if (onSuccess != null) {
 					onSuccess();
 				}
@@ -1230,28 +1230,28 @@ namespace PlayerIOClient.Internal {
 		/// A currency name with an integer amount. A zero amount is omitted on the wire and reads
 		/// back as 0.
 		/// </summary>
-		public class identifier532 : IMessage {
+		public class PlayerInsightTrackExternalPaymentInput : IMessage {
 			private string currency;
 			private int amount;
-			public string identifier533 {
+			public string Currency {
 				get { return currency; }
 				set { currency = value; }
 			}
-			public int identifier534 {
+			public int Amount {
 				get { return amount; }
 				set { amount = value; }
 			}
 
 			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
-				if (identifier533 != null) {
+				if (Currency != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteString(identifier533);
+					writer.WriteString(Currency);
 				}
 				// The amount is written as a varint, so a negative value always takes the full ten
 				// bytes; for example -1 costs ten bytes, while 5 costs one.
-				if (identifier534 != 0) {
+				if (Amount != 0) {
 					writer.WriteTag(2, WireType.Varint);
-					writer.WriteInt32(identifier534);
+					writer.WriteInt32(Amount);
 				}
 			}
 
@@ -1266,13 +1266,13 @@ namespace PlayerIOClient.Internal {
 							break;
 						case 1:
 							if (wireType == WireType.LengthDelimited)
-								identifier533 = reader.ReadString();
+								Currency = reader.ReadString();
 							else
 								throw new ProtocolException.InvalidWireTypeException(1, "Currency");
 							break;
 						case 2:
 							if (wireType == WireType.Varint)
-								identifier534 = reader.ReadInt32();
+								Amount = reader.ReadInt32();
 							else
 								throw new ProtocolException.InvalidWireTypeException(2, "Amount");
 							break;
@@ -1283,11 +1283,11 @@ namespace PlayerIOClient.Internal {
 			public int CalculateSize(object sizeCacheId) {
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 				int totalSize = 0;
-				if (identifier533 != null) {
-					totalSize += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier533);
+				if (Currency != null) {
+					totalSize += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Currency);
 				}
-				if (identifier534 != 0) {
-					totalSize += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(identifier534);
+				if (Amount != 0) {
+					totalSize += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(Amount);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = totalSize;

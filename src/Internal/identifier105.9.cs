@@ -8,7 +8,7 @@ namespace PlayerIOClient.Internal {
 		/// segments and client info; subclasses supply Convert to turn the raw reply into T. One
 		/// instance serves one async call only.
 		/// </summary>
-		public abstract class identifier639<T> {
+		public abstract class SteamConnectCaller<T> {
 			public PlayerIOChannel Channel;
 			private Callback<T> onSuccess;
 			public string GameId;
@@ -61,7 +61,7 @@ namespace PlayerIOClient.Internal {
 		/// Empty request message for method 424. It writes nothing, and when read it skips every
 		/// field, so unknown data sent to it is ignored and not an error.
 		/// </summary>
-		public class identifier640 : IMessage {
+		public class SimpleUserGetSecureLoginInfoInput : IMessage {
 			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
 			}
 			public void Deserialize(ProtobufReader reader) {
@@ -90,23 +90,23 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Reply to method 424: a public key as raw bytes (field 1) and a nonce string (field 2).
 		/// </summary>
-		public class identifier641 : IMessage {
+		public class SimpleUserGetSecureLoginInfoOutput : IMessage {
 			private byte[] publicKey;
-			public byte[] identifier642 { get {return publicKey;} set {publicKey = value;} }
+			public byte[] PublicKey { get {return publicKey;} set {publicKey = value;} }
 
 			private string nonce;
-			public string identifier643 { get {return nonce;} set {nonce = value;} }
+			public string Nonce { get {return nonce;} set {nonce = value;} }
 
 			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
 				// Null means the field is absent and nothing is written. An empty array is not
 				// null, so it is still sent as a tag plus a zero length.
-				if (identifier642 != null) {
+				if (PublicKey != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteBytes(identifier642);
+					writer.WriteBytes(PublicKey);
 				}
-				if (identifier643 != null) {
+				if (Nonce != null) {
 					writer.WriteTag(2, WireType.LengthDelimited);
-					writer.WriteString(identifier643);
+					writer.WriteString(Nonce);
 				}
 			}
 			public void Deserialize(ProtobufReader reader) {
@@ -117,7 +117,7 @@ namespace PlayerIOClient.Internal {
 					switch(fieldNumber) {
 						case 1:
 							if (wireType == WireType.LengthDelimited) {
-								identifier642 = reader.ReadBytes();
+								PublicKey = reader.ReadBytes();
 							} else {
 								// A known field number that arrives with the wrong wire type stops
 								// the read with an exception rather than being skipped; only
@@ -127,7 +127,7 @@ namespace PlayerIOClient.Internal {
 							break;
 						case 2:
 							if (wireType == WireType.LengthDelimited) {
-								identifier643 = reader.ReadString();
+								Nonce = reader.ReadString();
 							} else {
 								throw new ProtocolException.InvalidWireTypeException(2, "Nonce");
 							}
@@ -150,14 +150,14 @@ namespace PlayerIOClient.Internal {
 					return cachedSize;
 				}
 				int calc = 0;
-				if (identifier642 != null) {
+				if (PublicKey != null) {
 					// Each present field costs its tag size plus its encoded length. For example,
 					// a 32-byte key on field 1 is 1 tag byte, 1 length byte and 32 data bytes, 34
 					// in all.
-					calc += SizeCalculator.GetTagSize(1) + SizeCalculator.GetBytesSize(identifier642);
+					calc += SizeCalculator.GetTagSize(1) + SizeCalculator.GetBytesSize(PublicKey);
 				}
-				if (identifier643 != null) {
-					calc += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier643);
+				if (Nonce != null) {
+					calc += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Nonce);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = calc;
@@ -168,14 +168,14 @@ namespace PlayerIOClient.Internal {
 		/// Caller for method 424, which sends an empty request and gets back the key and nonce
 		/// reply. It follows the same single-use async rule as the sign-in caller.
 		/// </summary>
-		public abstract class identifier644<T> {
+		public abstract class SimpleUserGetSecureLoginInfoCaller<T> {
 			public PlayerIOChannel Channel;
 			private Callback<T> onSuccess;
 			
-			public abstract T Convert(identifier641 output);
+			public abstract T Convert(SimpleUserGetSecureLoginInfoOutput output);
 			
 			public T Call() {
-				return Convert(Channel.Call<identifier640, identifier641, PlayerIOError>(424, new identifier640 {}));
+				return Convert(Channel.Call<SimpleUserGetSecureLoginInfoInput, SimpleUserGetSecureLoginInfoOutput, PlayerIOError>(424, new SimpleUserGetSecureLoginInfoInput {}));
 			}
 
 			private bool inUse = false;
@@ -183,13 +183,13 @@ namespace PlayerIOClient.Internal {
 				if (!inUse) {
 					inUse = true;
 					this.onSuccess = onSuccess;
-					Channel.Call<identifier640, identifier641, PlayerIOError>(424, new identifier640 {}, success, onError);
+					Channel.Call<SimpleUserGetSecureLoginInfoInput, SimpleUserGetSecureLoginInfoOutput, PlayerIOError>(424, new SimpleUserGetSecureLoginInfoInput {}, success, onError);
 				} else {
 					throw new Exception("Caller already in use");
 				}
 			}
 			
-			private void success(identifier641 output) {
+			private void success(SimpleUserGetSecureLoginInfoOutput output) {
 				T result = Convert(output);
 				if (this.onSuccess != null) this.onSuccess(result);
 			}
@@ -199,113 +199,113 @@ namespace PlayerIOClient.Internal {
 		/// must not reuse a number already taken here or the receiving side will read it as the
 		/// wrong field.
 		/// </summary>
-		public class identifier645 : IMessage {
+		public class JoinClusterInput : IMessage {
 			private string clusterAccessKey;
-			public string identifier646 { get {return clusterAccessKey;} set {clusterAccessKey = value;} }
+			public string ClusterAccessKey { get {return clusterAccessKey;} set {clusterAccessKey = value;} }
 
 			private bool isDevelopmentServer;
-			public bool identifier647 { get {return isDevelopmentServer;} set {isDevelopmentServer = value;} }
+			public bool IsDevelopmentServer { get {return isDevelopmentServer;} set {isDevelopmentServer = value;} }
 
 			private List<int> ports;
-			public List<int> identifier648 { get {return ports;} set {ports = value;} }
+			public List<int> Ports { get {return ports;} set {ports = value;} }
 
 			private string machineName;
-			public string identifier649 { get {return machineName;} set {machineName = value;} }
+			public string MachineName { get {return machineName;} set {machineName = value;} }
 
 			private string version;
-			public string identifier650 { get {return version;} set {version = value;} }
+			public string Version { get {return version;} set {version = value;} }
 
 			private string machineId;
-			public string identifier651 { get {return machineId;} set {machineId = value;} }
+			public string MachineId { get {return machineId;} set {machineId = value;} }
 
 			private string os;
-			public string identifier652 { get {return os;} set {os = value;} }
+			public string Os { get {return os;} set {os = value;} }
 
 			private string cpu;
-			public string identifier653 { get {return cpu;} set {cpu = value;} }
+			public string Cpu { get {return cpu;} set {cpu = value;} }
 
 			private uint cpuCores;
-			public uint identifier654 { get {return cpuCores;} set {cpuCores = value;} }
+			public uint CpuCores { get {return cpuCores;} set {cpuCores = value;} }
 
 			private uint cpuLogicalCores;
-			public uint identifier655 { get {return cpuLogicalCores;} set {cpuLogicalCores = value;} }
+			public uint CpuLogicalCores { get {return cpuLogicalCores;} set {cpuLogicalCores = value;} }
 
 			private uint cpuAddressWidth;
-			public uint identifier656 { get {return cpuAddressWidth;} set {cpuAddressWidth = value;} }
+			public uint CpuAddressWidth { get {return cpuAddressWidth;} set {cpuAddressWidth = value;} }
 
 			private uint cpuMaxClockSpeed;
-			public uint identifier657 { get {return cpuMaxClockSpeed;} set {cpuMaxClockSpeed = value;} }
+			public uint CpuMaxClockSpeed { get {return cpuMaxClockSpeed;} set {cpuMaxClockSpeed = value;} }
 
 			private uint ramMegabytes;
-			public uint identifier658 { get {return ramMegabytes;} set {ramMegabytes = value;} }
+			public uint RamMegabytes { get {return ramMegabytes;} set {ramMegabytes = value;} }
 
 			private uint ramSpeed;
-			public uint identifier659 { get {return ramSpeed;} set {ramSpeed = value;} }
+			public uint RamSpeed { get {return ramSpeed;} set {ramSpeed = value;} }
 
 			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
-				if (identifier646 != null) {
+				if (ClusterAccessKey != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteString(identifier646);
+					writer.WriteString(ClusterAccessKey);
 				}
 				// A false bool and a zero uint are left out altogether, as in proto3. When read
 				// back, a missing field and a field holding its default value look the same.
-				if (identifier647 != false) {
+				if (IsDevelopmentServer != false) {
 					writer.WriteTag(2, WireType.Varint);
-					writer.WriteBool(identifier647);
+					writer.WriteBool(IsDevelopmentServer);
 				}
 				// Ports are written as repeated tags holding one value each, not as a packed
 				// block. An empty or null list writes nothing.
-				if (identifier648 != null && identifier648.Count > 0) {
-					foreach (int loopValue in identifier648) {
+				if (Ports != null && Ports.Count > 0) {
+					foreach (int loopValue in Ports) {
 						writer.WriteTag(3, WireType.Varint);
 						// WriteInt32 here has to match GetInt32Size in CalculateSize. A negative
 						// port encodes as a long varint of 10 bytes in standard protobuf.
 						writer.WriteInt32(loopValue);
 					}
 				}
-				if (identifier649 != null) {
+				if (MachineName != null) {
 					writer.WriteTag(4, WireType.LengthDelimited);
-					writer.WriteString(identifier649);
+					writer.WriteString(MachineName);
 				}
-				if (identifier650 != null) {
+				if (Version != null) {
 					writer.WriteTag(5, WireType.LengthDelimited);
-					writer.WriteString(identifier650);
+					writer.WriteString(Version);
 				}
-				if (identifier651 != null) {
+				if (MachineId != null) {
 					writer.WriteTag(10, WireType.LengthDelimited);
-					writer.WriteString(identifier651);
+					writer.WriteString(MachineId);
 				}
-				if (identifier652 != null) {
+				if (Os != null) {
 					writer.WriteTag(11, WireType.LengthDelimited);
-					writer.WriteString(identifier652);
+					writer.WriteString(Os);
 				}
-				if (identifier653 != null) {
+				if (Cpu != null) {
 					writer.WriteTag(12, WireType.LengthDelimited);
-					writer.WriteString(identifier653);
+					writer.WriteString(Cpu);
 				}
-				if (identifier654 != 0) {
+				if (CpuCores != 0) {
 					writer.WriteTag(13, WireType.Varint);
-					writer.WriteUInt32(identifier654);
+					writer.WriteUInt32(CpuCores);
 				}
-				if (identifier655 != 0) {
+				if (CpuLogicalCores != 0) {
 					writer.WriteTag(14, WireType.Varint);
-					writer.WriteUInt32(identifier655);
+					writer.WriteUInt32(CpuLogicalCores);
 				}
-				if (identifier656 != 0) {
+				if (CpuAddressWidth != 0) {
 					writer.WriteTag(15, WireType.Varint);
-					writer.WriteUInt32(identifier656);
+					writer.WriteUInt32(CpuAddressWidth);
 				}
-				if (identifier657 != 0) {
+				if (CpuMaxClockSpeed != 0) {
 					writer.WriteTag(16, WireType.Varint);
-					writer.WriteUInt32(identifier657);
+					writer.WriteUInt32(CpuMaxClockSpeed);
 				}
-				if (identifier658 != 0) {
+				if (RamMegabytes != 0) {
 					writer.WriteTag(17, WireType.Varint);
-					writer.WriteUInt32(identifier658);
+					writer.WriteUInt32(RamMegabytes);
 				}
-				if (identifier659 != 0) {
+				if (RamSpeed != 0) {
 					writer.WriteTag(18, WireType.Varint);
-					writer.WriteUInt32(identifier659);
+					writer.WriteUInt32(RamSpeed);
 				}
 			}
 			public void Deserialize(ProtobufReader reader) {
@@ -318,14 +318,14 @@ namespace PlayerIOClient.Internal {
 					switch(fieldNumber) {
 						case 1:
 							if (wireType == WireType.LengthDelimited) {
-								identifier646 = reader.ReadString();
+								ClusterAccessKey = reader.ReadString();
 							} else {
 								throw new ProtocolException.InvalidWireTypeException(1, "ClusterAccessKey");
 							}
 							break;
 						case 2:
 							if (wireType == WireType.Varint) {
-								identifier647 = reader.ReadBool();
+								IsDevelopmentServer = reader.ReadBool();
 							} else {
 								throw new ProtocolException.InvalidWireTypeException(2, "IsDevelopmentServer");
 							}
@@ -335,85 +335,85 @@ namespace PlayerIOClient.Internal {
 								// The list is created lazily, so it stays null when no port
 								// arrives. A message reused for a second read adds its ports to
 								// those already in the list.
-								if (identifier648 == null) identifier648 = new List<int>();
-								identifier648.Add(reader.ReadInt32());
+								if (Ports == null) Ports = new List<int>();
+								Ports.Add(reader.ReadInt32());
 							} else {
 								throw new ProtocolException.InvalidWireTypeException(3, "Ports");
 							}
 							break;
 						case 4:
 							if (wireType == WireType.LengthDelimited) {
-								identifier649 = reader.ReadString();
+								MachineName = reader.ReadString();
 							} else {
 								throw new ProtocolException.InvalidWireTypeException(4, "MachineName");
 							}
 							break;
 						case 5:
 							if (wireType == WireType.LengthDelimited) {
-								identifier650 = reader.ReadString();
+								Version = reader.ReadString();
 							} else {
 								throw new ProtocolException.InvalidWireTypeException(5, "Version");
 							}
 							break;
 						case 10:
 							if (wireType == WireType.LengthDelimited) {
-								identifier651 = reader.ReadString();
+								MachineId = reader.ReadString();
 							} else {
 								throw new ProtocolException.InvalidWireTypeException(10, "MachineId");
 							}
 							break;
 						case 11:
 							if (wireType == WireType.LengthDelimited) {
-								identifier652 = reader.ReadString();
+								Os = reader.ReadString();
 							} else {
 								throw new ProtocolException.InvalidWireTypeException(11, "os");
 							}
 							break;
 						case 12:
 							if (wireType == WireType.LengthDelimited) {
-								identifier653 = reader.ReadString();
+								Cpu = reader.ReadString();
 							} else {
 								throw new ProtocolException.InvalidWireTypeException(12, "cpu");
 							}
 							break;
 						case 13:
 							if (wireType == WireType.Varint) {
-								identifier654 = reader.ReadUInt32();
+								CpuCores = reader.ReadUInt32();
 							} else {
 								throw new ProtocolException.InvalidWireTypeException(13, "cpuCores");
 							}
 							break;
 						case 14:
 							if (wireType == WireType.Varint) {
-								identifier655 = reader.ReadUInt32();
+								CpuLogicalCores = reader.ReadUInt32();
 							} else {
 								throw new ProtocolException.InvalidWireTypeException(14, "cpuLogicalCores");
 							}
 							break;
 						case 15:
 							if (wireType == WireType.Varint) {
-								identifier656 = reader.ReadUInt32();
+								CpuAddressWidth = reader.ReadUInt32();
 							} else {
 								throw new ProtocolException.InvalidWireTypeException(15, "cpuAddressWidth");
 							}
 							break;
 						case 16:
 							if (wireType == WireType.Varint) {
-								identifier657 = reader.ReadUInt32();
+								CpuMaxClockSpeed = reader.ReadUInt32();
 							} else {
 								throw new ProtocolException.InvalidWireTypeException(16, "cpuMaxClockSpeed");
 							}
 							break;
 						case 17:
 							if (wireType == WireType.Varint) {
-								identifier658 = reader.ReadUInt32();
+								RamMegabytes = reader.ReadUInt32();
 							} else {
 								throw new ProtocolException.InvalidWireTypeException(17, "ramMegabytes");
 							}
 							break;
 						case 18:
 							if (wireType == WireType.Varint) {
-								identifier659 = reader.ReadUInt32();
+								RamSpeed = reader.ReadUInt32();
 							} else {
 								throw new ProtocolException.InvalidWireTypeException(18, "ramSpeed");
 							}
@@ -433,142 +433,142 @@ namespace PlayerIOClient.Internal {
 					return cachedSize;
 				}
 				int calc = 0;
-				if (identifier646 != null) {
-					calc += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier646);
+				if (ClusterAccessKey != null) {
+					calc += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(ClusterAccessKey);
 				}
-				if (identifier647 != false) {
-					calc += SizeCalculator.GetTagSize(2) + SizeCalculator.GetBoolSize(identifier647);
+				if (IsDevelopmentServer != false) {
+					calc += SizeCalculator.GetTagSize(2) + SizeCalculator.GetBoolSize(IsDevelopmentServer);
 				}
-				if (identifier648 != null && identifier648.Count > 0) {
-					foreach (int loopValue in identifier648) {
+				if (Ports != null && Ports.Count > 0) {
+					foreach (int loopValue in Ports) {
 						// Each port counts as its own tag plus value, for example port 8080 is 1
 						// tag byte and 2 varint bytes, 3 in all.
 						calc += SizeCalculator.GetTagSize(3) + SizeCalculator.GetInt32Size(loopValue);
 					}
 				}
-				if (identifier649 != null) {
-					calc += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(identifier649);
+				if (MachineName != null) {
+					calc += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(MachineName);
 				}
-				if (identifier650 != null) {
-					calc += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(identifier650);
+				if (Version != null) {
+					calc += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(Version);
 				}
-				if (identifier651 != null) {
-					calc += SizeCalculator.GetTagSize(10) + SizeCalculator.GetStringSize(identifier651);
+				if (MachineId != null) {
+					calc += SizeCalculator.GetTagSize(10) + SizeCalculator.GetStringSize(MachineId);
 				}
-				if (identifier652 != null) {
-					calc += SizeCalculator.GetTagSize(11) + SizeCalculator.GetStringSize(identifier652);
+				if (Os != null) {
+					calc += SizeCalculator.GetTagSize(11) + SizeCalculator.GetStringSize(Os);
 				}
-				if (identifier653 != null) {
-					calc += SizeCalculator.GetTagSize(12) + SizeCalculator.GetStringSize(identifier653);
+				if (Cpu != null) {
+					calc += SizeCalculator.GetTagSize(12) + SizeCalculator.GetStringSize(Cpu);
 				}
-				if (identifier654 != 0) {
-					calc += SizeCalculator.GetTagSize(13) + SizeCalculator.GetUInt32Size(identifier654);
+				if (CpuCores != 0) {
+					calc += SizeCalculator.GetTagSize(13) + SizeCalculator.GetUInt32Size(CpuCores);
 				}
-				if (identifier655 != 0) {
-					calc += SizeCalculator.GetTagSize(14) + SizeCalculator.GetUInt32Size(identifier655);
+				if (CpuLogicalCores != 0) {
+					calc += SizeCalculator.GetTagSize(14) + SizeCalculator.GetUInt32Size(CpuLogicalCores);
 				}
-				if (identifier656 != 0) {
-					calc += SizeCalculator.GetTagSize(15) + SizeCalculator.GetUInt32Size(identifier656);
+				if (CpuAddressWidth != 0) {
+					calc += SizeCalculator.GetTagSize(15) + SizeCalculator.GetUInt32Size(CpuAddressWidth);
 				}
-				if (identifier657 != 0) {
-					calc += SizeCalculator.GetTagSize(16) + SizeCalculator.GetUInt32Size(identifier657);
+				if (CpuMaxClockSpeed != 0) {
+					calc += SizeCalculator.GetTagSize(16) + SizeCalculator.GetUInt32Size(CpuMaxClockSpeed);
 				}
-				if (identifier658 != 0) {
-					calc += SizeCalculator.GetTagSize(17) + SizeCalculator.GetUInt32Size(identifier658);
+				if (RamMegabytes != 0) {
+					calc += SizeCalculator.GetTagSize(17) + SizeCalculator.GetUInt32Size(RamMegabytes);
 				}
-				if (identifier659 != 0) {
-					calc += SizeCalculator.GetTagSize(18) + SizeCalculator.GetUInt32Size(identifier659);
+				if (RamSpeed != 0) {
+					calc += SizeCalculator.GetTagSize(18) + SizeCalculator.GetUInt32Size(RamSpeed);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = calc;
 				return calc;
 			}
 		}
-		public partial class identifier660 : IMessage {
+		public partial class JoinClusterOutput : IMessage {
 			private string instanceId;
-			public string identifier661 { get {return instanceId;} set {instanceId = value;} }
+			public string InstanceId { get {return instanceId;} set {instanceId = value;} }
 
 			private string joinedClusterName;
-			public string identifier662 { get {return joinedClusterName;} set {joinedClusterName = value;} }
+			public string JoinedClusterName { get {return joinedClusterName;} set {joinedClusterName = value;} }
 
 			private uint maxPlayersPerRoom;
-			public uint identifier663 { get {return maxPlayersPerRoom;} set {maxPlayersPerRoom = value;} }
+			public uint MaxPlayersPerRoom { get {return maxPlayersPerRoom;} set {maxPlayersPerRoom = value;} }
 
 			private uint maxCpuWatchTime;
-			public uint identifier664 { get {return maxCpuWatchTime;} set {maxCpuWatchTime = value;} }
+			public uint MaxCPUWatchTime { get {return maxCpuWatchTime;} set {maxCpuWatchTime = value;} }
 
 			private uint maxRoomMB;
-			public uint identifier665 { get {return maxRoomMB;} set {maxRoomMB = value;} }
+			public uint MaxRoomMB { get {return maxRoomMB;} set {maxRoomMB = value;} }
 
 			private bool codescanGameCode;
-			public bool identifier666 { get {return codescanGameCode;} set {codescanGameCode = value;} }
+			public bool CodescanGameCode { get {return codescanGameCode;} set {codescanGameCode = value;} }
 
 			private byte[] encryptionKey;
-			public byte[] identifier667 { get {return encryptionKey;} set {encryptionKey = value;} }
+			public byte[] EncryptionKey { get {return encryptionKey;} set {encryptionKey = value;} }
 
 			private List<PlayerIOChannel.Endpoint> validEndpoints;
-			public List<PlayerIOChannel.Endpoint> identifier668 { get {return validEndpoints;} set {validEndpoints = value;} }
+			public List<PlayerIOChannel.Endpoint> ValidEndpoints { get {return validEndpoints;} set {validEndpoints = value;} }
 
 			private string developmentServerRequiredVersion;
-			public string identifier669 { get {return developmentServerRequiredVersion;} set {developmentServerRequiredVersion = value;} }
+			public string DevelopmentServerRequiredVersion { get {return developmentServerRequiredVersion;} set {developmentServerRequiredVersion = value;} }
 
 			private string developmentServerLatestVersion;
-			public string identifier670 { get {return developmentServerLatestVersion;} set {developmentServerLatestVersion = value;} }
+			public string DevelopmentServerLatestVersion { get {return developmentServerLatestVersion;} set {developmentServerLatestVersion = value;} }
 
 			private string developmentServerDownloadUrl;
-			public string identifier671 { get {return developmentServerDownloadUrl;} set {developmentServerDownloadUrl = value;} }
+			public string DevelopmentServerDownloadUrl { get {return developmentServerDownloadUrl;} set {developmentServerDownloadUrl = value;} }
 
 			private string developmentServerReleaseNotes;
-			public string identifier672 { get {return developmentServerReleaseNotes;} set {developmentServerReleaseNotes = value;} }
+			public string DevelopmentServerReleaseNotes { get {return developmentServerReleaseNotes;} set {developmentServerReleaseNotes = value;} }
 
 			private List<string> apiEndpoints;
-			public List<string> identifier673 { get {return apiEndpoints;} set {apiEndpoints = value;} }
+			public List<string> APIEndpoints { get {return apiEndpoints;} set {apiEndpoints = value;} }
 
 			private uint maxRoomCloseApiRequests;
-			public uint identifier674 { get {return maxRoomCloseApiRequests;} set {maxRoomCloseApiRequests = value;} }
+			public uint MaxRoomCloseAPIRequests { get {return maxRoomCloseApiRequests;} set {maxRoomCloseApiRequests = value;} }
 
 			private string apiServerName;
-			public string identifier675 { get {return apiServerName;} set {apiServerName = value;} }
+			public string ApiServerName { get {return apiServerName;} set {apiServerName = value;} }
 
 			private string apiServerVersion;
-			public string identifier676 { get {return apiServerVersion;} set {apiServerVersion = value;} }
+			public string ApiServerVersion { get {return apiServerVersion;} set {apiServerVersion = value;} }
 
 			private string activityLog;
-			public string identifier677 { get {return activityLog;} set {activityLog = value;} }
+			public string ActivityLog { get {return activityLog;} set {activityLog = value;} }
 
 			public void Serialize(ProtobufWriter writer, object sizeCacheId) {
-				if (identifier661 != null) {
+				if (InstanceId != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteString(identifier661);
+					writer.WriteString(InstanceId);
 				}
-				if (identifier662 != null) {
+				if (JoinedClusterName != null) {
 					writer.WriteTag(2, WireType.LengthDelimited);
-					writer.WriteString(identifier662);
+					writer.WriteString(JoinedClusterName);
 				}
-				if (identifier663 != 0) {
+				if (MaxPlayersPerRoom != 0) {
 					writer.WriteTag(3, WireType.Varint);
-					writer.WriteUInt32(identifier663);
+					writer.WriteUInt32(MaxPlayersPerRoom);
 				}
-				if (identifier664 != 0) {
+				if (MaxCPUWatchTime != 0) {
 					writer.WriteTag(4, WireType.Varint);
-					writer.WriteUInt32(identifier664);
+					writer.WriteUInt32(MaxCPUWatchTime);
 				}
-				if (identifier665 != 0) {
+				if (MaxRoomMB != 0) {
 					writer.WriteTag(5, WireType.Varint);
-					writer.WriteUInt32(identifier665);
+					writer.WriteUInt32(MaxRoomMB);
 				}
-				if (identifier666 != false) {
+				if (CodescanGameCode != false) {
 					writer.WriteTag(6, WireType.Varint);
-					writer.WriteBool(identifier666);
+					writer.WriteBool(CodescanGameCode);
 				}
-				if (identifier667 != null) {
+				if (EncryptionKey != null) {
 					writer.WriteTag(7, WireType.LengthDelimited);
-					writer.WriteBytes(identifier667);
+					writer.WriteBytes(EncryptionKey);
 				}
 				// Null entries in the list are skipped, so the number of entries sent can be
 				// smaller than Count.
-				if (identifier668 != null && identifier668.Count > 0) {
-					foreach (PlayerIOChannel.Endpoint loopValue in identifier668) {
+				if (ValidEndpoints != null && ValidEndpoints.Count > 0) {
+					foreach (PlayerIOChannel.Endpoint loopValue in ValidEndpoints) {
 						if (loopValue != null) {
 							writer.WriteTag(8, WireType.LengthDelimited);
 							// The nested message is sized and written with the same sizeCacheId as
@@ -577,24 +577,24 @@ namespace PlayerIOClient.Internal {
 						}
 					}
 				}
-				if (identifier669 != null) {
+				if (DevelopmentServerRequiredVersion != null) {
 					writer.WriteTag(9, WireType.LengthDelimited);
-					writer.WriteString(identifier669);
+					writer.WriteString(DevelopmentServerRequiredVersion);
 				}
-				if (identifier670 != null) {
+				if (DevelopmentServerLatestVersion != null) {
 					writer.WriteTag(10, WireType.LengthDelimited);
-					writer.WriteString(identifier670);
+					writer.WriteString(DevelopmentServerLatestVersion);
 				}
-				if (identifier671 != null) {
+				if (DevelopmentServerDownloadUrl != null) {
 					writer.WriteTag(11, WireType.LengthDelimited);
-					writer.WriteString(identifier671);
+					writer.WriteString(DevelopmentServerDownloadUrl);
 				}
-				if (identifier672 != null) {
+				if (DevelopmentServerReleaseNotes != null) {
 					writer.WriteTag(12, WireType.LengthDelimited);
-					writer.WriteString(identifier672);
+					writer.WriteString(DevelopmentServerReleaseNotes);
 				}
-				if (identifier673 != null && identifier673.Count > 0) {
-					foreach (string loopValue in identifier673) {
+				if (APIEndpoints != null && APIEndpoints.Count > 0) {
+					foreach (string loopValue in APIEndpoints) {
 						// Null strings are dropped in the same way. Empty strings are still
 						// written.
 						if (loopValue != null) {
@@ -603,21 +603,21 @@ namespace PlayerIOClient.Internal {
 						}
 					}
 				}
-				if (identifier674 != 0) {
+				if (MaxRoomCloseAPIRequests != 0) {
 					writer.WriteTag(14, WireType.Varint);
-					writer.WriteUInt32(identifier674);
+					writer.WriteUInt32(MaxRoomCloseAPIRequests);
 				}
-				if (identifier675 != null) {
+				if (ApiServerName != null) {
 					writer.WriteTag(15, WireType.LengthDelimited);
-					writer.WriteString(identifier675);
+					writer.WriteString(ApiServerName);
 				}
-				if (identifier676 != null) {
+				if (ApiServerVersion != null) {
 					writer.WriteTag(16, WireType.LengthDelimited);
-					writer.WriteString(identifier676);
+					writer.WriteString(ApiServerVersion);
 				}
-				if (identifier677 != null) {
+				if (ActivityLog != null) {
 					writer.WriteTag(17, WireType.LengthDelimited);
-					writer.WriteString(identifier677);
+					writer.WriteString(ActivityLog);
 				}
 			}
 			public void Deserialize(ProtobufReader reader) {
@@ -630,123 +630,123 @@ namespace PlayerIOClient.Internal {
 					switch(fieldNumber) {
 						case 1:
 							if (wireType == WireType.LengthDelimited) {
-								identifier661 = reader.ReadString();
+								InstanceId = reader.ReadString();
 							} else {
 								throw new ProtocolException.InvalidWireTypeException(1, "InstanceId");
 							}
 							break;
 						case 2:
 							if (wireType == WireType.LengthDelimited) {
-								identifier662 = reader.ReadString();
+								JoinedClusterName = reader.ReadString();
 							} else {
 								throw new ProtocolException.InvalidWireTypeException(2, "JoinedClusterName");
 							}
 							break;
 						case 3:
 							if (wireType == WireType.Varint) {
-								identifier663 = reader.ReadUInt32();
+								MaxPlayersPerRoom = reader.ReadUInt32();
 							} else {
 								throw new ProtocolException.InvalidWireTypeException(3, "MaxPlayersPerRoom");
 							}
 							break;
 						case 4:
 							if (wireType == WireType.Varint) {
-								identifier664 = reader.ReadUInt32();
+								MaxCPUWatchTime = reader.ReadUInt32();
 							} else {
 								throw new ProtocolException.InvalidWireTypeException(4, "MaxCPUWatchTime");
 							}
 							break;
 						case 5:
 							if (wireType == WireType.Varint) {
-								identifier665 = reader.ReadUInt32();
+								MaxRoomMB = reader.ReadUInt32();
 							} else {
 								throw new ProtocolException.InvalidWireTypeException(5, "MaxRoomMB");
 							}
 							break;
 						case 6:
 							if (wireType == WireType.Varint) {
-								identifier666 = reader.ReadBool();
+								CodescanGameCode = reader.ReadBool();
 							} else {
 								throw new ProtocolException.InvalidWireTypeException(6, "CodescanGameCode");
 							}
 							break;
 						case 7:
 							if (wireType == WireType.LengthDelimited) {
-								identifier667 = reader.ReadBytes();
+								EncryptionKey = reader.ReadBytes();
 							} else {
 								throw new ProtocolException.InvalidWireTypeException(7, "EncryptionKey");
 							}
 							break;
 						case 8:
 							if (wireType == WireType.LengthDelimited) {
-								if (identifier668 == null) identifier668 = new List<PlayerIOChannel.Endpoint>();
+								if (ValidEndpoints == null) ValidEndpoints = new List<PlayerIOChannel.Endpoint>();
 								// Each nested endpoint is read into a new object, so entries never
 								// share state with each other.
-								identifier668.Add(reader.ReadMessage(new PlayerIOChannel.Endpoint()));
+								ValidEndpoints.Add(reader.ReadMessage(new PlayerIOChannel.Endpoint()));
 							} else {
 								throw new ProtocolException.InvalidWireTypeException(8, "ValidEndpoints");
 							}
 							break;
 						case 9:
 							if (wireType == WireType.LengthDelimited) {
-								identifier669 = reader.ReadString();
+								DevelopmentServerRequiredVersion = reader.ReadString();
 							} else {
 								throw new ProtocolException.InvalidWireTypeException(9, "DevelopmentServerRequiredVersion");
 							}
 							break;
 						case 10:
 							if (wireType == WireType.LengthDelimited) {
-								identifier670 = reader.ReadString();
+								DevelopmentServerLatestVersion = reader.ReadString();
 							} else {
 								throw new ProtocolException.InvalidWireTypeException(10, "DevelopmentServerLatestVersion");
 							}
 							break;
 						case 11:
 							if (wireType == WireType.LengthDelimited) {
-								identifier671 = reader.ReadString();
+								DevelopmentServerDownloadUrl = reader.ReadString();
 							} else {
 								throw new ProtocolException.InvalidWireTypeException(11, "DevelopmentServerDownloadUrl");
 							}
 							break;
 						case 12:
 							if (wireType == WireType.LengthDelimited) {
-								identifier672 = reader.ReadString();
+								DevelopmentServerReleaseNotes = reader.ReadString();
 							} else {
 								throw new ProtocolException.InvalidWireTypeException(12, "DevelopmentServerReleaseNotes");
 							}
 							break;
 						case 13:
 							if (wireType == WireType.LengthDelimited) {
-								if (identifier673 == null) identifier673 = new List<string>();
-								identifier673.Add(reader.ReadString());
+								if (APIEndpoints == null) APIEndpoints = new List<string>();
+								APIEndpoints.Add(reader.ReadString());
 							} else {
 								throw new ProtocolException.InvalidWireTypeException(13, "APIEndpoints");
 							}
 							break;
 						case 14:
 							if (wireType == WireType.Varint) {
-								identifier674 = reader.ReadUInt32();
+								MaxRoomCloseAPIRequests = reader.ReadUInt32();
 							} else {
 								throw new ProtocolException.InvalidWireTypeException(14, "MaxRoomCloseAPIRequests");
 							}
 							break;
 						case 15:
 							if (wireType == WireType.LengthDelimited) {
-								identifier675 = reader.ReadString();
+								ApiServerName = reader.ReadString();
 							} else {
 								throw new ProtocolException.InvalidWireTypeException(15, "ApiServerName");
 							}
 							break;
 						case 16:
 							if (wireType == WireType.LengthDelimited) {
-								identifier676 = reader.ReadString();
+								ApiServerVersion = reader.ReadString();
 							} else {
 								throw new ProtocolException.InvalidWireTypeException(16, "ApiServerVersion");
 							}
 							break;
 						case 17:
 							if (wireType == WireType.LengthDelimited) {
-								identifier677 = reader.ReadString();
+								ActivityLog = reader.ReadString();
 							} else {
 								throw new ProtocolException.InvalidWireTypeException(17, "ActivityLog");
 							}

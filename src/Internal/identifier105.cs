@@ -95,8 +95,8 @@ public abstract partial class PlayerIOChannel {
       string clientAPI,
       Dictionary<string, string> clientInfo,
       List<string> playCodes) {
-    var res = Call<identifier133, ConnectOutput, PlayerIOError>(13,
-               new identifier133 {
+    var res = Call<ConnectArgs, ConnectOutput, PlayerIOError>(13,
+               new ConnectArgs {
                  GameId = gameId,
                  ConnectionId = connectionId,
                  AuthenticationArguments = KeyValuePairConverter.Convert(authenticationArguments),
@@ -118,8 +118,8 @@ public abstract partial class PlayerIOChannel {
       Dictionary<string, string> clientInfo,
       List<string> playCodes,
       Callback<ConnectOutput> onSuccess, Callback<PlayerIOError> onError) {
-    Call<identifier133, ConnectOutput, PlayerIOError>(13,
-               new identifier133 {
+    Call<ConnectArgs, ConnectOutput, PlayerIOError>(13,
+               new ConnectArgs {
                  GameId = gameId,
                  ConnectionId = connectionId,
                  AuthenticationArguments = KeyValuePairConverter.Convert(authenticationArguments),
@@ -142,8 +142,8 @@ public abstract partial class PlayerIOChannel {
       string roomId, string roomType, bool visible,
       Dictionary<string, string> roomData,
       bool isDevRoom) {
-    var res = Call<identifier155, CreateRoomOutput, PlayerIOError>(21,
-               new identifier155 {
+    var res = Call<CreateRoomArgs, CreateRoomOutput, PlayerIOError>(21,
+               new CreateRoomArgs {
                  RoomId = roomId,
                  RoomType = roomType,
                  Visible = visible,
@@ -161,8 +161,8 @@ public abstract partial class PlayerIOChannel {
       Dictionary<string, string> roomData,
       bool isDevRoom,
       Callback<string> onSuccess, Callback<PlayerIOError> onError) {
-    Call<identifier155, CreateRoomOutput, PlayerIOError>(21,
-               new identifier155 {
+    Call<CreateRoomArgs, CreateRoomOutput, PlayerIOError>(21,
+               new CreateRoomArgs {
                  RoomId = roomId,
                  RoomType = roomType,
                  Visible = visible,
@@ -307,11 +307,11 @@ public abstract partial class PlayerIOChannel {
       string extendedRoomId,
       int newPlayerCount,
       bool closed) {
-    Call<identifier201, identifier205, PlayerIOError>(40,
-               new identifier201 {
-                 identifier202 = extendedRoomId,
-                 identifier203 = newPlayerCount,
-                 identifier204 = closed
+    Call<UserLeftRoomArgs, UserLeftRoomOutput, PlayerIOError>(40,
+               new UserLeftRoomArgs {
+                 ExtendedRoomId = extendedRoomId,
+                 NewPlayerCount = newPlayerCount,
+                 Closed = closed
                });
   }
   /// <summary>
@@ -323,15 +323,15 @@ public abstract partial class PlayerIOChannel {
       int newPlayerCount,
       bool closed,
       Callback onSuccess, Callback<PlayerIOError> onError) {
-    Call<identifier201, identifier205, PlayerIOError>(40,
-               new identifier201 {
-                 identifier202 = extendedRoomId,
-                 identifier203 = newPlayerCount,
-                 identifier204 = closed
+    Call<UserLeftRoomArgs, UserLeftRoomOutput, PlayerIOError>(40,
+               new UserLeftRoomArgs {
+                 ExtendedRoomId = extendedRoomId,
+                 NewPlayerCount = newPlayerCount,
+                 Closed = closed
                },
                (onSuccess != null) ?
-                 new Callback<identifier205>(result => { onSuccess(); }) :
-                 (Callback<identifier205>)null,
+                 new Callback<UserLeftRoomOutput>(result => { onSuccess(); }) :
+                 (Callback<UserLeftRoomOutput>)null,
                onError);
   }
 
@@ -342,13 +342,13 @@ public abstract partial class PlayerIOChannel {
   public void WriteError(
       string source, string error, string details, string stacktrace,
       Dictionary<string, string> extraData) {
-    Call<identifier207, identifier213, PlayerIOError>(50,
-               new identifier207 {
-                 identifier208 = source,
-                 identifier209 = error,
-                 identifier210 = details,
-                 identifier211 = stacktrace,
-                 identifier212 = KeyValuePairConverter.Convert(extraData)
+    Call<WriteErrorArgs, WriteErrorOutput, PlayerIOError>(50,
+               new WriteErrorArgs {
+                 Source = source,
+                 Error = error,
+                 Details = details,
+                 Stacktrace = stacktrace,
+                 ExtraData = KeyValuePairConverter.Convert(extraData)
                });
   }
   /// <summary>
@@ -358,17 +358,17 @@ public abstract partial class PlayerIOChannel {
       string source, string error, string details, string stacktrace,
       Dictionary<string, string> extraData,
       Callback onSuccess, Callback<PlayerIOError> onError) {
-    Call<identifier207, identifier213, PlayerIOError>(50,
-               new identifier207 {
-                 identifier208 = source,
-                 identifier209 = error,
-                 identifier210 = details,
-                 identifier211 = stacktrace,
-                 identifier212 = KeyValuePairConverter.Convert(extraData)
+    Call<WriteErrorArgs, WriteErrorOutput, PlayerIOError>(50,
+               new WriteErrorArgs {
+                 Source = source,
+                 Error = error,
+                 Details = details,
+                 Stacktrace = stacktrace,
+                 ExtraData = KeyValuePairConverter.Convert(extraData)
                },
                (onSuccess != null) ?
-                 new Callback<identifier213>(result => { onSuccess(); }) :
-                 (Callback<identifier213>)null,
+                 new Callback<WriteErrorOutput>(result => { onSuccess(); }) :
+                 (Callback<WriteErrorOutput>)null,
                onError);
   }
 
@@ -380,11 +380,11 @@ public abstract partial class PlayerIOChannel {
       string extendedRoomId,
       int visible,
       Dictionary<string, string> roomData) {
-    Call<identifier215, identifier219, PlayerIOError>(53,
-               new identifier215 {
-                 identifier216 = extendedRoomId,
-                 identifier217 = visible,
-                 identifier218 = KeyValuePairConverter.Convert(roomData)
+    Call<UpdateRoomArgs, UpdateRoomOutput, PlayerIOError>(53,
+               new UpdateRoomArgs {
+                 ExtendedRoomId = extendedRoomId,
+                 Visible = visible,
+                 RoomData = KeyValuePairConverter.Convert(roomData)
                });
   }
   /// <summary>
@@ -395,15 +395,15 @@ public abstract partial class PlayerIOChannel {
       int visible,
       Dictionary<string, string> roomData,
       Callback onSuccess, Callback<PlayerIOError> onError) {
-    Call<identifier215, identifier219, PlayerIOError>(53,
-               new identifier215 {
-                 identifier216 = extendedRoomId,
-                 identifier217 = visible,
-                 identifier218 = KeyValuePairConverter.Convert(roomData)
+    Call<UpdateRoomArgs, UpdateRoomOutput, PlayerIOError>(53,
+               new UpdateRoomArgs {
+                 ExtendedRoomId = extendedRoomId,
+                 Visible = visible,
+                 RoomData = KeyValuePairConverter.Convert(roomData)
                },
                (onSuccess != null) ?
-                 new Callback<identifier219>(result => { onSuccess(); }) :
-                 (Callback<identifier219>)null,
+                 new Callback<UpdateRoomOutput>(result => { onSuccess(); }) :
+                 (Callback<UpdateRoomOutput>)null,
                onError);
   }
 
@@ -411,58 +411,58 @@ public abstract partial class PlayerIOChannel {
   /// Creates objects with method id 82. The objects list and the loadExisting flag are sent as
   /// given, and the list of result objects from the response is returned.
   /// </summary>
-  public List<identifier249> CreateObjects(
-      List<identifier224> objects,
+  public List<DatabaseObject> CreateObjects(
+      List<NewObject> objects,
       bool loadExisting) {
-    var res = Call<identifier221, identifier247, PlayerIOError>(82,
-               new identifier221 {
-                 identifier222 = objects,
-                 identifier223 = loadExisting
+    var res = Call<CreateObjectsArgs, CreateObjectsOutput, PlayerIOError>(82,
+               new CreateObjectsArgs {
+                 Objects = objects,
+                 LoadExisting = loadExisting
                });
-    return res.identifier248;
+    return res.Objects;
   }
   /// <summary>
   /// Callback form of CreateObjects.
   /// </summary>
   public void CreateObjects(
-      List<identifier224> objects,
+      List<NewObject> objects,
       bool loadExisting,
-      Callback<List<identifier249>> onSuccess, Callback<PlayerIOError> onError) {
-    Call<identifier221, identifier247, PlayerIOError>(82,
-               new identifier221 {
-                 identifier222 = objects,
-                 identifier223 = loadExisting
+      Callback<List<DatabaseObject>> onSuccess, Callback<PlayerIOError> onError) {
+    Call<CreateObjectsArgs, CreateObjectsOutput, PlayerIOError>(82,
+               new CreateObjectsArgs {
+                 Objects = objects,
+                 LoadExisting = loadExisting
                },
                (onSuccess != null) ?
-                 new Callback<identifier247>(result => { onSuccess(result.identifier248); }) :
-                 (Callback<identifier247>)null,
+                 new Callback<CreateObjectsOutput>(result => { onSuccess(result.Objects); }) :
+                 (Callback<CreateObjectsOutput>)null,
                onError);
   }
 
   /// <summary>
   /// Loads objects by id with method id 85.
   /// </summary>
-  public List<identifier249> LoadObjects(
-      List<identifier258> objectIds) {
-    var res = Call<identifier256, identifier261, PlayerIOError>(85,
-               new identifier256 {
-                 identifier257 = objectIds
+  public List<DatabaseObject> LoadObjects(
+      List<ObjectIds> objectIds) {
+    var res = Call<LoadObjectsArgs, LoadObjectsOutput, PlayerIOError>(85,
+               new LoadObjectsArgs {
+                 ObjectIds = objectIds
                });
-    return res.identifier262;
+    return res.Objects;
   }
   /// <summary>
   /// Callback form of LoadObjects.
   /// </summary>
   public void LoadObjects(
-      List<identifier258> objectIds,
-      Callback<List<identifier249>> onSuccess, Callback<PlayerIOError> onError) {
-    Call<identifier256, identifier261, PlayerIOError>(85,
-               new identifier256 {
-                 identifier257 = objectIds
+      List<ObjectIds> objectIds,
+      Callback<List<DatabaseObject>> onSuccess, Callback<PlayerIOError> onError) {
+    Call<LoadObjectsArgs, LoadObjectsOutput, PlayerIOError>(85,
+               new LoadObjectsArgs {
+                 ObjectIds = objectIds
                },
                (onSuccess != null) ?
-                 new Callback<identifier261>(result => { onSuccess(result.identifier262); }) :
-                 (Callback<identifier261>)null,
+                 new Callback<LoadObjectsOutput>(result => { onSuccess(result.Objects); }) :
+                 (Callback<LoadObjectsOutput>)null,
                onError);
   }
 
@@ -471,14 +471,14 @@ public abstract partial class PlayerIOChannel {
   /// comes straight from the response field.
   /// </summary>
   public List<string> SaveObjectChanges(
-      identifier276 lockType,
+      LockType lockType,
       List<Changeset> changesets,
       bool createIfMissing) {
-    var res = Call<identifier264, SaveChangesOutput, PlayerIOError>(88,
-               new identifier264 {
-                 identifier265 = lockType,
-                 identifier266 = changesets,
-                 identifier267 = createIfMissing
+    var res = Call<SaveChangesArgs, SaveChangesOutput, PlayerIOError>(88,
+               new SaveChangesArgs {
+                 LockType = lockType,
+                 Changesets = changesets,
+                 CreateIfMissing = createIfMissing
                });
     return res.Versions;
   }
@@ -486,15 +486,15 @@ public abstract partial class PlayerIOChannel {
   /// Callback form of SaveObjectChanges.
   /// </summary>
   public void SaveObjectChanges(
-      identifier276 lockType,
+      LockType lockType,
       List<Changeset> changesets,
       bool createIfMissing,
       Callback<List<string>> onSuccess, Callback<PlayerIOError> onError) {
-    Call<identifier264, SaveChangesOutput, PlayerIOError>(88,
-               new identifier264 {
-                 identifier265 = lockType,
-                 identifier266 = changesets,
-                 identifier267 = createIfMissing
+    Call<SaveChangesArgs, SaveChangesOutput, PlayerIOError>(88,
+               new SaveChangesArgs {
+                 LockType = lockType,
+                 Changesets = changesets,
+                 CreateIfMissing = createIfMissing
                },
                (onSuccess != null) ?
                  new Callback<SaveChangesOutput>(result => { onSuccess(result.Versions); }) :
@@ -506,7 +506,7 @@ public abstract partial class PlayerIOChannel {
   /// Deletes objects by id with method id 91. There is no result on success.
   /// </summary>
   public void DeleteObjects(
-      List<identifier258> objectIds) {
+      List<ObjectIds> objectIds) {
     Call<ObjectIdsArgs, EmptyOutput, PlayerIOError>(91,
                new ObjectIdsArgs {
                  ObjectIds = objectIds
@@ -516,7 +516,7 @@ public abstract partial class PlayerIOChannel {
   /// Callback form of DeleteObjects.
   /// </summary>
   public void DeleteObjects(
-      List<identifier258> objectIds,
+      List<ObjectIds> objectIds,
       Callback onSuccess, Callback<PlayerIOError> onError) {
     Call<ObjectIdsArgs, EmptyOutput, PlayerIOError>(91,
                new ObjectIdsArgs {
@@ -532,9 +532,9 @@ public abstract partial class PlayerIOChannel {
   /// Loads objects whose index matches indexValue, with method id 94. limit is sent as given
   /// without any check.
   /// </summary>
-  public List<identifier249> LoadMatchingObjects(
+  public List<DatabaseObject> LoadMatchingObjects(
       string table, string index,
-      List<identifier231> indexValue,
+      List<ValueObject> indexValue,
       int limit) {
     var res = Call<LoadIndexArgs, LoadIndexOutput, PlayerIOError>(94,
                new LoadIndexArgs {
@@ -550,9 +550,9 @@ public abstract partial class PlayerIOChannel {
   /// </summary>
   public void LoadMatchingObjects(
       string table, string index,
-      List<identifier231> indexValue,
+      List<ValueObject> indexValue,
       int limit,
-      Callback<List<identifier249>> onSuccess, Callback<PlayerIOError> onError) {
+      Callback<List<DatabaseObject>> onSuccess, Callback<PlayerIOError> onError) {
     Call<LoadIndexArgs, LoadIndexOutput, PlayerIOError>(94,
                new LoadIndexArgs {
                  Table = table,
@@ -570,10 +570,10 @@ public abstract partial class PlayerIOChannel {
   /// Loads an index range with method id 97. The start and stop values are sent in separate fields,
   /// so their order matters.
   /// </summary>
-  public List<identifier249> LoadIndexRange(
+  public List<DatabaseObject> LoadIndexRange(
       string table, string index,
-      List<identifier231> startIndexValue,
-      List<identifier231> stopIndexValue,
+      List<ValueObject> startIndexValue,
+      List<ValueObject> stopIndexValue,
       int limit) {
     var res = Call<LoadIndexRangeArgs, LoadIndexRangeOutput, PlayerIOError>(97,
                new LoadIndexRangeArgs {
@@ -590,10 +590,10 @@ public abstract partial class PlayerIOChannel {
   /// </summary>
   public void LoadIndexRange(
       string table, string index,
-      List<identifier231> startIndexValue,
-      List<identifier231> stopIndexValue,
+      List<ValueObject> startIndexValue,
+      List<ValueObject> stopIndexValue,
       int limit,
-      Callback<List<identifier249>> onSuccess, Callback<PlayerIOError> onError) {
+      Callback<List<DatabaseObject>> onSuccess, Callback<PlayerIOError> onError) {
     Call<LoadIndexRangeArgs, LoadIndexRangeOutput, PlayerIOError>(97,
                new LoadIndexRangeArgs {
                  Table = table,
@@ -614,14 +614,14 @@ public abstract partial class PlayerIOChannel {
   /// </summary>
   public void DeleteIndexRange(
       string table, string index,
-      List<identifier231> startIndexValue,
-      List<identifier231> stopIndexValue) {
-    Call<identifier299, identifier304, PlayerIOError>(100,
-               new identifier299 {
-                 identifier300 = table,
-                 identifier301 = index,
-                 identifier302 = startIndexValue,
-                 identifier303 = stopIndexValue
+      List<ValueObject> startIndexValue,
+      List<ValueObject> stopIndexValue) {
+    Call<DeleteIndexRangeArgs, DeleteIndexRangeOutput, PlayerIOError>(100,
+               new DeleteIndexRangeArgs {
+                 Table = table,
+                 Index = index,
+                 StartIndexValue = startIndexValue,
+                 StopIndexValue = stopIndexValue
                });
   }
   /// <summary>
@@ -629,19 +629,19 @@ public abstract partial class PlayerIOChannel {
   /// </summary>
   public void DeleteIndexRange(
       string table, string index,
-      List<identifier231> startIndexValue,
-      List<identifier231> stopIndexValue,
+      List<ValueObject> startIndexValue,
+      List<ValueObject> stopIndexValue,
       Callback onSuccess, Callback<PlayerIOError> onError) {
-    Call<identifier299, identifier304, PlayerIOError>(100,
-               new identifier299 {
-                 identifier300 = table,
-                 identifier301 = index,
-                 identifier302 = startIndexValue,
-                 identifier303 = stopIndexValue
+    Call<DeleteIndexRangeArgs, DeleteIndexRangeOutput, PlayerIOError>(100,
+               new DeleteIndexRangeArgs {
+                 Table = table,
+                 Index = index,
+                 StartIndexValue = startIndexValue,
+                 StopIndexValue = stopIndexValue
                },
                (onSuccess != null) ?
-                 new Callback<identifier304>(result => { onSuccess(); }) :
-                 (Callback<identifier304>)null,
+                 new Callback<DeleteIndexRangeOutput>(result => { onSuccess(); }) :
+                 (Callback<DeleteIndexRangeOutput>)null,
                onError);
   }
 
@@ -649,21 +649,21 @@ public abstract partial class PlayerIOChannel {
   /// Method id 103. It sends an argument object with no fields set, because the request type is
   /// still required by the new() constraint.
   /// </summary>
-  public identifier249 LoadMyPlayerObject() {
-    var res = Call<identifier306, identifier307, PlayerIOError>(103,
-               new identifier306 { });
-    return res.identifier308;
+  public DatabaseObject LoadMyPlayerObject() {
+    var res = Call<LoadMyPlayerObjectArgs, LoadMyPlayerObjectOutput, PlayerIOError>(103,
+               new LoadMyPlayerObjectArgs { });
+    return res.PlayerObject;
   }
   /// <summary>
   /// Callback form of LoadMyPlayerObject.
   /// </summary>
   public void LoadMyPlayerObject(
-      Callback<identifier249> onSuccess, Callback<PlayerIOError> onError) {
-    Call<identifier306, identifier307, PlayerIOError>(103,
-               new identifier306 { },
+      Callback<DatabaseObject> onSuccess, Callback<PlayerIOError> onError) {
+    Call<LoadMyPlayerObjectArgs, LoadMyPlayerObjectOutput, PlayerIOError>(103,
+               new LoadMyPlayerObjectArgs { },
                (onSuccess != null) ?
-                 new Callback<identifier307>(result => { onSuccess(result.identifier308); }) :
-                 (Callback<identifier307>)null,
+                 new Callback<LoadMyPlayerObjectOutput>(result => { onSuccess(result.PlayerObject); }) :
+                 (Callback<LoadMyPlayerObjectOutput>)null,
                onError);
   }
 
@@ -671,15 +671,15 @@ public abstract partial class PlayerIOChannel {
   /// Reads payment history with method id 160. page and pageSize are uint, so negative values
   /// cannot be passed.
   /// </summary>
-  public List<identifier315> PayVaultReadHistory(
+  public List<PayVaultHistoryEntry> PayVaultReadHistory(
       uint page,
       uint pageSize) {
-    var res = Call<identifier310, identifier313, PlayerIOError>(160,
-               new identifier310 {
-                 identifier311 = page,
-                 identifier312 = pageSize
+    var res = Call<PayVaultReadHistoryArgs, PayVaultReadHistoryOutput, PlayerIOError>(160,
+               new PayVaultReadHistoryArgs {
+                 Page = page,
+                 PageSize = pageSize
                });
-    return res.identifier314;
+    return res.Entries;
   }
   /// <summary>
   /// Callback form of PayVaultReadHistory.
@@ -687,42 +687,42 @@ public abstract partial class PlayerIOChannel {
   public void PayVaultReadHistory(
       uint page,
       uint pageSize,
-      Callback<List<identifier315>> onSuccess, Callback<PlayerIOError> onError) {
-    Call<identifier310, identifier313, PlayerIOError>(160,
-               new identifier310 {
-                 identifier311 = page,
-                 identifier312 = pageSize
+      Callback<List<PayVaultHistoryEntry>> onSuccess, Callback<PlayerIOError> onError) {
+    Call<PayVaultReadHistoryArgs, PayVaultReadHistoryOutput, PlayerIOError>(160,
+               new PayVaultReadHistoryArgs {
+                 Page = page,
+                 PageSize = pageSize
                },
                (onSuccess != null) ?
-                 new Callback<identifier313>(result => { onSuccess(result.identifier314); }) :
-                 (Callback<identifier313>)null,
+                 new Callback<PayVaultReadHistoryOutput>(result => { onSuccess(result.Entries); }) :
+                 (Callback<PayVaultReadHistoryOutput>)null,
                onError);
   }
 
   /// <summary>
   /// Method id 163. It sends lastVersion and returns one field of the response.
   /// </summary>
-  public identifier328 PayVaultRefresh(
+  public VaultContents PayVaultRefresh(
       string lastVersion) {
-    var res = Call<identifier324, identifier326, PlayerIOError>(163,
-               new identifier324 {
-                 identifier325 = lastVersion
+    var res = Call<cloudVaultLoadArgs, cloudVaultLoadOutput, PlayerIOError>(163,
+               new cloudVaultLoadArgs {
+                 LastVersion = lastVersion
                });
-    return res.identifier327;
+    return res.VaultContents;
   }
   /// <summary>
   /// Callback form of PayVaultRefresh.
   /// </summary>
   public void PayVaultRefresh(
       string lastVersion,
-      Callback<identifier328> onSuccess, Callback<PlayerIOError> onError) {
-    Call<identifier324, identifier326, PlayerIOError>(163,
-               new identifier324 {
-                 identifier325 = lastVersion
+      Callback<VaultContents> onSuccess, Callback<PlayerIOError> onError) {
+    Call<cloudVaultLoadArgs, cloudVaultLoadOutput, PlayerIOError>(163,
+               new cloudVaultLoadArgs {
+                 LastVersion = lastVersion
                },
                (onSuccess != null) ?
-                 new Callback<identifier326>(result => { onSuccess(result.identifier327); }) :
-                 (Callback<identifier326>)null,
+                 new Callback<cloudVaultLoadOutput>(result => { onSuccess(result.VaultContents); }) :
+                 (Callback<cloudVaultLoadOutput>)null,
                onError);
   }
 
@@ -730,7 +730,7 @@ public abstract partial class PlayerIOChannel {
   /// Consumes items by id with method id 166. The response field it returns has the same type as
   /// the one from Refresh.
   /// </summary>
-  public identifier328 PayVaultConsume(
+  public VaultContents PayVaultConsume(
       List<string> ids) {
     var res = Call<cloudVaultLoadMultipleArgs, cloudVaultLoadMultipleOutput, PlayerIOError>(166,
                new cloudVaultLoadMultipleArgs {
@@ -743,7 +743,7 @@ public abstract partial class PlayerIOChannel {
   /// </summary>
   public void PayVaultConsume(
       List<string> ids,
-      Callback<identifier328> onSuccess, Callback<PlayerIOError> onError) {
+      Callback<VaultContents> onSuccess, Callback<PlayerIOError> onError) {
     Call<cloudVaultLoadMultipleArgs, cloudVaultLoadMultipleOutput, PlayerIOError>(166,
                new cloudVaultLoadMultipleArgs {
                  Ids = ids
@@ -757,7 +757,7 @@ public abstract partial class PlayerIOChannel {
   /// <summary>
   /// Credit with method id 169. amount is a uint, so zero can be sent but negatives cannot.
   /// </summary>
-  public identifier328 PayVaultCredit(
+  public VaultContents PayVaultCredit(
       uint amount,
       string reason) {
     var res = Call<cloudVaultEarnArgs, cloudVaultEarnOutput, PlayerIOError>(169,
@@ -773,7 +773,7 @@ public abstract partial class PlayerIOChannel {
   public void PayVaultCredit(
       uint amount,
       string reason,
-      Callback<identifier328> onSuccess, Callback<PlayerIOError> onError) {
+      Callback<VaultContents> onSuccess, Callback<PlayerIOError> onError) {
     Call<cloudVaultEarnArgs, cloudVaultEarnOutput, PlayerIOError>(169,
                new cloudVaultEarnArgs {
                  Amount = amount,
@@ -788,7 +788,7 @@ public abstract partial class PlayerIOChannel {
   /// <summary>
   /// Debit with method id 172. It mirrors Credit but uses its own request and response types.
   /// </summary>
-  public identifier328 PayVaultDebit(
+  public VaultContents PayVaultDebit(
       uint amount,
       string reason) {
     var res = Call<cloudVaultSpendArgs, cloudVaultSpendOutput, PlayerIOError>(172,
@@ -804,7 +804,7 @@ public abstract partial class PlayerIOChannel {
   public void PayVaultDebit(
       uint amount,
       string reason,
-      Callback<identifier328> onSuccess, Callback<PlayerIOError> onError) {
+      Callback<VaultContents> onSuccess, Callback<PlayerIOError> onError) {
     Call<cloudVaultSpendArgs, cloudVaultSpendOutput, PlayerIOError>(172,
                new cloudVaultSpendArgs {
                  Amount = amount,
@@ -819,7 +819,7 @@ public abstract partial class PlayerIOChannel {
   /// <summary>
   /// Buy with method id 175. The storeItems flag is passed through unchanged.
   /// </summary>
-  public identifier328 PayVaultBuy(
+  public VaultContents PayVaultBuy(
       List<cloudVaultUnlockItem> items,
       bool storeItems) {
     var res = Call<cloudVaultUnlockArgs, cloudVaultUnlockOutput, PlayerIOError>(175,
@@ -835,7 +835,7 @@ public abstract partial class PlayerIOChannel {
   public void PayVaultBuy(
       List<cloudVaultUnlockItem> items,
       bool storeItems,
-      Callback<identifier328> onSuccess, Callback<PlayerIOError> onError) {
+      Callback<VaultContents> onSuccess, Callback<PlayerIOError> onError) {
     Call<cloudVaultUnlockArgs, cloudVaultUnlockOutput, PlayerIOError>(175,
                new cloudVaultUnlockArgs {
                  Items = items,
@@ -850,7 +850,7 @@ public abstract partial class PlayerIOChannel {
   /// <summary>
   /// Give with method id 178. It takes the same item type as Buy but has no flag.
   /// </summary>
-  public identifier328 PayVaultGive(
+  public VaultContents PayVaultGive(
       List<cloudVaultUnlockItem> items) {
     var res = Call<cloudVaultUnlockedArgs, VaultBuyOutput, PlayerIOError>(178,
                new cloudVaultUnlockedArgs {
@@ -863,7 +863,7 @@ public abstract partial class PlayerIOChannel {
   /// </summary>
   public void PayVaultGive(
       List<cloudVaultUnlockItem> items,
-      Callback<identifier328> onSuccess, Callback<PlayerIOError> onError) {
+      Callback<VaultContents> onSuccess, Callback<PlayerIOError> onError) {
     Call<cloudVaultUnlockedArgs, VaultBuyOutput, PlayerIOError>(178,
                new cloudVaultUnlockedArgs {
                  Items = items

@@ -5,7 +5,7 @@ namespace PlayerIOClient.Internal
 {
     public abstract partial class PlayerIOChannel
     {
-        public partial class identifier133 : IMessage
+        public partial class ConnectArgs : IMessage
         {
             public string GameId
             {
@@ -689,7 +689,7 @@ namespace PlayerIOClient.Internal
             /// </summary>
             public T Call()
             {
-                return this.Convert(Channel.Call<identifier133, ConnectOutput, PlayerIOError>(13, new identifier133()
+                return this.Convert(Channel.Call<ConnectArgs, ConnectOutput, PlayerIOError>(13, new ConnectArgs()
                 {
                     GameId = this.GameId,
                     ConnectionId = this.ConnectionId,
@@ -715,7 +715,7 @@ namespace PlayerIOClient.Internal
                 if (inUse) throw new System.Exception("Caller already in use");
                 inUse = true;
                 this.onSuccess = onSuccess;
-                Channel.Call<identifier133, ConnectOutput, PlayerIOError>(13, new identifier133()
+                Channel.Call<ConnectArgs, ConnectOutput, PlayerIOError>(13, new ConnectArgs()
                 {
                     GameId = this.GameId,
                     ConnectionId = this.ConnectionId,
@@ -741,7 +741,7 @@ namespace PlayerIOClient.Internal
             private bool inUse = false;
         } // class
 
-        public partial class identifier155 : IMessage
+        public partial class CreateRoomArgs : IMessage
         {
             private string _RoomId;
             public string RoomId
@@ -987,7 +987,7 @@ namespace PlayerIOClient.Internal
 
             public T Call()
             {
-                return this.Convert(Channel.Call<identifier155, CreateRoomOutput, PlayerIOError>(21, new identifier155()
+                return this.Convert(Channel.Call<CreateRoomArgs, CreateRoomOutput, PlayerIOError>(21, new CreateRoomArgs()
                 {
                     RoomId = this.RoomId,
                     RoomType = this.RoomType,
@@ -1007,7 +1007,7 @@ namespace PlayerIOClient.Internal
                 if (inUse) throw new System.Exception("Caller already in use");
                 inUse = true;
                 this.onSuccess = onSuccess;
-                Channel.Call<identifier155, CreateRoomOutput, PlayerIOError>(21, new identifier155()
+                Channel.Call<CreateRoomArgs, CreateRoomOutput, PlayerIOError>(21, new CreateRoomArgs()
                 {
                     RoomId = this.RoomId,
                     RoomType = this.RoomType,

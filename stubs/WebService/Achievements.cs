@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using PlayerIOClient;
 using PlayerIOClient.Internal;
-using Achievement = PlayerIOClient.Internal.PlayerIOChannel.identifier467;
+using Achievement = PlayerIOClient.Internal.PlayerIOChannel.Achievement;
 
 namespace WebService
 {
@@ -33,7 +33,7 @@ namespace WebService
         {
             user.Progress.TryGetValue(definition.id, out uint progress);
             user.ProgressUpdated.TryGetValue(definition.id, out long updated);
-            return new Achievement { identifier468 = definition.id, identifier469 = definition.title, identifier470 = definition.description, identifier472 = definition.goal, identifier473 = progress, identifier474 = updated };
+            return new Achievement { Identifier = definition.id, Title = definition.title, Description = definition.description, ProgressGoal = definition.goal, Progress = progress, LastUpdated = updated };
         }
 
         /// <summary>Sets the progress toward an achievement (at most its goal) and tells whether that completed it now.</summary>
@@ -66,28 +66,28 @@ namespace WebService
                 user.Requests.RemoveAll(r => input.RequestIds != null && input.RequestIds.Contains(r.Id));
                 return new PlayerIOChannel.RequestMessages_fill { Requests = new List<PlayerIOChannel.Request_internal>(user.Requests) };
             });
-            On<PlayerIOChannel.identifier462, PlayerIOChannel.identifier464>(271, (request, input) => {
+            On<PlayerIOChannel.AchievementsRefreshInput, PlayerIOChannel.AchievementsRefreshOutput>(271, (request, input) => {
                 User user = request.User;
-                return new PlayerIOChannel.identifier464 { identifier465 = user.AchievementsVersion.ToString(), identifier466 = AchievementList.Select(a => AchievementOf(user, a)).ToList() };
+                return new PlayerIOChannel.AchievementsRefreshOutput { Version = user.AchievementsVersion.ToString(), Achievements = AchievementList.Select(a => AchievementOf(user, a)).ToList() };
             });
-            On<PlayerIOChannel.identifier476, PlayerIOChannel.identifier478>(274, (request, input) =>
-                new PlayerIOChannel.identifier478 { identifier479 = (input.identifier477 ?? new List<string>()).Select(userId => new PlayerIOChannel.identifier480 {
-                    identifier481 = userId, identifier482 = AchievementList.Select(a => AchievementOf(GetOrCreate(userId), a)).ToList() }).ToList() });
-            On<PlayerIOChannel.identifier484, PlayerIOChannel.identifier487>(277, (request, input) => {
-                var achievement = Progress(request.User, input.identifier485, before => input.identifier486, out bool completedNow);
-                return new PlayerIOChannel.identifier487 { identifier488 = achievement, identifier489 = completedNow };
+            On<PlayerIOChannel.AchievementsLoadInput, PlayerIOChannel.AchievementsLoadOutput>(274, (request, input) =>
+                new PlayerIOChannel.AchievementsLoadOutput { Progresses = (input.UserIds ?? new List<string>()).Select(userId => new PlayerIOChannel.AchievementsProgress {
+                    UserId = userId, Achievements = AchievementList.Select(a => AchievementOf(GetOrCreate(userId), a)).ToList() }).ToList() });
+            On<PlayerIOChannel.AchievementsProgressSetInput, PlayerIOChannel.AchievementsProgressSetOutput>(277, (request, input) => {
+                var achievement = Progress(request.User, input.AchievementId, before => input.Progress, out bool completedNow);
+                return new PlayerIOChannel.AchievementsProgressSetOutput { Achievement = achievement, CompletedNow = completedNow };
             });
-            On<PlayerIOChannel.identifier491, PlayerIOChannel.identifier494>(280, (request, input) => {
-                var achievement = Progress(request.User, input.identifier492, before => before + (long)input.identifier493, out bool completedNow);
-                return new PlayerIOChannel.identifier494 { identifier495 = achievement, identifier496 = completedNow };
+            On<PlayerIOChannel.AchievementsProgressAddInput, PlayerIOChannel.AchievementsProgressAddOutput>(280, (request, input) => {
+                var achievement = Progress(request.User, input.AchievementId, before => before + (long)input.ProgressDelta, out bool completedNow);
+                return new PlayerIOChannel.AchievementsProgressAddOutput { Achievement = achievement, CompletedNow = completedNow };
             });
-            On<PlayerIOChannel.identifier498, PlayerIOChannel.identifier501>(283, (request, input) => {
-                var achievement = Progress(request.User, input.identifier499, before => Math.Max(before, input.identifier500), out bool completedNow);
-                return new PlayerIOChannel.identifier501 { identifier502 = achievement, identifier503 = completedNow };
+            On<PlayerIOChannel.AchievementsProgressMaxInput, PlayerIOChannel.AchievementsProgressMaxOutput>(283, (request, input) => {
+                var achievement = Progress(request.User, input.AchievementId, before => Math.Max(before, input.Progress), out bool completedNow);
+                return new PlayerIOChannel.AchievementsProgressMaxOutput { Achievement = achievement, CompletedNow = completedNow };
             });
-            On<PlayerIOChannel.identifier505, PlayerIOChannel.identifier507>(286, (request, input) => {
-                var achievement = Progress(request.User, input.identifier506, before => uint.MaxValue, out bool completedNow);
-                return new PlayerIOChannel.identifier507 { identifier508 = achievement, identifier509 = completedNow };
+            On<PlayerIOChannel.AchievementsProgressCompleteInput, PlayerIOChannel.AchievementsProgressCompleteOutput>(286, (request, input) => {
+                var achievement = Progress(request.User, input.AchievementId, before => uint.MaxValue, out bool completedNow);
+                return new PlayerIOChannel.AchievementsProgressCompleteOutput { Achievement = achievement, CompletedNow = completedNow };
             });
         }
     }

@@ -18,13 +18,13 @@ namespace WebService
     public class ServiceError : Exception
     {
         public readonly int Code;
-        public readonly PlayerIOChannel.identifier574 Registration;
+        public readonly PlayerIOChannel.SimpleRegisterError Registration;
 
         public ServiceError(ErrorCode code, string message) : base(message) { Code = (int)code; }
 
-        public ServiceError(PlayerIOChannel.identifier574 registration) : base(registration.identifier576)
+        public ServiceError(PlayerIOChannel.SimpleRegisterError registration) : base(registration.Message)
         {
-            Code = registration.identifier575;
+            Code = registration.ErrorCode;
             Registration = registration;
         }
     }

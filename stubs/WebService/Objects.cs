@@ -5,8 +5,8 @@ using System.Collections.Generic;
 using System.Linq;
 using PlayerIOClient;
 using PlayerIOClient.Internal;
-using Property = PlayerIOClient.Internal.PlayerIOChannel.identifier228;
-using Value = PlayerIOClient.Internal.PlayerIOChannel.identifier231;
+using Property = PlayerIOClient.Internal.PlayerIOChannel.ObjectProperty;
+using Value = PlayerIOClient.Internal.PlayerIOChannel.ValueObject;
 
 namespace WebService
 {
@@ -19,12 +19,12 @@ namespace WebService
 
         public Value Get(string name)
         {
-            return Properties.FirstOrDefault(p => p.identifier229 == name)?.identifier230;
+            return Properties.FirstOrDefault(p => p.Name == name)?.Value;
         }
 
-        public PlayerIOChannel.identifier249 ToMessage()
+        public PlayerIOChannel.DatabaseObject ToMessage()
         {
-            return new PlayerIOChannel.identifier249 { identifier250 = Key, identifier251 = Version.ToString(), identifier252 = new List<Property>(Properties) };
+            return new PlayerIOChannel.DatabaseObject { Key = Key, Version = Version.ToString(), Properties = new List<Property>(Properties) };
         }
     }
 
@@ -54,17 +54,17 @@ namespace WebService
             if (fullOverwrite)
                 stored.Properties.Clear();
             foreach (Property change in changes ?? new List<Property>()) {
-                stored.Properties.RemoveAll(p => p.identifier229 == change.identifier229);
-                if (change.identifier230 != null)
+                stored.Properties.RemoveAll(p => p.Name == change.Name);
+                if (change.Value != null)
                     stored.Properties.Add(change);
             }
         }
 
-        IEnumerable<StoredObject> Find(List<PlayerIOChannel.identifier258> ids)
+        IEnumerable<StoredObject> Find(List<PlayerIOChannel.ObjectIds> ids)
         {
-            foreach (var id in ids ?? new List<PlayerIOChannel.identifier258>())
-                foreach (string key in id.identifier260 ?? new List<string>()) {
-                    StoredObject found = FindObject(id.identifier259, key);
+            foreach (var id in ids ?? new List<PlayerIOChannel.ObjectIds>())
+                foreach (string key in id.Keys ?? new List<string>()) {
+                    StoredObject found = FindObject(id.Table, key);
                     if (found != null)
                         yield return found;
                 }
@@ -73,9 +73,9 @@ namespace WebService
         /// <summary>A value as something to compare: the string for string values, else the number.</summary>
         static IComparable Scalar(Value value)
         {
-            if (value.identifier232 == PlayerIOChannel.identifier254.String)
-                return value.identifier233 ?? "";
-            return value.identifier234 + value.identifier235 + value.identifier236 + value.identifier238 + value.identifier239 + value.identifier241 + (value.identifier237 ? 1.0 : 0.0);
+            if (value.ValueType == PlayerIOChannel.ValueObjectType.String)
+                return value.StringValue ?? "";
+            return value.IntValue + value.UintValue + value.LongValue + value.FloatValue + value.DoubleValue + value.DateTimeValue + (value.BoolValue ? 1.0 : 0.0);
         }
 
         static int Compare(Value a, Value b)
@@ -93,30 +93,30 @@ namespace WebService
                 .OrderBy(o => o.Get(index), Comparer<Value>.Create(Compare)).ToList();
         }
 
-        static List<PlayerIOChannel.identifier249> Messages(IEnumerable<StoredObject> found, int limit)
+        static List<PlayerIOChannel.DatabaseObject> Messages(IEnumerable<StoredObject> found, int limit)
         {
             return (limit > 0 ? found.Take(limit) : found).Select(o => o.ToMessage()).ToList();
         }
 
         void RegisterObjects()
         {
-            On<PlayerIOChannel.identifier221, PlayerIOChannel.identifier247>(82, (request, input) => {
-                var created = new List<PlayerIOChannel.identifier249>();
-                foreach (var wanted in input.identifier222 ?? new List<PlayerIOChannel.identifier224>()) {
-                    StoredObject existing = FindObject(wanted.identifier225, wanted.identifier226);
-                    if (existing != null && !input.identifier223)
-                        throw new ServiceError(ErrorCode.GeneralError, "Object " + wanted.identifier225 + "/" + wanted.identifier226 + " already exists");
-                    created.Add((existing ?? StoreObject(wanted.identifier225, wanted.identifier226, wanted.identifier227)).ToMessage());
+            On<PlayerIOChannel.CreateObjectsArgs, PlayerIOChannel.CreateObjectsOutput>(82, (request, input) => {
+                var created = new List<PlayerIOChannel.DatabaseObject>();
+                foreach (var wanted in input.Objects ?? new List<PlayerIOChannel.NewObject>()) {
+                    StoredObject existing = FindObject(wanted.Table, wanted.Key);
+                    if (existing != null && !input.LoadExisting)
+                        throw new ServiceError(ErrorCode.GeneralError, "Object " + wanted.Table + "/" + wanted.Key + " already exists");
+                    created.Add((existing ?? StoreObject(wanted.Table, wanted.Key, wanted.Properties)).ToMessage());
                 }
-                return new PlayerIOChannel.identifier247 { identifier248 = created };
+                return new PlayerIOChannel.CreateObjectsOutput { Objects = created };
             });
-            On<PlayerIOChannel.identifier256, PlayerIOChannel.identifier261>(85, (request, input) =>
-                new PlayerIOChannel.identifier261 { identifier262 = Messages(Find(input.identifier257), 0) });
-            On<PlayerIOChannel.identifier264, PlayerIOChannel.SaveChangesOutput>(88, (request, input) => {
-                var changesets = input.identifier266 ?? new List<PlayerIOChannel.Changeset>();
+            On<PlayerIOChannel.LoadObjectsArgs, PlayerIOChannel.LoadObjectsOutput>(85, (request, input) =>
+                new PlayerIOChannel.LoadObjectsOutput { Objects = Messages(Find(input.ObjectIds), 0) });
+            On<PlayerIOChannel.SaveChangesArgs, PlayerIOChannel.SaveChangesOutput>(88, (request, input) => {
+                var changesets = input.Changesets ?? new List<PlayerIOChannel.Changeset>();
                 foreach (var changeset in changesets) {
                     StoredObject stored = FindObject(changeset.Table, changeset.Key);
-                    if (stored == null && !input.identifier267)
+                    if (stored == null && !input.CreateIfMissing)
                         throw new ServiceError(ErrorCode.GeneralError, "No object " + changeset.Table + "/" + changeset.Key);
                     if (stored != null && changeset.OnlyIfVersion != null && changeset.OnlyIfVersion != stored.Version.ToString())
                         throw new ServiceError(ErrorCode.GeneralError, "Object " + changeset.Table + "/" + changeset.Key + " is at version " + stored.Version + ", not " + changeset.OnlyIfVersion);
@@ -143,15 +143,15 @@ namespace WebService
                 new PlayerIOChannel.LoadIndexOutput { Objects = Messages(InRange(input.Table, input.Index, input.IndexValue, input.IndexValue), input.Limit) });
             On<PlayerIOChannel.LoadIndexRangeArgs, PlayerIOChannel.LoadIndexRangeOutput>(97, (request, input) =>
                 new PlayerIOChannel.LoadIndexRangeOutput { Objects = Messages(InRange(input.Table, input.Index, input.StartIndexValue, input.StopIndexValue), input.Limit) });
-            On<PlayerIOChannel.identifier299, PlayerIOChannel.identifier304>(100, (request, input) => {
-                foreach (StoredObject found in InRange(input.identifier300, input.identifier301, input.identifier302, input.identifier303))
+            On<PlayerIOChannel.DeleteIndexRangeArgs, PlayerIOChannel.DeleteIndexRangeOutput>(100, (request, input) => {
+                foreach (StoredObject found in InRange(input.Table, input.Index, input.StartIndexValue, input.StopIndexValue))
                     objects.Remove((found.Table, found.Key));
-                return new PlayerIOChannel.identifier304();
+                return new PlayerIOChannel.DeleteIndexRangeOutput();
             });
-            On<PlayerIOChannel.identifier306, PlayerIOChannel.identifier307>(103, (request, input) => {
+            On<PlayerIOChannel.LoadMyPlayerObjectArgs, PlayerIOChannel.LoadMyPlayerObjectOutput>(103, (request, input) => {
                 User user = request.User;
                 StoredObject mine = FindObject(PlayerObjectsTable, user.UserId) ?? StoreObject(PlayerObjectsTable, user.UserId, null);
-                return new PlayerIOChannel.identifier307 { identifier308 = mine.ToMessage() };
+                return new PlayerIOChannel.LoadMyPlayerObjectOutput { PlayerObject = mine.ToMessage() };
             });
         }
     }

@@ -29,7 +29,7 @@ namespace WebService
         public readonly Dictionary<string, List<string>> JoinKeys = new Dictionary<string, List<string>>();
 
         /// <summary>The errors WriteError was sent, in order.</summary>
-        public readonly List<PlayerIOChannel.identifier207> WrittenErrors = new List<PlayerIOChannel.identifier207>();
+        public readonly List<PlayerIOChannel.WriteErrorArgs> WrittenErrors = new List<PlayerIOChannel.WriteErrorArgs>();
 
         Room FindRoom(string roomId)
         {
@@ -61,7 +61,7 @@ namespace WebService
 
         void RegisterRooms()
         {
-            On<PlayerIOChannel.identifier155, PlayerIOChannel.CreateRoomOutput>(21, (request, input) =>
+            On<PlayerIOChannel.CreateRoomArgs, PlayerIOChannel.CreateRoomOutput>(21, (request, input) =>
                 new PlayerIOChannel.CreateRoomOutput { RoomId = CreateRoom(input.RoomId, input.RoomType, input.Visible, input.RoomData, input.IsDevRoom).RoomId });
             On<PlayerIOChannel.FairLoginPositionRpcRequest, PlayerIOChannel.JoinData>(24, (request, input) =>
                 Join(FindRoom(input.RoomId), input.RoomId));
@@ -79,25 +79,25 @@ namespace WebService
                 return new PlayerIOChannel.EncodedRooms { Rooms = found.Select(room => new PlayerIOChannel.PlayerIOProtocol_EncodedResponseItem {
                     RoomId = room.RoomId, RoomType = room.RoomType, OnlineUsers = room.OnlineUsers, RoomData = KeyValuePairConverter.Convert(room.RoomData) }).ToList() };
             });
-            On<PlayerIOChannel.identifier201, PlayerIOChannel.identifier205>(40, (request, input) => {
-                Room room = FindRoom(input.identifier202) ?? throw new ServiceError(ErrorCode.GeneralError, "No room with id " + input.identifier202);
-                room.OnlineUsers = input.identifier203;
-                if (input.identifier204)
+            On<PlayerIOChannel.UserLeftRoomArgs, PlayerIOChannel.UserLeftRoomOutput>(40, (request, input) => {
+                Room room = FindRoom(input.ExtendedRoomId) ?? throw new ServiceError(ErrorCode.GeneralError, "No room with id " + input.ExtendedRoomId);
+                room.OnlineUsers = input.NewPlayerCount;
+                if (input.Closed)
                     rooms.Remove(room);
-                return new PlayerIOChannel.identifier205();
+                return new PlayerIOChannel.UserLeftRoomOutput();
             });
-            On<PlayerIOChannel.identifier207, PlayerIOChannel.identifier213>(50, (request, input) => {
+            On<PlayerIOChannel.WriteErrorArgs, PlayerIOChannel.WriteErrorOutput>(50, (request, input) => {
                 WrittenErrors.Add(input);
-                return new PlayerIOChannel.identifier213();
+                return new PlayerIOChannel.WriteErrorOutput();
             });
-            On<PlayerIOChannel.identifier215, PlayerIOChannel.identifier219>(53, (request, input) => {
-                Room room = FindRoom(input.identifier216) ?? throw new ServiceError(ErrorCode.GeneralError, "No room with id " + input.identifier216);
+            On<PlayerIOChannel.UpdateRoomArgs, PlayerIOChannel.UpdateRoomOutput>(53, (request, input) => {
+                Room room = FindRoom(input.ExtendedRoomId) ?? throw new ServiceError(ErrorCode.GeneralError, "No room with id " + input.ExtendedRoomId);
                 // visible: 0 hides the room, 1 shows it, anything else leaves it as it is
-                if (input.identifier217 == 0 || input.identifier217 == 1)
-                    room.Visible = input.identifier217 == 1;
-                foreach (var pair in KeyValuePairConverter.Convert(input.identifier218))
+                if (input.Visible == 0 || input.Visible == 1)
+                    room.Visible = input.Visible == 1;
+                foreach (var pair in KeyValuePairConverter.Convert(input.RoomData))
                     room.RoomData[pair.Key] = pair.Value;
-                return new PlayerIOChannel.identifier219();
+                return new PlayerIOChannel.UpdateRoomOutput();
             });
         }
     }

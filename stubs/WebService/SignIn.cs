@@ -108,56 +108,56 @@ namespace WebService
                 User user = SignIn(request, GetOrCreate(Require(input.UserId, "user id")), input.PartnerId, input.PlayerInsightSegments);
                 return new PlayerIOChannel.AuthenticateOutput { Token = request.NewToken, UserId = user.UserId, PartnerId = user.PartnerId, PlayerInsightState = InsightState(user) };
             });
-            On<PlayerIOChannel.identifier133, PlayerIOChannel.ConnectOutput>(13, (request, input) => {
+            On<PlayerIOChannel.ConnectArgs, PlayerIOChannel.ConnectOutput>(13, (request, input) => {
                 string userId;
                 KeyValuePairConverter.Convert(input.AuthenticationArguments).TryGetValue("userId", out userId);
                 User user = SignIn(request, GetOrCreate(Require(userId, "authentication argument userId")), null, input.PlayerInsightSegments);
                 return new PlayerIOChannel.ConnectOutput { Token = request.NewToken, UserId = user.UserId, PlayerInsightState = InsightState(user), NewPlayCodes = input.PlayCodes };
             });
-            On<PlayerIOChannel.identifier555, PlayerIOChannel.identifier567>(403, (request, input) => {
-                var refused = new PlayerIOChannel.identifier574 { identifier575 = (int)ErrorCode.GeneralError, identifier576 = "Registration refused" };
-                if (string.IsNullOrEmpty(input.identifier557))
-                    refused.identifier577 = "Username is empty";
-                else if (FindByNameOrEmail(input.identifier557) != null)
-                    refused.identifier577 = "Username is taken";
-                if (string.IsNullOrEmpty(input.identifier558))
-                    refused.identifier578 = "Password is empty";
-                if (string.IsNullOrEmpty(input.identifier559))
-                    refused.identifier579 = "Email is empty";
-                if (!string.IsNullOrEmpty(input.identifier560) && !captchas.ContainsKey(input.identifier560))
-                    refused.identifier580 = "Unknown captcha";
-                if (refused.identifier577 != null || refused.identifier578 != null || refused.identifier579 != null || refused.identifier580 != null)
+            On<PlayerIOChannel.SimpleRegisterInput, PlayerIOChannel.SimpleRegisterOutput>(403, (request, input) => {
+                var refused = new PlayerIOChannel.SimpleRegisterError { ErrorCode = (int)ErrorCode.GeneralError, Message = "Registration refused" };
+                if (string.IsNullOrEmpty(input.Username))
+                    refused.UsernameError = "Username is empty";
+                else if (FindByNameOrEmail(input.Username) != null)
+                    refused.UsernameError = "Username is taken";
+                if (string.IsNullOrEmpty(input.Password))
+                    refused.PasswordError = "Password is empty";
+                if (string.IsNullOrEmpty(input.Email))
+                    refused.EmailError = "Email is empty";
+                if (!string.IsNullOrEmpty(input.CaptchaKey) && !captchas.ContainsKey(input.CaptchaKey))
+                    refused.CaptchaError = "Unknown captcha";
+                if (refused.UsernameError != null || refused.PasswordError != null || refused.EmailError != null || refused.CaptchaError != null)
                     throw new ServiceError(refused);
-                User user = GetOrCreate("simple" + input.identifier557);
-                user.Username = input.identifier557;
-                user.Password = input.identifier558;
-                user.Email = input.identifier559;
-                SignIn(request, user, input.identifier563, input.identifier564);
-                return new PlayerIOChannel.identifier567 { identifier568 = request.NewToken, identifier569 = user.UserId, identifier572 = user.PartnerId, identifier573 = InsightState(user) };
+                User user = GetOrCreate("simple" + input.Username);
+                user.Username = input.Username;
+                user.Password = input.Password;
+                user.Email = input.Email;
+                SignIn(request, user, input.PartnerId, input.PlayerInsightSegments);
+                return new PlayerIOChannel.SimpleRegisterOutput { Token = request.NewToken, UserId = user.UserId, PartnerId = user.PartnerId, PlayerInsightState = InsightState(user) };
             });
-            On<PlayerIOChannel.identifier540, PlayerIOChannel.identifier547>(400, (request, input) => {
-                User user = FindByNameOrEmail(input.identifier542 ?? "");
-                if (user == null || user.Password != input.identifier543)
+            On<PlayerIOChannel.SimpleConnectInput, PlayerIOChannel.SimpleConnectOutput>(400, (request, input) => {
+                User user = FindByNameOrEmail(input.UsernameOrEmail ?? "");
+                if (user == null || user.Password != input.Password)
                     throw new ServiceError(ErrorCode.AccessDenied, "Unknown username or email, or wrong password");
-                SignIn(request, user, null, input.identifier544);
-                return new PlayerIOChannel.identifier547 { identifier548 = request.NewToken, identifier549 = user.UserId, identifier552 = user.PartnerId, identifier553 = InsightState(user) };
+                SignIn(request, user, null, input.PlayerInsightSegments);
+                return new PlayerIOChannel.SimpleConnectOutput { Token = request.NewToken, UserId = user.UserId, PartnerId = user.PartnerId, PlayerInsightState = InsightState(user) };
             });
-            On<PlayerIOChannel.identifier582, PlayerIOChannel.identifier585>(406, (request, input) => {
-                User user = FindByNameOrEmail(input.identifier584 ?? "");
+            On<PlayerIOChannel.SimpleRecoverPasswordInput, PlayerIOChannel.SimpleRecoverPasswordOutput>(406, (request, input) => {
+                User user = FindByNameOrEmail(input.UsernameOrEmail ?? "");
                 if (user == null)
-                    throw new ServiceError(ErrorCode.GeneralError, "No user with username or email " + input.identifier584);
+                    throw new ServiceError(ErrorCode.GeneralError, "No user with username or email " + input.UsernameOrEmail);
                 PasswordRecoveries.Add(user.UserId);
-                return new PlayerIOChannel.identifier585();
+                return new PlayerIOChannel.SimpleRecoverPasswordOutput();
             });
-            On<PlayerIOChannel.identifier601, PlayerIOChannel.V_GetBackdropResponse>(415, (request, input) => {
+            On<PlayerIOChannel.V_GetBackdrop, PlayerIOChannel.V_GetBackdropResponse>(415, (request, input) => {
                 string key = Guid.NewGuid().ToString("N");
-                captchas[key] = input.identifier603 + "x" + input.identifier604;
-                return new PlayerIOChannel.V_GetBackdropResponse { CaptchaKey = key, CaptchaImageUrl = "http://127.0.0.1:" + Port + "/captcha/" + key + "?width=" + input.identifier603 + "&height=" + input.identifier604 };
+                captchas[key] = input.Width + "x" + input.Height;
+                return new PlayerIOChannel.V_GetBackdropResponse { CaptchaKey = key, CaptchaImageUrl = "http://127.0.0.1:" + Port + "/captcha/" + key + "?width=" + input.Width + "&height=" + input.Height };
             });
-            On<PlayerIOChannel.identifier587, PlayerIOChannel.identifier594>(412, (request, input) => {
-                Require(input.identifier590, "game auth token");
-                User user = SignIn(request, GetOrCreate("kong" + Require(input.identifier589, "user id")), null, input.identifier591);
-                return new PlayerIOChannel.identifier594 { identifier595 = request.NewToken, identifier596 = user.UserId, identifier599 = InsightState(user) };
+            On<PlayerIOChannel.KongregateConnectInput, PlayerIOChannel.KongregateConnectOutput>(412, (request, input) => {
+                Require(input.GameAuthToken, "game auth token");
+                User user = SignIn(request, GetOrCreate("kong" + Require(input.UserId, "user id")), null, input.PlayerInsightSegments);
+                return new PlayerIOChannel.KongregateConnectOutput { Token = request.NewToken, UserId = user.UserId, PlayerInsightState = InsightState(user) };
             });
             On<PlayerIOChannel.V_InitPlayerInsight, PlayerIOChannel.V_InitPlayerInsightResponse>(418, (request, input) => {
                 string facebookUserId = Require(input.AccessToken, "access token");
@@ -168,8 +168,8 @@ namespace WebService
                 User user = SignIn(request, GetOrCreate("steam" + Require(input.SteamSessionTicket, "session ticket")), null, input.PlayerInsightSegments);
                 return new PlayerIOChannel.V_SteamConnectResponse { Token = request.NewToken, UserId = user.UserId, PartnerId = user.PartnerId, PlayerInsightState = InsightState(user) };
             });
-            On<PlayerIOChannel.identifier640, PlayerIOChannel.identifier641>(424, (request, input) =>
-                new PlayerIOChannel.identifier641 { identifier642 = secureLoginKey, identifier643 = Guid.NewGuid().ToString("N") });
+            On<PlayerIOChannel.SimpleUserGetSecureLoginInfoInput, PlayerIOChannel.SimpleUserGetSecureLoginInfoOutput>(424, (request, input) =>
+                new PlayerIOChannel.SimpleUserGetSecureLoginInfoOutput { PublicKey = secureLoginKey, Nonce = Guid.NewGuid().ToString("N") });
         }
     }
 }

@@ -13,7 +13,7 @@ namespace WebService
     {
         public int EndpointsVersion = 1;
         public List<NotificationEndpoint> Endpoints = new List<NotificationEndpoint>();
-        public List<PlayerIOChannel.identifier412> Notifications = new List<PlayerIOChannel.identifier412>();
+        public List<PlayerIOChannel.NotificationsOutgoingNotification> Notifications = new List<PlayerIOChannel.NotificationsOutgoingNotification>();
         public List<(string Type, int Value)> Events = new List<(string, int)>();
         public List<(string InvitingUserId, string Channel)> InvitedBy = new List<(string, string)>();
         public List<(string Currency, int Amount)> Payments = new List<(string, int)>();
@@ -34,7 +34,7 @@ namespace WebService
         public string MachineName;
         public List<int> Ports;
         public int Heartbeats;
-        public List<PlayerIOChannel.identifier697> RunningRooms = new List<PlayerIOChannel.identifier697>();
+        public List<PlayerIOChannel.RunningRoom> RunningRooms = new List<PlayerIOChannel.RunningRoom>();
     }
 
     public partial class GameWebService
@@ -68,9 +68,9 @@ namespace WebService
             return user.Endpoints;
         }
 
-        static List<NotificationEndpoint> Matching(User user, List<PlayerIOChannel.identifier423> ids)
+        static List<NotificationEndpoint> Matching(User user, List<PlayerIOChannel.NotificationEndpointId> ids)
         {
-            return user.Endpoints.Where(e => ids != null && ids.Any(id => id.identifier424 == e.Id && id.identifier425 == e.Type)).ToList();
+            return user.Endpoints.Where(e => ids != null && ids.Any(id => id.Type == e.Id && id.Identifier == e.Type)).ToList();
         }
 
         void CheckClusterKey(string key)
@@ -90,56 +90,56 @@ namespace WebService
                 User user = request.User;
                 return new PlayerIOChannel.PaymentProvidersResponse { Version = user.EndpointsVersion.ToString(), Endpoints = user.Endpoints };
             });
-            On<PlayerIOChannel.identifier403, PlayerIOChannel.identifier406>(216, (request, input) => {
+            On<PlayerIOChannel.NotificationsRegisterEndpointsInput, PlayerIOChannel.NotificationsRegisterEndpointsOutput>(216, (request, input) => {
                 User user = request.User;
-                foreach (NotificationEndpoint endpoint in input.identifier405 ?? new List<NotificationEndpoint>()) {
+                foreach (NotificationEndpoint endpoint in input.Endpoints ?? new List<NotificationEndpoint>()) {
                     user.Endpoints.RemoveAll(e => e.Id == endpoint.Id && e.Type == endpoint.Type);
                     user.Endpoints.Add(endpoint);
                 }
-                return new PlayerIOChannel.identifier406 { identifier408 = EndpointsChanged(user), identifier407 = user.EndpointsVersion.ToString() };
+                return new PlayerIOChannel.NotificationsRegisterEndpointsOutput { Endpoints = EndpointsChanged(user), Version = user.EndpointsVersion.ToString() };
             });
-            On<PlayerIOChannel.identifier410, PlayerIOChannel.identifier417>(219, (request, input) => {
+            On<PlayerIOChannel.NotificationsSendInput, PlayerIOChannel.NotificationsSendOutput>(219, (request, input) => {
                 User sender = request.User;
-                foreach (var notification in input.identifier411 ?? new List<PlayerIOChannel.identifier412>())
-                    GetOrCreate(Require(notification.identifier413, "recipient")).Notifications.Add(notification);
-                return new PlayerIOChannel.identifier417();
+                foreach (var notification in input.Notifications ?? new List<PlayerIOChannel.NotificationsOutgoingNotification>())
+                    GetOrCreate(Require(notification.Recipient, "recipient")).Notifications.Add(notification);
+                return new PlayerIOChannel.NotificationsSendOutput();
             });
-            On<PlayerIOChannel.identifier419, PlayerIOChannel.identifier426>(222, (request, input) => {
+            On<PlayerIOChannel.NotificationsToggleEndpointsInput, PlayerIOChannel.NotificationsToggleEndpointsOutput>(222, (request, input) => {
                 User user = request.User;
-                foreach (NotificationEndpoint endpoint in Matching(user, input.identifier421))
-                    endpoint.IsOctotyped = input.identifier422;
-                return new PlayerIOChannel.identifier426 { identifier428 = EndpointsChanged(user), identifier427 = user.EndpointsVersion.ToString() };
+                foreach (NotificationEndpoint endpoint in Matching(user, input.Endpoints))
+                    endpoint.IsOctotyped = input.Enabled;
+                return new PlayerIOChannel.NotificationsToggleEndpointsOutput { Endpoints = EndpointsChanged(user), Version = user.EndpointsVersion.ToString() };
             });
-            On<PlayerIOChannel.identifier430, PlayerIOChannel.GetSegmentsGrantInfo_internal>(225, (request, input) => {
+            On<PlayerIOChannel.NotificationsDeleteEndpointsInput, PlayerIOChannel.GetSegmentsGrantInfo_internal>(225, (request, input) => {
                 User user = request.User;
-                user.Endpoints.RemoveAll(Matching(user, input.identifier432).Contains);
+                user.Endpoints.RemoveAll(Matching(user, input.Endpoints).Contains);
                 return new PlayerIOChannel.GetSegmentsGrantInfo_internal { Endpoints = EndpointsChanged(user), Version = user.EndpointsVersion.ToString() };
             });
 
-            On<PlayerIOChannel.identifier511, PlayerIOChannel.identifier512>(301, (request, input) =>
-                new PlayerIOChannel.identifier512 { identifier513 = InsightState(request.User) });
-            On<PlayerIOChannel.identifier515, PlayerIOChannel.identifier517>(304, (request, input) => {
+            On<PlayerIOChannel.PlayerInsightRefreshInput, PlayerIOChannel.PlayerInsightRefreshOutput>(301, (request, input) =>
+                new PlayerIOChannel.PlayerInsightRefreshOutput { State = InsightState(request.User) });
+            On<PlayerIOChannel.PlayerInsightSetSegmentsInput, PlayerIOChannel.PlayerInsightSetSegmentsOutput>(304, (request, input) => {
                 User user = request.User;
-                SetSegments(user, input.identifier516);
-                return new PlayerIOChannel.identifier517 { identifier518 = InsightState(user) };
+                SetSegments(user, input.Segments);
+                return new PlayerIOChannel.PlayerInsightSetSegmentsOutput { State = InsightState(user) };
             });
-            On<PlayerIOChannel.identifier520, PlayerIOChannel.identifier523>(307, (request, input) => {
-                request.User.InvitedBy.Add((input.identifier521, input.identifier522));
-                return new PlayerIOChannel.identifier523();
+            On<PlayerIOChannel.PlayerInsightTrackInvitedByInput, PlayerIOChannel.PlayerInsightTrackInvitedByOutput>(307, (request, input) => {
+                request.User.InvitedBy.Add((input.InvitingUserId, input.InvitationChannel));
+                return new PlayerIOChannel.PlayerInsightTrackInvitedByOutput();
             });
-            On<PlayerIOChannel.identifier525, PlayerIOChannel.identifier530>(311, (request, input) => {
+            On<PlayerIOChannel.PlayerInsightTrackEventsInput, PlayerIOChannel.PlayerInsightTrackEventsOutput>(311, (request, input) => {
                 User user = request.User;
-                foreach (var e in input.identifier526 ?? new List<PlayerIOChannel.identifier527>())
-                    user.Events.Add((e.identifier528, e.identifier529));
-                return new PlayerIOChannel.identifier530();
+                foreach (var e in input.Events ?? new List<PlayerIOChannel.PlayerInsightEvent>())
+                    user.Events.Add((e.EventType, e.Value));
+                return new PlayerIOChannel.PlayerInsightTrackEventsOutput();
             });
-            On<PlayerIOChannel.identifier532, PlayerIOChannel.identifier535>(314, (request, input) => {
-                request.User.Payments.Add((Require(input.identifier533, "currency"), input.identifier534));
-                return new PlayerIOChannel.identifier535();
+            On<PlayerIOChannel.PlayerInsightTrackExternalPaymentInput, PlayerIOChannel.PlayerInsightTrackExternalPaymentOutput>(314, (request, input) => {
+                request.User.Payments.Add((Require(input.Currency, "currency"), input.Amount));
+                return new PlayerIOChannel.PlayerInsightTrackExternalPaymentOutput();
             });
-            On<PlayerIOChannel.identifier537, PlayerIOChannel.identifier538>(317, (request, input) => {
+            On<PlayerIOChannel.PlayerInsightSessionKeepAliveInput, PlayerIOChannel.PlayerInsightSessionKeepAliveOutput>(317, (request, input) => {
                 request.User.KeepAlives++;
-                return new PlayerIOChannel.identifier538();
+                return new PlayerIOChannel.PlayerInsightSessionKeepAliveOutput();
             });
 
             On<PlayerIOChannel.GetMyProfileOperation, PlayerIOChannel.GetMyProfileOutput>(601, (request, input) => {
@@ -149,42 +149,42 @@ namespace WebService
             On<PlayerIOChannel.GetPlayerProfilesOperation, PlayerIOChannel.GetPlayerProfilesOutput>(604, (request, input) =>
                 new PlayerIOChannel.GetPlayerProfilesOutput { Profiles = (input.UserIds ?? new List<string>()).Where(users.ContainsKey).Select(id => Profile(users[id])).ToList() });
 
-            On<PlayerIOChannel.identifier645, PlayerIOChannel.identifier660>(504, (request, input) => {
-                CheckClusterKey(input.identifier646);
-                var server = new ClusterServer { InstanceId = Guid.NewGuid().ToString("N"), MachineId = input.identifier651, MachineName = input.identifier649, Ports = input.identifier648 ?? new List<int>() };
+            On<PlayerIOChannel.JoinClusterInput, PlayerIOChannel.JoinClusterOutput>(504, (request, input) => {
+                CheckClusterKey(input.ClusterAccessKey);
+                var server = new ClusterServer { InstanceId = Guid.NewGuid().ToString("N"), MachineId = input.MachineId, MachineName = input.MachineName, Ports = input.Ports ?? new List<int>() };
                 ClusterServers.RemoveAll(s => s.MachineId == server.MachineId);
                 ClusterServers.Add(server);
-                return new PlayerIOChannel.identifier660 {
-                    identifier661 = server.InstanceId, identifier662 = "stand-in cluster",
-                    identifier668 = server.Ports.Select(port => new PlayerIOChannel.Endpoint { Address = "127.0.0.1", Port = port }).ToList(),
-                    identifier673 = new List<string> { Endpoint } };
+                return new PlayerIOChannel.JoinClusterOutput {
+                    InstanceId = server.InstanceId, JoinedClusterName = "stand-in cluster",
+                    ValidEndpoints = server.Ports.Select(port => new PlayerIOChannel.Endpoint { Address = "127.0.0.1", Port = port }).ToList(),
+                    APIEndpoints = new List<string> { Endpoint } };
             });
-            On<PlayerIOChannel.identifier679, PlayerIOChannel.identifier720>(510, (request, input) => {
-                ClusterServer server = Server(s => s.InstanceId == input.identifier680, input.identifier680);
+            On<PlayerIOChannel.ServerHeartbeatInput, PlayerIOChannel.ServerHeartbeatOutput>(510, (request, input) => {
+                ClusterServer server = Server(s => s.InstanceId == input.ServerId, input.ServerId);
                 server.Heartbeats++;
-                server.RunningRooms = input.identifier688 ?? new List<PlayerIOChannel.identifier697>();
+                server.RunningRooms = input.RunningRooms ?? new List<PlayerIOChannel.RunningRoom>();
                 foreach (var running in server.RunningRooms) {
-                    Room room = FindRoom(running.identifier698);
+                    Room room = FindRoom(running.ExtendedRoomId);
                     if (room != null)
-                        room.OnlineUsers = running.identifier699;
+                        room.OnlineUsers = running.OnlineCount;
                 }
-                return new PlayerIOChannel.identifier720 { identifier721 = "heartbeat " + server.Heartbeats + ", " + server.RunningRooms.Count + " rooms", identifier722 = new List<string> { Endpoint } };
+                return new PlayerIOChannel.ServerHeartbeatOutput { State = "heartbeat " + server.Heartbeats + ", " + server.RunningRooms.Count + " rooms", APIEndpoints = new List<string> { Endpoint } };
             });
-            On<PlayerIOChannel.identifier724, PlayerIOChannel.identifier728>(513, (request, input) => {
-                CheckClusterKey(input.identifier725);
-                Server(s => s.MachineId == input.identifier727, input.identifier727);
-                return new PlayerIOChannel.identifier728 { identifier729 = new List<string> { "http://127.0.0.1:" + Port + "/gamecode/" + Require(input.identifier726, "game code id") + ".dll" } };
+            On<PlayerIOChannel.GetGameAssemblyUrlArgs, PlayerIOChannel.GetGameAssemblyUrlOutput>(513, (request, input) => {
+                CheckClusterKey(input.ClusterAccessKey);
+                Server(s => s.MachineId == input.MachineId, input.MachineId);
+                return new PlayerIOChannel.GetGameAssemblyUrlOutput { FileUrls = new List<string> { "http://127.0.0.1:" + Port + "/gamecode/" + Require(input.GameCodeId, "game code id") + ".dll" } };
             });
-            On<PlayerIOChannel.identifier731, PlayerIOChannel.identifier734>(524, (request, input) => {
-                User user = FindByNameOrEmail(input.identifier732 ?? "");
-                if (user == null || user.Password != input.identifier733)
+            On<PlayerIOChannel.DevServerLoginArgs, PlayerIOChannel.DevServerLoginOutput>(524, (request, input) => {
+                User user = FindByNameOrEmail(input.Username ?? "");
+                if (user == null || user.Password != input.Password)
                     throw new ServiceError(ErrorCode.AccessDenied, "Unknown developer or wrong password");
-                return new PlayerIOChannel.identifier734 { identifier735 = ClusterAccessKey, identifier736 = user.Username };
+                return new PlayerIOChannel.DevServerLoginOutput { ClusterAccessKey = ClusterAccessKey, Username = user.Username };
             });
-            On<PlayerIOChannel.identifier738, PlayerIOChannel.identifier739>(533, (request, input) =>
-                new PlayerIOChannel.identifier739 { identifier740 = "online, " + ClusterServers.Count + " servers in the cluster" });
-            On<PlayerIOChannel.identifier742, PlayerIOChannel.GetMachineIdOutput>(540, (request, input) =>
-                new PlayerIOChannel.GetMachineIdOutput { ListenPorts = Server(s => s.MachineId == input.identifier743, input.identifier743).Ports });
+            On<PlayerIOChannel.WebserviceOnlineTestArgs, PlayerIOChannel.WebserviceOnlineTestOutput>(533, (request, input) =>
+                new PlayerIOChannel.WebserviceOnlineTestOutput { Message = "online, " + ClusterServers.Count + " servers in the cluster" });
+            On<PlayerIOChannel.GetMachineIdOperation, PlayerIOChannel.GetMachineIdOutput>(540, (request, input) =>
+                new PlayerIOChannel.GetMachineIdOutput { ListenPorts = Server(s => s.MachineId == input.MachineId, input.MachineId).Ports });
         }
     }
 }

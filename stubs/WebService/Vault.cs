@@ -8,8 +8,8 @@ using System.Linq;
 using System.Text.Json;
 using PlayerIOClient;
 using PlayerIOClient.Internal;
-using Vault = PlayerIOClient.Internal.PlayerIOChannel.identifier328;
-using HistoryEntry = PlayerIOClient.Internal.PlayerIOChannel.identifier315;
+using Vault = PlayerIOClient.Internal.PlayerIOChannel.VaultContents;
+using HistoryEntry = PlayerIOClient.Internal.PlayerIOChannel.PayVaultHistoryEntry;
 
 namespace WebService
 {
@@ -84,13 +84,13 @@ namespace WebService
 
         static Vault Contents(User user)
         {
-            return new Vault { identifier329 = user.VaultVersion.ToString(), identifier330 = user.Coins, identifier331 = new List<PlayerIOChannel.cloudVaultItem>(user.Items) };
+            return new Vault { Version = user.VaultVersion.ToString(), Coins = user.Coins, Items = new List<PlayerIOChannel.cloudVaultItem>(user.Items) };
         }
 
         static Vault Changed(User user, int amount, string type, string reason, IEnumerable<string> itemKeys = null)
         {
             user.VaultVersion++;
-            user.History.Insert(0, new HistoryEntry { identifier316 = amount, identifier317 = type, identifier318 = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), identifier319 = itemKeys?.ToList(), identifier320 = reason });
+            user.History.Insert(0, new HistoryEntry { Amount = amount, Type = type, Timestamp = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), ItemKeys = itemKeys?.ToList(), Reason = reason });
             return Contents(user);
         }
 
@@ -107,14 +107,14 @@ namespace WebService
 
         void RegisterVault()
         {
-            On<PlayerIOChannel.identifier310, PlayerIOChannel.identifier313>(160, (request, input) => {
+            On<PlayerIOChannel.PayVaultReadHistoryArgs, PlayerIOChannel.PayVaultReadHistoryOutput>(160, (request, input) => {
                 IEnumerable<HistoryEntry> page = request.User.History;
-                if (input.identifier312 > 0)
-                    page = page.Skip((int)(input.identifier311 * input.identifier312)).Take((int)input.identifier312);
-                return new PlayerIOChannel.identifier313 { identifier314 = page.ToList() };
+                if (input.PageSize > 0)
+                    page = page.Skip((int)(input.Page * input.PageSize)).Take((int)input.PageSize);
+                return new PlayerIOChannel.PayVaultReadHistoryOutput { Entries = page.ToList() };
             });
-            On<PlayerIOChannel.identifier324, PlayerIOChannel.identifier326>(163, (request, input) =>
-                new PlayerIOChannel.identifier326 { identifier327 = Contents(request.User) });
+            On<PlayerIOChannel.cloudVaultLoadArgs, PlayerIOChannel.cloudVaultLoadOutput>(163, (request, input) =>
+                new PlayerIOChannel.cloudVaultLoadOutput { VaultContents = Contents(request.User) });
             On<PlayerIOChannel.cloudVaultLoadMultipleArgs, PlayerIOChannel.cloudVaultLoadMultipleOutput>(166, (request, input) => {
                 User user = request.User;
                 var ids = input.Ids ?? new List<string>();
@@ -182,8 +182,8 @@ namespace WebService
                 user.Coins += purchase.Coins;
                 AddItems(user, purchase.Items);
                 Vault vault = Changed(user, purchase.Coins, "purchase", input.Provider, purchase.Items.Select(item => item.ItemKey));
-                user.History[0].identifier321 = purchase.Id;
-                user.History[0].identifier322 = purchase.Cents.ToString();
+                user.History[0].ProviderTransactionId = purchase.Id;
+                user.History[0].ProviderPrice = purchase.Cents.ToString();
                 var results = new Dictionary<string, string> { { "purchaseid", purchase.Id }, { "status", "paid" } };
                 return new PlayerIOChannel.VaultInventoryPaymentOutput { ProviderResults = KeyValuePairConverter.Convert(results), VaultContents = vault };
             });
