@@ -26,7 +26,7 @@ namespace PlayerIOClient.Internal {
         public override void Refresh(Callback successCallback, Callback<PlayerIOError> errorCallback) {
             this.channel.NotificationsRefresh(this.version, delegate(PlayerIOChannel.PaymentProvidersResponse output) {
                 this.refreshed(output.Version, output.Endpoints);
-                if ((object)successCallback != null) {
+                if (successCallback != null) {
                     successCallback();
                 }
 
@@ -49,14 +49,14 @@ namespace PlayerIOClient.Internal {
             if (((element == null) || (element.Enabled != enabled)) || !this.areEqual(element.Configuration, configuration)) {
                 this.channel.NotificationsRegisterEndpoints(this.version, new List<PlayerIOChannel.PaymentProviderEndpoint>(new PlayerIOChannel.PaymentProviderEndpoint[] { new PlayerIOChannel.PaymentProviderEndpoint { Id = endpointType, Type = identifier, Arguments = KeyValuePairConverter.Convert(configuration), IsOctotyped = enabled } }), delegate(PlayerIOChannel.NotificationsRegisterEndpointsOutput output) {
                     this.refreshed(output.Version, output.Endpoints);
-                    if ((object)successCallback != null) {
+                    if (successCallback != null) {
                         successCallback();
                     }
 
                 }, errorCallback);
                 return;
             }
-            if ((object)successCallback != null) {
+            if (successCallback != null) {
                 successCallback();
             }
 
@@ -69,7 +69,7 @@ namespace PlayerIOClient.Internal {
                 this.channel.NotificationsSend(notifications2, successCallback, errorCallback);
                 return;
             }
-            if ((object)successCallback != null) {
+            if (successCallback != null) {
                 successCallback();
             }
 
@@ -89,14 +89,14 @@ namespace PlayerIOClient.Internal {
             if (list.Count > 0) {
                 this.channel.NotificationsToggleEndpoints(this.version, list, enable, delegate(PlayerIOChannel.NotificationsToggleEndpointsOutput output) {
                     this.refreshed(output.Version, output.Endpoints);
-                    if ((object)successCallback != null) {
+                    if (successCallback != null) {
                         successCallback();
                     }
 
                 }, errorCallback);
                 return;
             }
-            if ((object)successCallback != null) {
+            if (successCallback != null) {
                 successCallback();
             }
 
@@ -107,14 +107,14 @@ namespace PlayerIOClient.Internal {
             if (list.Count > 0) {
                 this.channel.NotificationsDeleteEndpoints(this.version, list, delegate(PlayerIOChannel.GetSegmentsGrantInfo_internal output) {
                     this.refreshed(output.Version, output.Endpoints);
-                    if ((object)successCallback != null) {
+                    if (successCallback != null) {
                         successCallback();
                     }
 
                 }, errorCallback);
                 return;
             }
-            if ((object)successCallback != null) {
+            if (successCallback != null) {
                 successCallback();
             }
 
@@ -142,11 +142,11 @@ namespace PlayerIOClient.Internal {
         /// match exactly: {a:1,b:2} equals {b:2,a:1}, but {a:1} differs from {a:"1 "}.
         /// </summary>
         private bool areEqual(Dictionary<string, string> a, Dictionary<string, string> b) {
-            if ((object)a == null) {
+            if (a == null) {
                 a = new Dictionary<string, string>();
             }
 
-            if ((object)b == null) {
+            if (b == null) {
                 b = new Dictionary<string, string>();
             }
 

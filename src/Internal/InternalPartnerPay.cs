@@ -21,7 +21,7 @@ namespace PlayerIOClient.Internal {
         public override void SetTag(string partnerId, Callback successCallback, Callback<PlayerIOError> errorCallback) {
             this.channel.PartnerPaySetTag(partnerId, delegate {
                 this.currentPartner = partnerId;
-                if ((object)successCallback != null) {
+                if (successCallback != null) {
                     successCallback();
                 }
             }, errorCallback);

@@ -49,7 +49,7 @@ namespace PlayerIOClient.Internal {
             // On error the old state is kept.
             this.Channel.PlayerInsightRefresh(delegate(PlayerIOChannel.PlayerInsightState state) {
                 this.state = state;
-                if ((object)successCallback != null) {
+                if (successCallback != null) {
                     successCallback();
                 }
 
@@ -58,7 +58,7 @@ namespace PlayerIOClient.Internal {
         public override void SetSegments(string[] playerInsightSegments, Callback successCallback, Callback<PlayerIOError> errorCallback) {
             this.Channel.PlayerInsightSetSegments(GetSegments(playerInsightSegments), delegate(PlayerIOChannel.PlayerInsightState state) {
                 this.state = state;
-                if ((object)successCallback != null) {
+                if (successCallback != null) {
                     successCallback();
                 }
 

@@ -36,7 +36,7 @@ namespace PlayerIOClient.Internal {
             this.channel.SocialRefresh(delegate(PlayerIOChannel.GetMyProfileOutput output) {
                 this.social = output;
                 this.profiles = new YahooProfiles(new YahooProfile(output.MyProfile));
-                if ((object)successCallback != null) {
+                if (successCallback != null) {
                     successCallback();
                 }
             }, errorCallback);

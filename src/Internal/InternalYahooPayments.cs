@@ -21,11 +21,11 @@ namespace PlayerIOClient.Internal {
                 InternalYahoo.ShowDialog("buy", info, this.Channel, delegate(Dictionary<string, string> result) {
                     // A result with an "error" key becomes a GeneralError carrying that text. With
                     // no error callback given, that result goes to the success callback instead.
-                    if (result.ContainsKey("error") && ((object)errorCallback != null)) {
+                    if (result.ContainsKey("error") && (errorCallback != null)) {
                         errorCallback(new PlayerIOError(ErrorCode.GeneralError, result["error"]));
                         return;
                     }
-                    if ((object)successCallback != null) {
+                    if (successCallback != null) {
                         successCallback(result);
                     }
 
@@ -36,11 +36,11 @@ namespace PlayerIOClient.Internal {
             // purchaseArguments goes through as given, possibly null, and no key is added here.
             this.Channel.PayVaultPaymentInfo("yahoo", purchaseArguments, this.convert(items), delegate(Dictionary<string, string> info) {
                 InternalYahoo.ShowDialog("buy", info, this.Channel, delegate(Dictionary<string, string> result) {
-                    if (result.ContainsKey("error") && ((object)errorCallback != null)) {
+                    if (result.ContainsKey("error") && (errorCallback != null)) {
                         errorCallback(new PlayerIOError(ErrorCode.GeneralError, result["error"]));
                         return;
                     }
-                    if ((object)successCallback != null) {
+                    if (successCallback != null) {
                         successCallback(result);
                     }
 

@@ -41,7 +41,7 @@ namespace PlayerIOClient.Internal {
                 arguments["userId"] = userId;
             }
             InternalYahoo.ShowDialog(dialog, arguments, this.channel, delegate(Dictionary<string, string> result) {
-                if ((object)closedCallback != null) {
+                if (closedCallback != null) {
                     closedCallback();
                 }
             });

@@ -79,7 +79,7 @@ public abstract partial class PlayerIOChannel {
                },
                (onSuccess != null) ?
                  new Callback<AuthenticateOutput>(result => { onSuccess(result); }) :
-                 (Callback<AuthenticateOutput>)null,
+                 null,
                onError);
   }
 
@@ -130,7 +130,7 @@ public abstract partial class PlayerIOChannel {
                },
                (onSuccess != null) ?
                  new Callback<ConnectOutput>(result => { onSuccess(result); }) :
-                 (Callback<ConnectOutput>)null,
+                 null,
                onError);
   }
 
@@ -171,7 +171,7 @@ public abstract partial class PlayerIOChannel {
                },
                (onSuccess != null) ?
                  new Callback<CreateRoomOutput>(result => { onSuccess(result.RoomId); }) :
-                 (Callback<CreateRoomOutput>)null,
+                 null,
                onError);
   }
 
@@ -207,7 +207,7 @@ public abstract partial class PlayerIOChannel {
                },
                (onSuccess != null) ?
                  new Callback<JoinData>(result => { onSuccess(result); }) :
-                 (Callback<JoinData>)null,
+                 null,
                onError);
   }
 
@@ -251,7 +251,7 @@ public abstract partial class PlayerIOChannel {
                },
                (onSuccess != null) ?
                  new Callback<EncodedResponse>(result => { onSuccess(result); }) :
-                 (Callback<EncodedResponse>)null,
+                 null,
                onError);
   }
 
@@ -295,7 +295,7 @@ public abstract partial class PlayerIOChannel {
                },
                (onSuccess != null) ?
                  new Callback<EncodedRooms>(result => { onSuccess(KeyValuePairConverter.Convert(result.Rooms)); }) :
-                 (Callback<EncodedRooms>)null,
+                 null,
                onError);
   }
 
@@ -331,7 +331,7 @@ public abstract partial class PlayerIOChannel {
                },
                (onSuccess != null) ?
                  new Callback<UserLeftRoomOutput>(result => { onSuccess(); }) :
-                 (Callback<UserLeftRoomOutput>)null,
+                 null,
                onError);
   }
 
@@ -368,7 +368,7 @@ public abstract partial class PlayerIOChannel {
                },
                (onSuccess != null) ?
                  new Callback<WriteErrorOutput>(result => { onSuccess(); }) :
-                 (Callback<WriteErrorOutput>)null,
+                 null,
                onError);
   }
 
@@ -403,7 +403,7 @@ public abstract partial class PlayerIOChannel {
                },
                (onSuccess != null) ?
                  new Callback<UpdateRoomOutput>(result => { onSuccess(); }) :
-                 (Callback<UpdateRoomOutput>)null,
+                 null,
                onError);
   }
 
@@ -435,7 +435,7 @@ public abstract partial class PlayerIOChannel {
                },
                (onSuccess != null) ?
                  new Callback<CreateObjectsOutput>(result => { onSuccess(result.Objects); }) :
-                 (Callback<CreateObjectsOutput>)null,
+                 null,
                onError);
   }
 
@@ -462,7 +462,7 @@ public abstract partial class PlayerIOChannel {
                },
                (onSuccess != null) ?
                  new Callback<LoadObjectsOutput>(result => { onSuccess(result.Objects); }) :
-                 (Callback<LoadObjectsOutput>)null,
+                 null,
                onError);
   }
 
@@ -498,7 +498,7 @@ public abstract partial class PlayerIOChannel {
                },
                (onSuccess != null) ?
                  new Callback<SaveChangesOutput>(result => { onSuccess(result.Versions); }) :
-                 (Callback<SaveChangesOutput>)null,
+                 null,
                onError);
   }
 
@@ -524,7 +524,7 @@ public abstract partial class PlayerIOChannel {
                },
                (onSuccess != null) ?
                  new Callback<EmptyOutput>(result => { onSuccess(); }) :
-                 (Callback<EmptyOutput>)null,
+                 null,
                onError);
   }
 
@@ -562,7 +562,7 @@ public abstract partial class PlayerIOChannel {
                },
                (onSuccess != null) ?
                  new Callback<LoadIndexOutput>(result => { onSuccess(result.Objects); }) :
-                 (Callback<LoadIndexOutput>)null,
+                 null,
                onError);
   }
 
@@ -604,7 +604,7 @@ public abstract partial class PlayerIOChannel {
                },
                (onSuccess != null) ?
                  new Callback<LoadIndexRangeOutput>(result => { onSuccess(result.Objects); }) :
-                 (Callback<LoadIndexRangeOutput>)null,
+                 null,
                onError);
   }
 
@@ -641,7 +641,7 @@ public abstract partial class PlayerIOChannel {
                },
                (onSuccess != null) ?
                  new Callback<DeleteIndexRangeOutput>(result => { onSuccess(); }) :
-                 (Callback<DeleteIndexRangeOutput>)null,
+                 null,
                onError);
   }
 
@@ -663,7 +663,7 @@ public abstract partial class PlayerIOChannel {
                new LoadMyPlayerObjectArgs { },
                (onSuccess != null) ?
                  new Callback<LoadMyPlayerObjectOutput>(result => { onSuccess(result.PlayerObject); }) :
-                 (Callback<LoadMyPlayerObjectOutput>)null,
+                 null,
                onError);
   }
 
@@ -695,7 +695,7 @@ public abstract partial class PlayerIOChannel {
                },
                (onSuccess != null) ?
                  new Callback<PayVaultReadHistoryOutput>(result => { onSuccess(result.Entries); }) :
-                 (Callback<PayVaultReadHistoryOutput>)null,
+                 null,
                onError);
   }
 
@@ -722,7 +722,7 @@ public abstract partial class PlayerIOChannel {
                },
                (onSuccess != null) ?
                  new Callback<cloudVaultLoadOutput>(result => { onSuccess(result.VaultContents); }) :
-                 (Callback<cloudVaultLoadOutput>)null,
+                 null,
                onError);
   }
 
@@ -750,7 +750,7 @@ public abstract partial class PlayerIOChannel {
                },
                (onSuccess != null) ?
                  new Callback<cloudVaultLoadMultipleOutput>(result => { onSuccess(result.VaultContents); }) :
-                 (Callback<cloudVaultLoadMultipleOutput>)null,
+                 null,
                onError);
   }
 
@@ -781,7 +781,7 @@ public abstract partial class PlayerIOChannel {
                },
                (onSuccess != null) ?
                  new Callback<cloudVaultEarnOutput>(result => { onSuccess(result.VaultContents); }) :
-                 (Callback<cloudVaultEarnOutput>)null,
+                 null,
                onError);
   }
 
@@ -812,7 +812,7 @@ public abstract partial class PlayerIOChannel {
                },
                (onSuccess != null) ?
                  new Callback<cloudVaultSpendOutput>(result => { onSuccess(result.VaultContents); }) :
-                 (Callback<cloudVaultSpendOutput>)null,
+                 null,
                onError);
   }
 
@@ -843,7 +843,7 @@ public abstract partial class PlayerIOChannel {
                },
                (onSuccess != null) ?
                  new Callback<cloudVaultUnlockOutput>(result => { onSuccess(result.VaultContents); }) :
-                 (Callback<cloudVaultUnlockOutput>)null,
+                 null,
                onError);
   }
 
@@ -870,7 +870,7 @@ public abstract partial class PlayerIOChannel {
                },
                (onSuccess != null) ?
                  new Callback<VaultBuyOutput>(result => { onSuccess(result.VaultContents); }) :
-                 (Callback<VaultBuyOutput>)null,
+                 null,
                onError);
   }
 
@@ -907,7 +907,7 @@ public abstract partial class PlayerIOChannel {
                },
                (onSuccess != null) ?
                  new Callback<VaultBuyPaymentOutput>(result => { onSuccess(KeyValuePairConverter.Convert(result.ProviderArguments)); }) :
-                 (Callback<VaultBuyPaymentOutput>)null,
+                 null,
                onError);
   }
 
@@ -938,7 +938,7 @@ public abstract partial class PlayerIOChannel {
                },
                (onSuccess != null) ?
                  new Callback<VaultInventoryPaymentOutput>(result => { onSuccess(result); }) :
-                 (Callback<VaultInventoryPaymentOutput>)null,
+                 null,
                onError);
   }
 
@@ -968,7 +968,7 @@ public abstract partial class PlayerIOChannel {
                },
                (onSuccess != null) ?
                  new Callback<VaultInventoryWantsServiceOutput>(result => { onSuccess(); }) :
-                 (Callback<VaultInventoryWantsServiceOutput>)null,
+                 null,
                onError);
   }
 
@@ -994,7 +994,7 @@ public abstract partial class PlayerIOChannel {
                },
                (onSuccess != null) ?
                  new Callback<PayVaultRefreshOutput>(result => { onSuccess(); }) :
-                 (Callback<PayVaultRefreshOutput>)null,
+                 null,
                onError);
   }
 
@@ -1021,7 +1021,7 @@ public abstract partial class PlayerIOChannel {
                },
                (onSuccess != null) ?
                  new Callback<PaymentProvidersResponse>(result => { onSuccess(result); }) :
-                 (Callback<PaymentProvidersResponse>)null,
+                 null,
                onError);
   }
 }

@@ -522,7 +522,7 @@ public abstract partial class PlayerIOChannel {
             }
             // False is the default and is omitted, so a reader cannot tell a sent false from an
             // absent field; both decode as false.
-            if (MoreRequestsWaiting != (bool)default(bool))
+            if (MoreRequestsWaiting != default(bool))
             {
                 writer.WriteTag(2, WireType.Varint);
                 writer.WriteBool(MoreRequestsWaiting);
@@ -582,7 +582,7 @@ public abstract partial class PlayerIOChannel {
                         size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(elem, sizeCacheId);
                 }
             }
-            if (MoreRequestsWaiting != (bool)default(bool))
+            if (MoreRequestsWaiting != default(bool))
             {
                 size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetBoolSize(MoreRequestsWaiting);
             }
@@ -653,7 +653,7 @@ public abstract partial class PlayerIOChannel {
             }
             // Zero is omitted on write, so a Created of 0 and a missing Created decode
             // identically.
-            if (Created != (long)default(long))
+            if (Created != default(long))
             {
                 writer.WriteTag(4, WireType.Varint);
                 // Written as a plain varint, so a negative value takes the full ten bytes on the
@@ -726,7 +726,7 @@ public abstract partial class PlayerIOChannel {
             {
                 size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(SenderUserId);
             }
-            if (Created != (long)default(long))
+            if (Created != default(long))
             {
                 size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetInt64Size(Created);
             }
@@ -879,7 +879,7 @@ public abstract partial class PlayerIOChannel {
                     }
                 }
             }
-            if (MoreRequestsWaiting != (bool)default(bool))
+            if (MoreRequestsWaiting != default(bool))
             {
                 writer.WriteTag(2, WireType.Varint);
                 writer.WriteBool(MoreRequestsWaiting);
@@ -923,7 +923,7 @@ public abstract partial class PlayerIOChannel {
                         size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(elem, sizeCacheId);
                 }
             }
-            if (MoreRequestsWaiting != (bool)default(bool))
+            if (MoreRequestsWaiting != default(bool))
             {
                 size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetBoolSize(MoreRequestsWaiting);
             }

@@ -254,7 +254,7 @@ namespace PlayerIOClient.Internal
                 if ((MyProfile != null))
                 {
                     writer.WriteTag(1, WireType.LengthDelimited);
-                    writer.WriteMessage((IMessage)MyProfile, sizeCacheId);
+                    writer.WriteMessage(MyProfile, sizeCacheId);
                 }
                 if (((Friends != null) 
                             && (Friends.Count > 0)))
@@ -266,7 +266,7 @@ namespace PlayerIOClient.Internal
                         if ((data != null))
                         {
                             writer.WriteTag(2, WireType.LengthDelimited);
-                            writer.WriteMessage((IMessage)data, sizeCacheId);
+                            writer.WriteMessage(data, sizeCacheId);
                         }
                     }
                 }
@@ -691,7 +691,7 @@ namespace PlayerIOClient.Internal
                         if ((data != null))
                         {
                             writer.WriteTag(1, WireType.LengthDelimited);
-                            writer.WriteMessage((IMessage)data, sizeCacheId);
+                            writer.WriteMessage(data, sizeCacheId);
                         }
                     }
                 }

@@ -28,7 +28,7 @@ namespace PlayerIOClient
                 // The message number 216 must match the blocking overload; both overloads of each
                 // call share one number, and changing one without the other sends the two paths to
                 // different handlers.
-                Call<NotificationsRegisterEndpointsInput, NotificationsRegisterEndpointsOutput, PlayerIOError>(216, new NotificationsRegisterEndpointsInput() { LastVersion = lastVersion, Endpoints = endpoints }, (onSuccess == null ? null : o => { onSuccess((NotificationsRegisterEndpointsOutput)o); }), onError);
+                Call<NotificationsRegisterEndpointsInput, NotificationsRegisterEndpointsOutput, PlayerIOError>(216, new NotificationsRegisterEndpointsInput() { LastVersion = lastVersion, Endpoints = endpoints }, (onSuccess == null ? null : o => { onSuccess(o); }), onError);
             }
 
             #endregion
@@ -64,7 +64,7 @@ namespace PlayerIOClient
 
             public void NotificationsToggleEndpoints(string lastVersion, System.Collections.Generic.List<NotificationEndpointId> endpoints, bool enabled, Callback<NotificationsToggleEndpointsOutput> onSuccess, Callback<PlayerIOError> onError)
             {
-                Call<NotificationsToggleEndpointsInput, NotificationsToggleEndpointsOutput, PlayerIOError>(222, new NotificationsToggleEndpointsInput() { LastVersion = lastVersion, Endpoints = endpoints, Enabled = enabled }, (onSuccess == null ? null : o => { onSuccess((NotificationsToggleEndpointsOutput)o); }), onError);
+                Call<NotificationsToggleEndpointsInput, NotificationsToggleEndpointsOutput, PlayerIOError>(222, new NotificationsToggleEndpointsInput() { LastVersion = lastVersion, Endpoints = endpoints, Enabled = enabled }, (onSuccess == null ? null : o => { onSuccess(o); }), onError);
             }
 
             #endregion
@@ -83,7 +83,7 @@ namespace PlayerIOClient
 
             public void NotificationsDeleteEndpoints(string lastVersion, System.Collections.Generic.List<NotificationEndpointId> endpoints, Callback<GetSegmentsGrantInfo_internal> onSuccess, Callback<PlayerIOError> onError)
             {
-                Call<NotificationsDeleteEndpointsInput, GetSegmentsGrantInfo_internal, PlayerIOError>(225, new NotificationsDeleteEndpointsInput() { LastVersion = lastVersion, Endpoints = endpoints }, (onSuccess == null ? null : o => { onSuccess((GetSegmentsGrantInfo_internal)o); }), onError);
+                Call<NotificationsDeleteEndpointsInput, GetSegmentsGrantInfo_internal, PlayerIOError>(225, new NotificationsDeleteEndpointsInput() { LastVersion = lastVersion, Endpoints = endpoints }, (onSuccess == null ? null : o => { onSuccess(o); }), onError);
             }
 
             #endregion
@@ -119,7 +119,7 @@ namespace PlayerIOClient
 
             public void GameRequestsRefresh(System.Collections.Generic.List<string> playCodes, Callback<RequestMessages> onSuccess, Callback<PlayerIOError> onError)
             {
-                Call<DeleteRequestsInfo, RequestMessages, PlayerIOError>(244, new DeleteRequestsInfo() { PlayCodes = playCodes }, (onSuccess == null ? null : o => { onSuccess((RequestMessages)o); }), onError);
+                Call<DeleteRequestsInfo, RequestMessages, PlayerIOError>(244, new DeleteRequestsInfo() { PlayCodes = playCodes }, (onSuccess == null ? null : o => { onSuccess(o); }), onError);
             }
 
             #endregion
@@ -137,7 +137,7 @@ namespace PlayerIOClient
 
             public void GameRequestsDelete(System.Collections.Generic.List<string> requestIds, Callback<RequestMessages_fill> onSuccess, Callback<PlayerIOError> onError)
             {
-                Call<GetRequestsInfo, RequestMessages_fill, PlayerIOError>(247, new GetRequestsInfo() { RequestIds = requestIds }, (onSuccess == null ? null : o => { onSuccess((RequestMessages_fill)o); }), onError);
+                Call<GetRequestsInfo, RequestMessages_fill, PlayerIOError>(247, new GetRequestsInfo() { RequestIds = requestIds }, (onSuccess == null ? null : o => { onSuccess(o); }), onError);
             }
 
             #endregion
@@ -155,7 +155,7 @@ namespace PlayerIOClient
 
             public void AchievementsRefresh(string lastVersion, Callback<AchievementsRefreshOutput> onSuccess, Callback<PlayerIOError> onError)
             {
-                Call<AchievementsRefreshInput, AchievementsRefreshOutput, PlayerIOError>(271, new AchievementsRefreshInput() { DefillCode = lastVersion }, (onSuccess == null ? null : o => { onSuccess((AchievementsRefreshOutput)o); }), onError);
+                Call<AchievementsRefreshInput, AchievementsRefreshOutput, PlayerIOError>(271, new AchievementsRefreshInput() { DefillCode = lastVersion }, (onSuccess == null ? null : o => { onSuccess(o); }), onError);
             }
 
             #endregion
@@ -176,7 +176,7 @@ namespace PlayerIOClient
             {
                 // The success callback receives only the Progresses list, not the whole output
                 // object, matching the blocking overload's return value.
-                Call<AchievementsLoadInput, AchievementsLoadOutput, PlayerIOError>(274, new AchievementsLoadInput() { UserIds = userIds }, (onSuccess == null ? null : o => { onSuccess(((AchievementsLoadOutput)o).Progresses); }), onError);
+                Call<AchievementsLoadInput, AchievementsLoadOutput, PlayerIOError>(274, new AchievementsLoadInput() { UserIds = userIds }, (onSuccess == null ? null : o => { onSuccess((o).Progresses); }), onError);
             }
 
             #endregion
@@ -195,7 +195,7 @@ namespace PlayerIOClient
 
             public void AchievementsProgressSet(string achievementId, int progress, Callback<AchievementsProgressSetOutput> onSuccess, Callback<PlayerIOError> onError)
             {
-                Call<AchievementsProgressSetInput, AchievementsProgressSetOutput, PlayerIOError>(277, new AchievementsProgressSetInput() { AchievementId = achievementId, Progress = progress }, (onSuccess == null ? null : o => { onSuccess((AchievementsProgressSetOutput)o); }), onError);
+                Call<AchievementsProgressSetInput, AchievementsProgressSetOutput, PlayerIOError>(277, new AchievementsProgressSetInput() { AchievementId = achievementId, Progress = progress }, (onSuccess == null ? null : o => { onSuccess(o); }), onError);
             }
 
             #endregion
@@ -214,7 +214,7 @@ namespace PlayerIOClient
 
             public void AchievementsProgressAdd(string achievementId, int progressDelta, Callback<AchievementsProgressAddOutput> onSuccess, Callback<PlayerIOError> onError)
             {
-                Call<AchievementsProgressAddInput, AchievementsProgressAddOutput, PlayerIOError>(280, new AchievementsProgressAddInput() { AchievementId = achievementId, ProgressDelta = progressDelta }, (onSuccess == null ? null : o => { onSuccess((AchievementsProgressAddOutput)o); }), onError);
+                Call<AchievementsProgressAddInput, AchievementsProgressAddOutput, PlayerIOError>(280, new AchievementsProgressAddInput() { AchievementId = achievementId, ProgressDelta = progressDelta }, (onSuccess == null ? null : o => { onSuccess(o); }), onError);
             }
 
             #endregion
@@ -233,7 +233,7 @@ namespace PlayerIOClient
 
             public void AchievementsProgressMax(string achievementId, int progress, Callback<AchievementsProgressMaxOutput> onSuccess, Callback<PlayerIOError> onError)
             {
-                Call<AchievementsProgressMaxInput, AchievementsProgressMaxOutput, PlayerIOError>(283, new AchievementsProgressMaxInput() { AchievementId = achievementId, Progress = progress }, (onSuccess == null ? null : o => { onSuccess((AchievementsProgressMaxOutput)o); }), onError);
+                Call<AchievementsProgressMaxInput, AchievementsProgressMaxOutput, PlayerIOError>(283, new AchievementsProgressMaxInput() { AchievementId = achievementId, Progress = progress }, (onSuccess == null ? null : o => { onSuccess(o); }), onError);
             }
 
             #endregion
@@ -251,7 +251,7 @@ namespace PlayerIOClient
 
             public void AchievementsProgressComplete(string achievementId, Callback<AchievementsProgressCompleteOutput> onSuccess, Callback<PlayerIOError> onError)
             {
-                Call<AchievementsProgressCompleteInput, AchievementsProgressCompleteOutput, PlayerIOError>(286, new AchievementsProgressCompleteInput() { AchievementId = achievementId }, (onSuccess == null ? null : o => { onSuccess((AchievementsProgressCompleteOutput)o); }), onError);
+                Call<AchievementsProgressCompleteInput, AchievementsProgressCompleteOutput, PlayerIOError>(286, new AchievementsProgressCompleteInput() { AchievementId = achievementId }, (onSuccess == null ? null : o => { onSuccess(o); }), onError);
             }
 
             #endregion
@@ -271,7 +271,7 @@ namespace PlayerIOClient
             public void PlayerInsightRefresh(Callback<PlayerInsightState> onSuccess, Callback<PlayerIOError> onError)
             {
                 // As in the blocking overload, only the Segments of the reply reach the caller.
-                Call<PlayerInsightRefreshInput, PlayerInsightRefreshOutput, PlayerIOError>(301, new PlayerInsightRefreshInput() {  }, (onSuccess == null ? null : o => { onSuccess(((PlayerInsightRefreshOutput)o).State); }), onError);
+                Call<PlayerInsightRefreshInput, PlayerInsightRefreshOutput, PlayerIOError>(301, new PlayerInsightRefreshInput() {  }, (onSuccess == null ? null : o => { onSuccess((o).State); }), onError);
             }
 
             #endregion
@@ -292,7 +292,7 @@ namespace PlayerIOClient
             {
                 // The callback gets the Segments from the reply, the same value the blocking
                 // overload returns.
-                Call<PlayerInsightSetSegmentsInput, PlayerInsightSetSegmentsOutput, PlayerIOError>(304, new PlayerInsightSetSegmentsInput() { Segments = segments }, (onSuccess == null ? null : o => { onSuccess(((PlayerInsightSetSegmentsOutput)o).State); }), onError);
+                Call<PlayerInsightSetSegmentsInput, PlayerInsightSetSegmentsOutput, PlayerIOError>(304, new PlayerInsightSetSegmentsInput() { Segments = segments }, (onSuccess == null ? null : o => { onSuccess((o).State); }), onError);
             }
 
             #endregion
@@ -373,7 +373,7 @@ namespace PlayerIOClient
             {
                 // The same fields and message number 400 as the blocking overload; keep the two
                 // lists of fields identical.
-                Call<SimpleConnectInput, SimpleConnectOutput, PlayerIOError>(400, new SimpleConnectInput() { GameId = gameId, UsernameOrEmail = usernameOrEmail, Password = password, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = KeyValuePairConverter.Convert(clientInfo) }, (onSuccess == null ? null : o => { onSuccess((SimpleConnectOutput)o); }), onError);
+                Call<SimpleConnectInput, SimpleConnectOutput, PlayerIOError>(400, new SimpleConnectInput() { GameId = gameId, UsernameOrEmail = usernameOrEmail, Password = password, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = KeyValuePairConverter.Convert(clientInfo) }, (onSuccess == null ? null : o => { onSuccess(o); }), onError);
             }
 
             #endregion
@@ -400,7 +400,7 @@ namespace PlayerIOClient
             {
                 // ExtraData and ClientInfo are both converted by RecordHelper.Convert; the other
                 // arguments are copied as given.
-                Call<SimpleRegisterInput, SimpleRegisterOutput, PlayerIORegistrationError>(403, new SimpleRegisterInput() { GameId = gameId, Username = username, Password = password, Email = email, CaptchaKey = captchaKey, CaptchaValue = captchaValue, ExtraData = KeyValuePairConverter.Convert(extraData), PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = KeyValuePairConverter.Convert(clientInfo) }, (onSuccess == null ? null : o => { onSuccess((SimpleRegisterOutput)o); }), onError);
+                Call<SimpleRegisterInput, SimpleRegisterOutput, PlayerIORegistrationError>(403, new SimpleRegisterInput() { GameId = gameId, Username = username, Password = password, Email = email, CaptchaKey = captchaKey, CaptchaValue = captchaValue, ExtraData = KeyValuePairConverter.Convert(extraData), PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = KeyValuePairConverter.Convert(clientInfo) }, (onSuccess == null ? null : o => { onSuccess(o); }), onError);
             }
 
             #endregion
@@ -436,7 +436,7 @@ namespace PlayerIOClient
 
             public void KongregateConnect(string gameId, string userId, string gameAuthToken, System.Collections.Generic.List<string> playerInsightSegments, string clientAPI, System.Collections.Generic.Dictionary<string,string> clientInfo, Callback<KongregateConnectOutput> onSuccess, Callback<PlayerIOError> onError)
             {
-                Call<KongregateConnectInput, KongregateConnectOutput, PlayerIOError>(412, new KongregateConnectInput() { GameId = gameId, UserId = userId, GameAuthToken = gameAuthToken, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = KeyValuePairConverter.Convert(clientInfo) }, (onSuccess == null ? null : o => { onSuccess((KongregateConnectOutput)o); }), onError);
+                Call<KongregateConnectInput, KongregateConnectOutput, PlayerIOError>(412, new KongregateConnectInput() { GameId = gameId, UserId = userId, GameAuthToken = gameAuthToken, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = KeyValuePairConverter.Convert(clientInfo) }, (onSuccess == null ? null : o => { onSuccess(o); }), onError);
             }
 
             #endregion
@@ -455,7 +455,7 @@ namespace PlayerIOClient
 
             public void SimpleGetCaptcha(string gameId, int width, int height, Callback<V_GetBackdropResponse> onSuccess, Callback<PlayerIOError> onError)
             {
-                Call<V_GetBackdrop, V_GetBackdropResponse, PlayerIOError>(415, new V_GetBackdrop() { GameId = gameId, Width = width, Height = height }, (onSuccess == null ? null : o => { onSuccess((V_GetBackdropResponse)o); }), onError);
+                Call<V_GetBackdrop, V_GetBackdropResponse, PlayerIOError>(415, new V_GetBackdrop() { GameId = gameId, Width = width, Height = height }, (onSuccess == null ? null : o => { onSuccess(o); }), onError);
             }
 
             #endregion
@@ -474,7 +474,7 @@ namespace PlayerIOClient
 
             public void FacebookOAuthConnect(string gameId, string accessToken, string partnerId, System.Collections.Generic.List<string> playerInsightSegments, string clientAPI, System.Collections.Generic.Dictionary<string,string> clientInfo, Callback<V_InitPlayerInsightResponse> onSuccess, Callback<PlayerIOError> onError)
             {
-                Call<V_InitPlayerInsight, V_InitPlayerInsightResponse, PlayerIOError>(418, new V_InitPlayerInsight() { GameId = gameId, AccessToken = accessToken, PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = KeyValuePairConverter.Convert(clientInfo) }, (onSuccess == null ? null : o => { onSuccess((V_InitPlayerInsightResponse)o); }), onError);
+                Call<V_InitPlayerInsight, V_InitPlayerInsightResponse, PlayerIOError>(418, new V_InitPlayerInsight() { GameId = gameId, AccessToken = accessToken, PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = KeyValuePairConverter.Convert(clientInfo) }, (onSuccess == null ? null : o => { onSuccess(o); }), onError);
             }
 
             #endregion
@@ -492,7 +492,7 @@ namespace PlayerIOClient
 
             public void SteamConnect(string gameId, string steamAppId, string steamSessionTicket, System.Collections.Generic.List<string> playerInsightSegments, string clientAPI, System.Collections.Generic.Dictionary<string,string> clientInfo, Callback<V_SteamConnectResponse> onSuccess, Callback<PlayerIOError> onError)
             {
-                Call<V_SteamConnect, V_SteamConnectResponse, PlayerIOError>(421, new V_SteamConnect() { GameId = gameId, SteamAppId = steamAppId, SteamSessionTicket = steamSessionTicket, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = KeyValuePairConverter.Convert(clientInfo) }, (onSuccess == null ? null : o => { onSuccess((V_SteamConnectResponse)o); }), onError);
+                Call<V_SteamConnect, V_SteamConnectResponse, PlayerIOError>(421, new V_SteamConnect() { GameId = gameId, SteamAppId = steamAppId, SteamSessionTicket = steamSessionTicket, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = KeyValuePairConverter.Convert(clientInfo) }, (onSuccess == null ? null : o => { onSuccess(o); }), onError);
             }
 
             #endregion
@@ -510,7 +510,7 @@ namespace PlayerIOClient
 
             public void SimpleUserGetSecureLoginInfo(Callback<SimpleUserGetSecureLoginInfoOutput> onSuccess, Callback<PlayerIOError> onError)
             {
-                Call<SimpleUserGetSecureLoginInfoInput, SimpleUserGetSecureLoginInfoOutput, PlayerIOError>(424, new SimpleUserGetSecureLoginInfoInput() {  }, (onSuccess == null ? null : o => { onSuccess((SimpleUserGetSecureLoginInfoOutput)o); }), onError);
+                Call<SimpleUserGetSecureLoginInfoInput, SimpleUserGetSecureLoginInfoOutput, PlayerIOError>(424, new SimpleUserGetSecureLoginInfoInput() {  }, (onSuccess == null ? null : o => { onSuccess(o); }), onError);
             }
 
             #endregion
@@ -530,7 +530,7 @@ namespace PlayerIOClient
             public void JoinCluster(string clusterAccessKey, bool isDevelopmentServer, System.Collections.Generic.List<int> ports, string machineName, string version, string machineId, string os, string cpu, uint cpuCores, uint cpuLogicalCores, uint cpuAddressWidth, uint cpuMaxClockSpeed, uint ramMegabytes, uint ramSpeed, Callback<JoinClusterOutput> onSuccess, Callback<PlayerIOError> onError)
             {
                 // Same message number 504 and fields as the blocking overload.
-                Call<JoinClusterInput, JoinClusterOutput, PlayerIOError>(504, new JoinClusterInput() { ClusterAccessKey = clusterAccessKey, IsDevelopmentServer = isDevelopmentServer, Ports = ports, MachineName = machineName, Version = version, MachineId = machineId, Os = os, Cpu = cpu, CpuCores = cpuCores, CpuLogicalCores = cpuLogicalCores, CpuAddressWidth = cpuAddressWidth, CpuMaxClockSpeed = cpuMaxClockSpeed, RamMegabytes = ramMegabytes, RamSpeed = ramSpeed }, (onSuccess == null ? null : o => { onSuccess((JoinClusterOutput)o); }), onError);
+                Call<JoinClusterInput, JoinClusterOutput, PlayerIOError>(504, new JoinClusterInput() { ClusterAccessKey = clusterAccessKey, IsDevelopmentServer = isDevelopmentServer, Ports = ports, MachineName = machineName, Version = version, MachineId = machineId, Os = os, Cpu = cpu, CpuCores = cpuCores, CpuLogicalCores = cpuLogicalCores, CpuAddressWidth = cpuAddressWidth, CpuMaxClockSpeed = cpuMaxClockSpeed, RamMegabytes = ramMegabytes, RamSpeed = ramSpeed }, (onSuccess == null ? null : o => { onSuccess(o); }), onError);
             }
 
             #endregion
