@@ -42,7 +42,7 @@ public abstract partial class PlayerIOChannel {
       Dictionary<string, string> clientInfo) {
     // Ids are numbered in steps of three across this file (10, 13, 21, 24, 27, 30 and so on). A
     // new operation should take an id the server expects, not simply the next free number.
-    var res = Call<AuthenticateArgs, AuthenticateOutput, PlayerIOError>(10,
+    return Call<AuthenticateArgs, AuthenticateOutput, PlayerIOError>(10,
                new AuthenticateArgs {
                  GameId = gameId,
                  ConnectionId = connectionId,
@@ -53,7 +53,6 @@ public abstract partial class PlayerIOChannel {
                  ClientAPI = clientAPI,
                  ClientInfo = KeyValuePairConverter.Convert(clientInfo)
                });
-    return res;
   }
   /// <summary>
   /// Callback form of Connect. It must build exactly the same request as the blocking form above,
@@ -95,7 +94,7 @@ public abstract partial class PlayerIOChannel {
       string clientAPI,
       Dictionary<string, string> clientInfo,
       List<string> playCodes) {
-    var res = Call<ConnectArgs, ConnectOutput, PlayerIOError>(13,
+    return Call<ConnectArgs, ConnectOutput, PlayerIOError>(13,
                new ConnectArgs {
                  GameId = gameId,
                  ConnectionId = connectionId,
@@ -105,7 +104,6 @@ public abstract partial class PlayerIOChannel {
                  ClientInfo = KeyValuePairConverter.Convert(clientInfo),
                  PlayCodes = playCodes
                });
-    return res;
   }
   /// <summary>
   /// Callback form of Authenticate. Its fields match the blocking form one for one.
@@ -183,13 +181,12 @@ public abstract partial class PlayerIOChannel {
       string roomId,
       Dictionary<string, string> joinData,
       bool isDevRoom) {
-    var res = Call<FairLoginPositionRpcRequest, JoinData, PlayerIOError>(24,
+    return Call<FairLoginPositionRpcRequest, JoinData, PlayerIOError>(24,
                new FairLoginPositionRpcRequest {
                  RoomId = roomId,
                  JoinData = KeyValuePairConverter.Convert(joinData),
                  IsDevRoom = isDevRoom
                });
-    return res;
   }
   /// <summary>
   /// Callback form of JoinRoom; it sends the same fields as the blocking form.
@@ -220,7 +217,7 @@ public abstract partial class PlayerIOChannel {
       Dictionary<string, string> roomData,
       Dictionary<string, string> joinData,
       bool isDevRoom) {
-    var res = Call<JoinRoomRpcRequest, EncodedResponse, PlayerIOError>(27,
+    return Call<JoinRoomRpcRequest, EncodedResponse, PlayerIOError>(27,
                new JoinRoomRpcRequest {
                  RoomId = roomId,
                  RoomType = roomType,
@@ -229,7 +226,6 @@ public abstract partial class PlayerIOChannel {
                  JoinData = KeyValuePairConverter.Convert(joinData),
                  IsDevRoom = isDevRoom
                });
-    return res;
   }
   /// <summary>
   /// Callback form of CreateJoinRoom.
@@ -917,12 +913,11 @@ public abstract partial class PlayerIOChannel {
   public VaultInventoryPaymentOutput PayVaultUsePaymentInfo(
       string provider,
       Dictionary<string, string> providerArguments) {
-    var res = Call<VaultInventoryPaymentInput, VaultInventoryPaymentOutput, PlayerIOError>(184,
+    return Call<VaultInventoryPaymentInput, VaultInventoryPaymentOutput, PlayerIOError>(184,
                new VaultInventoryPaymentInput {
                  Provider = provider,
                  ProviderArguments = KeyValuePairConverter.Convert(providerArguments)
                });
-    return res;
   }
   /// <summary>
   /// Callback form of PayVaultUsePaymentInfo.
@@ -1003,11 +998,10 @@ public abstract partial class PlayerIOChannel {
   /// </summary>
   public PaymentProvidersResponse NotificationsRefresh(
       string lastVersion) {
-    var res = Call<PaymentProvidersRequest, PaymentProvidersResponse, PlayerIOError>(213,
+    return Call<PaymentProvidersRequest, PaymentProvidersResponse, PlayerIOError>(213,
                new PaymentProvidersRequest {
                  LastVersion = lastVersion
                });
-    return res;
   }
   /// <summary>
   /// Callback form of NotificationsRefresh.

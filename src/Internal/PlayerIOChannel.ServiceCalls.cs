@@ -13,10 +13,7 @@ namespace PlayerIOClient
             {
                 // Message number 216 identifies this request; it must stay the same in both
                 // overloads.
-                NotificationsRegisterEndpointsOutput output = Call<NotificationsRegisterEndpointsInput, NotificationsRegisterEndpointsOutput, PlayerIOError>(216, new NotificationsRegisterEndpointsInput() { LastVersion = lastVersion, Endpoints = endpoints });
-
-
-                return output;
+                return Call<NotificationsRegisterEndpointsInput, NotificationsRegisterEndpointsOutput, PlayerIOError>(216, new NotificationsRegisterEndpointsInput() { LastVersion = lastVersion, Endpoints = endpoints });
             }
 
             /// <summary>
@@ -39,7 +36,7 @@ namespace PlayerIOClient
             {
                 // The output is assigned but never returned, because this call's method returns
                 // nothing.
-                NotificationsSendOutput output = Call<NotificationsSendInput, NotificationsSendOutput, PlayerIOError>(219, new NotificationsSendInput() { Notifications = notifications });
+                Call<NotificationsSendInput, NotificationsSendOutput, PlayerIOError>(219, new NotificationsSendInput() { Notifications = notifications });
             }
 
             public void NotificationsSend(System.Collections.Generic.List<NotificationsOutgoingNotification> notifications, Callback onSuccess, Callback<PlayerIOError> onError)
@@ -56,10 +53,7 @@ namespace PlayerIOClient
             public NotificationsToggleEndpointsOutput NotificationsToggleEndpoints(string lastVersion, System.Collections.Generic.List<NotificationEndpointId> endpoints, bool enabled)
             {
                 // Enabled applies to every endpoint in the list in one request.
-                NotificationsToggleEndpointsOutput output = Call<NotificationsToggleEndpointsInput, NotificationsToggleEndpointsOutput, PlayerIOError>(222, new NotificationsToggleEndpointsInput() { LastVersion = lastVersion, Endpoints = endpoints, Enabled = enabled });
-
-
-                return output;
+                return Call<NotificationsToggleEndpointsInput, NotificationsToggleEndpointsOutput, PlayerIOError>(222, new NotificationsToggleEndpointsInput() { LastVersion = lastVersion, Endpoints = endpoints, Enabled = enabled });
             }
 
             public void NotificationsToggleEndpoints(string lastVersion, System.Collections.Generic.List<NotificationEndpointId> endpoints, bool enabled, Callback<NotificationsToggleEndpointsOutput> onSuccess, Callback<PlayerIOError> onError)
@@ -75,10 +69,7 @@ namespace PlayerIOClient
             {
                 // The same LastVersion and endpoint list shape as the toggle call, under message
                 // number 225.
-                GetSegmentsGrantInfo_internal output = Call<NotificationsDeleteEndpointsInput, GetSegmentsGrantInfo_internal, PlayerIOError>(225, new NotificationsDeleteEndpointsInput() { LastVersion = lastVersion, Endpoints = endpoints });
-
-
-                return output;
+                return Call<NotificationsDeleteEndpointsInput, GetSegmentsGrantInfo_internal, PlayerIOError>(225, new NotificationsDeleteEndpointsInput() { LastVersion = lastVersion, Endpoints = endpoints });
             }
 
             public void NotificationsDeleteEndpoints(string lastVersion, System.Collections.Generic.List<NotificationEndpointId> endpoints, Callback<GetSegmentsGrantInfo_internal> onSuccess, Callback<PlayerIOError> onError)
@@ -94,7 +85,7 @@ namespace PlayerIOClient
             {
                 // RequestData is converted from a dictionary by RecordHelper.Convert before
                 // sending; the dictionary itself is not placed on the input.
-                ProtobufDummy output = Call<GetSegmentsGrantInfo_other, ProtobufDummy, PlayerIOError>(241, new GetSegmentsGrantInfo_other() { RequestType = requestType, RequestData = KeyValuePairConverter.Convert(requestData), RequestRecipients = requestRecipients });
+                Call<GetSegmentsGrantInfo_other, ProtobufDummy, PlayerIOError>(241, new GetSegmentsGrantInfo_other() { RequestType = requestType, RequestData = KeyValuePairConverter.Convert(requestData), RequestRecipients = requestRecipients });
             }
 
             public void GameRequestsSend(string requestType, System.Collections.Generic.Dictionary<string,string> requestData, System.Collections.Generic.List<string> requestRecipients, Callback onSuccess, Callback<PlayerIOError> onError)
@@ -111,10 +102,7 @@ namespace PlayerIOClient
             public RequestMessages GameRequestsRefresh(System.Collections.Generic.List<string> playCodes)
             {
                 // Play codes are passed as the list itself; an empty list is still sent.
-                RequestMessages output = Call<DeleteRequestsInfo, RequestMessages, PlayerIOError>(244, new DeleteRequestsInfo() { PlayCodes = playCodes });
-
-
-                return output;
+                return Call<DeleteRequestsInfo, RequestMessages, PlayerIOError>(244, new DeleteRequestsInfo() { PlayCodes = playCodes });
             }
 
             public void GameRequestsRefresh(System.Collections.Generic.List<string> playCodes, Callback<RequestMessages> onSuccess, Callback<PlayerIOError> onError)
@@ -129,10 +117,7 @@ namespace PlayerIOClient
             public RequestMessages_fill GameRequestsDelete(System.Collections.Generic.List<string> requestIds)
             {
                 // Request ids are sent as given; duplicates are not removed here.
-                RequestMessages_fill output = Call<GetRequestsInfo, RequestMessages_fill, PlayerIOError>(247, new GetRequestsInfo() { RequestIds = requestIds });
-
-
-                return output;
+                return Call<GetRequestsInfo, RequestMessages_fill, PlayerIOError>(247, new GetRequestsInfo() { RequestIds = requestIds });
             }
 
             public void GameRequestsDelete(System.Collections.Generic.List<string> requestIds, Callback<RequestMessages_fill> onSuccess, Callback<PlayerIOError> onError)
@@ -147,10 +132,7 @@ namespace PlayerIOClient
             public AchievementsRefreshOutput AchievementsRefresh(string lastVersion)
             {
                 // LastVersion is sent as given; this method does not compare or store it.
-                AchievementsRefreshOutput output = Call<AchievementsRefreshInput, AchievementsRefreshOutput, PlayerIOError>(271, new AchievementsRefreshInput() { DefillCode = lastVersion });
-
-
-                return output;
+                return Call<AchievementsRefreshInput, AchievementsRefreshOutput, PlayerIOError>(271, new AchievementsRefreshInput() { DefillCode = lastVersion });
             }
 
             public void AchievementsRefresh(string lastVersion, Callback<AchievementsRefreshOutput> onSuccess, Callback<PlayerIOError> onError)
@@ -176,7 +158,7 @@ namespace PlayerIOClient
             {
                 // The success callback receives only the Progresses list, not the whole output
                 // object, matching the blocking overload's return value.
-                Call<AchievementsLoadInput, AchievementsLoadOutput, PlayerIOError>(274, new AchievementsLoadInput() { UserIds = userIds }, (onSuccess == null ? null : o => { onSuccess((o).Progresses); }), onError);
+                Call<AchievementsLoadInput, AchievementsLoadOutput, PlayerIOError>(274, new AchievementsLoadInput() { UserIds = userIds }, (onSuccess == null ? null : o => { onSuccess(o.Progresses); }), onError);
             }
 
             #endregion
@@ -187,10 +169,7 @@ namespace PlayerIOClient
             {
                 // Progress sets the value outright; compare AchievementsProgressAdd, which sends a
                 // delta, and AchievementsProgressMax.
-                AchievementsProgressSetOutput output = Call<AchievementsProgressSetInput, AchievementsProgressSetOutput, PlayerIOError>(277, new AchievementsProgressSetInput() { AchievementId = achievementId, Progress = progress });
-
-
-                return output;
+                return Call<AchievementsProgressSetInput, AchievementsProgressSetOutput, PlayerIOError>(277, new AchievementsProgressSetInput() { AchievementId = achievementId, Progress = progress });
             }
 
             public void AchievementsProgressSet(string achievementId, int progress, Callback<AchievementsProgressSetOutput> onSuccess, Callback<PlayerIOError> onError)
@@ -206,10 +185,7 @@ namespace PlayerIOClient
             {
                 // ProgressDelta is an int, so a negative delta is sent as given with no check
                 // here.
-                AchievementsProgressAddOutput output = Call<AchievementsProgressAddInput, AchievementsProgressAddOutput, PlayerIOError>(280, new AchievementsProgressAddInput() { AchievementId = achievementId, ProgressDelta = progressDelta });
-
-
-                return output;
+                return Call<AchievementsProgressAddInput, AchievementsProgressAddOutput, PlayerIOError>(280, new AchievementsProgressAddInput() { AchievementId = achievementId, ProgressDelta = progressDelta });
             }
 
             public void AchievementsProgressAdd(string achievementId, int progressDelta, Callback<AchievementsProgressAddOutput> onSuccess, Callback<PlayerIOError> onError)
@@ -225,10 +201,7 @@ namespace PlayerIOClient
             {
                 // Same input shape as AchievementsProgressSet but a different message number, 283,
                 // which decides how the server treats Progress.
-                AchievementsProgressMaxOutput output = Call<AchievementsProgressMaxInput, AchievementsProgressMaxOutput, PlayerIOError>(283, new AchievementsProgressMaxInput() { AchievementId = achievementId, Progress = progress });
-
-
-                return output;
+                return Call<AchievementsProgressMaxInput, AchievementsProgressMaxOutput, PlayerIOError>(283, new AchievementsProgressMaxInput() { AchievementId = achievementId, Progress = progress });
             }
 
             public void AchievementsProgressMax(string achievementId, int progress, Callback<AchievementsProgressMaxOutput> onSuccess, Callback<PlayerIOError> onError)
@@ -243,10 +216,7 @@ namespace PlayerIOClient
             public AchievementsProgressCompleteOutput AchievementsProgressComplete(string achievementId)
             {
                 // Only the achievement id is sent; no progress value travels with this request.
-                AchievementsProgressCompleteOutput output = Call<AchievementsProgressCompleteInput, AchievementsProgressCompleteOutput, PlayerIOError>(286, new AchievementsProgressCompleteInput() { AchievementId = achievementId });
-
-
-                return output;
+                return Call<AchievementsProgressCompleteInput, AchievementsProgressCompleteOutput, PlayerIOError>(286, new AchievementsProgressCompleteInput() { AchievementId = achievementId });
             }
 
             public void AchievementsProgressComplete(string achievementId, Callback<AchievementsProgressCompleteOutput> onSuccess, Callback<PlayerIOError> onError)
@@ -264,14 +234,14 @@ namespace PlayerIOClient
                 PlayerInsightRefreshOutput output = Call<PlayerInsightRefreshInput, PlayerInsightRefreshOutput, PlayerIOError>(301, new PlayerInsightRefreshInput() {  });
 
 
-                // Only Segments is returned from the reply; any other output field is discarded.
+                // Only State is returned from the reply; any other output field is discarded.
                 return output.State;
             }
 
             public void PlayerInsightRefresh(Callback<PlayerInsightState> onSuccess, Callback<PlayerIOError> onError)
             {
-                // As in the blocking overload, only the Segments of the reply reach the caller.
-                Call<PlayerInsightRefreshInput, PlayerInsightRefreshOutput, PlayerIOError>(301, new PlayerInsightRefreshInput() {  }, (onSuccess == null ? null : o => { onSuccess((o).State); }), onError);
+                // As in the blocking overload, only the State of the reply reaches the caller.
+                Call<PlayerInsightRefreshInput, PlayerInsightRefreshOutput, PlayerIOError>(301, new PlayerInsightRefreshInput() {  }, (onSuccess == null ? null : o => { onSuccess(o.State); }), onError);
             }
 
             #endregion
@@ -283,7 +253,7 @@ namespace PlayerIOClient
                 PlayerInsightSetSegmentsOutput output = Call<PlayerInsightSetSegmentsInput, PlayerInsightSetSegmentsOutput, PlayerIOError>(304, new PlayerInsightSetSegmentsInput() { Segments = segments });
 
 
-                // The reply's Segments are returned rather than the list sent in, so the caller
+                // The reply's State is returned rather than the list sent in, so the caller
                 // sees what the server holds after the update.
                 return output.State;
             }
@@ -292,7 +262,7 @@ namespace PlayerIOClient
             {
                 // The callback gets the Segments from the reply, the same value the blocking
                 // overload returns.
-                Call<PlayerInsightSetSegmentsInput, PlayerInsightSetSegmentsOutput, PlayerIOError>(304, new PlayerInsightSetSegmentsInput() { Segments = segments }, (onSuccess == null ? null : o => { onSuccess((o).State); }), onError);
+                Call<PlayerInsightSetSegmentsInput, PlayerInsightSetSegmentsOutput, PlayerIOError>(304, new PlayerInsightSetSegmentsInput() { Segments = segments }, (onSuccess == null ? null : o => { onSuccess(o.State); }), onError);
             }
 
             #endregion
@@ -302,7 +272,7 @@ namespace PlayerIOClient
             public void PlayerInsightTrackInvitedBy(string invitingUserId, string invitationChannel)
             {
                 // The output is discarded because this method returns nothing.
-                PlayerInsightTrackInvitedByOutput output = Call<PlayerInsightTrackInvitedByInput, PlayerInsightTrackInvitedByOutput, PlayerIOError>(307, new PlayerInsightTrackInvitedByInput() { InvitingUserId = invitingUserId, InvitationChannel = invitationChannel });
+                Call<PlayerInsightTrackInvitedByInput, PlayerInsightTrackInvitedByOutput, PlayerIOError>(307, new PlayerInsightTrackInvitedByInput() { InvitingUserId = invitingUserId, InvitationChannel = invitationChannel });
             }
 
             public void PlayerInsightTrackInvitedBy(string invitingUserId, string invitationChannel, Callback onSuccess, Callback<PlayerIOError> onError)
@@ -317,7 +287,7 @@ namespace PlayerIOClient
             public void PlayerInsightTrackEvents(System.Collections.Generic.List<PlayerInsightEvent> events)
             {
                 // Events are passed as the list itself; an empty list is still sent.
-                PlayerInsightTrackEventsOutput output = Call<PlayerInsightTrackEventsInput, PlayerInsightTrackEventsOutput, PlayerIOError>(311, new PlayerInsightTrackEventsInput() { Events = events });
+                Call<PlayerInsightTrackEventsInput, PlayerInsightTrackEventsOutput, PlayerIOError>(311, new PlayerInsightTrackEventsInput() { Events = events });
             }
 
             public void PlayerInsightTrackEvents(System.Collections.Generic.List<PlayerInsightEvent> events, Callback onSuccess, Callback<PlayerIOError> onError)
@@ -332,7 +302,7 @@ namespace PlayerIOClient
             public void PlayerInsightTrackExternalPayment(string currency, int amount)
             {
                 // Amount is an int with no range check here.
-                PlayerInsightTrackExternalPaymentOutput output = Call<PlayerInsightTrackExternalPaymentInput, PlayerInsightTrackExternalPaymentOutput, PlayerIOError>(314, new PlayerInsightTrackExternalPaymentInput() { Currency = currency, Amount = amount });
+                Call<PlayerInsightTrackExternalPaymentInput, PlayerInsightTrackExternalPaymentOutput, PlayerIOError>(314, new PlayerInsightTrackExternalPaymentInput() { Currency = currency, Amount = amount });
             }
 
             public void PlayerInsightTrackExternalPayment(string currency, int amount, Callback onSuccess, Callback<PlayerIOError> onError)
@@ -347,7 +317,7 @@ namespace PlayerIOClient
             public void PlayerInsightSessionKeepAlive()
             {
                 // The input has no fields; message number 317 alone selects the request.
-                PlayerInsightSessionKeepAliveOutput output = Call<PlayerInsightSessionKeepAliveInput, PlayerInsightSessionKeepAliveOutput, PlayerIOError>(317, new PlayerInsightSessionKeepAliveInput() {  });
+                Call<PlayerInsightSessionKeepAliveInput, PlayerInsightSessionKeepAliveOutput, PlayerIOError>(317, new PlayerInsightSessionKeepAliveInput() {  });
             }
 
             public void PlayerInsightSessionKeepAlive(Callback onSuccess, Callback<PlayerIOError> onError)
@@ -363,10 +333,7 @@ namespace PlayerIOClient
             {
                 // ClientInfo goes through RecordHelper.Convert while PlayerInsightSegments is
                 // passed as the list itself.
-                SimpleConnectOutput output = Call<SimpleConnectInput, SimpleConnectOutput, PlayerIOError>(400, new SimpleConnectInput() { GameId = gameId, UsernameOrEmail = usernameOrEmail, Password = password, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = KeyValuePairConverter.Convert(clientInfo) });
-
-
-                return output;
+                return Call<SimpleConnectInput, SimpleConnectOutput, PlayerIOError>(400, new SimpleConnectInput() { GameId = gameId, UsernameOrEmail = usernameOrEmail, Password = password, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = KeyValuePairConverter.Convert(clientInfo) });
             }
 
             public void SimpleConnect(string gameId, string usernameOrEmail, string password, System.Collections.Generic.List<string> playerInsightSegments, string clientAPI, System.Collections.Generic.Dictionary<string,string> clientInfo, Callback<SimpleConnectOutput> onSuccess, Callback<PlayerIOError> onError)
@@ -384,10 +351,7 @@ namespace PlayerIOClient
             {
                 // The third type argument to Call is PlayerIORegistrationError, unlike every other
                 // call in this file; keep it in step with the callback overload below.
-                SimpleRegisterOutput output = Call<SimpleRegisterInput, SimpleRegisterOutput, PlayerIORegistrationError>(403, new SimpleRegisterInput() { GameId = gameId, Username = username, Password = password, Email = email, CaptchaKey = captchaKey, CaptchaValue = captchaValue, ExtraData = KeyValuePairConverter.Convert(extraData), PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = KeyValuePairConverter.Convert(clientInfo) });
-
-
-                return output;
+                return Call<SimpleRegisterInput, SimpleRegisterOutput, PlayerIORegistrationError>(403, new SimpleRegisterInput() { GameId = gameId, Username = username, Password = password, Email = email, CaptchaKey = captchaKey, CaptchaValue = captchaValue, ExtraData = KeyValuePairConverter.Convert(extraData), PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = KeyValuePairConverter.Convert(clientInfo) });
             }
 
             /// <summary>
@@ -410,7 +374,7 @@ namespace PlayerIOClient
             public void SimpleRecoverPassword(string gameId, string usernameOrEmail)
             {
                 // Only success or failure matters here; the output is not returned.
-                SimpleRecoverPasswordOutput output = Call<SimpleRecoverPasswordInput, SimpleRecoverPasswordOutput, PlayerIOError>(406, new SimpleRecoverPasswordInput() { GameId = gameId, UsernameOrEmail = usernameOrEmail });
+                Call<SimpleRecoverPasswordInput, SimpleRecoverPasswordOutput, PlayerIOError>(406, new SimpleRecoverPasswordInput() { GameId = gameId, UsernameOrEmail = usernameOrEmail });
             }
 
             public void SimpleRecoverPassword(string gameId, string usernameOrEmail, Callback onSuccess, Callback<PlayerIOError> onError)
@@ -428,10 +392,7 @@ namespace PlayerIOClient
             {
                 // Message number 412; the user id and game auth token are sent as given, with no
                 // checks in this method.
-                KongregateConnectOutput output = Call<KongregateConnectInput, KongregateConnectOutput, PlayerIOError>(412, new KongregateConnectInput() { GameId = gameId, UserId = userId, GameAuthToken = gameAuthToken, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = KeyValuePairConverter.Convert(clientInfo) });
-
-
-                return output;
+                return Call<KongregateConnectInput, KongregateConnectOutput, PlayerIOError>(412, new KongregateConnectInput() { GameId = gameId, UserId = userId, GameAuthToken = gameAuthToken, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = KeyValuePairConverter.Convert(clientInfo) });
             }
 
             public void KongregateConnect(string gameId, string userId, string gameAuthToken, System.Collections.Generic.List<string> playerInsightSegments, string clientAPI, System.Collections.Generic.Dictionary<string,string> clientInfo, Callback<KongregateConnectOutput> onSuccess, Callback<PlayerIOError> onError)
@@ -447,10 +408,7 @@ namespace PlayerIOClient
             {
                 // Width and height are sent unchecked; zero or negative sizes go to the server as
                 // they are.
-                V_GetBackdropResponse output = Call<V_GetBackdrop, V_GetBackdropResponse, PlayerIOError>(415, new V_GetBackdrop() { GameId = gameId, Width = width, Height = height });
-
-
-                return output;
+                return Call<V_GetBackdrop, V_GetBackdropResponse, PlayerIOError>(415, new V_GetBackdrop() { GameId = gameId, Width = width, Height = height });
             }
 
             public void SimpleGetCaptcha(string gameId, int width, int height, Callback<V_GetBackdropResponse> onSuccess, Callback<PlayerIOError> onError)
@@ -466,10 +424,7 @@ namespace PlayerIOClient
             {
                 // The access token and partner id are passed straight into the input with no
                 // checks here.
-                V_InitPlayerInsightResponse output = Call<V_InitPlayerInsight, V_InitPlayerInsightResponse, PlayerIOError>(418, new V_InitPlayerInsight() { GameId = gameId, AccessToken = accessToken, PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = KeyValuePairConverter.Convert(clientInfo) });
-
-
-                return output;
+                return Call<V_InitPlayerInsight, V_InitPlayerInsightResponse, PlayerIOError>(418, new V_InitPlayerInsight() { GameId = gameId, AccessToken = accessToken, PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = KeyValuePairConverter.Convert(clientInfo) });
             }
 
             public void FacebookOAuthConnect(string gameId, string accessToken, string partnerId, System.Collections.Generic.List<string> playerInsightSegments, string clientAPI, System.Collections.Generic.Dictionary<string,string> clientInfo, Callback<V_InitPlayerInsightResponse> onSuccess, Callback<PlayerIOError> onError)
@@ -484,10 +439,7 @@ namespace PlayerIOClient
             public V_SteamConnectResponse SteamConnect(string gameId, string steamAppId, string steamSessionTicket, System.Collections.Generic.List<string> playerInsightSegments, string clientAPI, System.Collections.Generic.Dictionary<string,string> clientInfo)
             {
                 // The app id and session ticket are both strings and are sent as given.
-                V_SteamConnectResponse output = Call<V_SteamConnect, V_SteamConnectResponse, PlayerIOError>(421, new V_SteamConnect() { GameId = gameId, SteamAppId = steamAppId, SteamSessionTicket = steamSessionTicket, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = KeyValuePairConverter.Convert(clientInfo) });
-
-
-                return output;
+                return Call<V_SteamConnect, V_SteamConnectResponse, PlayerIOError>(421, new V_SteamConnect() { GameId = gameId, SteamAppId = steamAppId, SteamSessionTicket = steamSessionTicket, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = KeyValuePairConverter.Convert(clientInfo) });
             }
 
             public void SteamConnect(string gameId, string steamAppId, string steamSessionTicket, System.Collections.Generic.List<string> playerInsightSegments, string clientAPI, System.Collections.Generic.Dictionary<string,string> clientInfo, Callback<V_SteamConnectResponse> onSuccess, Callback<PlayerIOError> onError)
@@ -502,10 +454,7 @@ namespace PlayerIOClient
             public SimpleUserGetSecureLoginInfoOutput SimpleUserGetSecureLoginInfo()
             {
                 // The input has no fields; the request is identified by message number 424 alone.
-                SimpleUserGetSecureLoginInfoOutput output = Call<SimpleUserGetSecureLoginInfoInput, SimpleUserGetSecureLoginInfoOutput, PlayerIOError>(424, new SimpleUserGetSecureLoginInfoInput() {  });
-
-
-                return output;
+                return Call<SimpleUserGetSecureLoginInfoInput, SimpleUserGetSecureLoginInfoOutput, PlayerIOError>(424, new SimpleUserGetSecureLoginInfoInput() {  });
             }
 
             public void SimpleUserGetSecureLoginInfo(Callback<SimpleUserGetSecureLoginInfoOutput> onSuccess, Callback<PlayerIOError> onError)
@@ -521,10 +470,7 @@ namespace PlayerIOClient
             {
                 // Every hardware value is a uint, so negative counts cannot be expressed; ports
                 // are sent as the list itself.
-                JoinClusterOutput output = Call<JoinClusterInput, JoinClusterOutput, PlayerIOError>(504, new JoinClusterInput() { ClusterAccessKey = clusterAccessKey, IsDevelopmentServer = isDevelopmentServer, Ports = ports, MachineName = machineName, Version = version, MachineId = machineId, Os = os, Cpu = cpu, CpuCores = cpuCores, CpuLogicalCores = cpuLogicalCores, CpuAddressWidth = cpuAddressWidth, CpuMaxClockSpeed = cpuMaxClockSpeed, RamMegabytes = ramMegabytes, RamSpeed = ramSpeed });
-
-
-                return output;
+                return Call<JoinClusterInput, JoinClusterOutput, PlayerIOError>(504, new JoinClusterInput() { ClusterAccessKey = clusterAccessKey, IsDevelopmentServer = isDevelopmentServer, Ports = ports, MachineName = machineName, Version = version, MachineId = machineId, Os = os, Cpu = cpu, CpuCores = cpuCores, CpuLogicalCores = cpuLogicalCores, CpuAddressWidth = cpuAddressWidth, CpuMaxClockSpeed = cpuMaxClockSpeed, RamMegabytes = ramMegabytes, RamSpeed = ramSpeed });
             }
 
             public void JoinCluster(string clusterAccessKey, bool isDevelopmentServer, System.Collections.Generic.List<int> ports, string machineName, string version, string machineId, string os, string cpu, uint cpuCores, uint cpuLogicalCores, uint cpuAddressWidth, uint cpuMaxClockSpeed, uint ramMegabytes, uint ramSpeed, Callback<JoinClusterOutput> onSuccess, Callback<PlayerIOError> onError)
@@ -546,10 +492,7 @@ namespace PlayerIOClient
                 // ServerUnixTimeUtc is a long and the APIRequests counters are uint; the names on
                 // the input keep the capital "API" prefix while the parameters start with a
                 // lower-case "a".
-                ServerHeartbeatOutput output = Call<ServerHeartbeatInput, ServerHeartbeatOutput, PlayerIOError>(510, new ServerHeartbeatInput() { ServerId = serverId, AppDomains = appDomains, ServerTypes = serverTypes, MachineCPU = machineCPU, ProcessCPU = processCPU, MemoryUsage = memoryUsage, AvaliableMemory = avaliableMemory, FreeMemory = freeMemory, RunningRooms = runningRooms, UsedResources = usedResources, APIRequests = aPIRequests, APIRequestsError = aPIRequestsError, APIRequestsFailed = aPIRequestsFailed, APIRequestsExecuting = aPIRequestsExecuting, APIRequestsQueued = aPIRequestsQueued, APIRequestsTime = aPIRequestsTime, ServerUnixTimeUtc = serverUnixTimeUtc });
-
-
-                return output;
+                return Call<ServerHeartbeatInput, ServerHeartbeatOutput, PlayerIOError>(510, new ServerHeartbeatInput() { ServerId = serverId, AppDomains = appDomains, ServerTypes = serverTypes, MachineCPU = machineCPU, ProcessCPU = processCPU, MemoryUsage = memoryUsage, AvaliableMemory = avaliableMemory, FreeMemory = freeMemory, RunningRooms = runningRooms, UsedResources = usedResources, APIRequests = aPIRequests, APIRequestsError = aPIRequestsError, APIRequestsFailed = aPIRequestsFailed, APIRequestsExecuting = aPIRequestsExecuting, APIRequestsQueued = aPIRequestsQueued, APIRequestsTime = aPIRequestsTime, ServerUnixTimeUtc = serverUnixTimeUtc });
             }
 
             #endregion
