@@ -155,12 +155,12 @@ namespace PlayerIOClient.Internal
 				Error error = MessageSerializer.Deserialize<Error>(errorStream);
 				// The int code from the wire is cast straight to ErrorCode, so a code the enum
 				// does not define passes through as a bare number and is not rejected.
-				return (object)new PlayerIOError((ErrorCode)error.ErrorCode, error.Message) as E;
+				return new PlayerIOError((ErrorCode)error.ErrorCode, error.Message) as E;
 			} else if (typeof(E) == typeof(PlayerIORegistrationError)) {
 				SimpleRegisterError error = MessageSerializer.Deserialize<SimpleRegisterError>(errorStream);
-				return (object)new PlayerIORegistrationError((ErrorCode)error.ErrorCode, error.Message, error.UsernameError, error.PasswordError, error.EmailError, error.CaptchaError) as E;
+				return new PlayerIORegistrationError((ErrorCode)error.ErrorCode, error.Message, error.UsernameError, error.PasswordError, error.EmailError, error.CaptchaError) as E;
 			} else {
-				return (object)new Exception("Unexpected error type: " + typeof(E)) as E;
+				return new Exception("Unexpected error type: " + typeof(E)) as E;
 			}
 		}
 		
