@@ -18,15 +18,15 @@ namespace PlayerIOClient.Tests
                 service.SignIn("ann");
                 var start = Await<PlayerIOChannel.PaymentProvidersResponse>((ok, error) => channel.NotificationsRefresh(null, ok, error));
                 Assert.Null(start.Endpoints);
-                var mail = new Endpoint { Id = "mail", Type = "ann@example.org", Arguments = KeyValuePairConverter.Convert(new Dictionary<string, string> { { "lang", "en" } }), IsOctotyped = true };
+                var mail = new Endpoint { Type = "mail", Identifier = "ann@example.org", Configuration = KeyValuePairConverter.Convert(new Dictionary<string, string> { { "lang", "en" } }), Enabled = true };
                 var registered = Await<PlayerIOChannel.NotificationsRegisterEndpointsOutput>((ok, error) => channel.NotificationsRegisterEndpoints(start.Version, new List<Endpoint> { mail }, ok, error));
                 Assert.NotEqual(start.Version, registered.Version);
                 var id = new List<EndpointId> { new EndpointId { Type = "mail", Identifier = "ann@example.org" } };
                 var toggled = Await<PlayerIOChannel.NotificationsToggleEndpointsOutput>((ok, error) => channel.NotificationsToggleEndpoints(registered.Version, id, false, ok, error));
                 var refreshed = Await<PlayerIOChannel.PaymentProvidersResponse>((ok, error) => channel.NotificationsRefresh(toggled.Version, ok, error));
                 Assert.Equal(toggled.Version, refreshed.Version);
-                Assert.False(refreshed.Endpoints.Single().IsOctotyped);
-                Assert.Equal("en", KeyValuePairConverter.Convert(refreshed.Endpoints.Single().Arguments)["lang"]);
+                Assert.False(refreshed.Endpoints.Single().Enabled);
+                Assert.Equal("en", KeyValuePairConverter.Convert(refreshed.Endpoints.Single().Configuration)["lang"]);
                 var deleted = Await<PlayerIOChannel.GetSegmentsGrantInfo_internal>((ok, error) => channel.NotificationsDeleteEndpoints(refreshed.Version, id, ok, error));
                 Assert.NotEqual(refreshed.Version, deleted.Version);
                 Assert.Null(Await<PlayerIOChannel.PaymentProvidersResponse>((ok, error) => channel.NotificationsRefresh(deleted.Version, ok, error)).Endpoints);

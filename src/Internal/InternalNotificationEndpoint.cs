@@ -11,10 +11,10 @@ namespace PlayerIOClient.Internal {
         private readonly Dictionary<string, string> configuration;
         private readonly bool enabled;
         public InternalNotificationEndpoint(PlayerIOChannel.PaymentProviderEndpoint endpoint) {
-            this.type = endpoint.Id;
-            this.identifier = endpoint.Type;
-            this.configuration = KeyValuePairConverter.Convert(endpoint.Arguments);
-            this.enabled = endpoint.IsOctotyped;
+            this.type = endpoint.Type;
+            this.identifier = endpoint.Identifier;
+            this.configuration = KeyValuePairConverter.Convert(endpoint.Configuration);
+            this.enabled = endpoint.Enabled;
         }
         public override string Type {
             get {

@@ -47,7 +47,7 @@ namespace PlayerIOClient.Internal {
             // once. Before the first load, get returns null, so the request is always sent.
             NotificationEndpoint element = this.get(endpointType, identifier);
             if (((element == null) || (element.Enabled != enabled)) || !this.areEqual(element.Configuration, configuration)) {
-                this.channel.NotificationsRegisterEndpoints(this.version, new List<PlayerIOChannel.PaymentProviderEndpoint>(new PlayerIOChannel.PaymentProviderEndpoint[] { new PlayerIOChannel.PaymentProviderEndpoint { Id = endpointType, Type = identifier, Arguments = KeyValuePairConverter.Convert(configuration), IsOctotyped = enabled } }), delegate(PlayerIOChannel.NotificationsRegisterEndpointsOutput output) {
+                this.channel.NotificationsRegisterEndpoints(this.version, new List<PlayerIOChannel.PaymentProviderEndpoint>(new PlayerIOChannel.PaymentProviderEndpoint[] { new PlayerIOChannel.PaymentProviderEndpoint { Type = endpointType, Identifier = identifier, Configuration = KeyValuePairConverter.Convert(configuration), Enabled = enabled } }), delegate(PlayerIOChannel.NotificationsRegisterEndpointsOutput output) {
                     this.refreshed(output.Version, output.Endpoints);
                     if (successCallback != null) {
                         successCallback();

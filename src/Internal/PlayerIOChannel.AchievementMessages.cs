@@ -18,7 +18,7 @@ namespace PlayerIOClient.Internal {
 					switch (fieldNumber) {
 						case 1:
 							if (fieldWireType == global::PlayerIOClient.Internal.WireType.LengthDelimited) {
-								this.DefillCode = reader.ReadString();
+								this.LastVersion = reader.ReadString();
 							} else {
 								// A known field number arriving with the wrong wire type is
 								// treated as malformed input and aborts the whole read, rather
@@ -47,12 +47,12 @@ namespace PlayerIOClient.Internal {
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int size = 0;
-				if (DefillCode != null) {
+				if (LastVersion != null) {
 					// Field numbers 1 to 15 take a one-byte tag on the protobuf wire. Field 1
 					// holding the string "abc" therefore costs 1 byte of tag plus the string's own
 					// encoded size.
 					size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1 /* LastVersion */);
-					size += global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(DefillCode);
+					size += global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(LastVersion);
 				}
 				// The cache is written only after a full computation. This keeps it from holding a
 				// partial sum.
@@ -384,7 +384,7 @@ namespace PlayerIOClient.Internal {
 					
 					// The request copies LastVersion at the moment of the call. Changing it
 					// afterwards does not affect a request already sent.
-					DefillCode = LastVersion
+					LastVersion = LastVersion
 					
 				}));
 			}
@@ -401,7 +401,7 @@ namespace PlayerIOClient.Internal {
 					this.onSuccess = onSuccess;
 					Channel.Call<global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsRefreshInput, global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsRefreshOutput, global::PlayerIOClient.PlayerIOError>(271, new global::PlayerIOClient.Internal.PlayerIOChannel.AchievementsRefreshInput {
 						
-						DefillCode = LastVersion
+						LastVersion = LastVersion
 						
 					}, success, onError);
 				} else {

@@ -973,22 +973,22 @@ public abstract partial class PlayerIOChannel {
     }
     public partial class AchievementsRefreshInput : IMessage
     {
-        string deFillCode;
+        string lastVersion;
         
-        public string DefillCode {
-            get { return deFillCode; }
-            set { deFillCode = value; }
+        public string LastVersion {
+            get { return lastVersion; }
+            set { lastVersion = value; }
         }
         
         /// <summary>
-        /// Only a serializer is shown here; a null code writes an empty message.
+        /// Only a serializer is shown here; a null version writes an empty message.
         /// </summary>
         public void Serialize(ProtobufWriter writer, object sizeCacheId)
         {
-            if (DefillCode != null)
+            if (LastVersion != null)
             {
                 writer.WriteTag(1, WireType.LengthDelimited);
-                writer.WriteString(DefillCode);
+                writer.WriteString(LastVersion);
             }
         }
 

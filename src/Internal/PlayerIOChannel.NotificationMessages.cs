@@ -635,25 +635,25 @@ namespace PlayerIOClient.Internal
 		{
 			public void Serialize(ProtobufWriter writer, object sizeCacheId)
 			{
-				if (Id != null) {
-					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteString(Id);
-				}
 				if (Type != null) {
-					writer.WriteTag(2, WireType.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(Type);
 				}
-				if (Arguments != null && Arguments.Count > 0) {
-					foreach (var value in Arguments) {
+				if (Identifier != null) {
+					writer.WriteTag(2, WireType.LengthDelimited);
+					writer.WriteString(Identifier);
+				}
+				if (Configuration != null && Configuration.Count > 0) {
+					foreach (var value in Configuration) {
 						if (value != null) {
 							writer.WriteTag(3, WireType.LengthDelimited);
 							writer.WriteMessage(value, sizeCacheId);
 						}
 					}
 				}
-				if (IsOctotyped) {
+				if (Enabled) {
 					writer.WriteTag(4, WireType.Varint);
-					writer.WriteBool(IsOctotyped);
+					writer.WriteBool(Enabled);
 				}
 			}
 
@@ -665,25 +665,25 @@ namespace PlayerIOClient.Internal
 					switch (fieldNumber) {
 						case 1:
 							if (wireType != WireType.LengthDelimited)
-								throw new ProtocolException.InvalidWireTypeException(1, "Id");
-							Id = reader.ReadString();
+								throw new ProtocolException.InvalidWireTypeException(1, "Type");
+							Type = reader.ReadString();
 							break;
 						case 2:
 							if (wireType != WireType.LengthDelimited)
-								throw new ProtocolException.InvalidWireTypeException(2, "Type");
-							Type = reader.ReadString();
+								throw new ProtocolException.InvalidWireTypeException(2, "Identifier");
+							Identifier = reader.ReadString();
 							break;
 						case 3:
 							if (wireType != WireType.LengthDelimited)
-								throw new ProtocolException.InvalidWireTypeException(3, "Arguments");
-							if (Arguments == null)
-								Arguments = new List<KeyValuePair>();
-							Arguments.Add(reader.ReadMessage(new KeyValuePair()));
+								throw new ProtocolException.InvalidWireTypeException(3, "Configuration");
+							if (Configuration == null)
+								Configuration = new List<KeyValuePair>();
+							Configuration.Add(reader.ReadMessage(new KeyValuePair()));
 							break;
 						case 4:
 							if (wireType != WireType.Varint)
-								throw new ProtocolException.InvalidWireTypeException(4, "IsOctotyped");
-							IsOctotyped = reader.ReadBool();
+								throw new ProtocolException.InvalidWireTypeException(4, "Enabled");
+							Enabled = reader.ReadBool();
 							break;
 						default:
 							reader.Skip(fieldNumber, wireType);
@@ -700,18 +700,18 @@ namespace PlayerIOClient.Internal
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int size = 0;
-				if (Id != null)
-					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Id);
 				if (Type != null)
-					size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Type);
-				if (Arguments != null && Arguments.Count > 0) {
-					foreach (var value in Arguments) {
+					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Type);
+				if (Identifier != null)
+					size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Identifier);
+				if (Configuration != null && Configuration.Count > 0) {
+					foreach (var value in Configuration) {
 						if (value != null)
 							size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(value, sizeCacheId);
 					}
 				}
-				if (IsOctotyped)
-					size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetBoolSize(IsOctotyped);
+				if (Enabled)
+					size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetBoolSize(Enabled);
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
 				return size;

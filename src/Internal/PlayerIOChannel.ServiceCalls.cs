@@ -132,12 +132,12 @@ namespace PlayerIOClient
             public AchievementsRefreshOutput AchievementsRefresh(string lastVersion)
             {
                 // LastVersion is sent as given; this method does not compare or store it.
-                return Call<AchievementsRefreshInput, AchievementsRefreshOutput, PlayerIOError>(271, new AchievementsRefreshInput() { DefillCode = lastVersion });
+                return Call<AchievementsRefreshInput, AchievementsRefreshOutput, PlayerIOError>(271, new AchievementsRefreshInput() { LastVersion = lastVersion });
             }
 
             public void AchievementsRefresh(string lastVersion, Callback<AchievementsRefreshOutput> onSuccess, Callback<PlayerIOError> onError)
             {
-                Call<AchievementsRefreshInput, AchievementsRefreshOutput, PlayerIOError>(271, new AchievementsRefreshInput() { DefillCode = lastVersion }, (onSuccess == null ? null : o => { onSuccess(o); }), onError);
+                Call<AchievementsRefreshInput, AchievementsRefreshOutput, PlayerIOError>(271, new AchievementsRefreshInput() { LastVersion = lastVersion }, (onSuccess == null ? null : o => { onSuccess(o); }), onError);
             }
 
             #endregion

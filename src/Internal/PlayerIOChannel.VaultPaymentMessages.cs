@@ -1037,29 +1037,29 @@ namespace PlayerIOClient.Internal {
             /// Deserialize and CalculateSize come from another part of the same class, and that
             /// code must stay in step with these fields.
             /// </summary>
-            private string id;
             private string type;
-            private List<KeyValuePair> arguments;
-            private bool isOctotyped;
-            
-            public string Id {
-                get { return id; }
-                set { id = value; }
-            }
+            private string identifier;
+            private List<KeyValuePair> configuration;
+            private bool enabled;
             
             public string Type {
                 get { return type; }
                 set { type = value; }
             }
             
-            public List<KeyValuePair> Arguments {
-                get { return arguments; }
-                set { arguments = value; }
+            public string Identifier {
+                get { return identifier; }
+                set { identifier = value; }
             }
             
-            public bool IsOctotyped {
-                get { return isOctotyped; }
-                set { isOctotyped = value; }
+            public List<KeyValuePair> Configuration {
+                get { return configuration; }
+                set { configuration = value; }
+            }
+            
+            public bool Enabled {
+                get { return enabled; }
+                set { enabled = value; }
             }
         }
     }

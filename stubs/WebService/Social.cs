@@ -70,7 +70,7 @@ namespace WebService
 
         static List<NotificationEndpoint> Matching(User user, List<PlayerIOChannel.NotificationEndpointId> ids)
         {
-            return user.Endpoints.Where(e => ids != null && ids.Any(id => id.Type == e.Id && id.Identifier == e.Type)).ToList();
+            return user.Endpoints.Where(e => ids != null && ids.Any(id => id.Type == e.Type && id.Identifier == e.Identifier)).ToList();
         }
 
         void CheckClusterKey(string key)
@@ -93,7 +93,7 @@ namespace WebService
             On<PlayerIOChannel.NotificationsRegisterEndpointsInput, PlayerIOChannel.NotificationsRegisterEndpointsOutput>(216, (request, input) => {
                 User user = request.User;
                 foreach (NotificationEndpoint endpoint in input.Endpoints ?? new List<NotificationEndpoint>()) {
-                    user.Endpoints.RemoveAll(e => e.Id == endpoint.Id && e.Type == endpoint.Type);
+                    user.Endpoints.RemoveAll(e => e.Type == endpoint.Type && e.Identifier == endpoint.Identifier);
                     user.Endpoints.Add(endpoint);
                 }
                 return new PlayerIOChannel.NotificationsRegisterEndpointsOutput { Endpoints = EndpointsChanged(user), Version = user.EndpointsVersion.ToString() };
@@ -107,7 +107,7 @@ namespace WebService
             On<PlayerIOChannel.NotificationsToggleEndpointsInput, PlayerIOChannel.NotificationsToggleEndpointsOutput>(222, (request, input) => {
                 User user = request.User;
                 foreach (NotificationEndpoint endpoint in Matching(user, input.Endpoints))
-                    endpoint.IsOctotyped = input.Enabled;
+                    endpoint.Enabled = input.Enabled;
                 return new PlayerIOChannel.NotificationsToggleEndpointsOutput { Endpoints = EndpointsChanged(user), Version = user.EndpointsVersion.ToString() };
             });
             On<PlayerIOChannel.NotificationsDeleteEndpointsInput, PlayerIOChannel.GetSegmentsGrantInfo_internal>(225, (request, input) => {
