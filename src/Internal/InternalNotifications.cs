@@ -62,11 +62,11 @@ namespace PlayerIOClient.Internal {
 
         }
         public override void Send(Notification[] notifications, Callback successCallback, Callback<PlayerIOError> errorCallback) {
-            List<PlayerIOChannel.NotificationsOutgoingNotification> notifications2 = this.convert(notifications);
+            List<PlayerIOChannel.NotificationsOutgoingNotification> outgoing = this.convert(notifications);
             // A null or empty array sends nothing and reports success straight away. Sending does
             // not touch the cached version or endpoints.
-            if (notifications2.Count > 0) {
-                this.channel.NotificationsSend(notifications2, successCallback, errorCallback);
+            if (outgoing.Count > 0) {
+                this.channel.NotificationsSend(outgoing, successCallback, errorCallback);
                 return;
             }
             if (successCallback != null) {

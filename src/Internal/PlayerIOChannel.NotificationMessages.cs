@@ -21,18 +21,18 @@ namespace PlayerIOClient.Internal
 
 		public partial class NotificationsRegisterEndpointsInput : IMessage
 		{
-			private string field1;
-			private List<PaymentProviderEndpoint> field2;
+			private string lastVersion;
+			private List<PaymentProviderEndpoint> endpoints;
 
 			public string LastVersion
 			{
-				get { return field1; }
-				set { field1 = value; }
+				get { return lastVersion; }
+				set { lastVersion = value; }
 			}
 			public List<PaymentProviderEndpoint> Endpoints
 			{
-				get { return field2; }
-				set { field2 = value; }
+				get { return endpoints; }
+				set { endpoints = value; }
 			}
 
 			public void Serialize(ProtobufWriter writer, object sizeCacheId)
@@ -100,18 +100,18 @@ namespace PlayerIOClient.Internal
 
 		public partial class NotificationsRegisterEndpointsOutput : IMessage
 		{
-			private string field1;
-			private List<PaymentProviderEndpoint> field2;
+			private string version;
+			private List<PaymentProviderEndpoint> endpoints;
 
 			public string Version
 			{
-				get { return field1; }
-				set { field1 = value; }
+				get { return version; }
+				set { version = value; }
 			}
 			public List<PaymentProviderEndpoint> Endpoints
 			{
-				get { return field2; }
-				set { field2 = value; }
+				get { return endpoints; }
+				set { endpoints = value; }
 			}
 
 			public void Serialize(ProtobufWriter writer, object sizeCacheId)
@@ -179,12 +179,12 @@ namespace PlayerIOClient.Internal
 
 		public partial class NotificationsSendInput : IMessage
 		{
-			private List<NotificationsOutgoingNotification> field1;
+			private List<NotificationsOutgoingNotification> notifications;
 
 			public List<NotificationsOutgoingNotification> Notifications
 			{
-				get { return field1; }
-				set { field1 = value; }
+				get { return notifications; }
+				set { notifications = value; }
 			}
 
 			public void Serialize(ProtobufWriter writer, object sizeCacheId)
@@ -241,20 +241,20 @@ namespace PlayerIOClient.Internal
 
 		public partial class NotificationsOutgoingNotification : IMessage
 		{
-			private string field1;
-			private string field2;
+			private string recipient;
+			private string endpointType;
 			private string field3;
-			private List<ObjectProperty> field4;
+			private List<ObjectProperty> data;
 
 			public string Recipient
 			{
-				get { return field1; }
-				set { field1 = value; }
+				get { return recipient; }
+				set { recipient = value; }
 			}
 			public string EndpointType
 			{
-				get { return field2; }
-				set { field2 = value; }
+				get { return endpointType; }
+				set { endpointType = value; }
 			}
 			public string identifier415
 			{
@@ -263,8 +263,8 @@ namespace PlayerIOClient.Internal
 			}
 			public List<ObjectProperty> Data
 			{
-				get { return field4; }
-				set { field4 = value; }
+				get { return data; }
+				set { data = value; }
 			}
 
 			public void Serialize(ProtobufWriter writer, object sizeCacheId)
@@ -389,24 +389,24 @@ namespace PlayerIOClient.Internal
 
 		public partial class NotificationsToggleEndpointsInput : IMessage
 		{
-			private string field1;
-			private List<NotificationEndpointId> field2;
-			private bool field3;
+			private string lastVersion;
+			private List<NotificationEndpointId> endpoints;
+			private bool enabled;
 
 			public string LastVersion
 			{
-				get { return field1; }
-				set { field1 = value; }
+				get { return lastVersion; }
+				set { lastVersion = value; }
 			}
 			public List<NotificationEndpointId> Endpoints
 			{
-				get { return field2; }
-				set { field2 = value; }
+				get { return endpoints; }
+				set { endpoints = value; }
 			}
 			public bool Enabled
 			{
-				get { return field3; }
-				set { field3 = value; }
+				get { return enabled; }
+				set { enabled = value; }
 			}
 
 			public void Serialize(ProtobufWriter writer, object sizeCacheId)
@@ -485,18 +485,18 @@ namespace PlayerIOClient.Internal
 
 		public partial class NotificationEndpointId : IMessage
 		{
-			private string field1;
-			private string field2;
+			private string type;
+			private string identifier;
 
 			public string Type
 			{
-				get { return field1; }
-				set { field1 = value; }
+				get { return type; }
+				set { type = value; }
 			}
 			public string Identifier
 			{
-				get { return field2; }
-				set { field2 = value; }
+				get { return identifier; }
+				set { identifier = value; }
 			}
 
 			public void Serialize(ProtobufWriter writer, object sizeCacheId)
@@ -554,18 +554,18 @@ namespace PlayerIOClient.Internal
 
 		public partial class NotificationsToggleEndpointsOutput : IMessage
 		{
-			private string field1;
-			private List<PaymentProviderEndpoint> field2;
+			private string version;
+			private List<PaymentProviderEndpoint> endpoints;
 
 			public string Version
 			{
-				get { return field1; }
-				set { field1 = value; }
+				get { return version; }
+				set { version = value; }
 			}
 			public List<PaymentProviderEndpoint> Endpoints
 			{
-				get { return field2; }
-				set { field2 = value; }
+				get { return endpoints; }
+				set { endpoints = value; }
 			}
 
 			public void Serialize(ProtobufWriter writer, object sizeCacheId)
@@ -871,18 +871,18 @@ namespace PlayerIOClient.Internal
 
 		public partial class NotificationsDeleteEndpointsInput
 		{
-			private string field1;
-			private List<NotificationEndpointId> field2;
+			private string lastVersion;
+			private List<NotificationEndpointId> endpoints;
 
 			public string LastVersion
 			{
-				get { return field1; }
-				set { field1 = value; }
+				get { return lastVersion; }
+				set { lastVersion = value; }
 			}
 			public List<NotificationEndpointId> Endpoints
 			{
-				get { return field2; }
-				set { field2 = value; }
+				get { return endpoints; }
+				set { endpoints = value; }
 			}
 		}
 
