@@ -765,89 +765,89 @@ namespace PlayerIOClient.Internal {
     public partial class UsedResources : IMessage
     {
       /// <summary>
-      /// This message holds plain value fields exposed through get/set properties. value705 is the
+      /// This message holds plain value fields exposed through get/set properties. codeTicks is the
       /// only signed 64-bit field; the others are uint.
       /// </summary>
-      private uint value704;
-      private long value705;
-      private uint value706;
-      private uint value707;
-      private uint value708;
-      private uint value709;
-      private uint value710;
-      private uint value711;
-      private uint value712;
-      private uint value713;
-      private uint value714;
-      private uint value715;
-      private uint value716;
-      private uint value717;
-      private uint value718;
-      private uint value719;
+      private uint gameId;
+      private long codeTicks;
+      private uint serverToClientBytesSent;
+      private uint serverToClientBytesReceived;
+      private uint serverToClientMessagesSent;
+      private uint serverToClientMessagesReceived;
+      private uint serverToWebserviceBytesSent;
+      private uint serverToWebserviceBytesReceived;
+      private uint serverToWebserviceRequests;
+      private uint serverToWebserviceRequestsError;
+      private uint serverToWebserviceRequestsFailed;
+      private uint serverToWebserviceRequestsTime;
+      private uint serverToExternalSiteBytesSent;
+      private uint serverToExternalSiteBytesReceived;
+      private uint serverToExternalSiteRequests;
+      private uint serverCPUAborts;
 
       public uint GameId {
-        get { return value704; }
-        set { value704 = value; }
+        get { return gameId; }
+        set { gameId = value; }
       }
 
       public long CodeTicks {
-        get { return value705; }
-        set { value705 = value; }
+        get { return codeTicks; }
+        set { codeTicks = value; }
       }
 
       public uint ServerToClientBytesSent {
-        get { return value706; }
-        set { value706 = value; }
+        get { return serverToClientBytesSent; }
+        set { serverToClientBytesSent = value; }
       }
 
       public uint ServerToClientBytesReceived {
-        get { return value707; }
-        set { value707 = value; }
+        get { return serverToClientBytesReceived; }
+        set { serverToClientBytesReceived = value; }
       }
 
       public uint ServerToClientMessagesSent {
-        get { return value708; }
-        set { value708 = value; }
+        get { return serverToClientMessagesSent; }
+        set { serverToClientMessagesSent = value; }
       }
 
       public uint ServerToClientMessagesReceived {
-        get { return value709; }
-        set { value709 = value; }
+        get { return serverToClientMessagesReceived; }
+        set { serverToClientMessagesReceived = value; }
       }
 
       public uint ServerToWebserviceBytesSent {
-        get { return value710; }
-        set { value710 = value; }
+        get { return serverToWebserviceBytesSent; }
+        set { serverToWebserviceBytesSent = value; }
       }
 
       public uint ServerToWebserviceBytesReceived {
-        get { return value711; }
-        set { value711 = value; }
+        get { return serverToWebserviceBytesReceived; }
+        set { serverToWebserviceBytesReceived = value; }
       }
 
       public uint ServerToWebserviceRequests {
-        get { return value712; }
-        set { value712 = value; }
+        get { return serverToWebserviceRequests; }
+        set { serverToWebserviceRequests = value; }
       }
 
       public uint ServerToWebserviceRequestsError {
-        get { return value713; }
-        set { value713 = value; }
+        get { return serverToWebserviceRequestsError; }
+        set { serverToWebserviceRequestsError = value; }
       }
 
       public uint ServerToWebserviceRequestsFailed {
-        get { return value714; }
-        set { value714 = value; }
+        get { return serverToWebserviceRequestsFailed; }
+        set { serverToWebserviceRequestsFailed = value; }
       }
 
       public uint ServerToWebserviceRequestsTime {
-        get { return value715; }
-        set { value715 = value; }
+        get { return serverToWebserviceRequestsTime; }
+        set { serverToWebserviceRequestsTime = value; }
       }
 
       public uint ServerToExternalSiteBytesSent {
-        get { return value716; }
-        set { value716 = value; }
+        get { return serverToExternalSiteBytesSent; }
+        set { serverToExternalSiteBytesSent = value; }
       }
     }
   }

@@ -9,44 +9,44 @@ namespace PlayerIOClient.Internal
         {
             public string GameId
             {
-                get { return du; }
-                set { du = value; }
+                get { return gameId; }
+                set { gameId = value; }
             }
 
             public string ConnectionId
             {
-                get { return dv; }
-                set { dv = value; }
+                get { return connectionId; }
+                set { connectionId = value; }
             }
 
             public List<KeyValuePair> AuthenticationArguments
             {
-                get { return dw; }
-                set { dw = value; }
+                get { return authenticationArguments; }
+                set { authenticationArguments = value; }
             }
 
             public List<string> PlayerInsightSegments
             {
-                get { return dx; }
-                set { dx = value; }
+                get { return playerInsightSegments; }
+                set { playerInsightSegments = value; }
             }
 
             public string ClientAPI
             {
-                get { return dy; }
-                set { dy = value; }
+                get { return clientAPI; }
+                set { clientAPI = value; }
             }
 
             public List<KeyValuePair> ClientInfo
             {
-                get { return dz; }
-                set { dz = value; }
+                get { return clientInfo; }
+                set { clientInfo = value; }
             }
 
             public List<string> PlayCodes
             {
-                get { return ea; }
-                set { ea = value; }
+                get { return playCodes; }
+                set { playCodes = value; }
             }
 
             /// <summary>

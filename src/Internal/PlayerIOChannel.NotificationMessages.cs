@@ -5,7 +5,7 @@ namespace PlayerIOClient.Internal
 	/// <summary>
 	/// The parts of the channel's messages that no other file holds: the notification messages,
 	/// the serialization of PaymentProviderEndpoint and ConnectionSettings, the properties of
-	/// NotificationsDeleteEndpointsInput, and backing fields that ConnectArgs and UsedResources read.
+	/// NotificationsDeleteEndpointsInput, and the backing fields that ConnectArgs reads.
 	/// </summary>
 	public abstract partial class PlayerIOChannel
 	{
@@ -888,20 +888,13 @@ namespace PlayerIOClient.Internal
 
 		public partial class ConnectArgs
 		{
-			private string du;
-			private string dv;
-			private List<KeyValuePair> dw;
-			private List<string> dx;
-			private string dy;
-			private List<KeyValuePair> dz;
-			private List<string> ea;
-		}
-
-		public partial class UsedResources
-		{
-			private uint td;
-			private uint te;
-			private uint tf;
+			private string gameId;
+			private string connectionId;
+			private List<KeyValuePair> authenticationArguments;
+			private List<string> playerInsightSegments;
+			private string clientAPI;
+			private List<KeyValuePair> clientInfo;
+			private List<string> playCodes;
 		}
 	}
 }

@@ -1003,13 +1003,13 @@ namespace PlayerIOClient.Internal
         }
         public partial class SaveChangesArgs : IMessage
         {
-            private PlayerIOChannel.LockType item;
-            private List<PlayerIOChannel.Changeset> entries;
-            private bool flag;
+            private PlayerIOChannel.LockType lockType;
+            private List<PlayerIOChannel.Changeset> changesets;
+            private bool createIfMissing;
 
-            public PlayerIOChannel.LockType LockType { get { return item; } set { item = value; } }
-            public List<PlayerIOChannel.Changeset> Changesets { get { return entries; } set { entries = value; } }
-            public bool CreateIfMissing { get { return flag; } set { flag = value; } }
+            public PlayerIOChannel.LockType LockType { get { return lockType; } set { lockType = value; } }
+            public List<PlayerIOChannel.Changeset> Changesets { get { return changesets; } set { changesets = value; } }
+            public bool CreateIfMissing { get { return createIfMissing; } set { createIfMissing = value; } }
         }
     }
 }

@@ -10,20 +10,20 @@ namespace PlayerIOClient.Internal
             #region Properties
             public uint ServerToExternalSiteBytesReceived
             {
-                get { return td; }
-                set { td = value; }
+                get { return serverToExternalSiteBytesReceived; }
+                set { serverToExternalSiteBytesReceived = value; }
             }
             
             public uint ServerToExternalSiteRequests
             {
-                get { return te; }
-                set { te = value; }
+                get { return serverToExternalSiteRequests; }
+                set { serverToExternalSiteRequests = value; }
             }
             
             public uint ServerCPUAborts
             {
-                get { return tf; }
-                set { tf = value; }
+                get { return serverCPUAborts; }
+                set { serverCPUAborts = value; }
             }
             
             #endregion
@@ -1596,19 +1596,19 @@ namespace PlayerIOClient.Internal
         {
             
             #region Fields
-            private string text;
+            private string machineId;
             #endregion
             #region Properties
             public string MachineId
             {
-                get { return text; }
-                set { text = value; }
+                get { return machineId; }
+                set { machineId = value; }
             }
             
             #endregion
             #region Methods
             /// <summary>
-            /// A null text writes nothing, so the whole message is then zero bytes. Otherwise field
+            /// A null machineId writes nothing, so the whole message is then zero bytes. Otherwise field
             /// 1 goes out as a length-delimited string.
             /// </summary>
             public void Serialize(ProtobufWriter writer, object sizeCacheId)
