@@ -154,8 +154,8 @@ namespace PlayerIOClient.Internal {
                 return false;
             }
             foreach (KeyValuePair<string, string> pair in a) {
-                string str;
-                if (!b.TryGetValue(pair.Key, out str) || (pair.Value != str)) {
+                string otherValue;
+                if (!b.TryGetValue(pair.Key, out otherValue) || (pair.Value != otherValue)) {
                     return false;
                 }
             }

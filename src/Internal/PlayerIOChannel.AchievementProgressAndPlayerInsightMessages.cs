@@ -39,17 +39,17 @@ namespace PlayerIOClient.Internal {
 			}
 
 			public void Deserialize(ProtobufReader reader) {
-				int num;
+				int fieldNumber;
 				WireType wireType;
 
 				// Fields may arrive in any order. A later copy of the same field overwrites an
 				// earlier one.
-				while (reader.ReadHeader(out num, out wireType)) {
-					switch (num) {
+				while (reader.ReadHeader(out fieldNumber, out wireType)) {
+					switch (fieldNumber) {
 						default:
 							// Unknown field numbers are skipped rather than rejected, so a peer
 							// can add fields without breaking this reader.
-							reader.Skip(num, wireType);
+							reader.Skip(fieldNumber, wireType);
 							break;
 						case 1:
 							// A known field number with the wrong wire type is treated as corrupt
@@ -124,13 +124,13 @@ namespace PlayerIOClient.Internal {
 			}
 
 			public void Deserialize(ProtobufReader reader) {
-				int num;
+				int fieldNumber;
 				WireType wireType;
 
-				while (reader.ReadHeader(out num, out wireType)) {
-					switch (num) {
+				while (reader.ReadHeader(out fieldNumber, out wireType)) {
+					switch (fieldNumber) {
 						default:
-							reader.Skip(num, wireType);
+							reader.Skip(fieldNumber, wireType);
 							break;
 						case 1:
 							if (wireType == WireType.LengthDelimited)
@@ -279,13 +279,13 @@ namespace PlayerIOClient.Internal {
 			}
 
 			public void Deserialize(ProtobufReader reader) {
-				int num;
+				int fieldNumber;
 				WireType wireType;
 
-				while (reader.ReadHeader(out num, out wireType)) {
-					switch (num) {
+				while (reader.ReadHeader(out fieldNumber, out wireType)) {
+					switch (fieldNumber) {
 						default:
-							reader.Skip(num, wireType);
+							reader.Skip(fieldNumber, wireType);
 							break;
 						case 1:
 							if (wireType == WireType.LengthDelimited)
@@ -340,13 +340,13 @@ namespace PlayerIOClient.Internal {
 			}
 
 			public void Deserialize(ProtobufReader reader) {
-				int num;
+				int fieldNumber;
 				WireType wireType;
 
-				while (reader.ReadHeader(out num, out wireType)) {
-					switch (num) {
+				while (reader.ReadHeader(out fieldNumber, out wireType)) {
+					switch (fieldNumber) {
 						default:
-							reader.Skip(num, wireType);
+							reader.Skip(fieldNumber, wireType);
 							break;
 						case 1:
 							if (wireType == WireType.LengthDelimited)
@@ -469,13 +469,13 @@ namespace PlayerIOClient.Internal {
 			}
 
 			public void Deserialize(ProtobufReader reader) {
-				int num;
+				int fieldNumber;
 				WireType wireType;
 
-				while (reader.ReadHeader(out num, out wireType)) {
-					switch (num) {
+				while (reader.ReadHeader(out fieldNumber, out wireType)) {
+					switch (fieldNumber) {
 						default:
-							reader.Skip(num, wireType);
+							reader.Skip(fieldNumber, wireType);
 							break;
 					}
 				}
@@ -512,13 +512,13 @@ namespace PlayerIOClient.Internal {
 			}
 
 			public void Deserialize(ProtobufReader reader) {
-				int num;
+				int fieldNumber;
 				WireType wireType;
 
-				while (reader.ReadHeader(out num, out wireType)) {
-					switch (num) {
+				while (reader.ReadHeader(out fieldNumber, out wireType)) {
+					switch (fieldNumber) {
 						default:
-							reader.Skip(num, wireType);
+							reader.Skip(fieldNumber, wireType);
 							break;
 						case 1:
 							if (wireType == WireType.LengthDelimited)
@@ -640,13 +640,13 @@ namespace PlayerIOClient.Internal {
 			}
 
 			public void Deserialize(ProtobufReader reader) {
-				int num;
+				int fieldNumber;
 				WireType wireType;
 
-				while (reader.ReadHeader(out num, out wireType)) {
-					switch (num) {
+				while (reader.ReadHeader(out fieldNumber, out wireType)) {
+					switch (fieldNumber) {
 						default:
-							reader.Skip(num, wireType);
+							reader.Skip(fieldNumber, wireType);
 							break;
 						case 1:
 							if (wireType == WireType.LengthDelimited) {
@@ -702,13 +702,13 @@ namespace PlayerIOClient.Internal {
 			}
 
 			public void Deserialize(ProtobufReader reader) {
-				int num;
+				int fieldNumber;
 				WireType wireType;
 
-				while (reader.ReadHeader(out num, out wireType)) {
-					switch (num) {
+				while (reader.ReadHeader(out fieldNumber, out wireType)) {
+					switch (fieldNumber) {
 						default:
-							reader.Skip(num, wireType);
+							reader.Skip(fieldNumber, wireType);
 							break;
 						case 1:
 							if (wireType == WireType.LengthDelimited)
@@ -840,13 +840,13 @@ namespace PlayerIOClient.Internal {
 			}
 
 			public void Deserialize(ProtobufReader reader) {
-				int num;
+				int fieldNumber;
 				WireType wireType;
 
-				while (reader.ReadHeader(out num, out wireType)) {
-					switch (num) {
+				while (reader.ReadHeader(out fieldNumber, out wireType)) {
+					switch (fieldNumber) {
 						default:
-							reader.Skip(num, wireType);
+							reader.Skip(fieldNumber, wireType);
 							break;
 						case 1:
 							if (wireType == WireType.LengthDelimited)
@@ -891,13 +891,13 @@ namespace PlayerIOClient.Internal {
 			}
 
 			public void Deserialize(ProtobufReader reader) {
-				int num;
+				int fieldNumber;
 				WireType wireType;
 
-				while (reader.ReadHeader(out num, out wireType)) {
-					switch (num) {
+				while (reader.ReadHeader(out fieldNumber, out wireType)) {
+					switch (fieldNumber) {
 						default:
-							reader.Skip(num, wireType);
+							reader.Skip(fieldNumber, wireType);
 							break;
 					}
 				}
@@ -1013,13 +1013,13 @@ namespace PlayerIOClient.Internal {
 			}
 
 			public void Deserialize(ProtobufReader reader) {
-				int num;
+				int fieldNumber;
 				WireType wireType;
 
-				while (reader.ReadHeader(out num, out wireType)) {
-					switch (num) {
+				while (reader.ReadHeader(out fieldNumber, out wireType)) {
+					switch (fieldNumber) {
 						default:
-							reader.Skip(num, wireType);
+							reader.Skip(fieldNumber, wireType);
 							break;
 						case 1:
 							if (wireType == WireType.LengthDelimited) {
@@ -1083,13 +1083,13 @@ namespace PlayerIOClient.Internal {
 			}
 
 			public void Deserialize(ProtobufReader reader) {
-				int num;
+				int fieldNumber;
 				WireType wireType;
 
-				while (reader.ReadHeader(out num, out wireType)) {
-					switch (num) {
+				while (reader.ReadHeader(out fieldNumber, out wireType)) {
+					switch (fieldNumber) {
 						default:
-							reader.Skip(num, wireType);
+							reader.Skip(fieldNumber, wireType);
 							break;
 						case 1:
 							if (wireType == WireType.LengthDelimited)
@@ -1134,13 +1134,13 @@ namespace PlayerIOClient.Internal {
 			}
 
 			public void Deserialize(ProtobufReader reader) {
-				int num;
+				int fieldNumber;
 				WireType wireType;
 
-				while (reader.ReadHeader(out num, out wireType)) {
-					switch (num) {
+				while (reader.ReadHeader(out fieldNumber, out wireType)) {
+					switch (fieldNumber) {
 						default:
-							reader.Skip(num, wireType);
+							reader.Skip(fieldNumber, wireType);
 							break;
 					}
 				}
@@ -1256,13 +1256,13 @@ namespace PlayerIOClient.Internal {
 			}
 
 			public void Deserialize(ProtobufReader reader) {
-				int num;
+				int fieldNumber;
 				WireType wireType;
 
-				while (reader.ReadHeader(out num, out wireType)) {
-					switch (num) {
+				while (reader.ReadHeader(out fieldNumber, out wireType)) {
+					switch (fieldNumber) {
 						default:
-							reader.Skip(num, wireType);
+							reader.Skip(fieldNumber, wireType);
 							break;
 						case 1:
 							if (wireType == WireType.LengthDelimited)

@@ -362,12 +362,12 @@ namespace PlayerIOClient.Internal {
         }
       }
       public void Deserialize(ProtobufReader reader) {
-        int num;
+        int fieldNumber;
         WireType wireType;
         // The loop reads until the reader reports no further header. Fields may arrive in any
         // order, and a scalar field that appears twice keeps its last value.
-        while (reader.ReadHeader(out num, out wireType)) {
-          switch (num) {
+        while (reader.ReadHeader(out fieldNumber, out wireType)) {
+          switch (fieldNumber) {
             case 2: {
                 // A known field number with an unexpected wire type is rejected with an exception
                 // that names the field, rather than being skipped.
@@ -514,7 +514,7 @@ namespace PlayerIOClient.Internal {
             default: {
                 // Unknown field numbers are skipped according to their wire type, so that newer
                 // senders can add fields without breaking this reader.
-                reader.Skip(num, wireType);
+                reader.Skip(fieldNumber, wireType);
                 break;
               }
           }
@@ -668,10 +668,10 @@ namespace PlayerIOClient.Internal {
         }
       }
       public void Deserialize(ProtobufReader reader) {
-        int num;
+        int fieldNumber;
         WireType wireType;
-        while (reader.ReadHeader(out num, out wireType)) {
-          switch (num) {
+        while (reader.ReadHeader(out fieldNumber, out wireType)) {
+          switch (fieldNumber) {
             case 1: {
                 if (wireType == WireType.LengthDelimited) {
                   ExtendedRoomId = reader.ReadString();
@@ -718,7 +718,7 @@ namespace PlayerIOClient.Internal {
                 break;
               }
             default: {
-                reader.Skip(num, wireType);
+                reader.Skip(fieldNumber, wireType);
                 break;
               }
           }

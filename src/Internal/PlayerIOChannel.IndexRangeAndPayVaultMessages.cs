@@ -187,26 +187,26 @@ namespace PlayerIOClient.Internal {
             public int CalculateSize(object sizeCacheId) {
                 if (cachedSizeId == sizeCacheId)
                     return cachedSize;
-                int num = 0;
+                int size = 0;
                 if (_Table != null)
-                    num += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(_Table);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(_Table);
                 if (_Index != null)
-                    num += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(_Index);
+                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(_Index);
                 // This must skip nulls exactly as Serialize does. Otherwise the computed size
                 // would not match the bytes written.
                 if (_StartIndexValue != null && _StartIndexValue.Count > 0)
                     foreach (ValueObject startIndexValue in _StartIndexValue) {
                         if (startIndexValue != null)
-                            num += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(startIndexValue, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(startIndexValue, sizeCacheId);
                     }
                 if (_StopIndexValue != null && _StopIndexValue.Count > 0)
                     foreach (ValueObject stopIndexValue in _StopIndexValue) {
                         if (stopIndexValue != null)
-                            num += SizeCalculator.GetTagSize(4) + SizeCalculator.GetMessageSize(stopIndexValue, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetMessageSize(stopIndexValue, sizeCacheId);
                     }
                 cachedSizeId = sizeCacheId;
-                cachedSize = num;
-                return num;
+                cachedSize = size;
+                return size;
             }
             private object cachedSizeId = null;
             private int cachedSize = 0;
@@ -224,10 +224,10 @@ namespace PlayerIOClient.Internal {
             public int CalculateSize(object sizeCacheId) {
                 if (cachedSizeId == sizeCacheId)
                     return cachedSize;
-                int num = 0;
+                int size = 0;
                 cachedSizeId = sizeCacheId;
-                cachedSize = num;
-                return num;
+                cachedSize = size;
+                return size;
             }
             private object cachedSizeId = null;
             private int cachedSize = 0;
@@ -295,10 +295,10 @@ namespace PlayerIOClient.Internal {
             public int CalculateSize(object sizeCacheId) {
                 if (cachedSizeId == sizeCacheId)
                     return cachedSize;
-                int num = 0;
+                int size = 0;
                 cachedSizeId = sizeCacheId;
-                cachedSize = num;
-                return num;
+                cachedSize = size;
+                return size;
             }
             private object cachedSizeId = null;
             private int cachedSize = 0;
@@ -345,12 +345,12 @@ namespace PlayerIOClient.Internal {
             public int CalculateSize(object sizeCacheId) {
                 if (cachedSizeId == sizeCacheId)
                     return cachedSize;
-                int num = 0;
+                int size = 0;
                 if (_PlayerObject != null)
-                    num += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(_PlayerObject, sizeCacheId);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(_PlayerObject, sizeCacheId);
                 cachedSizeId = sizeCacheId;
-                cachedSize = num;
-                return num;
+                cachedSize = size;
+                return size;
             }
             private object cachedSizeId = null;
             private int cachedSize = 0;
@@ -451,14 +451,14 @@ namespace PlayerIOClient.Internal {
             public int CalculateSize(object sizeCacheId) {
                 if (cachedSizeId == sizeCacheId)
                     return cachedSize;
-                int num = 0;
+                int size = 0;
                 if (_Page != 0)
-                    num += SizeCalculator.GetTagSize(1) + SizeCalculator.GetUInt32Size(_Page);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetUInt32Size(_Page);
                 if (_PageSize != 0)
-                    num += SizeCalculator.GetTagSize(2) + SizeCalculator.GetUInt32Size(_PageSize);
+                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetUInt32Size(_PageSize);
                 cachedSizeId = sizeCacheId;
-                cachedSize = num;
-                return num;
+                cachedSize = size;
+                return size;
             }
             private object cachedSizeId = null;
             private int cachedSize = 0;
@@ -509,15 +509,15 @@ namespace PlayerIOClient.Internal {
             public int CalculateSize(object sizeCacheId) {
                 if (cachedSizeId == sizeCacheId)
                     return cachedSize;
-                int num = 0;
+                int size = 0;
                 if (_Entries != null && _Entries.Count > 0)
                     foreach (PayVaultHistoryEntry entries in _Entries) {
                         if (entries != null)
-                            num += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(entries, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(entries, sizeCacheId);
                     }
                 cachedSizeId = sizeCacheId;
-                cachedSize = num;
-                return num;
+                cachedSize = size;
+                return size;
             }
             private object cachedSizeId = null;
             private int cachedSize = 0;
@@ -692,27 +692,27 @@ namespace PlayerIOClient.Internal {
             public int CalculateSize(object sizeCacheId) {
                 if (cachedSizeId == sizeCacheId)
                     return cachedSize;
-                int num = 0;
+                int size = 0;
                 if (_Amount != 0)
-                    num += SizeCalculator.GetTagSize(1) + SizeCalculator.GetInt32Size(_Amount);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetInt32Size(_Amount);
                 if (_Type != null)
-                    num += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(_Type);
+                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(_Type);
                 if (_Timestamp != 0L)
-                    num += SizeCalculator.GetTagSize(3) + SizeCalculator.GetInt64Size(_Timestamp);
+                    size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetInt64Size(_Timestamp);
                 if (_ItemKeys != null && _ItemKeys.Count > 0)
                     foreach (string itemKey in _ItemKeys) {
                         if (itemKey != null)
-                            num += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(itemKey);
+                            size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(itemKey);
                     }
                 if (_Reason != null)
-                    num += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(_Reason);
+                    size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(_Reason);
                 if (_ProviderTransactionId != null)
-                    num += SizeCalculator.GetTagSize(6) + SizeCalculator.GetStringSize(_ProviderTransactionId);
+                    size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetStringSize(_ProviderTransactionId);
                 if (_ProviderPrice != null)
-                    num += SizeCalculator.GetTagSize(7) + SizeCalculator.GetStringSize(_ProviderPrice);
+                    size += SizeCalculator.GetTagSize(7) + SizeCalculator.GetStringSize(_ProviderPrice);
                 cachedSizeId = sizeCacheId;
-                cachedSize = num;
-                return num;
+                cachedSize = size;
+                return size;
             }
             private object cachedSizeId = null;
             private int cachedSize = 0;
@@ -791,12 +791,12 @@ namespace PlayerIOClient.Internal {
             public int CalculateSize(object sizeCacheId) {
                 if (cachedSizeId == sizeCacheId)
                     return cachedSize;
-                int num = 0;
+                int size = 0;
                 if (_LastVersion != null)
-                    num += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(_LastVersion);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(_LastVersion);
                 cachedSizeId = sizeCacheId;
-                cachedSize = num;
-                return num;
+                cachedSize = size;
+                return size;
             }
             private object cachedSizeId = null;
             private int cachedSize = 0;
@@ -838,12 +838,12 @@ namespace PlayerIOClient.Internal {
             public int CalculateSize(object sizeCacheId) {
                 if (cachedSizeId == sizeCacheId)
                     return cachedSize;
-                int num = 0;
+                int size = 0;
                 if (_VaultContents != null)
-                    num += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(_VaultContents, sizeCacheId);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(_VaultContents, sizeCacheId);
                 cachedSizeId = sizeCacheId;
-                cachedSize = num;
-                return num;
+                cachedSize = size;
+                return size;
             }
             private object cachedSizeId = null;
             private int cachedSize = 0;
@@ -938,19 +938,19 @@ namespace PlayerIOClient.Internal {
             public int CalculateSize(object sizeCacheId) {
                 if (cachedSizeId == sizeCacheId)
                     return cachedSize;
-                int num = 0;
+                int size = 0;
                 if (_Version != null)
-                    num += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(_Version);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(_Version);
                 if (_Coins != 0)
-                    num += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(_Coins);
+                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(_Coins);
                 if (_Items != null && _Items.Count > 0)
                     foreach (cloudVaultItem items in _Items) {
                         if (items != null)
-                            num += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(items, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(items, sizeCacheId);
                     }
                 cachedSizeId = sizeCacheId;
-                cachedSize = num;
-                return num;
+                cachedSize = size;
+                return size;
             }
             private object cachedSizeId = null;
             private int cachedSize = 0;

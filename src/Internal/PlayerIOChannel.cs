@@ -108,27 +108,27 @@ namespace PlayerIOClient.Internal
                 // GetTagSize(1)+GetStringSize("abc") + GetTagSize(2)+GetMessageSize(m) +
                 // GetTagSize(3)+GetBoolSize(true). With all fields at their defaults the total is
                 // 0.
-                int num = 0;
+                int size = 0;
                 if (RoomId != null)
                 {
-                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(RoomId));
+                    size += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(RoomId));
                 }
                 if (JoinData != null&&JoinData.Count > 0) {foreach (PlayerIOChannel.KeyValuePair f in JoinData)
                 {
                     if (f != null)
                     {
-                        num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(f,sizeCacheId));
+                        size += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(f,sizeCacheId));
                     }
                 }}
                 if (IsDevRoom)
                 {
-                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(3) + global::PlayerIOClient.Internal.SizeCalculator.GetBoolSize(IsDevRoom));
+                    size += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(3) + global::PlayerIOClient.Internal.SizeCalculator.GetBoolSize(IsDevRoom));
                 }
                 // The id and the size are stored together, so a later call with the same id
                 // returns this value without measuring again.
                 this.cachedSizeId = sizeCacheId;
-                this.cachedSize = num;
-                return num;
+                this.cachedSize = size;
+                return size;
             }
         }
         /// <summary>
@@ -227,21 +227,21 @@ namespace PlayerIOClient.Internal
                 {
                     return this.cachedSize;
                 }
-                int num = 0;
+                int size = 0;
                 if (JoinKey != null)
                 {
-                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(JoinKey));
+                    size += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(JoinKey));
                 }
                 if (Endpoints != null&&Endpoints.Count > 0) {foreach (PlayerIOChannel.Endpoint f in Endpoints)
                 {
                     if (f != null)
                     {
-                        num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(f, sizeCacheId));
+                        size += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(f, sizeCacheId));
                     }
                 }}
                 this.cachedSizeId = sizeCacheId;
-                this.cachedSize = num;
-                return num;
+                this.cachedSize = size;
+                return size;
             }
         }
         /// <summary>
@@ -330,18 +330,18 @@ namespace PlayerIOClient.Internal
                 {
                     return this.cachedSize;
                 }
-                int num = 0;
+                int size = 0;
                 if (Address != null)
                 {
-                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(Address));
+                    size += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(Address));
                 }
                 if ((Port != 0))
                 {
-                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + global::PlayerIOClient.Internal.SizeCalculator.GetInt32Size(Port));
+                    size += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + global::PlayerIOClient.Internal.SizeCalculator.GetInt32Size(Port));
                 }
                 this.cachedSizeId = sizeCacheId;
-                this.cachedSize = num;
-                return num;
+                this.cachedSize = size;
+                return size;
             }
         }
         /// <summary>
@@ -600,40 +600,40 @@ namespace PlayerIOClient.Internal
                 {
                     return this.cachedSize;
                 }
-                int num = 0;
+                int size = 0;
                 if (RoomId != null)
                 {
-                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(RoomId));
+                    size += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(RoomId));
                 }
                 if (RoomType != null)
                 {
-                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(RoomType));
+                    size += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(RoomType));
                 }
                 if (Visible)
                 {
-                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(3) + global::PlayerIOClient.Internal.SizeCalculator.GetBoolSize(Visible));
+                    size += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(3) + global::PlayerIOClient.Internal.SizeCalculator.GetBoolSize(Visible));
                 }
                 if (RoomData != null&&RoomData.Count > 0) {foreach (PlayerIOChannel.KeyValuePair k in RoomData)
                 {
                     if (k != null)
                     {
-                        num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(4) + global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(k,sizeCacheId));
+                        size += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(4) + global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(k,sizeCacheId));
                     }
                 }}
                 if (JoinData != null&&JoinData.Count > 0) {foreach (PlayerIOChannel.KeyValuePair item in JoinData)
                 {
                     if (item != null)
                     {
-                        num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(5) + global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(item,sizeCacheId));
+                        size += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(5) + global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(item,sizeCacheId));
                     }
                 }}
                 if (IsDevRoom)
                 {
-                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(6) + global::PlayerIOClient.Internal.SizeCalculator.GetBoolSize(IsDevRoom));
+                    size += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(6) + global::PlayerIOClient.Internal.SizeCalculator.GetBoolSize(IsDevRoom));
                 }
                 this.cachedSizeId = sizeCacheId;
-                this.cachedSize = num;
-                return num;
+                this.cachedSize = size;
+                return size;
             }
         }
         /// <summary>
@@ -754,25 +754,25 @@ namespace PlayerIOClient.Internal
                 {
                     return this.cachedSize;
                 }
-                int num = 0;
+                int size = 0;
                 if (RoomId != null)
                 {
-                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(RoomId));
+                    size += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(RoomId));
                 }
                 if (JoinKey != null)
                 {
-                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(JoinKey));
+                    size += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(JoinKey));
                 }
                 if (Endpoints != null&&Endpoints.Count > 0) {foreach (PlayerIOChannel.Endpoint c in Endpoints)
                 {
                     if (c != null)
                     {
-                        num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(3) + global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(c,sizeCacheId));
+                        size += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(3) + global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(c,sizeCacheId));
                     }
                 }}
                 this.cachedSizeId = sizeCacheId;
-                this.cachedSize = num;
-                return num;
+                this.cachedSize = size;
+                return size;
             }
         }
         public abstract class CreateJoinRoomCaller<T>
@@ -995,33 +995,33 @@ namespace PlayerIOClient.Internal
                 {
                     return this.cachedSize;
                 }
-                int num = 0;
+                int size = 0;
                 if (RoomType != null)
                 {
-                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(RoomType));
+                    size += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(RoomType));
                 }
                 if (SearchCriteria != null&&SearchCriteria.Count > 0) {foreach (PlayerIOChannel.KeyValuePair criterion in SearchCriteria)
                 {
                     if (criterion != null)
                     {
-                        num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(criterion,sizeCacheId));
+                        size += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(criterion,sizeCacheId));
                     }
                 }}
                 if ((ResultLimit != 0))
                 {
-                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(3) + global::PlayerIOClient.Internal.SizeCalculator.GetInt32Size(ResultLimit));
+                    size += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(3) + global::PlayerIOClient.Internal.SizeCalculator.GetInt32Size(ResultLimit));
                 }
                 if ((ResultOffset != 0))
                 {
-                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(4) + global::PlayerIOClient.Internal.SizeCalculator.GetInt32Size(ResultOffset));
+                    size += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(4) + global::PlayerIOClient.Internal.SizeCalculator.GetInt32Size(ResultOffset));
                 }
                 if (OnlyDevRooms)
                 {
-                    num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(5) + global::PlayerIOClient.Internal.SizeCalculator.GetBoolSize(OnlyDevRooms));
+                    size += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(5) + global::PlayerIOClient.Internal.SizeCalculator.GetBoolSize(OnlyDevRooms));
                 }
                 this.cachedSizeId = sizeCacheId;
-                this.cachedSize = num;
-                return num;
+                this.cachedSize = size;
+                return size;
             }
         }
         /// <summary>
@@ -1091,17 +1091,17 @@ namespace PlayerIOClient.Internal
                 {
                     return cachedSize;
                 }
-                int num = 0;
+                int size = 0;
                 if (Rooms != null&&Rooms.Count > 0) {foreach (PlayerIOChannel.PlayerIOProtocol_EncodedResponseItem f in Rooms)
                 {
                     if (f != null)
                     {
-                        num += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(f,sizeCacheId));
+                        size += (global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(f,sizeCacheId));
                     }
                 }}
                 this.cachedSizeId = sizeCacheId;
-                this.cachedSize = num;
-                return num;
+                this.cachedSize = size;
+                return size;
             }
         }
         public partial class PlayerIOProtocol_EncodedResponseItem : IMessage 
