@@ -634,7 +634,7 @@ public abstract partial class PlayerIOChannel {
 /// Call the remote method
 /// </summary>
 		public TResult Call() {
-			// The Dictionary is converted into a list of V_MapEntry because the message only
+			// The Dictionary is converted into a list of KeyValuePair because the message only
 			// carries repeated entries; the segment list is passed by reference, not copied.
 			return Convert(Channel.Call<V_InitPlayerInsight, V_InitPlayerInsightResponse, PlayerIOError>(418, new V_InitPlayerInsight(){GameId = GameId, AccessToken = AccessToken, PartnerId = PartnerId, PlayerInsightSegments = PlayerInsightSegments, ClientAPI = ClientAPI, ClientInfo = KeyValuePairConverter.Convert(ClientInfo)}));
 		}

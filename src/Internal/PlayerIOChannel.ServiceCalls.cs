@@ -83,7 +83,7 @@ namespace PlayerIOClient
 
             public void GameRequestsSend(string requestType, System.Collections.Generic.Dictionary<string,string> requestData, System.Collections.Generic.List<string> requestRecipients)
             {
-                // RequestData is converted from a dictionary by RecordHelper.Convert before
+                // RequestData is converted from a dictionary by KeyValuePairConverter.Convert before
                 // sending; the dictionary itself is not placed on the input.
                 Call<GetSegmentsGrantInfo_other, ProtobufDummy, PlayerIOError>(241, new GetSegmentsGrantInfo_other() { RequestType = requestType, RequestData = KeyValuePairConverter.Convert(requestData), RequestRecipients = requestRecipients });
             }
@@ -331,7 +331,7 @@ namespace PlayerIOClient
 
             public SimpleConnectOutput SimpleConnect(string gameId, string usernameOrEmail, string password, System.Collections.Generic.List<string> playerInsightSegments, string clientAPI, System.Collections.Generic.Dictionary<string,string> clientInfo)
             {
-                // ClientInfo goes through RecordHelper.Convert while PlayerInsightSegments is
+                // ClientInfo goes through KeyValuePairConverter.Convert while PlayerInsightSegments is
                 // passed as the list itself.
                 return Call<SimpleConnectInput, SimpleConnectOutput, PlayerIOError>(400, new SimpleConnectInput() { GameId = gameId, UsernameOrEmail = usernameOrEmail, Password = password, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = KeyValuePairConverter.Convert(clientInfo) });
             }
@@ -362,7 +362,7 @@ namespace PlayerIOClient
             /// </summary>
             public void SimpleRegister(string gameId, string username, string password, string email, string captchaKey, string captchaValue, System.Collections.Generic.Dictionary<string,string> extraData, string partnerId, System.Collections.Generic.List<string> playerInsightSegments, string clientAPI, System.Collections.Generic.Dictionary<string,string> clientInfo, Callback<SimpleRegisterOutput> onSuccess, Callback<PlayerIORegistrationError> onError)
             {
-                // ExtraData and ClientInfo are both converted by RecordHelper.Convert; the other
+                // ExtraData and ClientInfo are both converted by KeyValuePairConverter.Convert; the other
                 // arguments are copied as given.
                 Call<SimpleRegisterInput, SimpleRegisterOutput, PlayerIORegistrationError>(403, new SimpleRegisterInput() { GameId = gameId, Username = username, Password = password, Email = email, CaptchaKey = captchaKey, CaptchaValue = captchaValue, ExtraData = KeyValuePairConverter.Convert(extraData), PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = KeyValuePairConverter.Convert(clientInfo) }, (onSuccess == null ? null : o => { onSuccess(o); }), onError);
             }

@@ -19,7 +19,7 @@ namespace PlayerIOClient.Internal
                     writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(RoomId);
                 }
-                // Each Metadata entry gets its own tag-2 record, so n non-null entries become n
+                // Each KeyValuePair entry gets its own tag-2 record, so n non-null entries become n
                 // records. Null entries are skipped both here and in CalculateSize, which keeps
                 // the two counts equal.
                 if (JoinData != null&&JoinData.Count > 0) {foreach (PlayerIOChannel.KeyValuePair c in JoinData)
@@ -104,7 +104,7 @@ namespace PlayerIOClient.Internal
                 {
                     return this.cachedSize;
                 }
-                // Example: RoomId "abc", one non-null Metadata m, IsDevRoom true gives
+                // Example: RoomId "abc", one non-null KeyValuePair m, IsDevRoom true gives
                 // GetTagSize(1)+GetStringSize("abc") + GetTagSize(2)+GetMessageSize(m) +
                 // GetTagSize(3)+GetBoolSize(true). With all fields at their defaults the total is
                 // 0.
@@ -408,7 +408,7 @@ namespace PlayerIOClient.Internal
         }
         /// <summary>
         /// Request 27 sent by CreateJoinRoomCaller. Tags 1 to 6 follow field order, and RoomData
-        /// and JoinData are repeated Metadata records under tags 4 and 5.
+        /// and JoinData are repeated KeyValuePair records under tags 4 and 5.
         /// </summary>
         public class JoinRoomRpcRequest : IMessage 
         {
