@@ -92,15 +92,15 @@ namespace PlayerIOClient.Internal {
 				// An empty list writes nothing, just as a null list does. After a round trip
 				// through Deserialize the list comes back null, not empty.
 				if (Achievements != null && Achievements.Count > 0) {
-					foreach (var identifier467xx in Achievements) {
+					foreach (var achievement in Achievements) {
 						// Null entries are dropped silently. The count read back can therefore be
 						// smaller than the count written.
-						if (identifier467xx != null) {
+						if (achievement != null) {
 							writer.WriteTag(2 /* Achievements */, global::PlayerIOClient.Internal.WireType.LengthDelimited);
 							// The same cache object is passed down so that nested message sizes
 							// computed in CalculateSize are reused here. Serialize must be called
 							// with the object that was used for sizing.
-							writer.WriteMessage(identifier467xx, sizeCacheId);
+							writer.WriteMessage(achievement, sizeCacheId);
 						}
 					}
 				}
@@ -154,12 +154,12 @@ namespace PlayerIOClient.Internal {
 					size += global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(Version);
 				}
 				if (Achievements != null && Achievements.Count > 0) {
-					foreach (var identifier467xx in Achievements) {
-						if (identifier467xx != null) {
+					foreach (var achievement in Achievements) {
+						if (achievement != null) {
 							size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2 /* Achievements */);
 							// The nested size is cached under the same cache object, so the later
 							// Serialize call can reuse it.
-							size += global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(identifier467xx, sizeCacheId);
+							size += global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(achievement, sizeCacheId);
 						}
 					}
 				}
@@ -437,12 +437,12 @@ namespace PlayerIOClient.Internal {
 			
 			public void Serialize(global::PlayerIOClient.Internal.ProtobufWriter writer, object sizeCacheId) {
 				if (UserIds != null && UserIds.Count > 0) {
-					foreach (var identifier477xx in UserIds) {
+					foreach (var userId in UserIds) {
 						// A null user id is skipped, so it never reaches the server, and it does
 						// not count toward the size either.
-						if (identifier477xx != null) {
+						if (userId != null) {
 							writer.WriteTag(1 /* UserIds */, global::PlayerIOClient.Internal.WireType.LengthDelimited);
-							writer.WriteString(identifier477xx);
+							writer.WriteString(userId);
 						}
 					}
 				}
@@ -479,10 +479,10 @@ namespace PlayerIOClient.Internal {
 					return cachedSize;
 				int size = 0;
 				if (UserIds != null && UserIds.Count > 0) {
-					foreach (var identifier477xx in UserIds) {
-						if (identifier477xx != null) {
+					foreach (var userId in UserIds) {
+						if (userId != null) {
 							size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1 /* UserIds */);
-							size += global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(identifier477xx);
+							size += global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(userId);
 						}
 					}
 				}
@@ -505,10 +505,10 @@ namespace PlayerIOClient.Internal {
 			
 			public void Serialize(global::PlayerIOClient.Internal.ProtobufWriter writer, object sizeCacheId) {
 				if (Progresses != null && Progresses.Count > 0) {
-					foreach (var identifier480xx in Progresses) {
-						if (identifier480xx != null) {
+					foreach (var progress in Progresses) {
+						if (progress != null) {
 							writer.WriteTag(1 /* UserAchievements */, global::PlayerIOClient.Internal.WireType.LengthDelimited);
-							writer.WriteMessage(identifier480xx, sizeCacheId);
+							writer.WriteMessage(progress, sizeCacheId);
 						}
 					}
 				}
@@ -543,10 +543,10 @@ namespace PlayerIOClient.Internal {
 					return cachedSize;
 				int size = 0;
 				if (Progresses != null && Progresses.Count > 0) {
-					foreach (var identifier480xx in Progresses) {
-						if (identifier480xx != null) {
+					foreach (var progress in Progresses) {
+						if (progress != null) {
 							size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(1 /* UserAchievements */);
-							size += global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(identifier480xx, sizeCacheId);
+							size += global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(progress, sizeCacheId);
 						}
 					}
 				}
@@ -580,10 +580,10 @@ namespace PlayerIOClient.Internal {
 					writer.WriteString(UserId);
 				}
 				if (Achievements != null && Achievements.Count > 0) {
-					foreach (var identifier467xx in Achievements) {
-						if (identifier467xx != null) {
+					foreach (var achievement in Achievements) {
+						if (achievement != null) {
 							writer.WriteTag(2 /* Achievements */, global::PlayerIOClient.Internal.WireType.LengthDelimited);
-							writer.WriteMessage(identifier467xx, sizeCacheId);
+							writer.WriteMessage(achievement, sizeCacheId);
 						}
 					}
 				}
@@ -629,10 +629,10 @@ namespace PlayerIOClient.Internal {
 					size += global::PlayerIOClient.Internal.SizeCalculator.GetStringSize(UserId);
 				}
 				if (Achievements != null && Achievements.Count > 0) {
-					foreach (var identifier467xx in Achievements) {
-						if (identifier467xx != null) {
+					foreach (var achievement in Achievements) {
+						if (achievement != null) {
 							size += global::PlayerIOClient.Internal.SizeCalculator.GetTagSize(2 /* Achievements */);
-							size += global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(identifier467xx, sizeCacheId);
+							size += global::PlayerIOClient.Internal.SizeCalculator.GetMessageSize(achievement, sizeCacheId);
 						}
 					}
 				}
