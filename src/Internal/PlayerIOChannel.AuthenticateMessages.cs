@@ -62,11 +62,10 @@ namespace PlayerIOClient.Internal
 		/// </summary>
 		public DevServerLoginOutput DevServerLogin(string username, string password)
 		{
-			DevServerLoginOutput output = this.Call<DevServerLoginArgs, DevServerLoginOutput, PlayerIOError>(524, new DevServerLoginArgs{
+			return this.Call<DevServerLoginArgs, DevServerLoginOutput, PlayerIOError>(524, new DevServerLoginArgs{
 				Username = username,
 				Password = password,
 			});
-			return output;
 		}
 
 		public void DevServerLogin(string username, string password, Callback<DevServerLoginOutput> onSuccess, Callback<PlayerIOError> onError)
@@ -116,8 +115,7 @@ namespace PlayerIOClient.Internal
 		/// </summary>
 		public GetMyProfileOutput SocialRefresh()
 		{
-			GetMyProfileOutput output = this.Call<GetMyProfileOperation, GetMyProfileOutput, PlayerIOError>(601, new GetMyProfileOperation());
-			return output;
+			return this.Call<GetMyProfileOperation, GetMyProfileOutput, PlayerIOError>(601, new GetMyProfileOperation());
 		}
 
 		public void SocialRefresh(Callback<GetMyProfileOutput> onSuccess, Callback<PlayerIOError> onError)
